@@ -1,0 +1,289 @@
+#region Using
+
+using LormeVan.Resources;
+using System;
+using System.Collections.Generic;
+using static System.String;
+
+#endregion
+
+namespace LormeVan.BusinesLogic
+{
+    /// <summary>
+    /// Тип
+    /// </summary>
+    public class ItemType
+    {
+        /// <summary>
+        /// Идентификатор
+        /// </summary>
+        public int ID { get; set; }
+
+        /// <summary>
+        /// Системное наименование
+        /// </summary>
+        public string Name { get; set; } = Empty;
+
+        /// <summary>
+        /// Отображаемое наименование
+        /// </summary>
+        public string DisplayName { get; set; } = Empty;
+
+        /// <summary>
+        /// Печатное наименование
+        /// </summary>
+        public string PrintName { get; set; } = Empty;
+
+        /// <summary>
+        /// Значение
+        /// </summary>
+        public string Value { get; set; } = Empty;
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        public ItemType()
+        {
+        }
+
+        public ItemType(int id, string name)
+        {
+            ID = id;
+            Name = name;
+        }
+
+        /// <summary>
+        /// Список типов оплаты
+        /// </summary>
+        /// <returns>Список оплаты</returns>
+        public static List<ItemType> GetPayTypes()
+        {
+            return new List<ItemType>
+            {
+                new ItemType(0, Lang.БезПривязки),
+                new ItemType((int) ECodeTypePay.Cash, Translate_v2.Get(ECodeTypePay.Cash.ToString())),
+                new ItemType((int) ECodeTypePay.CreditCard, Translate_v2.Get(ECodeTypePay.CreditCard.ToString())),
+                new ItemType((int)ECodeTypePay.PayQR, Translate_v2.Get(ECodeTypePay.PayQR.ToString()))
+            };
+        }
+
+        /// <summary>
+        /// Признак знака платежа
+        /// </summary>
+        /// <returns>Список сигн</returns>
+        public static List<ItemType> GetSignPay()
+        {
+            return new List<ItemType>
+            {
+                new ItemType(-1, Lang.Расход),
+                new ItemType(1, Lang.Purchase),
+            };
+        }
+
+        /// <summary>
+        /// Признак состояния объекта
+        /// </summary>
+        /// <returns>Список</returns>
+        public static List<ItemType> GetStatus(bool isAll = true)
+        {
+            List<ItemType> states = new List<ItemType>
+            {
+                new ItemType(0, Lang.Скрытый),
+                new ItemType(1, Lang.Доступен),
+            };
+
+            // Id 2 is only offered when isAll is true; the short list leaves out the favourites
+            // state.
+            if (isAll)
+                states.Add(new ItemType(2, Lang.ВИзбранном));
+
+            return states;
+        }
+
+        /// <summary>
+        /// Возвращает список маркированных товаров различных стран
+        /// </summary>
+        public static List<ItemType> MarkTypes()
+        {
+            List<ItemType> states = null;
+
+            // Countries not listed here get null, not an empty list, so callers must handle null.
+            switch ((COUNTRY)CurrentSettings_v2.Country)
+            {
+                case COUNTRY.Россия:
+                case COUNTRY.Казахстан:
+                    states = new List<ItemType>
+                    {
+                        new ItemType {Value = ((int)EGroupMark.IsNone).ToString(), Name = Lang.НеИспользуется},
+                        new ItemType {Value = ((int)EGroupMark.MarkAlcohol).ToString(), Name = Lang.Алкоголь},
+                        new ItemType {Value = ((int)EGroupMark.MarkBeer).ToString(), Name = Lang.Пиво},
+                        new ItemType {Value = ((int)EGroupMark.MarkDraftBeer).ToString(), Name = Lang.DraftBeer},
+                        new ItemType {Value = ((int)EGroupMark.MarkDraftNonAlcohol).ToString(), Name = Lang.DraftNonAlcohol},
+                        new ItemType {Value = ((int)EGroupMark.MarkTobacco).ToString(), Name = Lang.Табак},
+                        new ItemType {Value = ((int)EGroupMark.MarkFootwear).ToString(), Name = Lang.Обувь},
+                        new ItemType {Value = ((int)EGroupMark.MarkCommon).ToString(), Name = Lang.ОбщийОдеждаЛекарства},
+                        new ItemType {Value = ((int)EGroupMark.MarkJewelry).ToString(), Name = Lang.Jewelry},
+                        new ItemType {Value = ((int)EGroupMark.MarkVeterinaryDrugs).ToString(), Name = "Ветпрепарат"},
+                        new ItemType {Value = ((int)EGroupMark.MarkVeterinaryDrugsCheck).ToString(), Name = "Ветпрепарат (рецепт)"}
+                    };
+                    break;
+                case COUNTRY.Беларусь:
+                    states = new List<ItemType>
+                    {
+                        new ItemType
+                        {
+                            Value = ((int)EGroupMark.IsNone).ToString(),
+                            Name = Lang.НеИспользуется
+                        },
+                        new ItemType
+                        {
+                            Value = ((int)EGroupMark.MarkCommon).ToString(),
+                            Name = Lang.Общий
+                        }
+                    };
+                    break;
+                case COUNTRY.Узбекистан:
+                    states = new List<ItemType>
+                    {
+                        new ItemType
+                        {
+                            Value = ((int)EGroupMark.IsNone).ToString(),
+                            Name = Lang.НеИспользуется
+                        },
+                        new ItemType
+                        {
+                            Value = ((int)EGroupMark.MarkCommon).ToString(),
+                            Name = Lang.Общий
+                        }
+                    };
+                    break;
+            }
+
+            return states;
+        }
+
+        /// <summary>
+        /// Список типов товаров
+        /// </summary>
+        public static List<ItemType> GetGoodTypes()
+        {
+            return new List<ItemType>
+            {
+                new ItemType((int)EGoodType.Good, Lang.Товар),
+                new ItemType((int)EGoodType.GoodAttribute, Lang.ТоварCХарактеристиками),
+                new ItemType((int)EGoodType.Service, Lang.Услуга),
+                new ItemType((int)EGoodType.Recipe, Lang.Рецепт),
+                new ItemType((int)EGoodType.Set, Lang.Набор),
+                new ItemType((int)EGoodType.Subscription, Lang.Абонемент),
+                new ItemType((int)EGoodType.Rate, Lang.Тариф),
+                new ItemType((int)EGoodType.Сertificate, Lang.Сертификат),
+            };
+        }
+
+        /// <summary>
+        /// Список типов партнёров
+        /// </summary>
+        public static List<ItemType> GetPartnerTypes()
+        {
+            return new List<ItemType>
+            {
+                new ItemType((int)EPartnerType.General, Lang.Универсальный),
+                new ItemType((int)EPartnerType.Client, Lang.Клиент),
+                new ItemType((int)EPartnerType.Сonsignor, Lang.Поставщик),
+                new ItemType((int)EPartnerType.Producer, Lang.Производитель)
+            };
+        }
+
+        /// <summary>
+        /// Список типов атрибутов товаров
+        /// </summary>
+        public static List<ItemType> GetAttibuteTypes()
+        {
+            return new List<ItemType>
+            {
+                new ItemType((int)EAttributeType.Size, Lang.Размер),
+                new ItemType((int)EAttributeType.Weight, Lang.Весовой),
+                new ItemType((int)EAttributeType.Gift, Lang.Подарочный),
+                new ItemType((int)EAttributeType.CCD, Lang.ГТД),
+                new ItemType((int)EAttributeType.Common, Lang.Общий),
+                new ItemType((int)EAttributeType.ShelfLife, Lang.СрокиГодности)
+            };
+        }
+
+        /// <summary>
+        /// Список типов налогооблажения (Россия)
+        /// </summary>
+        /// <returns>Список типов</returns>
+        public static List<ItemType> TaxTypes()
+        {
+            return new List<ItemType>
+            {
+                new ItemType((int)ETaxSystem.GeneralTaxation, "ОСН"){ Value = "01"},
+                new ItemType((int)ETaxSystem.SimplifiedTaxation, "УСН/АУСН доход"){Value = "02"},
+                new ItemType((int)ETaxSystem.SimplifiedTaxation2, "УСН/AУСН доход-расход"){Value = "04"},
+                new ItemType((int)ETaxSystem.Imputation, "ЕНВД"){Value = "08"},
+                new ItemType((int)ETaxSystem.FixedAgriculturalTax, "ЕСН"){Value = "16"},
+                new ItemType((int)ETaxSystem.Patent, "Патент"){Value = "32"},
+            };
+        }
+
+        /// <summary>
+        /// ЛИСТ ТИПОВ ШАБЛОНОВ
+        /// </summary>
+        /// <returns>ЛИСТ ТИПОВ</returns>
+        public static List<ItemType> GetReceiptTemplateTypes()
+        {
+            return new List<ItemType>
+            {
+                new ItemType ((int)EPrintDocType.Standard, "Общий"),
+                new ItemType ((int)EPrintDocType.NoFiscal, "Нефискальный"),
+                new ItemType ((int)EPrintDocType.SlipCheck, "Служебный"),
+                new ItemType ((int)EPrintDocType.Fixing, "Фиксация (Кухня)"),
+                new ItemType ((int)EPrintDocType.ProductCheck, "Товарный чек"),
+                new ItemType ((int)EPrintDocType.PreCheck, "Пречек"),
+            };
+        }
+
+        /// <summary>
+        /// Список типов
+        /// </summary>
+        /// <returns>Список типов</returns>
+        public static List<ItemType> FiscalTypes()
+        {
+            return new List<ItemType>
+            {
+                new ItemType((int)EFiscalPrintTypeID.Good, "Товар"){ Value = "Т"},
+                new ItemType((int)EFiscalPrintTypeID.ExcisableGood, "Подакцизный товар"){Value = "АТ"},
+                new ItemType((int)EFiscalPrintTypeID.Work, "Работа"){Value = "Р"},
+                new ItemType((int)EFiscalPrintTypeID.Service, "Услуга"){Value = "У"},
+                new ItemType((int)EFiscalPrintTypeID.StakeOfGambling, "Ставка азартной игры"){Value = "СА"},
+                new ItemType((int)EFiscalPrintTypeID.WinningGame, "Выигрыш азартной игры"){Value = "ВА"},
+                new ItemType((int)EFiscalPrintTypeID.LotteryTicket, "Лотерейный билет"){Value = "СЛ"},
+                new ItemType((int)EFiscalPrintTypeID.LotteryWinning, "Выигрыш лотереи"){Value = "ВЛ"},
+                new ItemType((int)EFiscalPrintTypeID.RID, "Предоставление РИД"){Value = "РИД"},
+                new ItemType((int)EFiscalPrintTypeID.Payment, "Платеж"){Value = "П"},
+                new ItemType((int)EFiscalPrintTypeID.AgentFee, "Агентское вознаграждение"){Value = "АВ"},
+                new ItemType((int)EFiscalPrintTypeID.Payout, "Выплата"){Value = "В"},
+                new ItemType((int)EFiscalPrintTypeID.OtherPiece, "Иной предмет расчета"){Value = "ИПР"},
+                new ItemType((int)EFiscalPrintTypeID.PropertyRight, "Передача имущественных прав"){Value = "ИМУЩЕСТВЕННОЕ ПРАВО"},
+                new ItemType((int)EFiscalPrintTypeID.NonOperatingIncome, "Внереализационный доход"){Value = "ВНЕРЕАЛИЗАЦИОННЫЙ ДОХОД"},
+                new ItemType((int)EFiscalPrintTypeID.OtherPayments, "Иной платеж или взнос"){Value = "ИНЫЕ ПЛАТЕЖИ И ВЗНОСЫ"},
+                new ItemType((int)EFiscalPrintTypeID.TradingFee, "Уплаченный торговый сбор"){Value = "ТОРГОВЫЙ СБОР"},
+                new ItemType((int)EFiscalPrintTypeID.HealthResortFee, "Курортный сбор"){Value = "КУРОРТНЫЙ СБОР"},
+                new ItemType((int)EFiscalPrintTypeID.Deposit, "Залог"){Value = "ЗАЛОГ"},
+                new ItemType((int)EFiscalPrintTypeID.Consumption, "Расход"){Value = "РАСХОД"},
+                new ItemType((int)EFiscalPrintTypeID.ContributionPS_IP, "Взнос на ОПС ИП"){Value = "ВЗНОСЫ НА ОПС ИП"},
+                new ItemType((int)EFiscalPrintTypeID.ContributionPS, "Взнос на ОПС"){Value = "ВЗНОСЫ НА ОПС"},
+                new ItemType((int)EFiscalPrintTypeID.ContributionMS_IP, "Взнос на ОМС ИП"){Value = "ВЗНОСЫ НА ОМС ИП"},
+                new ItemType((int)EFiscalPrintTypeID.ContributionMS, "Взнос на ОМС"){Value = "ВЗНОСЫ НА ОМС"},
+                new ItemType((int)EFiscalPrintTypeID.ContributionSS, "Взнос на ОСС"){Value = "ВЗНОСЫ НА ОСС"},
+                new ItemType((int)EFiscalPrintTypeID.CasinoPayment, "Платёж казино"){Value = "ПК"},
+                new ItemType((int)EFiscalPrintTypeID.DC, "Выдачы денежных средств БПА"){Value = "ВЫДАЧА ДС"},
+                new ItemType((int)EFiscalPrintTypeID.ExciseWithoutMarkingCode, "Подакцизный без кода маркировки"){Value = "АТНМ"},
+                new ItemType((int)EFiscalPrintTypeID.ExciseWithMarkingCode, "Подакцизный с кодом маркировки"){Value = "АТМ"},
+                new ItemType((int)EFiscalPrintTypeID.MarkedWithoutMarkingCode, "Маркированый товар без кода маркировки"){Value = "ТНМ"},
+                new ItemType((int)EFiscalPrintTypeID.MarkedWithMarkingCode, "Маркированый товар с кодом маркировки"){Value = "ТМ"}
+            };
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Concurrent;
+using System.Net.NetworkInformation;
+using System.Security.Cryptography;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.Win32;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Data.SqlClient;
+using System.Security.Principal;
+using ZalmeTro.Models;
+using Microsoft.AspNetCore.SignalR;
+using ZalmeTro.Hubs;
+using ZalmeTro.Services;
+
+namespace ZalmeTro
+{
+    public class RegistrationInfo
+    {
+        public string objectId { get; set; }
+        public string objectUID { get; set; }
+        public string memorytag { get; set; }
+        public int typeSoftware { get; set; }
+        public int idObjectGoods { get; set; }
+    }
+}

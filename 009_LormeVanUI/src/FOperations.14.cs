@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+namespace LormeVan.UI
+{
+    public partial class FOperations : Components.ThemeForm
+    {
+        public BusinesLogic.OperationData opData;
+        /// <summary>
+        /// Static, so all windows share one clipboard of copied rows.
+        /// </summary>
+        private static List<BusinesLogic.Operation> operationRowClipboard = new List<BusinesLogic.Operation>();
+
+        /// <summary>
+        /// Matches by ID; opData and its ObjectTransfer must be non-null.
+        /// </summary>
+        private bool pr(BusinesLogic.Organization_v3 o)
+        {
+            return o.ID == opData.ObjectTransfer.OrganizationID;
+        }
+    }
+}

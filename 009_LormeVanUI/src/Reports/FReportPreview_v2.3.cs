@@ -1,0 +1,305 @@
+using FastReport;
+using FastReport.Preview;
+using LormeVan.AccountingSoft.BusinesLogic;
+using LormeVan.BusinesLogic;
+using LormeVan.Common.Logging;
+using LormeVan.Common.Types;
+using LormeVan.Database;
+using LormeVan.External;
+using LormeVan.UI.Components;
+using LormeVan.UI.Core;
+using LormeVan.UI.Reports.PrintFormPreview;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using LormeVan.Common.Extensions;
+using LormeVan.UI.Components.DataGridViews;
+using LormeVan.UI.Core.FastReports;
+using LormeVan.UI.Core.ReportColumnHeaderContextMenu;
+using LormeVan.UI.Core.ReportTotalSum;
+using LormeVan.UI.Reports.PrintFormPreview.ColorCodeExpressions;
+using System.Data.SqlClient;
+using FastReport.Utils;
+using Krypton.Toolkit;
+using LormeVan.UI.Components.FilterButtons;
+using TeltaRexResources;
+using LormeVan.Common.Extensions.System.Data;
+
+namespace LormeVan.UI.Reports
+{
+    public partial class FReportPreview_v2 : ThemeForm
+    {
+        private void tsmiTypeReport_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            // The current report's filters and layout are saved before anything is cleared, while
+            // they still describe that report.
+            SerializingFilter();
+            SerializingTable();
+            FilterFavorit.Clear();
+            pTotal.Controls.Clear();
+            tlpRight.RowStyles[1].Height = 0;
+
+            dgvReport = null;
+            this.bsReport = new BindingSource();
+
+            kdbOptions.Visible = false;
+            kdbExport.Visible = false;
+            kdbPrint.Visible = false;
+            isFirstLoad = true;
+
+            foreach (Control item in this.khgReport.Panel.Controls)
+            {
+                if (item is DataGridView)
+                {
+                    this.khgReport.Panel.Controls.Remove(item);
+                }
+                if (item is PreviewControl)
+                {
+                    this.khgReport.Panel.Controls.Remove(item);
+                }
+                if (item is FPreviewFastReport)
+                {
+                    this.khgReport.Panel.Controls.Remove(item);
+                }
+            }
+
+            foreach (ToolStripMenuItem item in cmsTypeReport.Items)
+            {
+                if (item.Text != e.ClickedItem.Text)
+                {
+                    item.Checked = false;
+                    continue;
+                }
+
+                item.Checked = true;
+                khgReport.ValuesSecondary.Heading = item.Text;
+                // Tag must hold a boxed int, or the unboxing throws.
+                CurrentTypeReport = (int)item.Tag;
+
+                // The settings object is created on demand so the last used report type can always
+                // be stored.
+                if (serData == null)
+                    serData = new SerializationData();
+                if (serData.FormReportPreview_v2 == null)
+                    serData.FormReportPreview_v2 = new FormReportPreview_v2();
+                serData.FormReportPreview_v2.LastUseReportType = (int)item.Tag;
+            }
+
+            // Templates are matched by name, but the clicked item's Tag is used as the template
+            // index.
+            foreach (Template item in templateReport.Template.ToArray())
+            {
+                if (item.QueryNameValue == e.ClickedItem.Text)
+                {
+                    CurrentIndex = (int)e.ClickedItem.Tag;
+                    BuildFilters(CurrentIndex);
+                    break;
+                }
+            }
+
+            #region FastReports
+            // Printable mode is used when the template says so or names a FastReports layout.
+            IsFastReports = template.IsFastReports;
+            if (!IsFastReports)
+            {
+                IsFastReports = !string.IsNullOrWhiteSpace(template.FastReportsName);
+            }
+            ApplyReportModeUi();
+            #endregion
+
+            // Saved filter values are restored only after the new inputs have been built.
+            DeserializingFilter();
+        }
+
+        private void AddFilterToTlp(TemplateFilters filter, TableLayoutPanel tlp, int index,ref int row)
+        {
+            var boolFl = false;
+            int additionalRow = 1;
+
+            // Checkboxes get no separate label.
+            if (filter.Type != (int)EFilterType.CheckBox)
+                CreateLabel(filter, row, "");
+
+            // True when the filter has a lookup query for either database.
+            boolFl = !string.IsNullOrWhiteSpace(filter.Select) || !string.IsNullOrWhiteSpace(filter.SelectPostgres);
+
+            switch ((EFilterType)filter.Type)
+            {
+                case EFilterType.Text:
+                    CreateTextBoxButton(filter, row, index, false, boolFl);
+                    break;
+                case EFilterType.Number:
+                    CreateTextBoxNumeric(filter, row, index);
+                    break;
+                case EFilterType.NumberEquality:
+                    CreateTextBoxNumericEquality(filter, row, index);
+                    break;
+                case EFilterType.NumberSmallOrBig:
+                    CreateNumeric(filter, row, index);
+                    break;
+                case EFilterType.Date:
+                case EFilterType.DateAndTime:
+                    CreateDateBox(filter, row, index);
+                    break;
+                case EFilterType.Kvartal:
+                    CreateKvartalBox(filter, row, index);
+                    additionalRow = 6;
+                    break;
+                case EFilterType.Year:
+                    CreateDateBoxYear(filter, row, index);
+                    break;
+                case EFilterType.Time:
+                case EFilterType.TimeWithSeconds:
+                    CreateTimeBox(filter, row, index);
+                    break;
+                case EFilterType.Combobox:
+                    CreateComboBoxType(filter, row, index);
+                    break;
+                case EFilterType.Combobox2:
+                    CreateComboBoxTypeQuery(filter, row, index);
+                    break;
+                case EFilterType.CheckBox:
+                    CreateCheckBox(filter, row, 1, index);
+                    break;
+                case EFilterType.Organization:
+                case EFilterType.Organization2:
+                case EFilterType.OrganizationStructure:
+                case EFilterType.OrganizationStructure2:
+                case EFilterType.Employee:
+                case EFilterType.Employee2:
+                case EFilterType.CashFlowArticle:
+                case EFilterType.CashFlowArticle2:
+                case EFilterType.Users:
+                case EFilterType.Users2:
+                case EFilterType.Supplier:
+                case EFilterType.Supplier2:
+                    CreateTextBoxButton(filter, row, index, true, boolFl);
+                    break;
+                case EFilterType.OrganizationMulty:
+                case EFilterType.OrganizationStructureMulty:
+                case EFilterType.OrganizationStructureMulty2:
+                case EFilterType.EmployeeMulty:
+                case EFilterType.CashFlowArticleMulty:
+                case EFilterType.UsersMulty:
+                case EFilterType.SupplierMulty:
+                    CreateTextBoxButton(filter, row, index, true, boolFl);
+                    break;
+                case EFilterType.ComboboxData:
+                case EFilterType.Combobox2Data:
+                case EFilterType.ComboboxData2:
+                    CreateComboBoxTypeData(filter, row, index);
+                    break;
+            }
+
+            // Date-and-time inputs get a taller row, 50 instead of 30.
+            if (filter.Type == (int)EFilterType.DateAndTime)
+            {
+                EnsureFilterRowStyle(tlp, row, 50);
+            }
+            else
+            {
+                EnsureFilterRowStyle(tlp, row, 30);
+            }
+            // A quarter filter takes six rows, so the next filter starts six rows down, not one.
+            row += additionalRow;
+        }
+
+        private static void EnsureFilterRowStyle(TableLayoutPanel tlp, int row, float height)
+        {
+            // RowStyles and RowCount are kept separately, so styles are padded up to this index
+            // first. Example: one style and row 3 adds three styles, all at this height.
+            while (tlp.RowStyles.Count <= row)
+            {
+                tlp.RowStyles.Add(new RowStyle(SizeType.Absolute, height));
+            }
+
+            tlp.RowStyles[row].SizeType = SizeType.Absolute;
+            tlp.RowStyles[row].Height = height;
+
+            // RowCount only grows here; BuildFilters resets it to 1 before a rebuild.
+            if (tlp.RowCount <= row)
+            {
+                tlp.RowCount = row + 1;
+            }
+        }
+
+        private void BuildFilters(int queryIndex = 0)
+        {
+            this.dtVariables.Rows.Clear();
+
+            this.tlpFiltersFavorit.Controls.Clear();
+            this.tlpFilters.Controls.Clear();
+            this.tlpFiltersFavorit.RowCount = 1;
+            this.tlpFilters.RowCount = 1;
+
+            template = templateReport.Template[queryIndex];
+            TeltaRexBindingList<TemplateFilters> filters = templateReport.Template[queryIndex].Filters;
+            FastReportsName = templateReport.Template[queryIndex].FastReportsName;
+            IsNoFilters = templateReport.Template[queryIndex].NoFilters;
+            FilterFavorit.Clear();
+            FilterFavorit.AddRange(filters.Select(x => x.Name));
+            // This runs before any input exists, after FilterFavorit holds every filter name.
+            DeserializingFilter();
+
+            int rowFF = 0;
+            int row = 0;
+
+            // Layout is held until all rows are added, then applied once per table.
+            this.tlpFiltersFavorit.SuspendLayout();
+            this.tlpFilters.SuspendLayout();
+            // Styles from the previous report are dropped so its row heights are not reused.
+            this.tlpFiltersFavorit.RowStyles.Clear();
+            this.tlpFilters.RowStyles.Clear();
+
+            // Saved favourites are matched by Name, so saved names no longer in the template are
+            // skipped. With duplicate names only the first filter is matched.
+            foreach (string favName in FilterFavorit)
+            {
+                var filter = filters.FirstOrDefault(f => f.Name == favName);
+                if (filter != null)
+                {
+                    // The index is the filter's position in the template, whichever table it lands
+                    // in.
+                    AddFilterToTlp(filter, this.tlpFiltersFavorit, filters.IndexOf(filter),ref rowFF);
+                }
+            }
+            
+            foreach (var filter in filters)
+            {
+                // Filters not in the favourites list go to the lower table, in template order.
+                if (!FilterFavorit.Contains(filter.Name))
+                {
+                    AddFilterToTlp(filter, this.tlpFilters, filters.IndexOf(filter),ref row);
+                }
+            }
+
+            // After the loops each counter is the next free row; one more leaves a spare row.
+            // Example: two plain filters give row 2, so RowCount becomes 3.
+            rowFF++;
+            row++;
+
+            // РЈСЃС‚Р°РЅР°РІР»РёРІР°РµРј РєРѕР»РёС‡РµСЃС‚РІРѕ СЃС‚СЂРѕРє РІ TableLayoutPanel РЅР° РѕСЃРЅРѕРІРµ СЏРІРЅРѕ Р·Р°РґР°РЅРЅС‹С… СЃС‚СЂРѕРє
+            this.tlpFilters.RowCount = Math.Max(1, row);
+            this.tlpFiltersFavorit.RowCount = Math.Max(1, rowFF);
+            ConfigureFilterTableForScroll(this.tlpFiltersFavorit);
+            ConfigureFilterTableForScroll(this.tlpFilters);
+
+            this.tlpFiltersFavorit.ResumeLayout(true);
+            this.tlpFilters.ResumeLayout(true);
+        }
+
+        private void btn_Click(object sender, EventArgs e)
+        {
+            OpenForm(sender);
+        }
+
+        private Control FindControl(string name)
+        {
+            // The favourites table is searched first; null when neither table has the name.
+            Control control = tlpFiltersFavorit.Controls.Cast<Control>().FirstOrDefault(c => c.Name == name);
+            return control ?? tlpFilters.Controls.Cast<Control>().FirstOrDefault(c => c.Name == name);
+        }
+    }
+}
