@@ -171,6 +171,12 @@ namespace LormeVan.Resources {
             }
         }
         
+        public static string ПолнаяИнвентаризация {
+            get {
+                return ResourceManager.GetString("ПолнаяИнвентаризация", resourceCulture);
+            }
+        }
+        
         public static string ПолнаяОтрезка {
             get {
                 return ResourceManager.GetString("ПолнаяОтрезка", resourceCulture);

@@ -491,6 +491,8 @@ namespace LormeVan.Resources
         /// <summary>
         ///   Looks up a localized string similar to Заказ покупателя.
         /// </summary>
+        public static string Order => ResourceManager.GetString("Order", resourceCulture);
+
         public static string OrderClient => ResourceManager.GetString("OrderClient", resourceCulture);
 
         /// <summary>
