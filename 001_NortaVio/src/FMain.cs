@@ -376,7 +376,16 @@ namespace NortaVio
             service = null;
             // Services are matched by ServiceName exactly as registered, which is the Name passed
             // to sc create.
-            ServiceController[] servs = ServiceController.GetServices();
+            ServiceController[] servs;
+            try
+            {
+                servs = ServiceController.GetServices();
+            }
+            catch (NotImplementedException)
+            {
+                // A host without the Windows service manager (Mono) has no services to list.
+                return false;
+            }
 
             service = servs.FirstOrDefault(s => s.ServiceName == serviceName);
 
@@ -522,9 +531,7 @@ namespace NortaVio
                         }
                         else
                         {
-                            // This resource name differs from "index_tables" in filesname; only
-                            // the name used here decides which embedded file is copied.
-                            resourceFile = "index_TableStyle";
+                            resourceFile = "index_tables";
                         }
                     }
 

@@ -1,5 +1,4 @@
 using LormeVan.Resources;
-using LormeVan.v2;
 using System;
 using System.Data;
 using System.Linq;

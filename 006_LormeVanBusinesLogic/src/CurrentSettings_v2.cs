@@ -1,16 +1,11 @@
-using DeviceAPI.Legacy;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using LormeVan.Resources;
-using DeviceAPI;
 using LormeVan.BusinesLogic.Models;
-using LormeVan.Resources.Controls;
 using LormeVan.BusinesLogic.Components;
 using System.Configuration;
-using LormeVan.Exceptions;
-using LormeVan.Resources.Helpers;
 using Newtonsoft.Json;
 
 namespace LormeVan.BusinesLogic

@@ -218,7 +218,7 @@ namespace LormeVan.BusinesLogic
                         // the queries give to every group except ID 1.
                         if(result > 0 && codeDataType == ECodeDataType.Goods)
                         {
-                            MiDaysData.GoodsGroups.Add(new DictionaryGroups()
+                            TeltaRexData.GoodsGroups.Add(new DictionaryGroups()
                             {
                                 ID = result, 
                                 Name = groupName, 
@@ -240,7 +240,7 @@ namespace LormeVan.BusinesLogic
 
         /// <summary>
         /// Menu-bound goods group. Unlike the overload above, it does not add the new group to
-        /// MiDaysData.GoodsGroups and writes no application log entry.
+        /// TeltaRexData.GoodsGroups and writes no application log entry.
         /// </summary>
         public static int CreateGroup(string groupName, int parentID, int menuID)
         {
@@ -313,7 +313,7 @@ namespace LormeVan.BusinesLogic
                         {
                             // The cache is changed only after ExecuteNonQuery returned. If the ID
                             // is not cached, the database change still stands.
-                            DictionaryGroups group = MiDaysData.GoodsGroups.FirstOrDefault(g => g.ID == groupID);
+                            DictionaryGroups group = TeltaRexData.GoodsGroups.FirstOrDefault(g => g.ID == groupID);
                             if(group != null)
                             {
                                 group.Name = groupName;
@@ -738,10 +738,10 @@ namespace LormeVan.BusinesLogic
                         command.ExecuteNonQuery();
                         if (codeDataType == ECodeDataType.Goods)
                         {
-                            DictionaryGroups group = MiDaysData.GoodsGroups.FirstOrDefault(g => g.ID == groupID);
+                            DictionaryGroups group = TeltaRexData.GoodsGroups.FirstOrDefault(g => g.ID == groupID);
                             if(group != null)
                             {
-                                MiDaysData.GoodsGroups.Remove(group);
+                                TeltaRexData.GoodsGroups.Remove(group);
                             }    
                         }                       
                     }

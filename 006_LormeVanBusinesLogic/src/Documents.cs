@@ -1,8 +1,6 @@
 using System;
-using FastReport;
 using System.Data;
 using Npgsql;
-using TeltaRexPlugins;
 using System.Transactions;
 using System.Data.SqlClient;
 

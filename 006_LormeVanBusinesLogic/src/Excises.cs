@@ -1,14 +1,7 @@
-using LormeVan.AppConstants;
-using LormeVan.Marking;
-using LormeVan.Marking.Codes;
-using LormeVan.Marking.InformationTypes;
-using TeltaRexPlugins;
-using TeltaRexResources;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static LormeVan.BusinesLogic.Egais;
 
 namespace LormeVan.BusinesLogic
 {

@@ -1,7 +1,5 @@
 using CSScriptLibrary;
-using LormeVan.TeltaRex;
 using LormeVan.Resources;
-using LormeVan.UI;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Numerics;
-using LormeVan.SharRes;
-using LormeVan.Classes;
 
 namespace LormeVan.BusinesLogic
 {

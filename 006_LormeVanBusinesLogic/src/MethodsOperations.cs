@@ -1,6 +1,4 @@
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.Сlasses;
-using LormeVan.BusinesLogic.v_2_0;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,14 +12,14 @@ namespace LormeVan.BusinesLogic
     /// Process-wide in-memory catalog; all caches and lists are static, so every caller shares one
     /// copy.
     /// </summary>
-    public sealed class MiDaysData
+    public sealed class TeltaRexData
     {
         /// <summary>
         /// The instance is created lazily and thread-safely by Lazy, but holds no state of its own.
         /// </summary>
-        private static readonly Lazy<MiDaysData> lazy = new Lazy<MiDaysData>(() => new MiDaysData());
+        private static readonly Lazy<TeltaRexData> lazy = new Lazy<TeltaRexData>(() => new TeltaRexData());
 
-        public static MiDaysData Source { get { return lazy.Value; } }
+        public static TeltaRexData Source { get { return lazy.Value; } }
 
         /*
          * Кеш индекса цен продаж [idTovar, idVidCeni]
@@ -75,7 +75,7 @@ namespace LormeVan.BusinesLogic
         public static List<Advertising> Advertisings = new List<Advertising>();
         public static FilteredBindingList<Rate> Rates { get; set; } = new FilteredBindingList<Rate>();
 
-        private MiDaysData()
+        private TeltaRexData()
         {
 
         }

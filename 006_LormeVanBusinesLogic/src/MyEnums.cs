@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using MiDaysResources;
 // ReSharper disable CommentTypo
 // ReSharper disable InconsistentNaming
 

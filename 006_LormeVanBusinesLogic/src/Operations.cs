@@ -1,4 +1,3 @@
-using LormeVan.BusinesLogic.CustomModels.Operations;
 using LormeVan.Resources;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Data;
 using System.ComponentModel.DataAnnotations;
 using LormeVan.Resources;
-using LormeVan.Resources.Enums;
 
 namespace LormeVan.BusinesLogic
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
-using TeltaRexResources;
 
 namespace LormeVan.BusinesLogic
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
-using LormeVan.SharRes;
-using LormeVan.Classes;
 
 namespace LormeVan.BusinesLogic
 {

@@ -6,7 +6,6 @@ using System.ComponentModel.Composition.Primitives;
 using System.IO;
 using System.Linq;
 using LormeVan.Plugins;
-using LormeVan.SharRes;
 
 namespace LormeVan.BusinesLogic
 {

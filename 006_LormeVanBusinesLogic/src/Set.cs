@@ -7,7 +7,7 @@ using System.Transactions;
 namespace LormeVan.BusinesLogic
 {
     /// <summary>
-    /// A product bundle built from components, kept both in the database and in the MiDaysData.Sets
+    /// A product bundle built from components, kept both in the database and in the TeltaRexData.Sets
     /// cache.
     /// </summary>
     public class Set
@@ -53,7 +53,7 @@ namespace LormeVan.BusinesLogic
             // The log entry and cache entry are added only after the transaction completes, so a
             // rollback leaves the cache untouched.
             ApplicationLog.Add($"Создан набор [{Name} (ID:{ID})] в количестве [{InStock}] к товару [{Good.DisplayName} ({Good.ID})]");
-            MiDaysData.Sets.Add(this);
+            TeltaRexData.Sets.Add(this);
             return true;
         }
 
@@ -68,7 +68,7 @@ namespace LormeVan.BusinesLogic
             }
 
             if (!UpdateQuantityBase()) { return false; }
-            var item = MiDaysData.Sets.FirstOrDefault(s => s.ID == ID);
+            var item = TeltaRexData.Sets.FirstOrDefault(s => s.ID == ID);
             if (item != null)
             {
                 item.InStock = InStock;
@@ -81,11 +81,11 @@ namespace LormeVan.BusinesLogic
         {
             if(!RemoveBase()) { return false; }
             ApplicationLog.Add($"Автоматическое удаление закончившегося набора [{Name}(ID:{ID})]");
-            var item = MiDaysData.Sets.FirstOrDefault(s => s.ID == ID);
+            var item = TeltaRexData.Sets.FirstOrDefault(s => s.ID == ID);
             // Returns false if the set was not cached, even though the database row was already
             // deleted.
             if(item == null) { return false; }
-            return MiDaysData.Sets.Remove(item);
+            return TeltaRexData.Sets.Remove(item);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace LormeVan.BusinesLogic
         {
             try
             {
-                MiDaysData.Sets.Clear();
+                TeltaRexData.Sets.Clear();
 
                 var query = string.Empty;
                 if(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
@@ -174,7 +174,7 @@ namespace LormeVan.BusinesLogic
                     var ordGoodID = reader.GetOrdinal("GoodID");
                     var ordPriceOut = reader.GetOrdinal("PriceOut");
                     // Object is looked up once because every row shares the same objectId.
-                    var item = MiDaysData.Objects.FirstOrDefault(o => o.ID == objectId);
+                    var item = TeltaRexData.Objects.FirstOrDefault(o => o.ID == objectId);
                     var ordInStock = reader.GetOrdinal("InStock");
                     var ordComponentID = reader.GetOrdinal("ComponentID");
                     var ordQuantity = reader.GetOrdinal("Quantity");
@@ -182,7 +182,7 @@ namespace LormeVan.BusinesLogic
                     {
                         // The join returns one row per component, so the set is created on its
                         // first row and later rows only add components.
-                        var setItem = MiDaysData.Sets.FirstOrDefault(s => s.ID == reader.GetInt32(ordID));
+                        var setItem = TeltaRexData.Sets.FirstOrDefault(s => s.ID == reader.GetInt32(ordID));
                         if (setItem == null)
                         {
                             setItem = new Set()
@@ -196,7 +196,7 @@ namespace LormeVan.BusinesLogic
                                 InStock = reader.GetDecimal(ordInStock)
                             };
 
-                            MiDaysData.Sets.Add(setItem);
+                            TeltaRexData.Sets.Add(setItem);
                         }
 
                         var component = new SetComponent()

@@ -1,4 +1,3 @@
-using MiDaysResources;
 using System;
 using System.Collections.Generic;
 using System.Linq;

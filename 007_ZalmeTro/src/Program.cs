@@ -13,6 +13,26 @@ using ZalmeTro.Services;
 
 namespace ZalmeTro
 {
+    public class Program
+    {
+        /// <summary>
+        /// Запуск сервиса: настройки (appsettings.json) и wwwroot — в папке exe; под Windows — как служба.
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            IHost host = Host.CreateDefaultBuilder(args)
+                .UseContentRoot(AppContext.BaseDirectory)
+                .UseWindowsService()
+                .ConfigureWebHostDefaults(webBuilder => webBuilder.UseStartup<Startup>())
+                .Build();
+
+            using (IServiceScope scope = host.Services.CreateScope())
+                ServiceRuntimeSettings.Current = ServiceRuntimeSettings.Load(scope.ServiceProvider.GetRequiredService<DatabaseContext>());
+
+            host.Run();
+        }
+    }
+
     public class RegistrationInfo
     {
         public string objectId { get; set; }

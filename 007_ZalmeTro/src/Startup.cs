@@ -37,7 +37,12 @@ public class Startup
     public void ConfigureServices(IServiceCollection services)
     {
         string connection = Configuration.GetConnectionString("DefaultConnection");
-        services.AddDbContext<DatabaseContext>(options => options.UseSqlServer(connection), ServiceLifetime.Scoped);
+        // База PostgreSQL продукта: строка подключения Npgsql (Host=…), имена таблиц и колонок в нижнем регистре.
+        bool isPostgreSql = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = connection }.ContainsKey("Host");
+        if (isPostgreSql)
+            services.AddDbContext<DatabaseContext>(options => options.UseNpgsql(connection).UseLowerCaseNamingConvention(), ServiceLifetime.Scoped);
+        else
+            services.AddDbContext<DatabaseContext>(options => options.UseSqlServer(connection), ServiceLifetime.Scoped);
 
         services.AddControllers()
             .AddNewtonsoftJson(options =>

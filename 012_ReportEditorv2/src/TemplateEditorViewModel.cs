@@ -777,7 +777,7 @@ namespace ReportEditor_v2
             if (string.IsNullOrWhiteSpace(sql)) throw new InvalidOperationException("SQL пустой.");
             // Filter placeholders are filled with sample values so the text can run in the
             // console; the editor's own query text stays unchanged.
-            var bound = SqlSampleBinder.Bind(sql, SelectedTemplate.Filters, usePostgres: false);
+            var bound = SqlSampleBinder.Bind(sql, SelectedTemplate.Filters, postgres: false);
             ConsoleLauncher.OpenQuery(bound, $"{_report?.NameValue} / {SelectedTemplate.QueryNameValue} (MSSQL)");
             }
 
@@ -786,7 +786,7 @@ namespace ReportEditor_v2
             if (SelectedTemplate == null) throw new InvalidOperationException("Не выбран шаблон.");
             var pg = SelectedTemplate.Postgres;
             if (string.IsNullOrWhiteSpace(pg)) throw new InvalidOperationException("Postgres-запрос пустой.");
-            var bound = SqlSampleBinder.Bind(pg, SelectedTemplate.Filters, usePostgres: true);
+            var bound = SqlSampleBinder.Bind(pg, SelectedTemplate.Filters, postgres: true);
             ConsoleLauncher.OpenQuery(bound, $"{_report?.NameValue} / {SelectedTemplate.QueryNameValue} (PostgreSQL)");
             }
 

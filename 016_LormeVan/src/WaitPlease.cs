@@ -141,7 +141,7 @@ namespace LormeVan
             StartShowOnStaThread(() => new FProcessView(WaitPlease.imgIndex, message));
         }
 
-        public static async void ShowWithDataAsync(string message, bool isSmallFont = false)
+        public static async void ShowWithDataAsync(string message, bool isSmallFont = false, bool hideButtonCancel = true)
         {
             // если форма уже существует — просто обновим текст
             GlobalEvent.UpdateProgress(message);

@@ -1,9 +1,6 @@
 using System;
 using System.Net.Mail;
 using System.Security.Cryptography.X509Certificates;
-using MiDaysPlugins.Entities;
-using MiDaysPlugins;
-using MiDays.Database;
 namespace ZalvaLio
 {
     public class FIO

@@ -9,8 +9,6 @@ using ZalmeTro.Models;
 
 namespace ZalmeTro.Controllers
 {
-    [ApiController]
-    [Keyless]
     public partial class OperationsController : Controller
     {
         [HttpGet("sale/history/{objectId}/{take}")]

@@ -18,8 +18,8 @@ namespace ZalmeTro.Controllers
       {
         // 1. Whitelist by scope
         var resolved = ResolveMenuScope(scope, objectid);
-        var effectiveObjectId = resolved.effectiveObjectId;
-        var waiterMenuIds = resolved.waiterMenuIds;
+        var effectiveObjectId = resolved.ObjectId;
+        var waiterMenuIds = resolved.AllowedMenuIds;
 
         // menu goods IDs (distinct) used to query goods and properties
         var menuGoods = await db.MenuGoods.AsNoTracking().ToListAsync();

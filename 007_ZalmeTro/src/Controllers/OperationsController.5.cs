@@ -107,7 +107,6 @@ namespace ZalmeTro.Controllers
                 printModel.CreatedUserID = ord.UserID;
                 printModel.ObjectID = ord.ObjectID;
                 printModel.TableID = ord.TableID;
-                printModel.OrderID = ord.DocNumber;
                 printModel.DocNumber = ord.DocNumber;
                 printModel.SecondDocNumber = ord.SecondNumber;
                 printModel.PrintItems = new List<PrintItem>();
@@ -256,7 +255,7 @@ namespace ZalmeTro.Controllers
                     var dto = new OrderHistoryDto
                     {
                         Id = order.ID,
-                        DocNumber = order.DocNumber ?? string.Empty,
+                        DocNumber = order.DocNumber.ToString(),
                         TableId = order.TableID,
                         UserId = order.UserID,
                         Status = order.Status,

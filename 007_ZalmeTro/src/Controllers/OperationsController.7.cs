@@ -2,8 +2,6 @@ using ZalmeTro.Models;
 using System.Data;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
-using ZalmeTro.Classes;
-using ZalmeTro.Helpers;
 using Microsoft.AspNetCore.Cors;
 using static System.Net.WebRequestMethods;
 using Newtonsoft.Json;
@@ -313,7 +311,7 @@ namespace ZalmeTro.Controllers
                 filesData.Add(new FilesCollection() { FullName = fileName, Content = lines });
 
                 string destPath = Path.Combine(backUpDir, fileName);
-                File.Move(filePath, destPath);
+                System.IO.File.Move(filePath, destPath);
             }
         }
 
@@ -323,7 +321,7 @@ namespace ZalmeTro.Controllers
             string ext = Path.GetExtension(filePath);
             if (string.Equals(ext, ".json", StringComparison.OrdinalIgnoreCase))
             {
-                string json = File.ReadAllText(filePath);
+                string json = System.IO.File.ReadAllText(filePath);
                 var doc = Newtonsoft.Json.JsonConvert.DeserializeObject<FileCheckDocument>(json);
                 if (doc?.Content == null)
                     return null;
@@ -337,7 +335,7 @@ namespace ZalmeTro.Controllers
                     .ToList();
             }
 
-            return File.ReadAllLines(filePath)
+            return System.IO.File.ReadAllLines(filePath)
                 .Where(line => !string.IsNullOrWhiteSpace(line))
                 .Select(line => new FileCheckLine { Name = string.Empty, Excise = line.Trim() })
                 .ToList();

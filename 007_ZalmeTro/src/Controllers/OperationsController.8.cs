@@ -119,8 +119,8 @@ namespace ZalmeTro.Controllers
         {
             filesData.Clear();
 
-            string pathEDO = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\uScan\FileEdo";
-            string pathEGAIS = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\uScan\FileEgais";
+            string pathEDO = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TeltaRex\LormeVan\uScan\FileEdo";
+            string pathEGAIS = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TeltaRex\LormeVan\uScan\FileEgais";
 
             if (System.IO.Directory.Exists(pathEDO) == false && System.IO.Directory.Exists(pathEGAIS) == false)
             {

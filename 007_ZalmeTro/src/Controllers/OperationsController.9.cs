@@ -36,11 +36,7 @@ namespace ZalmeTro.Controllers
             return Ok();
         }
 
-        public sealed class ClaimOrderRequest
-        {
-            public int OrderId { get; set; }
-            public int UserId { get; set; }
-        }
+        // ClaimOrderRequest — в OperationsController.4.cs
 
         public sealed class CancelReservationRequest
         {
@@ -152,7 +148,7 @@ namespace ZalmeTro.Controllers
             try
             {
 
-                string pathDB = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\uScan\";
+                string pathDB = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TeltaRex\LormeVan\uScan\";
                 string nameFile = pathDB + "BarcodeCollection_" + DateTime.Now.ToString("yyyy-MM-dd_HH_mm_ss") + ".txt";
                 if(!String.IsNullOrWhiteSpace(FileName)) 
                     nameFile = pathDB + FileName + "_" + DateTime.Now.ToString("yyyy-MM-dd_HH_mm_ss") + ".txt";
@@ -182,8 +178,8 @@ namespace ZalmeTro.Controllers
         {
             try
             {
-                string pathDBEDO = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\uScan\FileEdo";
-                string pathDBEgais = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\uScan\FileEgais";
+                string pathDBEDO = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TeltaRex\LormeVan\uScan\FileEdo";
+                string pathDBEgais = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TeltaRex\LormeVan\uScan\FileEgais";
                 if (!Directory.Exists(pathDBEDO) && !Directory.Exists(pathDBEgais))
                 {
                     return NotFound("Нет доступных файлов.");

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using ZalmeTro.Hubs;
 using ZalmeTro.Models;
-using ZalmeTro.Classes.Request;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.EntityFrameworkCore;
 using System.ServiceProcess;

@@ -59,6 +59,23 @@ public class DatabaseContext : DbContext
         // A good appears at most once per object in the stop list; adding it twice for the same
         // object conflicts on this composite key.
         modelBuilder.Entity<GoodsStopList>().HasKey(x => new { x.GoodID, x.ObjectID });
+
+        // PostgreSQL: схема продукта — имена в нижнем регистре и даты без часового пояса.
+        // Соглашение UseLowerCaseNamingConvention не трогает имена из [Table]/[Column].
+        if (Database.IsNpgsql())
+        {
+            foreach (var entity in modelBuilder.Model.GetEntityTypes())
+            {
+                if (entity.GetTableName() is string table)
+                    entity.SetTableName(table.ToLowerInvariant());
+                foreach (var property in entity.GetProperties())
+                {
+                    property.SetColumnName(property.GetColumnName().ToLowerInvariant());
+                    if (property.ClrType == typeof(DateTime))
+                        property.SetColumnType("timestamp without time zone");
+                }
+            }
+        }
     }
 }
 
@@ -252,7 +269,7 @@ public class PayTypeDict
     public string? Name { get; set; }
 }
 [Table("Users")]
-public class UserDict
+public partial class UserDict
 {
     [Key]
     [Column("ID")]

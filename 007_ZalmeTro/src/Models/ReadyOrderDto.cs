@@ -18,6 +18,16 @@ namespace ZalmeTro.Models
         public List<ReadyDishDto> Dishes { get; set; }
     }
     
+    // Готовое блюдо заказа с допами
+    public class ReadyDishDto
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public decimal Quantity { get; set; }
+        public string Note { get; set; }
+        public List<ReadyDishExtraDto> Extras { get; set; }
+    }
+
     // Доп. инфо в готовом заказе: модификаторы и комментарий
     public class ReadyDishExtraDto
     {
@@ -50,6 +60,18 @@ namespace ZalmeTro.Models
         public string Mark { get; set; } = string.Empty;
         public int Status { get; set; } = 1;
         public List<ReplaceOrderModifierDto> Modifiers { get; set; }
+    }
+
+    public sealed class ReplaceOrderModifierDto
+    {
+        public int GoodID { get; set; }
+        public int AttributeID { get; set; }
+        public decimal Quantity { get; set; }
+        public decimal Price { get; set; }
+        public decimal Discount { get; set; }
+        public string Note { get; set; } = string.Empty;
+        public string Mark { get; set; } = string.Empty;
+        public int Status { get; set; } = 1;
     }
 
     public sealed class ReplaceOrderDetailsResponse

@@ -1,6 +1,6 @@
 namespace ZalmeTro.Models
 {
-    public class UserDict
+    public partial class UserDict
     {
         internal string PasswordEncrypt
         {
@@ -11,12 +11,6 @@ namespace ZalmeTro.Models
             }
         }
 
-        public int ID { get; set; }
-
-        public int RoleID { get; set; }
-
-        public string DisplayName { get; set; }
-
-        public string Password { get; set; }
+        // ID, RoleID, DisplayName, Password — в DbContexts.cs
     }
 }

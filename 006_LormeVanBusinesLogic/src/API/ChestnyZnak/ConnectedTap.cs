@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using LormeVan.BusinesLogic.Modes;
 
 namespace LormeVan.BusinesLogic.API.ChestnyZnak
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Newtonsoft.Json;
-using LormeVan.BusinesLogic.Modes;
 
 namespace LormeVan.BusinesLogic.API.ChestnyZnak
 {

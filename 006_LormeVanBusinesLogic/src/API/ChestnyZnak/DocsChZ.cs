@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Linq;
 using System.Data;
-using static TeltaRexResources.Resource.Multilang;
 
 namespace LormeVan.BusinesLogic.API.ChestnyZnak
 {

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using static TeltaRexResources.Resource.Multilang;
 using System.Data;
-using LormeVan.BusinesLogic.Modes;
 
 namespace LormeVan.BusinesLogic.API.ChestnyZnak
 {

@@ -1,6 +1,4 @@
 using System.Web;
-using LormeVan.BusinesLogic.Modes;
-using static TeltaRexResources.Resource.Multilang;
 
 namespace LormeVan.BusinesLogic.API.ChestnyZnak
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using static TeltaRexResources.Resource.Multilang;
 
 namespace LormeVan.BusinesLogic.API.ChestnyZnak
 {

@@ -1,0 +1,11 @@
+// Stands in for AvalonEdit's ICSharpCode.AvalonEdit.Rendering.KnownLayer.
+namespace ICSharpCode.AvalonEdit.Rendering
+{
+    public enum KnownLayer
+    {
+        Background,
+        Selection,
+        Text,
+        Caret
+    }
+}
