@@ -99,7 +99,7 @@ namespace ReportEditor_v2
             // editing this list; labels show the numeric value first, because filters store Type
             // as int.
             FilterTypeOptions = new ObservableCollection<Option<int>>(
-                Enum.GetValues(typeof(EFilterType)).Cast<EFilterType>()
+                Enum.GetValues(typeof(EFilterType)).Cast<EFilterType>().Distinct()
                     .Select(v => new Option<int>(
                         $"{(int)v} — {EnumUtils.GetDescription(v)}",
                         (int)v))
