@@ -207,7 +207,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query;
-                if (CurrentSettings_v2.DatabaseType == DatabaseType.Npgsql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT id, advertisingid, goodid, pricegroupid, text, fonttext, typedata, data, displaymode, startdate, enddate, sort, status " +
                             "FROM advertisingitems " +
                             "WHERE advertisingid = :AdvertisingID";
@@ -288,7 +288,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query;
-                if (CurrentSettings_v2.DatabaseType == DatabaseType.Npgsql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "INSERT INTO advertisingitems (advertisingid, goodid, pricegroupid, text, fonttext, typedata, data, displaymode, startdate, enddate, sort, status) " +
                             "VALUES (:AdvertisingID, :GoodID, :PriceGroupID, :Text, :FontText, :TypeData, :Data, :DisplayMode, :StartDate, :EndDate, :Sort, :Status) RETURNING id";
                 else
@@ -333,7 +333,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query;
-                if (CurrentSettings_v2.DatabaseType == DatabaseType.Npgsql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE advertisingitems SET goodid = :GoodID, pricegroupid = :PriceGroupID, text = :Text, fonttext = :FontText, typedata = :TypeData, data = :Data, displaymode = :DisplayMode, startdate = :StartDate, enddate = :EndDate, sort = :Sort, status = :Status " +
                             "WHERE id = :ID";
                 else
@@ -374,7 +374,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query;
-                if (CurrentSettings_v2.DatabaseType == DatabaseType.Npgsql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM advertisingitems " +
                             "WHERE id = :ID";
                 else

@@ -17,9 +17,9 @@ namespace LormeVan.BusinesLogic
                 {
                     string query = string.Empty;
 
-                    switch ((EDataBaseType)CurrentSettings_v2.DatabaseType)
+                    switch ((EDatabaseType)CurrentSettings_v2.DatabaseType)
                     {
-                        case EDataBaseType.PostgreSql:
+                        case EDatabaseType.PostgreSQL:
                             query = @"INSERT INTO bonuses (partnerid, sum, createddate, userid, objectid, ""transaction"", status, note)" +
                                         @" VALUES (:PartnerID, :Sum, :CreatedDate, :UserID, :ObjectID, :Transaction, :Status, :Note)";
                             break;

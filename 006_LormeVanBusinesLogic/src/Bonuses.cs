@@ -56,7 +56,7 @@ namespace LormeVan.BusinesLogic
 
             // Only the first payment of the bonus type counts; a second bonus payment in the same
             // sale is ignored.
-            var paySum       = opData.Payments.FirstOrDefault(p => p.PayType == (int)EPaySystemType.Bonuses);
+            var paySum       = opData.Payments.FirstOrDefault(p => p.PayType == (int)ECodeTypePay.Bonus);
             decimal currency = Equals(paySum, null) ? 0 : paySum.SumDefault;
 
             SamoSale_api samoSale_api = new SamoSale_api(opData);
@@ -87,7 +87,7 @@ namespace LormeVan.BusinesLogic
 
             EBonuseStatus eBonuseStatus = EBonuseStatus.Active;
 
-            var paySum       = opData.Payments.FirstOrDefault(p => p.PayType == (int)EPaySystemType.Bonuses);
+            var paySum       = opData.Payments.FirstOrDefault(p => p.PayType == (int)ECodeTypePay.Bonus);
             decimal currency = Equals(paySum, null) ? 0 : paySum.SumDefault;
 
             UDSGame_api uDSGame_api = new UDSGame_api(opData);
@@ -140,7 +140,7 @@ namespace LormeVan.BusinesLogic
             if (CurrentSettings_v2.BonusesService != (int)EBonusesService.RxLoyalty) return;
             if (opData.Partner.IsDefaultClient && string.IsNullOrWhiteSpace(opData.Partner.UniqueCode)) return;
 
-            var paySum = opData.Payments.FirstOrDefault(p => p.PayType == (int)EPaySystemType.Bonuses);
+            var paySum = opData.Payments.FirstOrDefault(p => p.PayType == (int)ECodeTypePay.Bonus);
 
 
             decimal currency = paySum == null ? 0 : paySum.SumDefault;
@@ -265,9 +265,9 @@ namespace LormeVan.BusinesLogic
 
                     // Any database type other than PostgreSQL uses the SQL Server syntax;
                     // PostgreSQL takes colon-prefixed parameters and quotes the word transaction.
-                    switch ((EDataBaseType)CurrentSettings_v2.DatabaseType)
+                    switch ((EDatabaseType)CurrentSettings_v2.DatabaseType)
                     {
-                        case EDataBaseType.PostgreSql:
+                        case EDatabaseType.PostgreSQL:
                             query = @"INSERT INTO bonuses (partnerid, sum, createddate, userid, objectid, ""transaction"", status, note)" +
                                         @" VALUES (:PartnerID, :Sum, :CreatedDate, :UserID, :ObjectID, :Transaction, :Status, :Note)";
                             break;
@@ -314,9 +314,9 @@ namespace LormeVan.BusinesLogic
                 {
                     string query = string.Empty;
 
-                    switch ((EDataBaseType)CurrentSettings_v2.DatabaseType)
+                    switch ((EDatabaseType)CurrentSettings_v2.DatabaseType)
                     {
-                        case EDataBaseType.PostgreSql:
+                        case EDatabaseType.PostgreSQL:
                             query = @"UPDATE bonuses SET status = :Status WHERE id = :ID";
                             break;
                         default:
@@ -353,9 +353,9 @@ namespace LormeVan.BusinesLogic
                 {
                     string query = string.Empty;
 
-                    switch ((EDataBaseType)CurrentSettings_v2.DatabaseType)
+                    switch ((EDatabaseType)CurrentSettings_v2.DatabaseType)
                     {
-                        case EDataBaseType.PostgreSql:
+                        case EDatabaseType.PostgreSQL:
                             query = "DELETE FROM bonuses WHERE partnerid = :PartnerID";
                             break;
                         default:
@@ -391,9 +391,9 @@ namespace LormeVan.BusinesLogic
                 {
                     string query = string.Empty;
 
-                    switch ((EDataBaseType)CurrentSettings_v2.DatabaseType)
+                    switch ((EDatabaseType)CurrentSettings_v2.DatabaseType)
                     {
-                        case EDataBaseType.PostgreSql:
+                        case EDatabaseType.PostgreSQL:
                             // With no rows SUM gives NULL, so COALESCE or ISNULL turns an empty
                             // history into 0; objectID is not used in the filter, so the total
                             // covers all objects.
@@ -434,9 +434,9 @@ namespace LormeVan.BusinesLogic
                 {
                     string query = string.Empty;
 
-                    switch ((EDataBaseType)CurrentSettings_v2.DatabaseType)
+                    switch ((EDatabaseType)CurrentSettings_v2.DatabaseType)
                     {
-                        case EDataBaseType.PostgreSql:
+                        case EDatabaseType.PostgreSQL:
                             // The inner join with objects drops any bonus row whose object ID has
                             // no matching object, including rows stored with the default object ID
                             // 0.

@@ -562,12 +562,12 @@ namespace LormeVan.BusinesLogic
                     new ItemSimple(Convert.ToInt32(ECodeOperationType.RefundClient), LormeVan.Resources.Translate_v2.Get(ECodeOperationType.RefundClient.ToString())),
                     new ItemSimple(Convert.ToInt32(ECodeOperationType.RefundSupplier), LormeVan.Resources.Translate_v2.Get(ECodeOperationType.RefundSupplier.ToString())),
                     new ItemSimple(Convert.ToInt32(ECodeOperationType.PriceChange), LormeVan.Resources.Translate_v2.Get(ECodeOperationType.PriceChange.ToString())),
-                    new ItemSimple(Convert.ToInt32(ECodeOperationType.CommingOrder), Resources.Lang.ПриходныйКассовыйОрдер),
-                    new ItemSimple(Convert.ToInt32(ECodeOperationType.ExpenseOrder), Resources.Lang.РасходныйКассовыйОрдер),
+                    new ItemSimple(Convert.ToInt32(ECodeOperationType.PKO), Resources.Lang.ПриходныйКассовыйОрдер),
+                    new ItemSimple(Convert.ToInt32(ECodeOperationType.RKO), Resources.Lang.РасходныйКассовыйОрдер),
                     new ItemSimple(Convert.ToInt32(ECodeOperationType.KUDIR), Resources.Lang.КУДиР),
                     new ItemSimple(Convert.ToInt32(ECodeOperationType.Banquet), LormeVan.Resources.Translate_v2.Get(ECodeOperationType.Banquet.ToString())),
-                    new ItemSimple(Convert.ToInt32(ECodeOperationType.EGAISMoveFromObject), Resources.Lang.ЕГАИСПеремещениеСОбъекта),
-                    new ItemSimple(Convert.ToInt32(ECodeOperationType.EGAISMoveToObject), Resources.Lang.ЕГАИСПеремещениеНаОбъект)
+                    new ItemSimple(Convert.ToInt32(ECodeOperationType.EgaisTransfer), Resources.Lang.ЕГАИСПеремещениеСОбъекта),
+                    new ItemSimple(Convert.ToInt32(ECodeOperationType.EgaisTransferIn), Resources.Lang.ЕГАИСПеремещениеНаОбъект)
                 };
 
                 return all;

@@ -85,7 +85,7 @@ namespace LormeVan.BusinesLogic {
 			try {
 				string multDocNumber = string.Empty;
 				switch (CurrentSettings_v2.DatabaseType) {
-					case DbTypes.Postgresql:
+					case (int)EDatabaseType.PostgreSQL:
 						// COALESCE/ISNULL make an empty type start at 1. Two callers reading at
 						// the same time both get the same number, since nothing reserves it.
 						multDocNumber = "SELECT COALESCE(MAX(docnumber), 0) + 1 " +
@@ -115,7 +115,7 @@ namespace LormeVan.BusinesLogic {
 				DataTable dt = new DataTable("CashRecords");
 				StringBuilder script = new StringBuilder();
 				switch (CurrentSettings_v2.DatabaseType) {
-					case DbTypes.Postgresql:
+					case (int)EDatabaseType.PostgreSQL:
 						script.Append("SELECT cb.id AS id, cb.cashtype AS cashtype, ct.name AS cashtypetext, cb.datedoc AS datedoc, cb.docnumber AS docnumber, cb.sign AS sign, CASE WHEN cb.sign = -1 THEN 'Расход' WHEN cb.sign = 1 THEN 'Приход' ELSE 'Неопределено' END AS signtext, cb.paysum AS paysum, cb.note AS note, cb.paytype AS paytype, pt.name AS paytypetext, cb.createduserid AS createduserid, uscreated.displayname AS createdusertext, cb.useroffer AS useroffer, usoffer.displayname AS useroffertext, cb.partneroffer AS partneroffer, COALESCE(prtoffer.displayname, '') AS partneroffertext, cb.objectid AS objectid, obj.displayname AS objecttext, cb.createddatetime AS createddatetime, cb.editeduserid AS editeduserid, usedited.displayname AS editedusertext, cb.editeddatetime AS editeddatetime " +
 									  "FROM cashbook cb " +
 									  "LEFT JOIN cashtypes ct ON cashtype = ct.id " +
@@ -170,7 +170,7 @@ namespace LormeVan.BusinesLogic {
 				DataTable dt = new DataTable("CashTypes");
 				string script = string.Empty;
 				switch (CurrentSettings_v2.DatabaseType) {
-					case DbTypes.Postgresql:
+					case (int)EDatabaseType.PostgreSQL:
 						// Row 0 "Все" with sign -2 is prepended as an "all" choice for selectors;
 						// it is not a stored cash type.
 						script = "SELECT 0 AS id, 'Все' AS name, -2 AS sign UNION ALL SELECT id, name, sign FROM cashtypes";
@@ -195,7 +195,7 @@ namespace LormeVan.BusinesLogic {
 			try {
 				string script = string.Empty;
 				switch (CurrentSettings_v2.DatabaseType) {
-					case DbTypes.Postgresql:
+					case (int)EDatabaseType.PostgreSQL:
 						// The created and edited timestamps come from the database clock; the
 						// CreatedDateTime and EditedDateTime properties are not sent.
 						script = "INSERT INTO cashbook " +
@@ -239,7 +239,7 @@ namespace LormeVan.BusinesLogic {
 			try {
 				string script = string.Empty;
 				switch (CurrentSettings_v2.DatabaseType) {
-					case DbTypes.Postgresql:
+					case (int)EDatabaseType.PostgreSQL:
 						script = "DELETE FROM cashbook WHERE ID = :ID";
 						break;
 					default:
@@ -263,7 +263,7 @@ namespace LormeVan.BusinesLogic {
 			try {
 				string script = string.Empty;
 				switch (CurrentSettings_v2.DatabaseType) {
-					case DbTypes.Postgresql:
+					case (int)EDatabaseType.PostgreSQL:
 						// The new id is MAX(id)+1, computed inside the insert. On an empty table
 						// MAX is NULL, so the id is NULL.
 						script = "INSERT INTO cashtypes (id, name, sign) (SELECT MAX(id) + 1, :TypeName, :CashSign FROM cashtypes) RETURNING id";

@@ -216,7 +216,7 @@ namespace LormeVan.BusinesLogic
     /// </summary>
     public static class Methosds
     {
-        public static string GetValue(object tmpValue)
+        public static string GetValue(this object tmpValue)
         {
             if (tmpValue == null)
             {

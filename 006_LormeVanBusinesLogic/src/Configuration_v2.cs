@@ -270,7 +270,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "INSERT INTO configuration (keyname, keyvalue, userid, appname) VALUES (:KeyName, :KeyValue, :UserID, :AppName)";
                 else
                     sql = "INSERT INTO [Configuration] ([KeyName], [KeyValue], [UserID], [AppName]) VALUES (@KeyName, @KeyValue, @UserID, @AppName)";
@@ -300,7 +300,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "UPDATE configuration SET keyvalue = :KeyValue WHERE keyname = :KeyName AND userid = :UserID AND keyvalue <> :KeyValue";
                 else
                     sql = "UPDATE [Configuration] SET [KeyValue] = @KeyValue WHERE [KeyName] = @KeyName AND [UserID] = @UserID AND NOT [KeyValue] = @KeyValue";

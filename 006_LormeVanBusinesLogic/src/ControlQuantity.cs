@@ -47,7 +47,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT goodid, objectid, quantity FROM goodsquantitycontrol WHERE objectid = :ObjectID";
                 else
                     sql = "SELECT [GoodID], [ObjectID], [Quantity] FROM [GoodsQuantityControl] WHERE [ObjectID] = @ObjectID";

@@ -176,7 +176,7 @@ namespace LormeVan.BusinesLogic
 
                 // Npgsql takes ':' parameter prefixes and returns the key with RETURNING. SQL
                 // Server returns it with SCOPE_IDENTITY in the same batch.
-                if (CurrentSettings_v2.DatabaseType == DatabaseType.Npgsql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "INSERT INTO currencies (code, codeiso, displayname, value) VALUES (:Code, :CodeISO, :DisplayName, :Value) RETURNING id";
                 else
                     query = "INSERT INTO [Currencies] ([Code], [CodeISO], [DisplayName], [Value]) " +
@@ -209,7 +209,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query;
 
-                if (CurrentSettings_v2.DatabaseType == DatabaseType.Npgsql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE currencies SET code = :Code, codeiso = :CodeISO, displayname = :DisplayName, value = :Value " +
                             "WHERE id = :ID";
                 else
@@ -242,7 +242,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query;
 
-                if (CurrentSettings_v2.DatabaseType == DatabaseType.Npgsql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM currencies " +
                             "WHERE id = :ID";
                 else

@@ -74,7 +74,7 @@ namespace LormeVan.BusinesLogic
         /// one wins. The return type follows the stored Type: bool for Boolean, int for Integer,
         /// and the raw string otherwise.
         /// </summary>
-        public static object ToSetting(this string key, object defaultValue = null)
+        public static dynamic ToSetting(this string key, object defaultValue = null)
         {
             var setting = All.FirstOrDefault(r => r.Name.Equals(key, StringComparison.OrdinalIgnoreCase));
             // An unknown key returns defaultValue, which is null unless one is given. It is

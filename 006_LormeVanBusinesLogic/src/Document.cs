@@ -693,7 +693,7 @@ namespace LormeVan.BusinesLogic
                                         "LEFT JOIN goodsattributes ga ON ga.id = op.attributeid " +
                                         "LEFT JOIN goodsproperties gp ON gp.goodid = op.goodid AND gp.typeid = 13 " +
                                     "WHERE op.objectid = :ObjectID AND op.opertype = :OperType AND op.docnumber = (SELECT MIN(docnumber) FROM receipts WHERE receiptnumber = :ReceiptNumber AND receipttype IN ({0}, {1}))"
-                                                        , (int)ECodeReceiptType.Sale, (int)ECodeReceiptType.Refund);
+                                                        , (int)EReceiptType.Fiscal, (int)EReceiptType.Fiscal);
                 }
                 else
                 {
@@ -705,7 +705,7 @@ namespace LormeVan.BusinesLogic
                                         "LEFT JOIN GoodsAttributes GA ON GA.ID = Op.[AttributeID] " +
                                         "LEFT JOIN GoodsProperties GP ON GP.[GoodID] = Op.[GoodID] AND GP.TypeID=13 " +
                                     "WHERE Op.[ObjectID] = @ObjectID AND Op.[OperType] = @OperType AND Op.DocNumber = " +
-                                    "(SELECT MIN(DocNumber) FROM Receipts WHERE ReceiptNumber = @ReceiptNumber AND [ReceiptType] IN ({0}, {1}))", (int)ECodeReceiptType.Sale, (int)ECodeReceiptType.Refund);
+                                    "(SELECT MIN(DocNumber) FROM Receipts WHERE ReceiptNumber = @ReceiptNumber AND [ReceiptType] IN ({0}, {1}))", (int)EReceiptType.Fiscal, (int)EReceiptType.Fiscal);
                 }
 
                 using (var qp = new QueryProvider())

@@ -26,7 +26,7 @@ namespace LormeVan.BusinesLogic
 
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "UPDATE operations SET status = :Status WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype = :OperType AND machinename = :MachineName";
                 else
                     sql = "UPDATE [Operations] SET [Status] = @Status WHERE [DocNumber]=@DocNumber AND [DocPrefix]=@DocPrefix AND [OperType]=@OperType AND [MachineName]=@MachineName";
@@ -71,7 +71,7 @@ namespace LormeVan.BusinesLogic
 
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "UPDATE operations SET sign = 0, status = :Status WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype IN (" + param + ") AND machinename = :MachineName";
                 else
                     sql = "UPDATE [Operations] SET [Sign] = 0, [Status] = @Status WHERE [DocNumber]=@DocNumber AND [DocPrefix]=@DocPrefix AND [OperType] IN (" + param + ") AND [MachineName]=@MachineName";
@@ -112,7 +112,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "UPDATE operations SET status = :Status, sign = :SignDoc, editeduserid = :EditedUserID, editeddatetime = NOW() WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype = :OperType AND machinename = :MachineName";
                 else
                     sql = "UPDATE [Operations] SET [Status] = @Status, [Sign] = @SignDoc, [EditedUserID] = @EditedUserID, [EditedDateTime] = GetDate() WHERE [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [OperType] = @OperType AND [MachineName] = @MachineName";

@@ -434,7 +434,7 @@ namespace LormeVan.BusinesLogic
          {
             // The setting picks the SQL dialect: ':' parameters and lower-case names for
             // PostgreSQL, '@' and bracketed names for SQL Server.
-            string query = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.Postgrees ? VQUERY : MQUERY;
+            string query = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY;
             using (var dbp = new QueryProvider())
             {
                // Status is fixed to Available, so retired or other-status equipment is never
@@ -482,7 +482,7 @@ namespace LormeVan.BusinesLogic
                         @"INSERT INTO [dbo].[Equipment] ([SerialNumber], [Model], [Description], [WarrantyDate], [LicenseDate], [Firmware], [OwnerID], [Location], [Login], [Password], [PartnerID], [StartDate], [EndDate], [EquipmentID], [Quantity], [TypeID], [GroupID], [Status]) VALUES (@SerialNumber, @Model, @Description, @WarrantyDate, @LicenseDate, @Firmware, @OwnerID, @Location, @Login, @Password, @PartnerID, @StartDate, @EndDate, @EquipmentID, @Quantity, @TypeID, @GroupID, @Status) SELECT SCOPE_IDENTITY()";
                  #endregion
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : MQUERY, System.Data.CommandType.Text, COMMAND_TIMEOUT))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY, System.Data.CommandType.Text, COMMAND_TIMEOUT))
             {
                dbCommand.AddParameter( "SerialNumber", SerialNumber );
                dbCommand.AddParameter( "Model", Model );
@@ -546,7 +546,7 @@ namespace LormeVan.BusinesLogic
 #pragma warning disable 183
 
             using (var dbp = new QueryProvider())
-             using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : MQUERY, System.Data.CommandType.Text, COMMAND_TIMEOUT))
+             using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY, System.Data.CommandType.Text, COMMAND_TIMEOUT))
             {
 
                // ID is the only key in the WHERE clause; zero affected rows (unknown ID) reports

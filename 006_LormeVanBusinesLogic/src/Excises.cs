@@ -24,7 +24,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "SELECT DISTINCT goodid FROM egaisexcise WHERE excise = :Excise";
                 }
@@ -90,7 +90,7 @@ namespace LormeVan.BusinesLogic
                 string statuses = string.Format("{0},{1},{2},{3},{4}", (int)EStatusExcise.EnterToMove, (int)EStatusExcise.EnterToMoveProduction, (int)EStatusExcise.OutSMTV, (int)EStatusExcise.EnterRollback, (int)EStatusExcise.OutRollback);
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "SELECT COUNT(id) FROM egaisexcise WHERE excise = :Excise AND status IN (" + statuses + ")";
                 }
@@ -137,7 +137,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE egaisexcise SET status = :NewStatus WHERE objectid = :ObjectID AND status = :CurrentStatus";
                 }
@@ -189,7 +189,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // This INSERT is prepared up front and reused by both switch branches. It is
                     // the "add" path, and the fallback when an update finds no row.
@@ -242,7 +242,7 @@ namespace LormeVan.BusinesLogic
                                 break;
                             default:
                                 // PostgreSQL
-                                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                                 {
                                     // The update is keyed on the stamp alone. It overwrites
                                     // status, quantity and note on every row with that stamp,
@@ -307,7 +307,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "INSERT INTO egaisexcise (objectid, goodid, quantity, forma, formb, excise, editeddatetime, status, ttnutmid, note, fsrarid) " +
                         "VALUES (:ObjectID, :GoodID, :Quantity, '', :Formb, :Excise, CURRENT_TIMESTAMP, :Status, :IdDoc, :Note, :FsrarID)";
@@ -358,7 +358,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Counts only write-off rows that are not tied to a document and have no form
                     // B. With no matching rows, the result is 0 rather than NULL.
@@ -409,7 +409,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Remaining = the stamp's received quantity, minus everything written off for
                     // the same product and stamp, minus order quantity. Stamps that have a "for
@@ -515,7 +515,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
                 // PostgreSQL
-                if (CurrentSettings_v2.DatabaseType == (int)TypesDatabase.Postgre)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Only stamps with a positive remainder are returned, oldest edited first.
                     // Unlike the overload above, the write-off is limited to this object and there

@@ -48,8 +48,8 @@ namespace LormeVan.BusinesLogic
             switch ((EGoodType)typeID)
             {
                 case EGoodType.Service:
-                case EGoodType.Subscriptions:
-                case EGoodType.Tiktoks:
+                case EGoodType.Subscription:
+                case EGoodType.Rate:
                     return 0;
             }
             switch ((ECodeOperationType)operType)
@@ -57,7 +57,7 @@ namespace LormeVan.BusinesLogic
                 case ECodeOperationType.Production:
                     // In production, everything except Retail is consumed (−1) and the Retail item
                     // is produced (+1).
-                    if ((EGoodType)typeID != EGoodType.Retail)
+                    if ((EGoodType)typeID != EGoodType.Recipe)
                     {
                         return -1;
                     }

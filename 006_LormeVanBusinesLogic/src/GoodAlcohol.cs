@@ -36,7 +36,7 @@ namespace LormeVan.BusinesLogic
       /// </summary>
       public static bool GetAll()
       {
-         if (CurrentSettings_v2.Country != (int) ECountry.Russia)
+         if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
             return true;
          GoodAlcohol tmp = new GoodAlcohol();
          return tmp.GetAllBase();
@@ -160,7 +160,7 @@ namespace LormeVan.BusinesLogic
                         @"INSERT INTO [GoodsAlcohol] ([GoodID], [AlcoCode], [CodeAP], [Capacity], [Volume], [Producer], [Importer]) VALUES (@GoodID, @AlcoCode, @CodeAP, @Capacity, @Volume, @Producer, @Importer)";
                  #endregion
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : MQUERY, System.Data.CommandType.Text))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY, System.Data.CommandType.Text))
             {
                dbCommand.AddParameter( "GoodID", GoodID);
                dbCommand.AddParameter( "AlcoCode", AlcoCode);
@@ -211,7 +211,7 @@ namespace LormeVan.BusinesLogic
 #pragma warning disable 183
 
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : MQUERY, System.Data.CommandType.Text))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY, System.Data.CommandType.Text))
             {
                dbCommand.AddParameter( "GoodID", GoodID );
                dbCommand.AddParameter( "AlcoCode", AlcoCode );
@@ -261,7 +261,7 @@ namespace LormeVan.BusinesLogic
 #pragma warning disable 183
 
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : MQUERY, System.Data.CommandType.Text))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY, System.Data.CommandType.Text))
             {
                dbCommand.AddParameter( "GoodID", GoodID );
                dbCommand.AddParameter( "AlcoCode", AlcoCode );

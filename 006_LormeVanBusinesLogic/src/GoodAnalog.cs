@@ -143,7 +143,7 @@ namespace LormeVan.BusinesLogic
                  #endregion
 
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : mQuery, System.Data.CommandType.Text))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : mQuery, System.Data.CommandType.Text))
             {
                dbCommand.AddParameter( "GoodID", GoodID);
                dbCommand.AddParameter( "AnalogID", AnalogID );
@@ -188,7 +188,7 @@ namespace LormeVan.BusinesLogic
                         @"INSERT INTO [GoodsAnalogs] ([GoodID], [AnalogID]) (SELECT TOP 1 @GoodID, @AnalogID FROM [GoodsAnalogs] WHERE (SELECT COUNT([GoodID]) FROM [GoodsAnalogs] WHERE [GoodID] = @GoodID AND [AnalogID] = @AnalogID) = 0)";
                  #endregion
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : mQuery, System.Data.CommandType.Text))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : mQuery, System.Data.CommandType.Text))
             {
                dbCommand.AddParameter( "GoodID", goodId);
                dbCommand.AddParameter( "AnalogID", analogId);
@@ -230,7 +230,7 @@ namespace LormeVan.BusinesLogic
 #pragma warning disable 183
 
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : MQUERY, System.Data.CommandType.Text))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY, System.Data.CommandType.Text))
             {
                dbCommand.AddParameter( "GoodID", GoodID);
                dbCommand.AddParameter( "AnalogID", analogId );
@@ -278,7 +278,7 @@ namespace LormeVan.BusinesLogic
 #pragma warning disable 183
 
             using (var dbp = new QueryProvider())
-            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int) EDatabaseType.Postgrees ? VQUERY : MQUERY, System.Data.CommandType.Text))
+            using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : MQUERY, System.Data.CommandType.Text))
             {
                dbCommand.AddParameter( "GoodID", goodId );
                dbCommand.AddParameter( "AnalogID", analogId );

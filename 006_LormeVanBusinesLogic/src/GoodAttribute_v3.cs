@@ -100,7 +100,7 @@ namespace LormeVan.BusinesLogic
             {
                 prices = new List<Price_v3>();
 
-                var priceGroups = TeltaRexData.PriceGroups.Where(pg => pg.Status != EStatus.Removed).ToArray();
+                var priceGroups = TeltaRexData.PriceGroups.Where(pg => pg.Status != (byte)EStatus.Removed).ToArray();
                 for (int i = 0; i < priceGroups.Length; i++)
                 {
                     PriceGroup priceGroup = priceGroups[i];

@@ -96,7 +96,7 @@ namespace LormeVan.BusinesLogic
                                    && !string.IsNullOrWhiteSpace(p.Value)
                                    && p.Value.Equals(hotKey, StringComparison.OrdinalIgnoreCase));
             if (property == null) return null;
-            return TeltaRexData.Goods?.FirstOrDefault(g => g.ID == property.GoodID && g.Status != Good_v3.EStatus.Удален);
+            return TeltaRexData.Goods?.FirstOrDefault(g => g.ID == property.GoodID && g.Status != (int)EDictionaryStatus.Hidden);
         }
     }
 }

@@ -130,7 +130,7 @@ namespace LormeVan.BusinesLogic
         /// Подтип товара
         /// </summary>
         [Display(Name = "Подтип товара")]
-        public string GoodType { get; set; } = ((int)EGoodSubType.Undefined).ToString();
+        public string GoodType { get; set; } = ((int)EGoodSubType.None).ToString();
 
         /// <summary>
         /// Признак предмета расчета (Россия)
@@ -521,7 +521,7 @@ namespace LormeVan.BusinesLogic
             {
                 string commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.FireBird)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     commandText = "INSERT INTO goodsproperties (goodid, value, typeid) VALUES (:GoodID, :ValueProperty, :TypeID)";
                 else
                     commandText = "INSERT INTO [GoodsProperties] ([GoodID], [Value], [TypeID]) VALUES (@GoodID, @ValueProperty, @TypeID)";
@@ -552,7 +552,7 @@ namespace LormeVan.BusinesLogic
             {
                 string commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.FireBird)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     commandText = "UPDATE goodsproperties SET value = :ValueProperty WHERE typeid = :TypeID AND goodid = :GoodID";
                 else
                     commandText = "UPDATE [GoodsProperties] SET [Value] = @ValueProperty WHERE [TypeID] = @TypeID AND [GoodID] = @GoodID";
@@ -586,7 +586,7 @@ namespace LormeVan.BusinesLogic
                 // never send a null value.
                 string newValue = string.IsNullOrWhiteSpace(Value) ? string.Empty : Value;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.FireBird)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     commandText = "SELECT goodid FROM goodsproperties WHERE goodid = :GoodID AND typeid = :TypeID";
                 else
                     commandText = "SELECT [GoodID] FROM [GoodsProperties] WHERE [GoodID] = @GoodID AND [TypeID] = @TypeID";
@@ -601,7 +601,7 @@ namespace LormeVan.BusinesLogic
                     // type) row decides between insert and update.
                     if (command.ExecuteScalar() == null)
                     {
-                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.FireBird)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             commandText = "INSERT INTO goodsproperties (goodid, value, typeid) VALUES (:GoodID, :Value, :TypeID)";
                         else
                             commandText = "INSERT INTO [GoodsProperties] ([GoodID], [Value], [TypeID]) VALUES (@GoodID, @Value, @TypeID)";
@@ -617,7 +617,7 @@ namespace LormeVan.BusinesLogic
                     }
                     else
                     {
-                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.FireBird)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             commandText = "UPDATE goodsproperties SET value = :Value WHERE goodid = :GoodID AND typeid = :TypeID AND value <> :Value";
                         else
                             commandText = "UPDATE [GoodsProperties] SET [Value] = @Value WHERE [GoodID] = @GoodID AND [TypeID] = @TypeID AND NOT [Value] = @Value";
@@ -646,7 +646,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string commandText = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.FireBird)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     commandText = "INSERT INTO goodsproperties (goodid, value, typeid) SELECT id, :ValueProperty, :TypeID FROM goods WHERE id NOT IN (SELECT goodid FROM goodsproperties WHERE typeid = :TypeID)";
                 else
                     commandText = "INSERT INTO [GoodsProperties] ([GoodID], [Value], [TypeID]) SELECT [ID], @ValueProperty, @TypeID FROM [Goods] WHERE [ID] NOT IN (SELECT [GoodID] FROM [GoodsProperties] WHERE [TypeID] = @TypeID)";
@@ -661,7 +661,7 @@ namespace LormeVan.BusinesLogic
                     commandText = $"{commandText} AND groupid = {groupId}";
 
                 string commandText2 = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.FireBird)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText2 = "UPDATE goodsproperties SET value = :ValueProperty WHERE goodid = :GoodID AND typeid = :TypeID AND value != :ValueProperty";
                     if (groupId > 0)

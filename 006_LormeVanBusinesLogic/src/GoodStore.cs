@@ -200,7 +200,7 @@ namespace LormeVan.BusinesLogic
 
                 // The PostgreSQL and SQL Server texts differ only in the parameter prefix, ":"
                 // versus "@".
-                if(CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = objectId == 0 ? 
                         "SELECT allgoods.objectid, allgoods.goodid, COALESCE(ga.id, 0) AS attributeid, COALESCE(s.quantity, 0) AS quantity FROM (SELECT g.id AS goodid, ob.id AS objectid FROM goods g, objects ob) AS allgoods LEFT JOIN goodsattributes ga ON ga.goodid = allgoods.goodid LEFT JOIN store s ON s.goodid = allgoods.goodid AND s.attributeid = COALESCE(ga.id, 0) AND s.objectid = allgoods.objectid ORDER BY 2, 3" : 
@@ -244,7 +244,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = String.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = objectId == 0 ?
                         "SELECT allgoods.objectid, allgoods.goodid, COALESCE(ga.id, 0) AS attributeid, COALESCE(s.quantity, 0) AS quantity FROM (SELECT g.id AS goodid, ob.id AS objectid FROM goods g, objects ob) AS allgoods LEFT JOIN goodsattributes ga ON ga.goodid = allgoods.goodid LEFT JOIN store s ON s.goodid = allgoods.goodid AND s.attributeid = COALESCE(ga.id, 0) AND s.objectid = allgoods.objectid ORDER BY 2, 3" :
@@ -315,7 +315,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT quantity FROM store WHERE goodid = :GoodID AND attributeid = :AttributeID AND objectid = :ObjectID";
                 else
                     sql = "SELECT [Quantity] FROM [Store] WHERE [GoodID] = @GoodID AND [AttributeID] = @AttributeID AND [ObjectID] = @ObjectID";
@@ -353,7 +353,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT allgoods.objectid, allgoods.goodid, SUM(COALESCE(s.quantity, 0)) AS quantity FROM (SELECT g.id AS goodid, ob.id AS objectid FROM goods g, objects ob WHERE g.id = :GoodID AND ob.status > 0) AS allgoods LEFT JOIN store s ON s.goodid = allgoods.goodid AND s.objectid = allgoods.objectid GROUP BY allgoods.objectid, allgoods.goodid";
                 else
                     sql = "SELECT AllGoods.ObjectID, AllGoods.GoodID, SUM(ISNULL(S.Quantity, 0)) AS [Quantity] FROM (SELECT G.ID AS [GoodID], Ob.[ID] AS [ObjectID] FROM [Goods] G, [Objects] Ob WHERE G.[ID] = @GoodID AND Ob.[Status] > 0) AS AllGoods LEFT JOIN Store S ON S.GoodID = AllGoods.GoodID AND S.ObjectID = AllGoods.ObjectID GROUP BY AllGoods.ObjectID, AllGoods.GoodID";
@@ -409,7 +409,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT allgoods.value, COALESCE(s.quantity, 0) AS quantity FROM (SELECT ga.id, ga.value, ga.goodid AS goodid FROM goodsattributes ga WHERE ga.goodid = :GoodID) AS allgoods LEFT JOIN store s ON s.goodid = allgoods.goodid AND s.attributeid = allgoods.id AND s.objectid = :ObjectID";
                 else
                     sql = "SELECT AllGoods.[Value], ISNULL(S.Quantity, 0) AS [Quantity] FROM (SELECT GA.[ID], GA.[Value], GA.GoodID AS [GoodID] FROM [GoodsAttributes] GA WHERE GA.[GoodID] = @GoodID) AS AllGoods LEFT JOIN Store S ON S.GoodID = AllGoods.GoodID AND S.AttributeID = AllGoods.ID AND S.ObjectID = @ObjectID";
@@ -461,7 +461,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = String.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.PosgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = objectId == 0 ?
                         "SELECT allgoods.objectid, allgoods.goodid, COALESCE(ga.id, 0) AS attributeid, COALESCE(s.quantity, 0) AS quantity FROM (SELECT g.id AS goodid, ob.id AS objectid FROM goods g, objects ob) AS allgoods LEFT JOIN goodsattributes ga ON ga.goodid = allgoods.goodid LEFT JOIN (SELECT goodid, attributeid, objectid, SUM(quantity * sign) AS quantity FROM operations WHERE createddatetime <= :Before AND status = 1 GROUP BY goodid, attributeid, objectid) AS s ON s.goodid = allgoods.goodid AND s.attributeid = COALESCE(ga.id, 0) AND s.objectid = allgoods.objectid ORDER BY 2, 3" :

@@ -1045,8 +1045,8 @@ namespace LormeVan.BusinesLogic
                 // messages, and only after every return path, hence the finally block.
                 if (!string.IsNullOrWhiteSpace(message)
                     && opData != null
-                    && CurrentSettings_v2.MessageNotFindGood == (int)NoticeResponse.Message)
-                    opData.SetResponse(message, (int)ResponseAction.Information);
+                    && CurrentSettings_v2.MessageNotFindGood == (int)EOptionForNotFindGood.ShowMessage)
+                    opData.SetResponse(message, (int)EResponseCodeDevice.MessageInfo);
             }
         }
 
@@ -1173,11 +1173,11 @@ namespace LormeVan.BusinesLogic
             {
                 case EAddUsedMark.Forbidden:
                     opData.UsedMarkRejected = true;
-                    opData.SetResponse(Resources.Lang.ДобавлениеМаркиУчаствовавшейВОперацияхЗапрещено, (int)ResponseAction.Information);
+                    opData.SetResponse(Resources.Lang.ДобавлениеМаркиУчаствовавшейВОперацияхЗапрещено, (int)EResponseCodeDevice.MessageInfo);
                     ApplicationLog.AddRecord($"Запрещено добавление марки {textSearch}: марка уже участвовала в операциях.", ELogStatus.Warning, "TeltaRex Commerce");
                     return false;
                 case EAddUsedMark.AllowedWithAccess:
-                    if (!opData.SetResponse(Resources.Lang.ДаннаяМаркаАкцизУжеУчаствовалаВОперацияхЖелаетеДобавить, (int)ResponseAction.YesNo))
+                    if (!opData.SetResponse(Resources.Lang.ДаннаяМаркаАкцизУжеУчаствовалаВОперацияхЖелаетеДобавить, (int)EResponseCodeDevice.MessageQuestion))
                     {
                         opData.UsedMarkRejected = true;
                         return false;
@@ -1185,7 +1185,7 @@ namespace LormeVan.BusinesLogic
 
                     // After the yes answer, a second response checks the user's right to add a
                     // used mark; failing either step rejects the mark.
-                    if (!opData.SetResponse("AddUsedMark", (int)ResponseAction.CorrectName))
+                    if (!opData.SetResponse("AddUsedMark", (int)EResponseCodeDevice.RequestAccess))
                     {
                         opData.UsedMarkRejected = true;
                         return false;
@@ -1203,7 +1203,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         private static bool AskUsedMark(OperationData opData, string textSearch)
         {
-            if (!opData.SetResponse(Resources.Lang.ДаннаяМаркаАкцизУжеУчаствовалаВОперацияхЖелаетеДобавить, (int)ResponseAction.YesNo))
+            if (!opData.SetResponse(Resources.Lang.ДаннаяМаркаАкцизУжеУчаствовалаВОперацияхЖелаетеДобавить, (int)EResponseCodeDevice.MessageQuestion))
             {
                 opData.UsedMarkRejected = true;
                 return false;
@@ -1223,7 +1223,7 @@ namespace LormeVan.BusinesLogic
             Barcode = string.Empty;
 
             // Получаем компоненты и очищаем ID
-            if (TypeID == (int)ETypeProductCode.Composition)
+            if (TypeID == (int)EGoodType.Recipe)
             {
                 // Получаем рецепт
                 Components = (from r in TeltaRexData.Recipes where r.ID == ID select r).ToList().GetDeepClone();
@@ -1242,7 +1242,7 @@ namespace LormeVan.BusinesLogic
         public void CopySimple()
         {
             // Получаем компоненты и очищаем ID
-            if (TypeID == (int)ETypeProductCode.Composition)
+            if (TypeID == (int)EGoodType.Recipe)
             {
                 // Получаем рецепт
                 Components = (from r in TeltaRexData.Recipes where r.ID == ID select r).ToList().GetDeepClone();
@@ -1324,7 +1324,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public void FillComponents()
         {
-            if (TypeID != (int)ETypeProductCode.Composition)
+            if (TypeID != (int)EGoodType.Recipe)
                 return;
 
             var recipes = from r in TeltaRexData.Recipes where r.ID == ID select r;
@@ -1538,8 +1538,8 @@ namespace LormeVan.BusinesLogic
                     {
                         operDataPriceChange = new OperationData
                         {
-                            CurrentDoc = Operations.MaxDocNumber(0, (int)OperationTypes.PriceChange),
-                            TypeOperation = (int)OperationTypes.PriceChange,
+                            CurrentDoc = Operations.MaxDocNumber(0, (int)ECodeOperationType.PriceChange),
+                            TypeOperation = (int)ECodeOperationType.PriceChange,
                             CurrentDocDate = DateTime.Now,
                         };
 
@@ -1755,7 +1755,7 @@ namespace LormeVan.BusinesLogic
                 RecipeInfo.RecipeID = ID;
                 // The recipe info is saved only for compound goods, though its RecipeID is always
                 // set.
-                if (TypeID == (int)ETypeProductCode.Composition && !RecipeInfo.AddUpdate())
+                if (TypeID == (int)EGoodType.Recipe && !RecipeInfo.AddUpdate())
                     return false;
 
                 // Добавление характеристику
@@ -1854,7 +1854,7 @@ namespace LormeVan.BusinesLogic
                 if (prices != null)
                 {
                     OperationHelper operHelper = CurrentSettings_v2.PriceChangeOperation ? 
-                        new OperationHelper().Init(ECodeOperationType.PriceChange, objectID: 0) 
+                        new OperationHelper().Init(ECodeOperationType.PriceChange, objectId: 0) 
                         : null;
 
                     // Перебор цен
@@ -2225,7 +2225,7 @@ namespace LormeVan.BusinesLogic
                     }
 
                     RecipeInfo.RecipeID = ID;
-                    if (TypeID == (int)ETypeProductCode.Composition && !RecipeInfo.AddUpdate())
+                    if (TypeID == (int)EGoodType.Recipe && !RecipeInfo.AddUpdate())
                         return false;
                 }
 
@@ -2902,7 +2902,7 @@ WHERE o.goodid = :goodID AND o.objectid = :objectID AND o.status = 1 ");
 
                     // operType above 0 filters to that type; -1 excludes revaluation (101); a
                     // transfer shows both transfer types 7 and 8.
-                    if (operType > 0 && operType != (int)OperationTypes.Transfer)
+                    if (operType > 0 && operType != (int)ECodeOperationType.Transfer)
                     {
                         text.Append(" AND o.opertype = @operType ");
                     }
@@ -2910,7 +2910,7 @@ WHERE o.goodid = :goodID AND o.objectid = :objectID AND o.status = 1 ");
                     {
                         text.Append(" AND o.opertype <> 101 ");
                     }
-                    else if (operType == (int)OperationTypes.Transfer)
+                    else if (operType == (int)ECodeOperationType.Transfer)
                     {
                         text.Append(" AND o.opertype in (7,8) ");
                     }
@@ -2956,7 +2956,7 @@ where o.goodid = @goodID and o.objectid = @objectID and o.status = 1 ");
                     if (isDtEnd)
                         text.AppendLine(" and o.createddatetime <= @dateTimeEnd");
 
-                    if (operType > 0 && operType != (int)OperationTypes.Transfer)
+                    if (operType > 0 && operType != (int)ECodeOperationType.Transfer)
                     {
                         text.Append(" AND o.[OperType] = @operType ");
                     }
@@ -2964,7 +2964,7 @@ where o.goodid = @goodID and o.objectid = @objectID and o.status = 1 ");
                     {
                         text.Append(" AND NOT o.[OperType] = 101 ");
                     }
-                    else if (operType == (int)OperationTypes.Transfer)
+                    else if (operType == (int)ECodeOperationType.Transfer)
                     {
                         text.Append(" AND o.[OperType] in (7,8) ");
                     }
@@ -2995,7 +2995,7 @@ ORDER BY o.createddatetime");
                         decimal discount = Convert.ToDecimal(reader["Discount"]);
                         // Incoming operations show the value as a markup, all others as a
                         // discount.
-                        string prefixDeviation = Convert.ToInt32(reader["OperType"]) == (int)OperationTypes.Goods ? "Наценка: " : "Скидка: ";
+                        string prefixDeviation = Convert.ToInt32(reader["OperType"]) == (int)ECodeOperationType.Purchase ? "Наценка: " : "Скидка: ";
 
                         string priceInfo = $"{reader["OpName"]}" + $" №{reader["DocNumber"]} ({reader["Partner"]})" +
                             objectsTransfer +

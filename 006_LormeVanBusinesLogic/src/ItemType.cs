@@ -114,17 +114,17 @@ namespace LormeVan.BusinesLogic
                 case COUNTRY.Казахстан:
                     states = new List<ItemType>
                     {
-                        new ItemType {Value = ((int)EGroupMark.IsNone).ToString(), Name = Lang.НеИспользуется},
-                        new ItemType {Value = ((int)EGroupMark.MarkAlcohol).ToString(), Name = Lang.Алкоголь},
-                        new ItemType {Value = ((int)EGroupMark.MarkBeer).ToString(), Name = Lang.Пиво},
-                        new ItemType {Value = ((int)EGroupMark.MarkDraftBeer).ToString(), Name = Lang.DraftBeer},
-                        new ItemType {Value = ((int)EGroupMark.MarkDraftNonAlcohol).ToString(), Name = Lang.DraftNonAlcohol},
-                        new ItemType {Value = ((int)EGroupMark.MarkTobacco).ToString(), Name = Lang.Табак},
-                        new ItemType {Value = ((int)EGroupMark.MarkFootwear).ToString(), Name = Lang.Обувь},
-                        new ItemType {Value = ((int)EGroupMark.MarkCommon).ToString(), Name = Lang.ОбщийОдеждаЛекарства},
-                        new ItemType {Value = ((int)EGroupMark.MarkJewelry).ToString(), Name = Lang.Jewelry},
-                        new ItemType {Value = ((int)EGroupMark.MarkVeterinaryDrugs).ToString(), Name = "Ветпрепарат"},
-                        new ItemType {Value = ((int)EGroupMark.MarkVeterinaryDrugsCheck).ToString(), Name = "Ветпрепарат (рецепт)"}
+                        new ItemType {Value = ((int)EGoodSubType.None).ToString(), Name = Lang.НеИспользуется},
+                        new ItemType {Value = ((int)EGoodSubType.Alсohol).ToString(), Name = Lang.Алкоголь},
+                        new ItemType {Value = ((int)EGoodSubType.Beer).ToString(), Name = Lang.Пиво},
+                        new ItemType {Value = ((int)EGoodSubType.DraftBeer).ToString(), Name = Lang.DraftBeer},
+                        new ItemType {Value = ((int)EGoodSubType.DraftNonAlcohol).ToString(), Name = Lang.DraftNonAlcohol},
+                        new ItemType {Value = ((int)EGoodSubType.Tabacco).ToString(), Name = Lang.Табак},
+                        new ItemType {Value = ((int)EGoodSubType.Shoes).ToString(), Name = Lang.Обувь},
+                        new ItemType {Value = ((int)EGoodSubType.Common).ToString(), Name = Lang.ОбщийОдеждаЛекарства},
+                        new ItemType {Value = ((int)EGoodSubType.Jewelry).ToString(), Name = Lang.Jewelry},
+                        new ItemType {Value = ((int)EGoodSubType.Veterinary).ToString(), Name = "Ветпрепарат"},
+                        new ItemType {Value = ((int)EGoodSubType.VeterinaryRecipe).ToString(), Name = "Ветпрепарат (рецепт)"}
                     };
                     break;
                 case COUNTRY.Беларусь:
@@ -132,12 +132,12 @@ namespace LormeVan.BusinesLogic
                     {
                         new ItemType
                         {
-                            Value = ((int)EGroupMark.IsNone).ToString(),
+                            Value = ((int)EGoodSubType.None).ToString(),
                             Name = Lang.НеИспользуется
                         },
                         new ItemType
                         {
-                            Value = ((int)EGroupMark.MarkCommon).ToString(),
+                            Value = ((int)EGoodSubType.Common).ToString(),
                             Name = Lang.Общий
                         }
                     };
@@ -147,12 +147,12 @@ namespace LormeVan.BusinesLogic
                     {
                         new ItemType
                         {
-                            Value = ((int)EGroupMark.IsNone).ToString(),
+                            Value = ((int)EGoodSubType.None).ToString(),
                             Name = Lang.НеИспользуется
                         },
                         new ItemType
                         {
-                            Value = ((int)EGroupMark.MarkCommon).ToString(),
+                            Value = ((int)EGoodSubType.Common).ToString(),
                             Name = Lang.Общий
                         }
                     };
@@ -169,14 +169,14 @@ namespace LormeVan.BusinesLogic
         {
             return new List<ItemType>
             {
-                new ItemType((int)EGoodType.Good, Lang.Товар),
-                new ItemType((int)EGoodType.GoodAttribute, Lang.ТоварCХарактеристиками),
+                new ItemType((int)EGoodType.GoodBase, Lang.Товар),
+                new ItemType((int)EGoodType.GoodWithAttributes, Lang.ТоварCХарактеристиками),
                 new ItemType((int)EGoodType.Service, Lang.Услуга),
                 new ItemType((int)EGoodType.Recipe, Lang.Рецепт),
                 new ItemType((int)EGoodType.Set, Lang.Набор),
                 new ItemType((int)EGoodType.Subscription, Lang.Абонемент),
                 new ItemType((int)EGoodType.Rate, Lang.Тариф),
-                new ItemType((int)EGoodType.Сertificate, Lang.Сертификат),
+                new ItemType((int)EGoodType.Certificate, Lang.Сертификат),
             };
         }
 
@@ -187,9 +187,9 @@ namespace LormeVan.BusinesLogic
         {
             return new List<ItemType>
             {
-                new ItemType((int)EPartnerType.General, Lang.Универсальный),
+                new ItemType((int)EPartnerType.Universal, Lang.Универсальный),
                 new ItemType((int)EPartnerType.Client, Lang.Клиент),
-                new ItemType((int)EPartnerType.Сonsignor, Lang.Поставщик),
+                new ItemType((int)EPartnerType.Supplier, Lang.Поставщик),
                 new ItemType((int)EPartnerType.Producer, Lang.Производитель)
             };
         }
@@ -235,12 +235,12 @@ namespace LormeVan.BusinesLogic
         {
             return new List<ItemType>
             {
-                new ItemType ((int)EPrintDocType.Standard, "Общий"),
-                new ItemType ((int)EPrintDocType.NoFiscal, "Нефискальный"),
-                new ItemType ((int)EPrintDocType.SlipCheck, "Служебный"),
-                new ItemType ((int)EPrintDocType.Fixing, "Фиксация (Кухня)"),
-                new ItemType ((int)EPrintDocType.ProductCheck, "Товарный чек"),
-                new ItemType ((int)EPrintDocType.PreCheck, "Пречек"),
+                new ItemType ((int)EReceiptTemplateType.Common, "Общий"),
+                new ItemType ((int)EReceiptTemplateType.NotFiscal, "Нефискальный"),
+                new ItemType ((int)EReceiptTemplateType.Service, "Служебный"),
+                new ItemType ((int)EReceiptTemplateType.Fixation, "Фиксация (Кухня)"),
+                new ItemType ((int)EReceiptTemplateType.GoodReceipt, "Товарный чек"),
+                new ItemType ((int)EReceiptTemplateType.PreReceipt, "Пречек"),
             };
         }
 

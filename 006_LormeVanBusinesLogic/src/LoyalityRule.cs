@@ -69,7 +69,7 @@ using System.Linq;
                        r.Status == (int)ELoyaltyRuleStatus.Active
                        && (r.ObjectID == 0 || r.ObjectID == opData.Object?.ID)
                        && (r.ValidityDate.Date >= DateTime.Now.Date || r.ValidityDate == new DateTime(1900, 1, 1).Date)
-                       && (r.TypeStart == (int)ELoyaltyTypeStart.Default || r.TypeStart == (byte)typeStart))
+                       && (r.TypeStart == (int)ELoyaltyTypeStart.All || r.TypeStart == (byte)typeStart))
                        .OrderBy(r => r.Priority)
                        .ToList();
 

@@ -607,7 +607,7 @@ namespace LormeVan.BusinesLogic
         /// True only for marked goods, meaning neither Common nor Alcohol, that have at least one
         /// mark and no fur or jewellery mark. This overload does not check the country.
         /// </summary>
-        public static bool IsCheckMarkChz(Classes.Documents.Operation op)
+        public static bool IsCheckMarkChz(Operation op)
         {
             // Если товар не обязательная маркировка ХЗ выходим фиксом
             if (op.Good.Property.GoodSubType == EGoodSubType.Common

@@ -165,7 +165,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql_script_text = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseProvider.PostgeSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql_script_text = @"INSERT INTO goodsmeasure (code, codeworld, name, shortname) VALUES (:Code, :CodeWorld, :Name, :ShortName) RETURNING id";
                 else
                     sql_script_text = @"INSERT INTO [GoodsMeasure] ([Code], [CodeWorld], [Name], [ShortName]) VALUES (@Code, @CodeWorld, @Name, @ShortName) SELECT SCOPE_IDENTITY()";
@@ -195,7 +195,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql_script_text = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseProvider.PostgeSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql_script_text = @"UPDATE goodsmeasure SET code = :Code, codeworld = :CodeWorld, name = :Name, shortname = :ShortName WHERE id = :ID";
                 else
                     sql_script_text = @"UPDATE [GoodsMeasure] SET [Code] = @Code, [CodeWorld] = @CodeWorld, [Name] = @Name, [ShortName] = @ShortName WHERE [ID] = @ID";
@@ -225,7 +225,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql_script_text = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseProvider.PostgeSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql_script_text = @"DELETE FROM goodsmeasure WHERE id = :ID";
                 else
                     sql_script_text = @"DELETE FROM [GoodsMeasure] WHERE [ID] = @ID";

@@ -47,7 +47,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "DELETE FROM menugoods WHERE menugroupid = :MenuGroupID";
                 }
@@ -78,7 +78,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "DELETE FROM menugoods WHERE goodid = :GoodID AND menugroupid = :MenuGroupID";
                 }
@@ -113,7 +113,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "INSERT INTO menugoods (goodid, menugroupid) " +
                             "VALUES (:GoodID, :MenuGroupID)";

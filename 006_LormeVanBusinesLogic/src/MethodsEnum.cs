@@ -6,7 +6,7 @@ namespace LormeVan.BusinesLogic
 {
     public static class MethodsEnum
     {
-        public static string GetDescription(Enum enumElement)
+        public static string GetDescription(this Enum enumElement)
         {
             Type type = enumElement.GetType();
 

@@ -97,7 +97,7 @@ namespace LormeVan.BusinesLogic
             f.Good.ID == item.Good.ID && f.AttributeID == attributeId &&    //найдена разл.характеристика
             ((f.Set != null && f.Set.ID == setId) || f.Set == null) &&
             ((f.Subscription != null && f.Subscription.DocNumber == subscriptionNumber) || f.Subscription == null) &&
-            f.Status != (int)EOperationStatus.Completed && f.Status != (int)EOperationStatus.Canceled);       //Отменено
+            f.Status != (int)EOrderItemStatus.Close && f.Status != (int)EOrderItemStatus.Cancel);       //Отменено
 
          if (findedItem_1 == null)
             return null;
@@ -112,7 +112,7 @@ namespace LormeVan.BusinesLogic
             if (findedItem_1 == null)
                return null;
          }
-         else if (item.Good.Property.GoodSubType == EGoodSubType.Alсohol && item.Good.TypeID == (int)EGoodType.GoodCount)
+         else if (item.Good.Property.GoodSubType == EGoodSubType.Alсohol && item.Good.TypeID == (int)EGoodType.GoodBase)
          {
             findedItem_1 = ((IEnumerable<Operation>)bsOperation.List).OfType<Operation>().
                 FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark.Value)));
@@ -178,7 +178,7 @@ namespace LormeVan.BusinesLogic
             f.Good.ID == item.Good.ID && f.AttributeID == attributeId &&    //найдена разл.характеристика
             ((f.Set != null && f.Set.ID == setId) || f.Set == null) &&
             ((f.Subscription != null && f.Subscription.DocNumber == subscriptionNumber) || f.Subscription == null) &&
-            f.Status != (int)EOperationStatus.Completed && f.Status != (int)EOperationStatus.Canceled);       //Отменено
+            f.Status != (int)EOrderItemStatus.Close && f.Status != (int)EOrderItemStatus.Cancel);       //Отменено
 
          if (findedItem_1 == null)
             return;
@@ -193,7 +193,7 @@ namespace LormeVan.BusinesLogic
             if (findedItem_1 == null)
                return;
          }
-         else if (item.Good.Property.GoodSubType == EGoodSubType.Alсohol && item.Good.TypeID == (int)EGoodType.GoodCount)
+         else if (item.Good.Property.GoodSubType == EGoodSubType.Alсohol && item.Good.TypeID == (int)EGoodType.GoodBase)
          {
             findedItem_1 = ((IEnumerable<Operation>)bsOperation.List).OfType<Operation>().
                 FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark.Value)));
@@ -358,7 +358,7 @@ namespace LormeVan.BusinesLogic
                   }
                   else
                   //Тип товара(Алкоголь упакованный)
-                  if (operation.Good.Property.GoodSubType == EGoodSubType.Alсohol && operation.Good.TypeID == (int)EGoodType.GoodCount && mark.Quantity > 0)
+                  if (operation.Good.Property.GoodSubType == EGoodSubType.Alсohol && operation.Good.TypeID == (int)EGoodType.GoodBase && mark.Quantity > 0)
                   {
                      // The written-off quantity is the mark quantity times the line quantity; e.g.
                      // a mark of 6 bottles on a line of 2 gives 12.
@@ -403,7 +403,7 @@ namespace LormeVan.BusinesLogic
       public bool CheckAlcoholSaleDates(Operation op, out string message)
       {
          message = string.Empty;
-         if (CurrentSettings_v2.Country != (short)COUNTRY.RUSSIA)
+         if (CurrentSettings_v2.Country != (short)COUNTRY.Россия)
             return true;
          if (op?.Good?.Property == null)
             return true;
@@ -427,7 +427,7 @@ namespace LormeVan.BusinesLogic
       public bool CheckAlcoholSaleTime(Operation op, out string message)
       {
          message = string.Empty;
-         if (CurrentSettings_v2.Country != (short)COUNTRY.RUSSIA)
+         if (CurrentSettings_v2.Country != (short)COUNTRY.Россия)
             return true;
 
          // A setting holding "00:00-00:00" switches the time limit off; an empty or malformed
@@ -467,7 +467,7 @@ namespace LormeVan.BusinesLogic
 
          // Only counted goods go through production; other types leave stock and documents
          // unchanged here.
-         if (current.TypeID != (int)EGoodType.GoodCount)
+         if (current.TypeID != (int)EGoodType.GoodBase)
             return;
 
          var store = GoodStore.GetGoodStore(opData.store, current.ID, 0);
@@ -603,7 +603,7 @@ namespace LormeVan.BusinesLogic
             newOp.VatOut = CalcVat(component.PriceOut, component.VAT.VatValue);
             newOp.GoodTotal = GlobalCommon.GetTotalWithMargin(newOp.PriceIn, 0, newOp.Quantity);
 
-            if (component.TypeID == (int)EGoodType.GoodCount)
+            if (component.TypeID == (int)EGoodType.GoodBase)
             {
                // A counted component can itself be a recipe, so the method calls itself with
                // isNested set, which turns on the stock check and processing for that component; a

@@ -2893,37 +2893,7 @@ namespace LormeVan.BusinesLogic
         TableTypeOne = 602,
     }
 
-    /// <summary>
-    /// Страна
-    /// </summary>
-    public enum COUNTRY
-    {
-        /// <summary>
-        /// Россия is 0, so an uninitialized COUNTRY means Россия. Adding a country at the end keeps
-        /// the existing numbers.
-        /// </summary>
-        Россия = 0,
-        /// <summary>
-        /// Беларусь is 1.
-        /// </summary>
-        Беларусь = 1,
-        /// <summary>
-        /// Казахстан is 2.
-        /// </summary>
-        Казахстан = 2,
-        /// <summary>
-        /// Грузия is 3.
-        /// </summary>
-        Грузия = 3,
-        /// <summary>
-        /// Болгария is 4.
-        /// </summary>
-        Болгария = 4,
-        /// <summary>
-        /// Узбекистан is 5.
-        /// </summary>
-        Узбекистан = 5,
-    }
+    // COUNTRY лежит в сборке LormeVan.Plugins (то же пространство имён), её использует контракт IPlugin.
 
     /// <summary>
     /// Статус бонусов

@@ -98,7 +98,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql_script_text = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseProvider.PostgeSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql_script_text = isActive ? @"SELECT id, objectid, typeid, message, startdate, enddate FROM notifications WHERE startdate <= CURRENT_TIMESTAMP AND enddate >= CURRENT_TIMESTAMP" : @"SELECT id, objectid, typeid, message, startdate, enddate FROM notifications";
                 else
                     sql_script_text = isActive ? @"SELECT [ID], [ObjectID], [TypeID], [Message], [StartDate], [EndDate] FROM [Notifications] WHERE [StartDate] <= GETDATE() AND [EndDate] >= GETDATE()" : @"SELECT [ID], [ObjectID], [TypeID], [Message], [StartDate], [EndDate] FROM [Notifications]";
@@ -155,7 +155,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql_script_text = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseProvider.PostgeSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql_script_text = @"INSERT INTO notifications (objectid, typeid, message, startdate, enddate) VALUES (:ObjectID, :TypeId, :Message, :StartDate, :EndDate) RETURNING id";
                 else
                     sql_script_text = @"INSERT INTO [Notifications] ([ObjectID], [TypeID], [Message], [StartDate], [EndDate]) VALUES (@ObjectID, @TypeId, @Message, @StartDate, @EndDate) SELECT SCOPE_IDENTITY()";
@@ -189,7 +189,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql_script_text = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseProvider.PostgeSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql_script_text = /*lang=postgresql*/ @"DELETE FROM notifications WHERE id = :ID";
                 else
                     sql_script_text = /*lang=mssql*/ @"DELETE FROM [Notifications] WHERE [ID] = @ID";

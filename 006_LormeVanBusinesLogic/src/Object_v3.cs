@@ -652,7 +652,7 @@ namespace LormeVan.BusinesLogic
                 var queryInfo = string.Empty;
                 // Both dialects use the same parameter name. PostgreSQL uses a colon placeholder
                 // and SQL Server uses @.
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseTypes.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     queryInfo = "SELECT DISTINCT docprefix FROM operations WHERE docprefix = :DocPrefix";
                 }
@@ -691,7 +691,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var queryInfo = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseTypes.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     queryInfo = @"INSERT INTO objects (code, 
                                                    displayname, 
@@ -772,7 +772,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var queryInfo = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseTypes.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     queryInfo = @"UPDATE objects 
                                     SET code = :Code, 
@@ -848,7 +848,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var queryInfo = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseTypes.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The reference checks are inside the DELETE statement itself, so the check
                     // and the removal run as one statement.

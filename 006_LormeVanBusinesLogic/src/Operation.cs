@@ -113,7 +113,7 @@ namespace LormeVan.BusinesLogic
                 {
                     return String.Empty;
                 }
-                else if (good.Property.GoodSubType == LormeVan.BusinesLogic.Enums.GoodSubType.None)
+                else if (good.Property.GoodSubType == EGoodSubType.None)
                 {
                     return String.Empty;
                 }

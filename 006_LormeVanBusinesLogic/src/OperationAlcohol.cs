@@ -62,7 +62,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT COALESCE(SUM(quantity * sign), 0) FROM operationsalcohol WHERE formb = :FormB AND goodid = :GoodID AND objectid = :ObjectID";
                 else
                     sql = "SELECT ISNULL(SUM([Quantity] * [Sign]), 0) FROM [OperationsAlcohol] WHERE [FormB] = @FormB AND [GoodID] = @GoodID AND [ObjectID] = @ObjectID";
@@ -100,7 +100,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT COUNT(id) FROM operationsalcohol WHERE doceditid = :DocEditID AND formb = :FormB AND goodid = :GoodID AND objectid = :ObjectID AND opertype = :OperType";
                 else
                     sql = "SELECT COUNT([ID]) FROM [OperationsAlcohol] WHERE [DocEditID] = @DocEditID AND [FormB] = @FormB AND [GoodID] = @GoodID AND [ObjectID] = @ObjectID AND [OperType] = @OperType";
@@ -136,7 +136,7 @@ namespace LormeVan.BusinesLogic
         public static void UpdateAlcoholQuantity(OperationData opData, Operation op)
         {
             // Отслеживаем алкоголь только для России
-            if (CurrentSettings_v2.Country != (int)EGeolocation.Russia)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                 return;
 
             // Проверить соответствует ли товар пиву
@@ -290,7 +290,7 @@ namespace LormeVan.BusinesLogic
             ID = 0;
 
             // Отслеживаем алкоголь только для России
-            if (CurrentSettings_v2.Country != (int)EGeolocation.Russia)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                 return;
 
             if (!GetQuantities(out var alco, good.ID, object_v3.ID))
@@ -335,7 +335,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT objectid, goodid, ABS(SUM(quantity * sign)) AS quantity, formb, MIN(createddatetime) AS createddatetime FROM operationsalcohol WHERE opertype IN (2,34) AND objectid = :ObjectID AND goodid = :GoodID GROUP BY objectid, goodid, formb HAVING ABS(SUM(quantity * sign)) > 0 ORDER BY MIN(createddatetime) DESC LIMIT 100";
                 else
                     sql = "SELECT TOP 100 [ObjectID], [GoodID], ABS(SUM([Quantity] * [Sign])) [Quantity], [FormB], MIN([CreatedDateTime]) AS [CreatedDateTime] FROM [OperationsAlcohol] WHERE [OperType] IN (2,34) AND [ObjectID] = @ObjectID AND [GoodID] = @GoodID GROUP BY [ObjectID], [GoodID], [FormB] HAVING ABS(SUM([Quantity] * [Sign])) > 0 ORDER BY MIN([CreatedDateTime]) DESC";
@@ -391,7 +391,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "SELECT objectid, goodid, SUM(quantity * sign) AS quantity, formb, MIN(createddatetime) AS createddatetime FROM operationsalcohol WHERE objectid = :ObjectID AND goodid = :GoodID GROUP BY objectid, goodid, formb HAVING SUM(quantity * sign) > 0 ORDER BY MIN(createddatetime)";
                 else
                     sql = "SELECT [ObjectID], [GoodID], SUM([Quantity] * [Sign]) AS [Quantity], [FormB], MIN([CreatedDateTime]) AS [CreatedDateTime] FROM [OperationsAlcohol] WHERE [ObjectID] = @ObjectID AND [GoodID] = @GoodID GROUP BY [ObjectID], [GoodID], [FormB] HAVING SUM([Quantity] * [Sign]) > 0 ORDER BY MIN([CreatedDateTime])";
@@ -450,7 +450,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == (int)EDBType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     sql = "INSERT INTO operationsalcohol (opertype, objectid, doceditid, goodid, formb, quantity, sign, createddatetime, status) VALUES (:OperType, :ObjectID, :DocEditID, :GoodID, :FormB, :Quantity, :Sign, :CreatedDateTime, :Status) RETURNING id";
                 else
                     sql = "INSERT INTO [OperationsAlcohol] ([OperType], [ObjectID], [DocEditID], [GoodID], [FormB], [Quantity], [Sign], [CreatedDateTime], [Status]) VALUES (@OperType, @ObjectID, @DocEditID, @GoodID, @FormB, @Quantity, @Sign, @CreatedDateTime, @Status) SELECT SCOPE_IDENTITY()";

@@ -29,7 +29,7 @@ namespace LormeVan.BusinesLogic
 		//Номер документа в операции
 		public int DocNumber { get; private set; }
 		//Тип операции
-		private int operType = (int)ECodeOperationType.NotDefined;
+		private int operType = (int)ECodeOperationType.None;
 		//Дата создания докумета
 		DateTime created = DateTime.Now;
 		//Кто создал документ
@@ -127,7 +127,7 @@ namespace LormeVan.BusinesLogic
 			}
 
 			//Формируем допольнительную ссылку на номер наряда при необходимости
-			parentDoc = opData.Order.Table == null ? $"{nameof(ECodeOperationType.Order)}-{opData.Object.DocPrefix}-{opData.Order.DocNumber}" : $"{nameof(ECodeOperationType.Order)}-{opData.Object.DocPrefix}-{opData.Order.Table.ID}-{opData.Order.DocNumber}";
+			parentDoc = opData.Order.Table == null ? $"{nameof(Order)}-{opData.Object.DocPrefix}-{opData.Order.DocNumber}" : $"{nameof(Order)}-{opData.Object.DocPrefix}-{opData.Order.Table.ID}-{opData.Order.DocNumber}";
 		}
 		/// <summary>Сохранение операции</summary>
 		public bool Save()
@@ -270,7 +270,7 @@ namespace LormeVan.BusinesLogic
 			//Подготовка общих полей операции
 			PreparingCommon(rowOp, op);
 			//Из операции
-			rowOp["OperType"] = (int)ECodeOperationType.EditingDocimentUCP;
+			rowOp["OperType"] = (int)ECodeOperationType.PriceChange;
 			// A price change moves no stock and no money, so total and sign are zero while the
 			// quantity is kept for reference.
 			rowOp["Total"] = 0;
@@ -278,7 +278,7 @@ namespace LormeVan.BusinesLogic
 			rowOp["Sign"] = 0;
 			rowOp["Note"] = string.IsNullOrWhiteSpace(note) ? op.Note.ToStringNull() : note;
 			//Изменение цен
-			if (priceGroupId == (int)EPriceGroup.Purchase)
+			if (priceGroupId == (int)ESpecialPriceGroup.InPrice)
 			{
 				rowOp["PriceIn"] = price ?? op.PriceIn;
 				rowOp["PriceInNotEdit"] = priceNotEdit ?? op.PriceInNotEdit;
@@ -317,7 +317,7 @@ namespace LormeVan.BusinesLogic
 			{
 				// Links the sale row to the reserve order set, for example "OrderReserve
 				// code-A-15-3" for document 15 and set 3.
-				rowOp["ParentDoc"] = $"{(int)ECodeOperationType.OrderReserve}-{docPrefix}-{op.Set.DocNumber}-{op.Set.ID}";
+				rowOp["ParentDoc"] = $"{(int)ECodeOperationType.ReserveSale}-{docPrefix}-{op.Set.DocNumber}-{op.Set.ID}";
 				rowOp["DocInNote"] = op.DisplayName;
 			}
 			rowOp["Note"] = string.IsNullOrWhiteSpace(note) ? op.Note.ToStringNull() : note;
@@ -347,7 +347,7 @@ namespace LormeVan.BusinesLogic
 			rowOp["OrganizationID"] = op.Good.Property.Organization == 0 ? organizationId : op.Good.Property.Organization;
 			if (op.Set != null)
 			{
-				rowOp["ParentDoc"] = $"{(int)ECodeOperationType.OrderReserve}-{docPrefix}-{op.Set.DocNumber}-{op.Set.ID}";
+				rowOp["ParentDoc"] = $"{(int)ECodeOperationType.ReserveSale}-{docPrefix}-{op.Set.DocNumber}-{op.Set.ID}";
 				rowOp["DocInNote"] = op.DisplayName;
 			}
 			rowOp["Note"] = string.IsNullOrWhiteSpace(note) ? op.Note.ToStringNull() : note;
@@ -380,7 +380,7 @@ namespace LormeVan.BusinesLogic
 			//Подготовка общих полей операции
 			PreparingCommon(rowOp, op);
 			//Из операции
-			operType = isFirstRow ? (int)ECodeOperationType.TransferGoodExpenditure : (int)ECodeOperationType.TransferGoodReceipt;
+			operType = isFirstRow ? (int)ECodeOperationType.Transfer : (int)ECodeOperationType.TransferIn;
 			// operType is a field, so after this call it stays at the transfer expenditure or
 			// receipt code; every later AddRow on this helper, including PreparingCommon's
 			// OperType and sign, uses that value until Init is called again.
@@ -438,7 +438,7 @@ namespace LormeVan.BusinesLogic
 			//Подготовка данных
 			PreparingCommon(rowOp, op);
 			//Из операции
-			operType = (int)ECodeOperationType.GoodProducts;
+			operType = (int)ECodeOperationType.Production;
 			rowOp["OperType"] = operType;
 			op.Sign = GetSign.SignDoc(operType, 0, (int)eTypeID);
 			rowOp["Sign"] = op.Sign;

@@ -45,7 +45,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// Добавить данные в документы
         /// </summary>
-        public static void Add(DataTable dtOperations, OperationData opData, OperationPriceChange priceChange, string note)
+        public static void Add(DataTable dtOperations, OperationData opData, OperationPriceChange priceChange, string note = "")
         {
             // Object and Organization may be null; a missing one is written as ID 0 rather than
             // failing.

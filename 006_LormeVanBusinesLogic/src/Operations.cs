@@ -126,20 +126,20 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
                 string filterType = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Reserve and Sale are numbered from one sequence because a reserve can later
                     // become a sale with the same number (see UpdateShipped). All other types use
                     // the OperType parameter and are numbered separately.
-                    filterType = typeOperation == (int)ECodeOperationType.Reserve
-                        || typeOperation == (int)ECodeOperationType.Sale ? $"AND opertype IN ({(int)ECodeOperationType.Reserve},{(int)ECodeOperationType.Sale})" : "AND opertype = :OperType";
+                    filterType = typeOperation == (int)ECodeOperationType.ReserveSale
+                        || typeOperation == (int)ECodeOperationType.Sale ? $"AND opertype IN ({(int)ECodeOperationType.ReserveSale},{(int)ECodeOperationType.Sale})" : "AND opertype = :OperType";
                     query = "SELECT COALESCE(MAX(docnumber), 0) FROM operations WHERE objectid = :ObjectID " + filterType;
 
                 }
                 else
                 {
-                    filterType = typeOperation == (int)ECodeOperationType.Reserve
-                        || typeOperation == (int)ECodeOperationType.Sale ? $"AND [Opertype] IN ({(int)ECodeOperationType.Reserve},{(int)ECodeOperationType.Sale})" : "AND [Opertype] = @OperType";
+                    filterType = typeOperation == (int)ECodeOperationType.ReserveSale
+                        || typeOperation == (int)ECodeOperationType.Sale ? $"AND [Opertype] IN ({(int)ECodeOperationType.ReserveSale},{(int)ECodeOperationType.Sale})" : "AND [Opertype] = @OperType";
                     query = "SELECT ISNULL(MAX([DocNumber]), 0) FROM [Operations] WHERE [ObjectID] = @ObjectID " + filterType;
                 }
 
@@ -175,7 +175,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT COUNT(DISTINCT note) FROM operations WHERE opertype = :OperType AND note = :Note";
                 else
                     query = "SELECT DISTINCT COUNT([Note]) FROM [Operations] WHERE [Opertype] = @OperType AND [Note] = @Note";
@@ -218,7 +218,7 @@ namespace LormeVan.BusinesLogic
                 operType = operType == ECodeOperationType.Transfer ? ECodeOperationType.TransferIn : ECodeOperationType.Transfer;
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT DISTINCT objectid FROM operations WHERE opertype = :OperType AND docnumber = :DocNumber AND docprefix = :DocPrefix AND objectid <> :ObjectID";
                 else
                     query = "SELECT DISTINCT [ObjectID] FROM [Operations] WHERE [Opertype] = @OperType AND [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [ObjectID] != @ObjectID";
@@ -258,7 +258,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT COUNT(DISTINCT guid) FROM operations WHERE guid = :GUID";
                 else
                     query = "SELECT DISTINCT COUNT([GUID]) FROM [Operations] WHERE [GUID] = @GUID";
@@ -305,7 +305,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT COUNT(id) FROM operations WHERE opertype = :OperType AND objectid = :ObjectID AND createddatetime >= :InventoryDate AND createddatetime <= CURRENT_TIMESTAMP";
                 else
                     query = "SELECT COUNT([ID]) FROM [Operations] WHERE [OperType] = @OperType AND [ObjectID] = @ObjectID AND [CreatedDateTime] >= @InventoryDate AND [CreatedDateTime] <= GETDATE()";
@@ -348,7 +348,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT filepath FROM documentsfiles WHERE docnumber = :DocNumber AND opertype = :OperType AND objectid = :ObjectID";
                 else
                     query = "SELECT [FilePath] FROM [DocumentsFiles] WHERE [DocNumber] = @DocNumber AND [OperType] = @OperType AND [ObjectID] = @ObjectID";
@@ -389,7 +389,7 @@ namespace LormeVan.BusinesLogic
                     return true;
 
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT opertype FROM documentsfiles WHERE docnumber = :DocNumber AND opertype = :OperType AND objectid = :ObjectID";
                 else
                     query = "SELECT [OperType] FROM [DocumentsFiles] WHERE [DocNumber] = @DocNumber AND [OperType] = @OperType AND [ObjectID] = @ObjectID";
@@ -406,7 +406,7 @@ namespace LormeVan.BusinesLogic
                     // callers can both insert.
                     if (command.ExecuteScalar() != null)
                     {
-                        if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             query = "UPDATE documentsfiles SET filepath = :FilePath WHERE docnumber = :DocNumber AND opertype = :OperType AND objectid = :ObjectID";
                         else
                             query = "UPDATE [DocumentsFiles] SET [FilePath] = @FilePath WHERE [DocNumber] = @DocNumber AND [OperType] = @OperType AND [ObjectID] = @ObjectID";
@@ -421,7 +421,7 @@ namespace LormeVan.BusinesLogic
                         }
                     }
 
-                    if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                         query = "INSERT INTO documentsfiles (opertype, docnumber, objectid, filename, filepath) VALUES (:OperType, :DocNumber, :ObjectID, '', :FilePath)";
                     else
                         query = "INSERT INTO [DocumentsFiles] ([OperType], [DocNumber], [ObjectID], [FileName], [FilePath]) VALUES (@OperType, @DocNumber, @ObjectID, '', @FilePath)";
@@ -455,7 +455,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM operations WHERE objectid = :ObjectID AND createddatetime <= :CreatedDateTime";
                 else
                     query = "DELETE FROM [Operations] WHERE [ObjectID] = @ObjectID AND [CreatedDateTime] <= @CreatedDateTime";
@@ -476,7 +476,7 @@ namespace LormeVan.BusinesLogic
                     // applied and the method returns false.
                     command.ExecuteNonQuery();
 
-                    if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                         query = "DELETE FROM payments WHERE objectid = :ObjectID AND createddate <= :CreatedDateTime";
                     else
                         query = "DELETE FROM [Payments] WHERE [ObjectID] = @ObjectID AND [CreatedDate] <= @CreatedDateTime";
@@ -488,7 +488,7 @@ namespace LormeVan.BusinesLogic
                         iCommand.CommandTimeout = 0;
                         iCommand.ExecuteNonQuery();
 
-                        if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             query = "DELETE FROM cashbook WHERE objectid = :ObjectID AND createddatetime <= :CreatedDateTime";
                         else
                             query = "DELETE FROM [CashBook] WHERE [ObjectID] = @ObjectID AND [CreatedDateTime] <= @CreatedDateTime";
@@ -504,7 +504,7 @@ namespace LormeVan.BusinesLogic
                             // statuses before the date are kept along with their details.
                             int statusNew = 0;
                             int statusClosed = 5;
-                            if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                                 query = $"DELETE FROM ordersdetails WHERE orderid IN (SELECT id FROM orders WHERE objectid = :ObjectID AND createddatetime <= :CreatedDateTime AND status IN ({statusNew}, {statusClosed}))";
                             else
                                 query = $"DELETE FROM [OrdersDetails] WHERE [OrderID] IN (SELECT [ID] FROM [Orders] WHERE [ObjectID] = @ObjectID AND [CreatedDateTime] <= @CreatedDateTime AND [Status] IN ({statusNew}, {statusClosed}))";
@@ -519,7 +519,7 @@ namespace LormeVan.BusinesLogic
                                 commandDetails.CommandTimeout = 0;
                                 commandDetails.ExecuteNonQuery();
 
-                                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                                     query = $"DELETE FROM orders WHERE objectid = :ObjectID AND createddatetime <= :CreatedDateTime AND status IN ({statusNew}, {statusClosed})";
                                 else
                                     query = $"DELETE FROM [Orders] WHERE [ObjectID] = @ObjectID AND [CreatedDateTime] <= @CreatedDateTime AND [Status] IN ({statusNew}, {statusClosed})";
@@ -535,7 +535,7 @@ namespace LormeVan.BusinesLogic
                                     {
                                         // The application log is cleared across all objects, not
                                         // only objectID, and only when isAppLog is set.
-                                        if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                                             query = "DELETE FROM applicationlog WHERE userrealtime <= :CreatedDateTime";
                                         else
                                             query = "DELETE FROM [ApplicationLog] WHERE [UserRealTime] <= @CreatedDateTime";
@@ -574,7 +574,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = opData.OperType == ECodeOperationType.Transfer ||
                     opData.OperType == ECodeOperationType.TransferIn ?
                     "SELECT id FROM operations WHERE docprefix = :DocPrefix AND docnumber = :DocNumber AND status = :Status AND opertype IN (7, 8)" :
@@ -591,7 +591,7 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("DocPrefix", opData.Object.DocPrefix);
                     command.AddParameter("DocNumber", opData.CurrentDoc);
                     command.AddParameter("OperType", opData.TypeOperation);
-                    command.AddParameter("Status", (int)StatusDoc.Draft);
+                    command.AddParameter("Status", (int)EDocStatusType.Draft);
                     // The reader is not disposed here; it is closed only together with the command
                     // and provider.
                     IDataReader reader = command.ExecuteReader();
@@ -626,7 +626,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = opData.OperType == ECodeOperationType.Transfer ||
                     opData.OperType == ECodeOperationType.TransferIn ?
                     "DELETE FROM operations WHERE docprefix = :DocPrefix AND docnumber = :DocNumber AND status = :Status AND opertype IN (7, 8)" :
@@ -649,7 +649,7 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("DocPrefix", opData.Object.DocPrefix);
                     command.AddParameter("DocNumber", opData.CurrentDoc);
                     command.AddParameter("OperType", opData.TypeOperation);
-                    command.AddParameter("Status", (int)StatusDoc.Draft);
+                    command.AddParameter("Status", (int)EDocStatusType.Draft);
                     command.ExecuteNonQuery();
                     return true;
                 }
@@ -677,7 +677,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM operations WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND objectid = :ObjectID AND status = :Status";
                 else
                     query = "DELETE FROM [Operations] WHERE [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [ObjectID] = @ObjectID AND [Status] = @Status";
@@ -688,7 +688,7 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("DocNumber", DocNumber);
                     command.AddParameter("DocPrefix", DocPrefix);
                     command.AddParameter("ObjectID", ObjectID);
-                    command.AddParameter("Status", (int)StatusDoc.Revision);
+                    command.AddParameter("Status", (int)EDocStatusType.Reserve);
 
                     return command.ExecuteNonQuery();
                 }
@@ -715,9 +715,9 @@ namespace LormeVan.BusinesLogic
             {
                 // A document that is not fully shipped is kept as Reserve; only a fully shipped
                 // one becomes a Sale, keeping its number because both share one sequence.
-                int newOperType = isAllShipped == false ? (int)ECodeOperationType.Reserve : (int)ECodeOperationType.Sale;
+                int newOperType = isAllShipped == false ? (int)ECodeOperationType.ReserveSale : (int)ECodeOperationType.Sale;
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE operations SET isshipped = :IsShipped, opertype = :OperType, editeddatetime = CURRENT_TIMESTAMP WHERE id = :ID AND objectid = :ObjectID AND (isshipped != :IsShipped OR opertype != :OperType)";
                 else
                     query = "UPDATE [Operations] SET [IsShipped] = @IsShipped, [OperType] = @OperType, [EditedDateTime] = GETDATE() WHERE [ID] = @ID AND [ObjectID] = @ObjectID AND ([IsShipped] != @IsShipped OR [OperType] != @OperType)";
@@ -751,7 +751,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE operations SET isshipped = :IsShipped, opertype = :OperType, editeddatetime = CURRENT_TIMESTAMP WHERE id = :ID AND objectid = :ObjectID";
                 else
                     query = "UPDATE [Operations] SET [IsShipped] = @IsShipped, [OperType] = @OperType, [EditedDateTime] = GETDATE() WHERE [ID] = @ID AND [ObjectID] = @ObjectID";
@@ -788,7 +788,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM operations WHERE createddatetime <= :Limit AND status = 3";
                 else
                     query = "DELETE FROM [Operations] WHERE [CreatedDateTime] <= @Limit AND [Status] = 3";
@@ -821,16 +821,16 @@ namespace LormeVan.BusinesLogic
             try
             {
                 StringBuilder query = new StringBuilder();
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Moving-goods operations are counted only on their sign = 1 rows so each
                     // moved item appears once. Other types take rows with sign 0, 1 or -1.
                     query.Append(@"SELECT g.id, g.printname, g.barcode, g.measuremain, op.priceout, op.quantity FROM operations op, goods g WHERE op.goodid = g.id " +
-                        $"AND op.opertype = :TypeOperation AND op.docnumber >= :DocMin AND op.docnumber <= :DocMax AND ((opertype = {(int)ECodeOperationType.MovingGoods} AND sign = 1) OR (opertype <> {(int)ECodeOperationType.MovingGoods} AND sign IN (0,1,-1)))");
+                        $"AND op.opertype = :TypeOperation AND op.docnumber >= :DocMin AND op.docnumber <= :DocMax AND ((opertype = {(int)ECodeOperationType.Transfer} AND sign = 1) OR (opertype <> {(int)ECodeOperationType.Transfer} AND sign IN (0,1,-1)))");
 
                     // For Revision the rows with object 0 are included as well as the given
                     // object, even when objectID is 0.
-                    if (typeOperation == (int)ECodeOperationType.Revision)
+                    if (typeOperation == (int)ECodeOperationType.Inventory)
                         query.Append(String.Format(" AND (op.objectid = :ObjectID OR op.objectid = {0})", 0));
                     else if (objectID != 0)
                         query.Append(" AND op.objectid = :ObjectID");
@@ -838,8 +838,8 @@ namespace LormeVan.BusinesLogic
                 else
                 {
                     query.Append("SELECT G.[ID], G.[PrintName], G.[Barcode], G.[MeasureMain], Op.[PriceOut], Op.[Quantity] FROM [Operations] Op, [Goods] G WHERE Op.[GoodID] = G.[ID] " +
-                        $"AND Op.[OperType] = @TypeOperation AND Op.[DocNumber] >= @DocMin AND Op.[DocNumber] <= @DocMax and ((opertype = {(int)ECodeOperationType.MovingGoods} and sign = 1) OR (opertype <> {(int)ECodeOperationType.MovingGoods} and sign in (0,1,-1)))");
-                    if (typeOperation == (int)ECodeOperationType.Revision)
+                        $"AND Op.[OperType] = @TypeOperation AND Op.[DocNumber] >= @DocMin AND Op.[DocNumber] <= @DocMax and ((opertype = {(int)ECodeOperationType.Transfer} and sign = 1) OR (opertype <> {(int)ECodeOperationType.Transfer} and sign in (0,1,-1)))");
+                    if (typeOperation == (int)ECodeOperationType.Inventory)
                         query.Append(String.Format(" AND (Op.[ObjectID] = @ObjectID OR Op.[ObjectID] = {0})", 0));
                     else if (objectID != 0)
                         query.Append(" AND Op.[ObjectID] = @ObjectID");
@@ -907,7 +907,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query =
                         @"SELECT goodid, attributeid, SUM(quantity * sign) AS quantity FROM operations op WHERE op.sign != 0 AND op.objectid = :ObjectID " +
                         @"AND op.createddatetime <= :Before AND op.status = 1 GROUP BY goodid, attributeid";
@@ -962,7 +962,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query =
                         @"SELECT op.docprefix, op.docnumber, op.objectid, op.opertype, op.machinename FROM operations op WHERE op.opertype = 22 AND op.status = 1 AND op.docindate <= CURRENT_TIMESTAMP AND docnumber " +
                         @"NOT IN (SELECT docnumber FROM operations WHERE objectid = op.objectid AND isshipped = 1) GROUP BY op.docprefix, op.docnumber, op.objectid, op.opertype, op.machinename";
@@ -1019,7 +1019,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT COALESCE(SUM(op.quantity), 0) FROM operations op WHERE op.goodid = :GoodID AND op.objectid = :ObjectID AND op.opertype = :OperType AND op.isshipped = :IsShipped AND op.status = 1";
                 else
                     query = @"SELECT ISNULL(SUM(Op.Quantity), 0) FROM [Operations] Op WHERE Op.[GoodID] = @GoodID AND Op.[ObjectID] = @ObjectID AND Op.[OperType] = @OperType AND Op.[IsShipped] = @IsShipped AND Op.[Status] = 1";
@@ -1029,7 +1029,7 @@ namespace LormeVan.BusinesLogic
                 {
                     command.AddParameter("GoodID", goodId);
                     command.AddParameter("ObjectID", objectId);
-                    command.AddParameter("OperType", (int)ECodeOperationType.Reserve);
+                    command.AddParameter("OperType", (int)ECodeOperationType.ReserveSale);
                     command.AddParameter("IsShipped", false);
 
                     return Convert.ToDecimal(command.ExecuteScalar());
@@ -1054,7 +1054,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == DBType.PostgresSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query =
                         @"SELECT COALESCE(pricefirstsupplier, 0) FROM operations op WHERE goodid = :GoodID AND attributeid = :AttributeID AND objectid = :ObjectID AND opertype = :OperType AND status = 1 " +
                         @"ORDER BY createddatetime DESC LIMIT 1";
@@ -1069,7 +1069,7 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("GoodID", op.Good.ID);
                     command.AddParameter("AttributeID", op.AttributeID);
                     command.AddParameter("ObjectID", opData.Object.ID);
-                    command.AddParameter("OperType", (int)ECodeOperationType.Purchases);
+                    command.AddParameter("OperType", (int)ECodeOperationType.Purchase);
                     return Convert.ToDecimal(command.ExecuteScalar());
                 }
             }
@@ -1098,7 +1098,7 @@ namespace LormeVan.BusinesLogic
                 {
                     command.AddParameter("PartnerId", opData.Partner.ID);
                     command.AddParameter("ObjectId", opData.Object.ID);
-                    command.AddParameter("OperType", (int)ECodeOperationType.Purchases);
+                    command.AddParameter("OperType", (int)ECodeOperationType.Purchase);
                     using (IDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())

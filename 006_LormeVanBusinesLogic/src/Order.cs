@@ -308,7 +308,7 @@ namespace LormeVan.BusinesLogic
             get
             {
                 string result;
-                if (CurrentSettings_v2.FrontMode == (int) EFrontMode.Game)
+                if (CurrentSettings_v2.FrontMode == (int) EFrontMode.AtGame)
                 {
                     switch ((EOrderStatus) Status)
                     {
@@ -782,7 +782,7 @@ namespace LormeVan.BusinesLogic
 
             try
             {
-                var query = CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres
+                var query = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                     ? "SELECT status, ispaid FROM orders WHERE id = :ID"
                     : "SELECT Status, IsPaid FROM Orders WHERE ID = @ID";
 
@@ -817,7 +817,7 @@ namespace LormeVan.BusinesLogic
         {
             // Защита от гонки: если заказ уже успели обработать (или он не в "Приготовлен") - выходим
             if (!TryReadHeader(ID, out var currentStatus, out var currentIsPaid)) return;
-            if (currentStatus != (int)EOrderStatus.PrePrepared) return;
+            if (currentStatus != (int)EOrderStatus.PreparingEnd) return;
 
             IsPaid = currentIsPaid;
             // Syncs the local copy before the update, so UpdateStatusOrder records the stored
@@ -851,7 +851,7 @@ namespace LormeVan.BusinesLogic
                 // fails, the method returns before Complete, so the status change is rolled back
                 // in the database. The in-memory Status may be left as newStatus unless the
                 // billing step itself restored it.
-                if (CurrentSettings_v2.FrontMode == (int) EFrontMode.Game &&
+                if (CurrentSettings_v2.FrontMode == (int) EFrontMode.AtGame &&
                     (oldStatus == (int) EOrderStatus.UsedPlay || oldStatus == (int) EOrderStatus.UsedPrepaidPlay))
                 {
                     if (!AddUpdateWithRate(oldStatus))
@@ -932,7 +932,7 @@ namespace LormeVan.BusinesLogic
         public static bool UpdateNote(Order order, string note)
         {
             // Desktop mode keeps the note in memory only and reports success.
-            if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Desktop)
+            if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Shop)
                 return true;
 
             if (order == null)
@@ -947,7 +947,7 @@ namespace LormeVan.BusinesLogic
 
         public static bool UpdateGuests(Order order, byte guests)
         {
-            if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Desktop)
+            if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Shop)
                 return true;
 
             if (order == null)
@@ -982,7 +982,7 @@ namespace LormeVan.BusinesLogic
 
         public static bool RemovePositions(Order order)
         {
-            if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Desktop)
+            if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Shop)
                 return true;
 
             if (order == null)
@@ -1015,7 +1015,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT COALESCE(MAX(docnumber), 0) FROM orders WHERE objectid = :ObjectID";
                 else
                     query = "SELECT ISNULL(MAX([DocNumber]), 0) FROM [Orders] WHERE [ObjectID] = @ObjectID";
@@ -1042,7 +1042,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = CurrentSettings_v2.IsNewSecondNumberByDate
                         ? "SELECT COALESCE(MAX(secondnumber), 0) AS secondnumber FROM orders WHERE objectid = :ObjectID AND createddatetime::date = CURRENT_DATE"
                         : $@"SELECT COALESCE(CASE WHEN MAX(Ord.tempnumber) >= {CurrentSettings_v2.MaxSecondNumber} 
@@ -1074,12 +1074,12 @@ namespace LormeVan.BusinesLogic
                 // An empty status means every status is shown.
                 var filterStatus = string.IsNullOrWhiteSpace(status) ? string.Empty : "AND ord.status IN (" + ToStatusList(status) + ")";
                 var filterDate = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     switch ((EFrontMode)CurrentSettings_v2.FrontMode)
                     {
-                        case EFrontMode.Desktop:
-                        case EFrontMode.Cook:
+                        case EFrontMode.Shop:
+                        case EFrontMode.OnDelivery:
                             // Desktop and Cook show the orders whose From-To day range contains
                             // the chosen date. A null From or To falls back to the creation time.
                             filterDate =
@@ -1104,8 +1104,8 @@ namespace LormeVan.BusinesLogic
                 {
                     switch ((EFrontMode)CurrentSettings_v2.FrontMode)
                     {
-                        case EFrontMode.Desktop:
-                        case EFrontMode.Cook:
+                        case EFrontMode.Shop:
+                        case EFrontMode.OnDelivery:
                             filterDate = "AND DATEDIFF(day, ISNULL(Ord.[FromDateTime], [CreatedDateTime]), @DeliveryDateTime) >= 0 " +
                                         "AND DATEDIFF(day, @DeliveryDateTime, ISNULL(Ord.[ToDateTime], Ord.[CreatedDateTime])) >= 0";
                             break;
@@ -1204,23 +1204,23 @@ namespace LormeVan.BusinesLogic
                 // When prepared orders are included, PrePrepared is added to the explicit status
                 // list as well, so the NOT IN filter below does not cancel it out.
                 if (includePrepared && !string.IsNullOrWhiteSpace(status))
-                    status = status + "," + ((int)EOrderStatus.PrePrepared).ToString();
+                    status = status + "," + ((int)EOrderStatus.PreparingEnd).ToString();
                 var filterStatus = string.IsNullOrWhiteSpace(status) ? string.Empty : "AND ord.status IN (" + ToStatusList(status) + ")";
                 // Cancelled and closed orders never reach the cook monitor. Without
                 // includePrepared, PrePrepared is hidden as well.
                 filterStatus += includePrepared
                     ? $"AND ord.status NOT IN ({(int)EOrderStatus.Cancel}, {(int)EOrderStatus.Close})"
-                    : $"AND ord.status NOT IN ({(int)EOrderStatus.Cancel}, {(int)EOrderStatus.Close},{(int)EOrderStatus.PrePrepared} )";
+                    : $"AND ord.status NOT IN ({(int)EOrderStatus.Cancel}, {(int)EOrderStatus.Close},{(int)EOrderStatus.PreparingEnd} )";
                 var orderQuery = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // A negative count picks a date window, either today or the last two days. A
                     // positive count limits the number of rows. 0 shows everything.
                     if (CurrentSettings_v2.CookMonitorShowCountOrders < 0)
                     {
-                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)ECookMonitorOrdering.Today)
+                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)EShowTimerOrders.ShowTodayOnly)
                             filterDates = "AND CAST(createddatetime AS date) = CAST(NOW() AS date)";
-                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)ECookMonitorOrdering.Two)
+                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)EShowTimerOrders.ShowLast2Days)
                             filterDates = "AND CAST(createddatetime AS date) >= CAST(NOW() - INTERVAL '2 day' AS date)";
                     }
 
@@ -1236,9 +1236,9 @@ namespace LormeVan.BusinesLogic
                 {
                     if (CurrentSettings_v2.CookMonitorShowCountOrders < 0)
                     {
-                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)ECookMonitorOrdering.Today)
+                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)EShowTimerOrders.ShowTodayOnly)
                             filterDates = "ANd Cast(CreatedDateTime as date) = cast(GetDate() as date)";
-                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)ECookMonitorOrdering.Two)
+                        if (CurrentSettings_v2.CookMonitorShowCountOrders == (int)EShowTimerOrders.ShowLast2Days)
                             filterDates = "AND Cast(CreatedDateTime as date) >= cast(DATEADD(day, -2, GETDATE()) as date)";
                     }
                     orderQuery = CurrentSettings_v2.CookMonitorShowCountOrders > 0
@@ -1318,7 +1318,7 @@ namespace LormeVan.BusinesLogic
                 // Game orders are limited to the states a table can hold while it is in use.
                 var filterStatus = $"AND ord.status IN ({(int)EOrderStatus.New}, {(int)EOrderStatus.Used}, {(int)EOrderStatus.UsedPlay}, {(int)EOrderStatus.UsedPrepaidPlay}, {(int)EOrderStatus.PreReceipt})";
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT ord.id, ord.docnumber, COALESCE(ord.secondnumber, 0) AS secondnumber, ord.objectid, " +
                         "ord.tableid, ord.partnerid, ord.userid, ord.createddatetime, COALESCE(ord.fromdatetime, ord.createddatetime) AS fromdatetime, " +
                         "COALESCE(ord.todatetime, ord.createddatetime) AS todatetime, ord.closeddatetime, ord.address, ord.guests, " +
@@ -1399,7 +1399,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT od.id, od.referenceid, od.goodid, od.attributeid, od.mark, od.quantity, od.price, od.discount, od.note, od.status " +
                             "FROM orders o, ordersdetails od WHERE o.id = od.orderid AND o.id = :OrderID ORDER BY od.id";
                 else
@@ -1490,7 +1490,7 @@ namespace LormeVan.BusinesLogic
         {
             var mydataTable = new DataTable("Report");
             var query = string.Empty;
-            if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 query = $"SELECT od.goodid, g.displayname, SUM(od.quantity) AS quantity FROM ordersdetails od " +
                         $"LEFT JOIN (SELECT id FROM orders WHERE objectid = :ObjectID AND " +
                         $"(:DeliveryDateTime - COALESCE(fromdatetime, createddatetime)) >= INTERVAL '0 day' AND (:DeliveryDateTime - COALESCE(todatetime, createddatetime)) <= INTERVAL '0 day' " +
@@ -1518,7 +1518,7 @@ namespace LormeVan.BusinesLogic
         {
             var mydataTable = new DataTable("Report");
             var query = string.Empty;
-            if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 query = $"SELECT ord.todatetime, SUM(od.quantity) AS quantity FROM ordersdetails od " +
                         $"LEFT JOIN (SELECT id, COALESCE(todatetime, createddatetime) AS todatetime FROM orders WHERE objectid = :ObjectID AND " +
                         $"(:DeliveryDateTime - COALESCE(fromdatetime, createddatetime)) >= INTERVAL '0 day' AND " +
@@ -1546,7 +1546,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "SELECT od.id AS id, " +
                             "orderid, goodid, referenceid, displayname, quantity, " +
                             "od.status AS status, note, price, od.createddatetime AS createddatetime FROM ordersdetails od LEFT JOIN goods " +
@@ -1616,16 +1616,16 @@ namespace LormeVan.BusinesLogic
             {
                 // The monitor shows only orders that are New, Preparing or PrePrepared, with the
                 // second number and status only.
-                var filterStatus = $"AND ord.status IN ({(int)EOrderStatus.New}, {(int)EOrderStatus.Preparing}, {(int)EOrderStatus.PrePrepared})";
+                var filterStatus = $"AND ord.status IN ({(int)EOrderStatus.New}, {(int)EOrderStatus.Preparing}, {(int)EOrderStatus.PreparingEnd})";
                 var orderQuery = string.Empty;
                 var filterDates = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     if (CurrentSettings_v2.MonitorShowCountOrders < 0)
                     {
-                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)ECookMonitorOrdering.Today)
+                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)EShowTimerOrders.ShowTodayOnly)
                             filterDates = "AND CAST(createddatetime AS date) = CAST(NOW() AS date)";
-                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)ECookMonitorOrdering.Two)
+                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)EShowTimerOrders.ShowLast2Days)
                             filterDates = "AND CAST(createddatetime AS date) >= CAST(NOW() - INTERVAL '2 day' AS date)";
                     }
 
@@ -1641,9 +1641,9 @@ namespace LormeVan.BusinesLogic
                 {
                     if (CurrentSettings_v2.MonitorShowCountOrders < 0)
                     {
-                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)ECookMonitorOrdering.Today)
+                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)EShowTimerOrders.ShowTodayOnly)
                             filterDates = "ANd Cast(CreatedDateTime as date) = cast(GetDate() as date)";
-                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)ECookMonitorOrdering.Two)
+                        if (CurrentSettings_v2.MonitorShowCountOrders == (int)EShowTimerOrders.ShowLast2Days)
                             filterDates = "AND Cast(CreatedDateTime as date) >= cast(DATEADD(day, -2, GETDATE()) as date)";
                     }
                     orderQuery = CurrentSettings_v2.MonitorShowCountOrders > 0
@@ -1692,7 +1692,7 @@ namespace LormeVan.BusinesLogic
         {
             if (string.IsNullOrWhiteSpace(mark))
                 return false;
-            var isAlcohol = op.Good.Property.GoodSubType == EGoodSubType.Alсohol && op.Good.TypeID == (int)EGoodType.Product;
+            var isAlcohol = op.Good.Property.GoodSubType == EGoodSubType.Alсohol && op.Good.TypeID == (int)EGoodType.GoodBase;
             var isDraftBeer = op.Good.Property.GoodSubType == EGoodSubType.DraftNonAlcohol
                               || op.Good.Property.GoodSubType == EGoodSubType.DraftBeer;
             var itemMark = new ItemMark(op.Good.ID, mark)
@@ -1706,7 +1706,7 @@ namespace LormeVan.BusinesLogic
             // into the first position found.
             var findOperation = positions.Find(f => f.Good?.ID == op.Good?.ID);
             if (findOperation == null || (op.Good.Property.GoodSubType == EGoodSubType.Alсohol
-                                          && op.Good.TypeID == (int)EGoodType.Product))
+                                          && op.Good.TypeID == (int)EGoodType.GoodBase))
             {
                 op.Marks = new List<ItemMark> {itemMark};
                 return false;
@@ -1729,7 +1729,7 @@ namespace LormeVan.BusinesLogic
                     return false;
                 SecondNumber = GetNextSecondNumberBase();
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query =
                         "INSERT INTO orders (docnumber, secondnumber, objectid, tableid, partnerid, userid, createddatetime, " +
                         "fromdatetime, todatetime, closeddatetime, address, guests, note, machinename, ispaid, status) VALUES (:DocNumber, :SecondNumber, :ObjectID, :TableID, :PartnerID, " +
@@ -1750,7 +1750,7 @@ namespace LormeVan.BusinesLogic
                     cmd.AddParameter(nameof(UserID), User.ID);
                     // PostgreSQL gets DateTime values. SQL Server gets ISO text without a time
                     // zone, so the server parses the text.
-                    if (CurrentSettings_v2.DatabaseType == (int) EDataBaseType.Postgres)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         cmd.AddParameter("Created", CreatedDateTime);
                         cmd.AddParameter(nameof(FromDateTime), FromDateTime);
@@ -1792,7 +1792,7 @@ namespace LormeVan.BusinesLogic
                 // The two branches differ. PostgreSQL changes only the partner, and only if it
                 // differs, so an unchanged partner gives 0 rows and returns false. SQL Server
                 // rewrites the whole header.
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE orders SET partnerid = :PartnerID WHERE id = :OrderID AND partnerid != :PartnerID";
                 else
                     query =
@@ -1825,7 +1825,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE orders SET partnerid = :PartnerID WHERE id = :OrderID AND partnerid != :PartnerID";
                 else
                     query =
@@ -1853,7 +1853,7 @@ namespace LormeVan.BusinesLogic
                 var query = string.Empty;
                 // Only Close and Cancel stamp closeddatetime in the database. Any other status
                 // leaves the stored time unchanged.
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = Status == (int) EOrderStatus.Close || Status == (int) EOrderStatus.Cancel
                         ? $"UPDATE orders SET status = :Status, closeddatetime = :Closed, ispaid = :IsPaid WHERE id = :OrderID"
                         : $"UPDATE orders SET status = :Status, ispaid = :IsPaid WHERE id = :OrderID";
@@ -1890,7 +1890,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE orders SET note = :Note WHERE id = :OrderID";
                 else
                     query = "UPDATE [Orders] SET [Note] = @Note WHERE [ID] = @OrderID";
@@ -1914,7 +1914,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "UPDATE orders SET guests = :Guests WHERE id = :OrderID";
                 else
                     query = "UPDATE [Orders] SET [Guests] = @Guests WHERE [ID] = @OrderID";
@@ -1956,7 +1956,7 @@ namespace LormeVan.BusinesLogic
                     // UPDATE (только обычная строка/марка)
                     if (modifier == null)
                     {
-                        if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             query =
                                 $"UPDATE ordersdetails SET quantity = :Quantity, price = :Price, discount = :Discount, note = :Note, status = :Status WHERE id = :ID AND orderid = :OrderID AND " +
                                 $"goodid = :GoodID AND attributeid = :AttributeID AND mark = :Mark";
@@ -2004,7 +2004,7 @@ namespace LormeVan.BusinesLogic
                         note = string.Empty;
                     }
 
-                    if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                         query =
                             "INSERT INTO ordersdetails (referenceid, orderid, goodid, attributeid, mark, quantity, price, discount, note, status, createddatetime) VALUES " +
                             "(:ReferenceID, :OrderID, :GoodID, :AttributeID, :Mark, :Quantity, :Price, :Discount, :Note, :Status, :CreatedDateTime) RETURNING id";
@@ -2028,7 +2028,7 @@ namespace LormeVan.BusinesLogic
 
                         var now = DateTime.Now;
                         cmd.AddParameter("CreatedDateTime",
-                            CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres
+                            CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                                 ? (object)now
                                 : now.ToString("yyyy-MM-ddTHH:mm:ss"));
 
@@ -2068,7 +2068,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM ordersdetails WHERE id = :ID AND orderid = :OrderID AND " +
                             "goodid = :GoodID AND attributeid = :AttributeID";
                 else
@@ -2096,7 +2096,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)EDataBaseType.Postgres)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM ordersdetails WHERE orderid = :OrderID";
                 else
                     query = "DELETE FROM [OrdersDetails] WHERE [OrderID] = @OrderID";

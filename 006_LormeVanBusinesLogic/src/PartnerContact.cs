@@ -192,7 +192,7 @@ namespace LormeVan.BusinesLogic
             {
                 string textSQL = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Both dialects must keep the same columns; PostgreSQL uses lower-case names
                     // and ':' parameters, SQL Server brackets and '@'.
@@ -282,7 +282,7 @@ namespace LormeVan.BusinesLogic
             {
                 string textSQL = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // ID is left to the database; this object's ID is not refreshed after the
                     // insert.
@@ -326,7 +326,7 @@ namespace LormeVan.BusinesLogic
             {
                 string textSQL = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // PartnerID is not in the SET list, so a contact stays with its partner after
                     // Update.
@@ -369,7 +369,7 @@ namespace LormeVan.BusinesLogic
             {
                 string textSQL = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     textSQL = "DELETE FROM partnerscontacts WHERE id = :ID";
                 }

@@ -229,7 +229,7 @@ namespace LormeVan.BusinesLogic
 
                 // Both SQL dialects must stay in step: PostgreSQL uses lower-case names and ':'
                 // parameters, SQL Server bracketed names and '@'.
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     textSQL = "SELECT id, code, name, partnerid, typeid FROM partnersproperties WHERE partnerid = :PartnerID";
                 }
@@ -313,7 +313,7 @@ namespace LormeVan.BusinesLogic
             {
                 string textSQL = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // ID is not inserted; the database is expected to assign it, and this object's
                     // ID stays unchanged after the insert.
@@ -355,7 +355,7 @@ namespace LormeVan.BusinesLogic
             {
                 string textSQL = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // PartnerID is not updated, so a property cannot be moved to another partner
                     // through Update.
@@ -396,7 +396,7 @@ namespace LormeVan.BusinesLogic
             {
                 string textSQL = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == TypeDbSQL.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     textSQL = "DELETE FROM partnersproperties WHERE id = :ID";
                 }

@@ -473,7 +473,7 @@ namespace LormeVan.BusinesLogic
 					case nameof(Code):
 						// Only rows whose Status is above Visible are searched. Terms are tried in
 						// the order listed, and the first match wins.
-						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)ECodeDatabaseRowStatus.Visible && u.Code == textSearch);
+						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)EDictionaryStatus.Hidden && u.Code == textSearch);
 						break;
 
 					case nameof(CardNumber):
@@ -492,24 +492,24 @@ namespace LormeVan.BusinesLogic
 							textSearch = textSearch.TrimStart('ж').TrimEnd(',');
 						}
 
-						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)ECodeDatabaseRowStatus.Visible && u.CardNumber == textSearch);
+						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)EDictionaryStatus.Hidden && u.CardNumber == textSearch);
 						break;
 
 					case nameof(Phone):
-						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)ECodeDatabaseRowStatus.Visible && u.Phone == textSearch);
+						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)EDictionaryStatus.Hidden && u.Phone == textSearch);
 						break;
 
 					case nameof(IdentityNumber):
-						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)ECodeDatabaseRowStatus.Visible && u.IdentityNumber == textSearch);
+						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)EDictionaryStatus.Hidden && u.IdentityNumber == textSearch);
 						break;
 
 					case nameof(DisplayName):
 						// The name match ignores case. All the other terms need an exact match.
-						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)ECodeDatabaseRowStatus.Visible && u.DisplayName.ToLower() == textSearch.ToLower());
+						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)EDictionaryStatus.Hidden && u.DisplayName.ToLower() == textSearch.ToLower());
 						break;
 
 					case nameof(UniqueCode):
-						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)ECodeDatabaseRowStatus.Visible && u.UniqueCode == textSearch);
+						partner = TeltaRexData.Partners.FirstOrDefault(u => u.Status > (int)EDictionaryStatus.Hidden && u.UniqueCode == textSearch);
 						break;
 				}
 
@@ -600,7 +600,7 @@ namespace LormeVan.BusinesLogic
 			Code = (String.IsNullOrWhiteSpace(Code)) ? GetMaxCode() : Code;
 			if (!this.InsertBase())
 			{
-				AppLogs.MessageLog(Lang.СозданиеПартнёраЗавершилосьНеУспешноВозможнаПроблемаСДоступомКБазеДанных, ELogStatus.Warning, isHideMessage: true);
+				AppLogs.MessageLog(Lang.СозданиеПартнёраЗавершилосьНеУспешноВозможнаПроблемаСДоступомКБазеДанных, ELogStatus.Warning, activeMessage: false);
 				return false;
 			}
 
@@ -720,7 +720,7 @@ namespace LormeVan.BusinesLogic
 		{
 			if (!this.UpdateBase())
 			{
-				AppLogs.MessageLog(Lang.ОбновлениеДанныхПоПартнёруЗавершилосьНеУспешноВозможнаПроблемаСДоступомКБазеДанных, ELogStatus.Warning, isHideMessage: true);
+				AppLogs.MessageLog(Lang.ОбновлениеДанныхПоПартнёруЗавершилосьНеУспешноВозможнаПроблемаСДоступомКБазеДанных, ELogStatus.Warning, activeMessage: false);
 				return false;
 			}
 
@@ -803,14 +803,14 @@ namespace LormeVan.BusinesLogic
 			// не удалять служебные строки
 			if (this.IsService)
 			{
-				AppLogs.MessageLog(Lang.НельзяУдалитьСлужебногоПартнёра, ELogStatus.Information, isHideMessage: true);
+				AppLogs.MessageLog(Lang.НельзяУдалитьСлужебногоПартнёра, ELogStatus.Information, activeMessage: false);
 				return false;
 			}
 
 			// не удалять клиент по умолчанию
 			if (Configuration_v2.GetInt(CurrentSettingNames_v2.DefaultClient) == ID)
 			{
-				AppLogs.MessageLog(Lang.НельзяУдалитьПартнёраОтмеченногоКакКлиентПоУмолчанию, ELogStatus.Information, isHideMessage: true);
+				AppLogs.MessageLog(Lang.НельзяУдалитьПартнёраОтмеченногоКакКлиентПоУмолчанию, ELogStatus.Information, activeMessage: false);
 				return false;
 			}
 
@@ -818,7 +818,7 @@ namespace LormeVan.BusinesLogic
 			// affected is reported as "used in operations".
 			if (!this.RemoveBase())
 			{
-				AppLogs.MessageLog(Lang.ПартнёрУчаствуетВОперацияхУдалениеНеВозможно, ELogStatus.Warning, isHideMessage: true);
+				AppLogs.MessageLog(Lang.ПартнёрУчаствуетВОперацияхУдалениеНеВозможно, ELogStatus.Warning, activeMessage: false);
 				return false;
 			}
 
@@ -990,7 +990,7 @@ namespace LormeVan.BusinesLogic
 				string join = String.Empty;
 				string returnSum = String.Empty;
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					objectIdFilter = "";
 					if (objectID > 0)
@@ -1087,7 +1087,7 @@ namespace LormeVan.BusinesLogic
 				string join = String.Empty;
 				string returnSum = String.Empty;
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					// The inner grouping by docnumber lets each document choose its own formula,
 					// total or recomputed, before the sums are added up per partner.
@@ -1098,13 +1098,13 @@ namespace LormeVan.BusinesLogic
 					// otherwise it is rebuilt from price, quantity and percent discount. Transfer
 					// payments are excluded, and so are payments for documents that are not yet
 					// shipped.
-					vSQLText = "SELECT (COALESCE(doc.docsum, 0) - COALESCE(pay.paysum, 0)) " + returnSum + $" AS debt FROM partners p LEFT JOIN (SELECT SUM(docsum) AS docsum, partnerid FROM (SELECT CASE WHEN COALESCE(SUM(total), 0) = 0 THEN SUM(priceout * quantity - priceout * quantity * discount / 100 - roundsum) ELSE SUM(total - roundsum) END AS docsum, partnerid FROM operations WHERE opertype = {(int)ECodeOperationType.Sale} AND status NOT IN ({(int)EDocStatus.InProcess}, {(int)EDocStatus.Scheduled}) AND isshipped = true GROUP BY partnerid, docnumber) AS tempop GROUP BY partnerid) AS doc ON doc.partnerid = p.id LEFT JOIN (SELECT SUM(paysum) AS paysum, partnerid FROM payments WHERE opertype = {(int)ECodeOperationType.Sale} AND paytype <> {(int)ECodePaymentType.Transfer} AND NOT EXISTS (SELECT 1 FROM operations o WHERE o.opertype = payments.opertype AND o.docnumber = payments.docnumber AND o.objectid = payments.objectid AND o.partnerid = payments.partnerid AND o.isshipped = false AND o.status NOT IN ({(int)EDocStatus.InProcess}, {(int)EDocStatus.Scheduled})) GROUP BY partnerid) AS pay ON pay.partnerid = p.id " + join + " WHERE p.id = :PartnerID";
+					vSQLText = "SELECT (COALESCE(doc.docsum, 0) - COALESCE(pay.paysum, 0)) " + returnSum + $" AS debt FROM partners p LEFT JOIN (SELECT SUM(docsum) AS docsum, partnerid FROM (SELECT CASE WHEN COALESCE(SUM(total), 0) = 0 THEN SUM(priceout * quantity - priceout * quantity * discount / 100 - roundsum) ELSE SUM(total - roundsum) END AS docsum, partnerid FROM operations WHERE opertype = {(int)ECodeOperationType.Sale} AND status NOT IN ({(int)EDocStatus.InProcess}, {(int)EDocStatus.Scheduled}) AND isshipped = true GROUP BY partnerid, docnumber) AS tempop GROUP BY partnerid) AS doc ON doc.partnerid = p.id LEFT JOIN (SELECT SUM(paysum) AS paysum, partnerid FROM payments WHERE opertype = {(int)ECodeOperationType.Sale} AND paytype <> {(int)ECodeTypePay.Credit} AND NOT EXISTS (SELECT 1 FROM operations o WHERE o.opertype = payments.opertype AND o.docnumber = payments.docnumber AND o.objectid = payments.objectid AND o.partnerid = payments.partnerid AND o.isshipped = false AND o.status NOT IN ({(int)EDocStatus.InProcess}, {(int)EDocStatus.Scheduled})) GROUP BY partnerid) AS pay ON pay.partnerid = p.id " + join + " WHERE p.id = :PartnerID";
 				}
 				else
 				{
 					join = $"LEFT JOIN(select sum(docsum) AS [DocSum], partnerid from (SELECT case when isnull(sum(total), 0) = 0 then SUM(priceout*quantity - priceout*quantity*discount/100 - roundsum) else  sum(total-roundsum) end AS [DocSum], [PartnerID] FROM [Operations] WHERE [OperType] = {(int)ECodeOperationType.RefundClient} and status not in ({(int)EDocStatus.InProcess},{(int)EDocStatus.Scheduled})  GROUP BY [PartnerID], docnumber) as tempOp group by Partnerid) AS [DocRefund] ON [DocRefund].[PartnerID] = P.[ID] LEFT JOIN(SELECT SUM([PaySum]) AS [PaySum], [PartnerID] FROM [Payments] WHERE [OperType] = {(int)ECodeOperationType.RefundClient} GROUP BY [PartnerID]) AS [PayRefund] ON [PayRefund].[PartnerID] = [P].[ID]";
 					returnSum = " - (ISNULL([DocRefund].[DocSum], 0) - ISNULL([PayRefund].[PaySum], 0))";
-					vSQLText = "SELECT (ISNULL([Doc].[DocSum], 0) - ISNULL([Pay].[PaySum], 0))" + returnSum + $" AS [Debt] FROM [Partners] P LEFT JOIN(select sum(docsum) AS [DocSum], partnerid from (SELECT case when isnull(sum(total), 0) = 0 then SUM(priceout*quantity - priceout*quantity*discount/100 - roundsum) else  sum(total-roundsum) end AS [DocSum], [PartnerID] FROM [Operations] WHERE [OperType] = {(int)ECodeOperationType.Sale} and status not in ({(int)EDocStatus.InProcess},{(int)EDocStatus.Scheduled}) AND [IsShipped] = 1 GROUP BY [PartnerID], docnumber) as tempOp group by Partnerid) AS [Doc] ON [Doc].[PartnerID] = P.[ID] LEFT JOIN(SELECT SUM([PaySum]) AS [PaySum], [PartnerID] FROM [Payments] WHERE [OperType] = {(int)ECodeOperationType.Sale} AND [PayType] <> {(int)ECodePaymentType.Transfer} AND NOT EXISTS (SELECT 1 FROM [Operations] o WHERE o.[OperType] = [Payments].[OperType] AND o.[DocNumber] = [Payments].[DocNumber] AND o.[ObjectID] = [Payments].[ObjectID] AND o.[PartnerID] = [Payments].[PartnerID] AND o.[IsShipped] = 0 AND o.[Status] NOT IN ({(int)EDocStatus.InProcess}, {(int)EDocStatus.Scheduled})) GROUP BY [PartnerID]) AS [Pay] ON [Pay].[PartnerID] = [P].[ID] "+ join + " WHERE [P].[ID] = @PartnerID";
+					vSQLText = "SELECT (ISNULL([Doc].[DocSum], 0) - ISNULL([Pay].[PaySum], 0))" + returnSum + $" AS [Debt] FROM [Partners] P LEFT JOIN(select sum(docsum) AS [DocSum], partnerid from (SELECT case when isnull(sum(total), 0) = 0 then SUM(priceout*quantity - priceout*quantity*discount/100 - roundsum) else  sum(total-roundsum) end AS [DocSum], [PartnerID] FROM [Operations] WHERE [OperType] = {(int)ECodeOperationType.Sale} and status not in ({(int)EDocStatus.InProcess},{(int)EDocStatus.Scheduled}) AND [IsShipped] = 1 GROUP BY [PartnerID], docnumber) as tempOp group by Partnerid) AS [Doc] ON [Doc].[PartnerID] = P.[ID] LEFT JOIN(SELECT SUM([PaySum]) AS [PaySum], [PartnerID] FROM [Payments] WHERE [OperType] = {(int)ECodeOperationType.Sale} AND [PayType] <> {(int)ECodeTypePay.Credit} AND NOT EXISTS (SELECT 1 FROM [Operations] o WHERE o.[OperType] = [Payments].[OperType] AND o.[DocNumber] = [Payments].[DocNumber] AND o.[ObjectID] = [Payments].[ObjectID] AND o.[PartnerID] = [Payments].[PartnerID] AND o.[IsShipped] = 0 AND o.[Status] NOT IN ({(int)EDocStatus.InProcess}, {(int)EDocStatus.Scheduled})) GROUP BY [PartnerID]) AS [Pay] ON [Pay].[PartnerID] = [P].[ID] "+ join + " WHERE [P].[ID] = @PartnerID";
 				}
 
 				using (var provider = new QueryProvider())
@@ -1147,7 +1147,7 @@ namespace LormeVan.BusinesLogic
 			try
 			{
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					vSQLText = "INSERT INTO partners (code, displayname, printname, address, addressbusiness, identitynumber, taxnumber, registrationnumber, uniquecode, responsibleperson, director, accountant, phone, email, cardnumber, bankname, bankcode, bankaddress, bankswift, bankaccount, bankaccount2, classifiercode, publiccode, recipientcode, discount, vatgroupid, typeid, pricegroupid, note, groupid, birthday, blacklisted, status) VALUES (:Code, :DisplayName, :PrintName, :Address, :AddressBusiness, :IdentityNumber, :TaxNumber, :RegistrationNumber, :UniqueCode, :ResponsiblePerson, :Director, :Accountant, :Phone, :Email, :CardNumber, :BankName, :BankCode, :BankAddress, :BankSWIFT, :BankAccount, :BankAccount2, :ClassifierCode, :PublicCode, :RecipientCode, :Discount, :VatGroupID, :TypeID, :PriceGroupID, :Note, :GroupID, :Birthday, :Blacklisted, :Status) RETURNING id";
 				}
@@ -1211,7 +1211,7 @@ namespace LormeVan.BusinesLogic
 			try
 			{
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					vSQLText = "UPDATE partners SET code = :Code, displayname = :DisplayName, printname = :PrintName, address = :Address, addressbusiness = :AddressBusiness, identitynumber = :IdentityNumber, taxnumber = :TaxNumber, registrationnumber = :RegistrationNumber, uniquecode = :UniqueCode, responsibleperson = :ResponsiblePerson, director = :Director, accountant = :Accountant, phone = :Phone, email = :Email, cardnumber = :CardNumber, bankname = :BankName, bankcode = :BankCode, bankaddress = :BankAddress, bankswift = :BankSWIFT, bankaccount = :BankAccount, bankaccount2 = :BankAccount2, classifiercode = :ClassifierCode, publiccode = :PublicCode, recipientcode = :RecipientCode, discount = :Discount, vatgroupid = :VatGroupID, typeid = :TypeID, pricegroupid = :PriceGroupID, note = :Note, groupid = :GroupID, birthday = :Birthday, blacklisted = :Blacklisted, status = :Status WHERE id = :ID";
 				}
@@ -1273,7 +1273,7 @@ namespace LormeVan.BusinesLogic
 			try
 			{
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					vSQLText = "UPDATE partners SET discount = :Discount";
 				}
@@ -1308,7 +1308,7 @@ namespace LormeVan.BusinesLogic
 			try
 			{
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					vSQLText = "UPDATE partners SET typeid = :TypeID";
 				}
@@ -1341,7 +1341,7 @@ namespace LormeVan.BusinesLogic
 			try
 			{
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					vSQLText = "DELETE FROM partners WHERE id = :PartnerID AND id NOT IN (SELECT DISTINCT partnerid FROM orders WHERE partnerid = :PartnerID UNION SELECT DISTINCT partnerid FROM operations WHERE partnerid = :PartnerID)";
 				}
@@ -1376,7 +1376,7 @@ namespace LormeVan.BusinesLogic
 
 				string Filter = string.Empty;
 				string vSQLText = string.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					switch (type)
 					{
@@ -1433,7 +1433,7 @@ namespace LormeVan.BusinesLogic
 			try
 			{
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					vSQLText = $"SELECT COALESCE(SUM(quantity), 0) FROM operations WHERE opertype = {(int)ECodeOperationType.Sale} AND partnerid = :PartnerID AND goodid = :GoodID";
 					switch (Period.ToUpper())
@@ -1507,7 +1507,7 @@ namespace LormeVan.BusinesLogic
 				string dtStart = string.Empty;
 				string dtEnd = string.Empty;
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					dtStart = isDtStart ? " and doccreateddate >= :dateTimeStart" : string.Empty;
 					dtEnd = isDtEnd ? "  and doccreateddate <= :dateTimeEnd " : string.Empty;
@@ -1567,7 +1567,7 @@ namespace LormeVan.BusinesLogic
 				string Result = String.Empty;
 
 				string vSQLText = String.Empty;
-				if (CurrentSettings_v2.DatabaseType == (int)EDataBases_v2.PostgreSQL)
+				if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
 				{
 					vSQLText = "SELECT cast(createddatetime AS date) AS dateop, docnumber, CASE WHEN COALESCE(SUM(total), 0) = 0 THEN SUM(priceout * quantity - priceout * quantity * discount / 100 - roundsum) ELSE SUM(total - roundsum) END AS docsum, partnerid FROM operations WHERE opertype = " + ((int)ECodeOperationType.Sale) + " AND partnerid = :partnerID GROUP BY partnerid, docnumber, cast(createddatetime AS date) ORDER BY cast(createddatetime AS date) DESC, docnumber DESC LIMIT 1";
 				}

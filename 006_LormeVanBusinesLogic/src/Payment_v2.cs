@@ -126,7 +126,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [Payment_v2.BulkPayments]", Enums.ELogStatus.Information, false);
+                AppLogs.MessageLog(ex, "Method [Payment_v2.BulkPayments]", ELogStatus.Information, false);
                 return false;
             }
         }
@@ -252,7 +252,7 @@ namespace LormeVan.BusinesLogic
             }
             catch(Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [Payment_v2.GetDocsWithDebtBase]", Enums.ELogStatus.Information, false);
+                AppLogs.MessageLog(ex, "Method [Payment_v2.GetDocsWithDebtBase]", ELogStatus.Information, false);
                 // Returns null on error, so callers must check for null before reading rows.
                 return null;
             }
@@ -319,7 +319,7 @@ namespace LormeVan.BusinesLogic
             }
             catch(Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [Payment_v2.GetDebtSumBase]", Enums.ELogStatus.Information, false);
+                AppLogs.MessageLog(ex, "Method [Payment_v2.GetDebtSumBase]", ELogStatus.Information, false);
                 return 0;
             }
         }
@@ -377,7 +377,7 @@ namespace LormeVan.BusinesLogic
             }
             catch(Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [Prepayment.GetSumBase]", Enums.ELogStatus.Information, false);
+                AppLogs.MessageLog(ex, "Method [Prepayment.GetSumBase]", ELogStatus.Information, false);
                 return false;
             }
         }
@@ -422,7 +422,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [Prepayment.InsertBase]", Enums.ELogStatus.Information, false);
+                AppLogs.MessageLog(ex, "Method [Prepayment.InsertBase]", ELogStatus.Information, false);
                 return false;
             }
         }
@@ -516,7 +516,7 @@ namespace LormeVan.BusinesLogic
             catch (Exception ex)
             {
                 LastError = ex.Message;
-                AppLogs.MessageLog(ex, "Method [SettlementDocs.Ship]", Enums.ELogStatus.Information, false);
+                AppLogs.MessageLog(ex, "Method [SettlementDocs.Ship]", ELogStatus.Information, false);
                 return false;
             }
         }
@@ -562,7 +562,7 @@ namespace LormeVan.BusinesLogic
             catch (Exception ex)
             {
                 LastError = ex.Message;
-                AppLogs.MessageLog(ex, "Method [SettlementDocs.Load]", Enums.ELogStatus.Information, false);
+                AppLogs.MessageLog(ex, "Method [SettlementDocs.Load]", ELogStatus.Information, false);
                 return new List<SettlementDoc>();
             }
         }

@@ -27,7 +27,7 @@ namespace LormeVan.BusinesLogic
             {
                 DataTable dt = new DataTable("CurrentPayments");
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "SELECT id, paysum, createddate, paytype, note " +
                           "FROM payments " +
@@ -61,7 +61,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception err)
             {
-                AppLogs.MessageLog(err, "Method [Payments.GetPayments]", ELogStatus.Information, showMessage: false);
+                AppLogs.MessageLog(err, "Method [Payments.GetPayments]", ELogStatus.Information, activeMessage: false);
                 return null;
             }
         }
@@ -76,7 +76,7 @@ namespace LormeVan.BusinesLogic
             {
                 var dt = new DataTable("PayDoc");
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = $"SELECT pt.id, pt.name, SUM(pay.paysum) AS sum " +
                           "FROM payments pay, paymentstypes pt " +
@@ -111,7 +111,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception err)
             {
-                AppLogs.MessageLog(err, "Method [Payments.GetPayDoc]", ELogStatus.Information, showMessage: false);
+                AppLogs.MessageLog(err, "Method [Payments.GetPayDoc]", ELogStatus.Information, activeMessage: false);
                 return null;
             }
         }
@@ -127,7 +127,7 @@ namespace LormeVan.BusinesLogic
             {
                 var payments = new List<Payment_v2>();
                 string sql;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Quoted aliases keep their upper-case spelling on PostgreSQL, which otherwise
                     // folds names to lower case. GetOrdinal("ID") and GetOrdinal("Sum") below rely
@@ -179,7 +179,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception err)
             {
-                AppLogs.MessageLog(err, "Method [Payments.Get]", ELogStatus.Information, showMessage: false);
+                AppLogs.MessageLog(err, "Method [Payments.Get]", ELogStatus.Information, activeMessage: false);
                 return null;
             }
         }
@@ -260,7 +260,7 @@ namespace LormeVan.BusinesLogic
             // A shipped operation keeps its own operation type. Otherwise the row is filed as
             // ReceiptPayment, and the sign is derived from that type, not from
             // opData.TypeOperation.
-            var paymentType = opData.IsShipped ? opData.TypeOperation : (int)EOperType.ReceiptPayment;
+            var paymentType = opData.IsShipped ? opData.TypeOperation : (int)ECodeOperationType.PKO;
             string nTran;
             if (opData.IsOfflinePOS)
             {
@@ -290,7 +290,7 @@ namespace LormeVan.BusinesLogic
         {
             // The transaction is not passed here, so the default empty string is stored even for a
             // terminal payment.
-            return InsertPayment(opData.IsShipped ? opData.TypeOperation : (int)EOperType.ReceiptPayment, opData.Object.DocPrefix,
+            return InsertPayment(opData.IsShipped ? opData.TypeOperation : (int)ECodeOperationType.PKO, opData.Object.DocPrefix,
                 MaxDocNumber, opData.Partner.ID, opData.Object.ID, paySum, payType, sign, note: note,
                 machineName: opData.MachineName, DatePay: opData.PayDate, editedMachineName: editedMachineName) > 0;
         }
@@ -328,7 +328,7 @@ namespace LormeVan.BusinesLogic
                 editedMachineName = string.IsNullOrWhiteSpace(editedMachineName) ? Environment.MachineName : editedMachineName;
 
                 var sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "INSERT INTO payments (opertype, docprefix, docnumber, partnerid, objectid, paysum, paytype, sign, createddate, " +
                           "createduserid, editeddate, editeduserid, paytransaction, note, machinename, editedmachinename) " +
@@ -371,7 +371,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception err)
             {
-                AppLogs.MessageLog(err, "Method [Payments.InsertPayment]", ELogStatus.Information, showMessage: false);
+                AppLogs.MessageLog(err, "Method [Payments.InsertPayment]", ELogStatus.Information, activeMessage: false);
                 // Zero is the failure value that callers check with "> 0". A logged error is
                 // otherwise invisible to them.
                 return 0;
@@ -397,7 +397,7 @@ namespace LormeVan.BusinesLogic
                 // MachineName.
                 MachineName = string.IsNullOrWhiteSpace(MachineName) ? Environment.MachineName : MachineName;
                 var sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE payments SET paysum = :PaySum, paytype = :PayType, createddate = :CreatedDate, editeddate = :EditedDate, " +
                           "editeduserid = :EditedUserID, paytransaction = :PayTransaction, note = :Note, machinename = :MachineName " +
@@ -429,7 +429,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception err)
             {
-                AppLogs.MessageLog(err, "Method [Payments.UpdatePayment]", ELogStatus.Information, showMessage: false);
+                AppLogs.MessageLog(err, "Method [Payments.UpdatePayment]", ELogStatus.Information, activeMessage: false);
             }
         }
 
@@ -441,7 +441,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE payments SET opertype = :NewOperType " +
                           "WHERE docnumber = :DocNumber AND objectid = :ObjectID AND opertype = :OperType";
@@ -467,7 +467,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception err)
             {
-                AppLogs.MessageLog(err, "Method [Payments.UpdateOperType]", ELogStatus.Information, showMessage: false);
+                AppLogs.MessageLog(err, "Method [Payments.UpdateOperType]", ELogStatus.Information, activeMessage: false);
                 return false;
             }
         }
@@ -481,7 +481,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "DELETE FROM payments WHERE id = :ID";
                 }
@@ -499,7 +499,7 @@ namespace LormeVan.BusinesLogic
             }
             catch (Exception err)
             {
-                AppLogs.MessageLog(err, "Method [Payments.DeletePayment]", ELogStatus.Information, showMessage: false);
+                AppLogs.MessageLog(err, "Method [Payments.DeletePayment]", ELogStatus.Information, activeMessage: false);
             }
         }
     }

@@ -100,7 +100,7 @@ namespace LormeVan.BusinesLogic
         /// <param name="saveChangePriceInBase"> 0 - не сохранять, 1 - сохранить, если цена не задана, иначе - всегда сохранять</param>
         /// <param name="name"></param>
         /// <param name="attributeId"></param>
-        public static void ChangePrice(int goodId, decimal price, int priceGroupId, int saveChangePriceInBase, string name = "", int attributeId = 0)
+        public static void ChangePrice(int goodId, decimal price, int priceGroupId, int saveChangePriceInBase = -1, string name = "", int attributeId = 0)
         {
             // Mode 0 turns off saving entirely, so neither the database nor the in-memory lists
             // change.
@@ -219,7 +219,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Keeps only the row with the highest ID for each good, level and
                     // modification, so duplicate rows in GoodsPrices do not yield two cached
@@ -340,7 +340,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "UPDATE goodsprices SET price = :Price " +
                             "WHERE goodid = :GoodID " +
@@ -368,7 +368,7 @@ namespace LormeVan.BusinesLogic
                         return true;
                     }
 
-                    if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         query = "INSERT INTO goodsprices (goodid, attributeid, price, pricegroupid) " +
                                 "VALUES (:GoodID, :AttributeID, :Price, :PriceGroupID)";

@@ -133,7 +133,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The ID is taken as MAX + 1 inside the INSERT. On PostgreSQL an empty table
                     // gives 1, but on SQL Server MAX of an empty table is NULL, which inserts a
@@ -164,7 +164,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The name check makes an unchanged name return false, so a false result does
                     // not always mean an error.
@@ -194,7 +194,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "DELETE FROM propertiestypes WHERE id = :ID";
                 }

@@ -13,7 +13,7 @@ namespace LormeVan.BusinesLogic
 {
     public static class QueryProviderExtensions
     {
-        public static IDbDataParameter AddParameter(this IDbCommand command, string name, object value, bool ensureAtSign = true)
+        public static IDbCommand AddParameter(this IDbCommand command, string name, object value, bool ensureAtSign = true)
         {
             if (ensureAtSign && !name.StartsWith("@"))
                 name = "@" + name;
@@ -23,7 +23,7 @@ namespace LormeVan.BusinesLogic
             parameter.Value = value ?? DBNull.Value;
             command.Parameters.Add(parameter);
 
-            return parameter;
+            return command;
         }
 
         public static Stream GetStreamSafe(this IDataReader reader, int ordinal)

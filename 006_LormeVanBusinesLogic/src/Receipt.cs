@@ -64,7 +64,7 @@ namespace LormeVan.BusinesLogic
         public void Expense(int receiptNumber = 0)
         {
             ReceiptNumber = receiptNumber;
-            ReceiptType = (int)ETypeReceipts.Money;
+            ReceiptType = (int)EReceiptType.FiscalExpense;
             InsertBase();
         }
 
@@ -74,35 +74,35 @@ namespace LormeVan.BusinesLogic
             // Only ReceiveAdmin counts as a positive correction; every other operation type,
             // including the default 0 from the two shorter constructors, is recorded as a negative
             // correction.
-            ReceiptType = OperType == (int)ECodeOperationType.ReceiveAdmin ? (int)ETypeReceipts.MoneyCorrectionPlus : (int)ETypeReceipts.MoneyCorrectionMinus;
+            ReceiptType = OperType == (int)ECodeOperationType.PKO ? (int)EReceiptType.FiscalCorrectSale : (int)EReceiptType.FiscalCorrectReturn;
             InsertBase();
         }
 
         public void ReportX(int receiptNumber = 0)
         {
             ReceiptNumber = receiptNumber;
-            ReceiptType = (int)ETypeReceipts.OpenShift;
+            ReceiptType = (int)EReceiptType.ReportX;
             InsertBase();
         }
 
         public void ReportZ(int receiptNumber = 0)
         {
             ReceiptNumber = receiptNumber;
-            ReceiptType = (int)ETypeReceipts.CloseShift;
+            ReceiptType = (int)EReceiptType.ReportZ;
             InsertBase();
         }
 
         public void MoneyIn(int receiptNumber = 0)
         {
             ReceiptNumber = receiptNumber;
-            ReceiptType = (int)ETypeReceipts.MoneyIn;
+            ReceiptType = (int)EReceiptType.MoneyIn;
             InsertBase();
         }
 
         public void MoneyOut(int receiptNumber = 0)
         {
             ReceiptNumber = receiptNumber;
-            ReceiptType = (int)ETypeReceipts.MoneyOut;
+            ReceiptType = (int)EReceiptType.MoneyOut;
             InsertBase();
         }
 

@@ -357,7 +357,7 @@ namespace LormeVan.BusinesLogic
             {
                 return;
             }
-            if (CurrentSettings_v2.Country != ECountry.Russia)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
             {
                 return;
             }

@@ -34,15 +34,15 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string SQLScript = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
-                    SQLScript = string.Format("SELECT COUNT(id) FROM receipts WHERE receiptnumber = :ReceiptNumber AND receipttype IN ({0}, {1})", (int)EReceiptType.ReceiptRefund,
-                        (int)EReceiptType.ReceiptSale);
+                    SQLScript = string.Format("SELECT COUNT(id) FROM receipts WHERE receiptnumber = :ReceiptNumber AND receipttype IN ({0}, {1})", (int)EReceiptType.Fiscal,
+                        (int)EReceiptType.Fiscal);
                 }
                 else // CurrentSettings_v2.DatabaseType == EDatabaseType.MSSQL
                 {
-                    SQLScript = string.Format("SELECT Count([ID]) FROM [Receipts] WHERE [ReceiptNumber] = @ReceiptNumber AND [ReceiptType] IN ({0}, {1})", (int)EReceiptType.ReceiptRefund,
-                        (int)EReceiptType.ReceiptSale);
+                    SQLScript = string.Format("SELECT Count([ID]) FROM [Receipts] WHERE [ReceiptNumber] = @ReceiptNumber AND [ReceiptType] IN ({0}, {1})", (int)EReceiptType.Fiscal,
+                        (int)EReceiptType.Fiscal);
                 }
                 using (QueryProvider query = new QueryProvider())
                 using (IDbCommand command = query.CreateCommand(SQLScript, CommandType.Text))
@@ -86,7 +86,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string SQLScript = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Sales are operation type 2 and refunds type 34, both with receipt type 1.
                     // Cash in and cash out are operation type 0 with receipt types 4 and 5. A
@@ -115,7 +115,7 @@ namespace LormeVan.BusinesLogic
                 using (IDbCommand command = query.CreateCommand(SQLScript, CommandType.Text))
                 {
                     command.AddParameter("DeviceName", deviceName, true);
-                    command.AddParameter("ReceiptType", (int)EReceiptType.ZReport, true);
+                    command.AddParameter("ReceiptType", (int)EReceiptType.ReportZ, true);
                     command.AddParameter("MachineName", Environment.MachineName, true);
                     command.AddParameter("CreatedDateTime", lastReportZ, true);
                     IDataReader reader = command.ExecuteReader();
@@ -134,7 +134,7 @@ namespace LormeVan.BusinesLogic
                     TotalRefund = Convert.ToDecimal(reader.GetDouble(ordRefund));
                     TotalMoneyIn = Convert.ToDecimal(reader.GetDouble(ordMoneyIn));
                     TotalMoneyOut = Convert.ToDecimal(reader.GetDouble(ordMoneyOut));
-                    if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         SQLScript = "SELECT SUM(paysum) AS \"PaySum\", paytype AS \"PayType\", opertype AS \"OperType\" FROM payments WHERE opertype IN (2,34) AND machinename = :MachineName AND createddate > :CreatedDateTime";
                         // The object filter is added only for a positive objectId. The parameter
@@ -207,7 +207,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string SQLScript = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     SQLScript = "SELECT createddatetime FROM receipts WHERE ecr = :DeviceName AND receipttype = :ReceiptType AND machinename = :MachineName ORDER BY createddatetime DESC LIMIT 1";
                 }
@@ -219,7 +219,7 @@ namespace LormeVan.BusinesLogic
                 using (IDbCommand command = query.CreateCommand(SQLScript, CommandType.Text))
                 {
                     command.AddParameter("DeviceName", deviceName, true);
-                    command.AddParameter("ReceiptType", (int)EReceiptType.ZReport, true);
+                    command.AddParameter("ReceiptType", (int)EReceiptType.ReportZ, true);
                     command.AddParameter("MachineName", Environment.MachineName, true);
                     // A null scalar means no Z-report rows and keeps the default date.
                     object value = command.ExecuteScalar();
@@ -243,7 +243,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string SQLScript = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     SQLScript = "SELECT COALESCE(MAX(receiptnumber), 0) + 1 FROM receipts WHERE ecr = :DeviceName";
                 }
@@ -275,7 +275,7 @@ namespace LormeVan.BusinesLogic
             {
                 DataTable result = new DataTable("DocReceipts");
                 string SQLScript = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     SQLScript = "SELECT COALESCE(r.ecr, '') AS name, COALESCE(r.receiptnumber, 0) AS receiptnumber, COALESCE(r.totalsum, 0) AS totalsum " +
                     "FROM (SELECT DISTINCT objectid, machinename, docnumber, opertype FROM operations) op " +
@@ -322,7 +322,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string SQLScript = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     SQLScript = "SELECT note FROM receipts WHERE receiptnumber = :ReceiptNumber AND objectid = :ObjectId AND receipttype = :ReceiptType AND opertype = :OperType LIMIT 1";
                 }
@@ -355,7 +355,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string SQLScript = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == EDatabaseType.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     SQLScript = "DELETE FROM receipts WHERE createddatetime <= :CreatedDateTime";
                 }

@@ -43,7 +43,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "SELECT description, preparation, cookingtime FROM recipesinfo WHERE recipeid = :RecipeID";
                 }
@@ -89,7 +89,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "SELECT recipeid FROM recipesinfo WHERE recipeid = :RecipeID";
                 }
@@ -108,7 +108,7 @@ namespace LormeVan.BusinesLogic
                     // would still be treated as existing, but the WHERE clause rules that out.
                     if (result != null)
                     {
-                        if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                         {
                             query = "UPDATE recipesinfo " +
                                     "SET description = :Description, " +
@@ -135,7 +135,7 @@ namespace LormeVan.BusinesLogic
                     }
                     else
                     {
-                        if (CurrentSettings_v2.DatabaseType == (int)DatabaseType.PostgreSql)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                         {
                             query = "INSERT INTO recipesinfo (recipeid, description, preparation, cookingtime) " +
                                     "VALUES (:RecipeID, :Description, :Preparation, :CookingTime)";

@@ -648,7 +648,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public static bool TryPrintLabelAfterSelectGood(Good_v3 good, decimal quantity, decimal priceOut)
         {
-            if (CurrentSettings_v2.PrintLabelAfterSelectGood == (int)EPrintLabelAfterSelectGood.None)
+            if (CurrentSettings_v2.PrintLabelAfterSelectGood == (int)EPrintLabelAfterSelectGood.Disabled)
             {
                 return false;
             }

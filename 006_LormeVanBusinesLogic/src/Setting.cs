@@ -46,7 +46,7 @@ namespace LormeVan.BusinesLogic
                     case "IsTaxSystemFromDevice":
                     case "IsAskAgeMAX":
                     case "IsAskBenefitMAX":
-                        return CurrentSettings_v2.Country != (int)CountryEnum.Russia;
+                        return CurrentSettings_v2.Country != (int)COUNTRY.Россия;
                     default:
                         return false;
                 }
@@ -233,7 +233,7 @@ namespace LormeVan.BusinesLogic
                 defaultSettings = new List<Setting>
                 {
                     // Основные
-                    new Setting(0, "GeneralMethodOfWork", (int)GeneralMethodOfWorkEnum.Standard, MAIN)
+                    new Setting(0, "GeneralMethodOfWork", (int)EGeneralMethodOfWork.Standart, MAIN)
                     , new Setting(1, "PriceChangeOperation", true, MAIN)
                     , new Setting(2, "MethodRound", (int)EMethodRound.NoRound, MAIN)
                     , new Setting(3, "RoundPayCard", false, MAIN)
@@ -271,8 +271,8 @@ namespace LormeVan.BusinesLogic
                     , new Setting(1, "PriceCheckerRefreshData", 360, "MainPriceChecker")
                     , new Setting(2, "PriceCheckerImageSize", (int)ESizeType.CenterImage, "MainPriceChecker")
                     // Фронт офис
-                    , new Setting(0, "FrontMode", (int)ETypeObject.Shop, FRONT)
-                    , new Setting(1, "FastSearchGoodFront", (int)EFastSearchGoodFront.ProductButtonsMatching, FRONT)
+                    , new Setting(0, "FrontMode", (int)EFrontMode.Shop, FRONT)
+                    , new Setting(1, "FastSearchGoodFront", (int)EFastSearchFront.Buttons, FRONT)
                     , new Setting(2, "FastSearchGoodActiveRow", false, FRONT)
                     , new Setting(2, "MaximumNumberMatchesFound", 100, FRONT)
                     , new Setting(3, "AtGameRateMode", false, FRONT)
@@ -280,7 +280,7 @@ namespace LormeVan.BusinesLogic
                     , new Setting(5, "PaySumClient", 1, FRONT)
                     , new Setting(6, "HideGoodsZeroInObject", false, FRONT)
                     , new Setting(7, "FirstSelectGood", true, FRONT)
-                    , new Setting(8, "GoodPrint", (int)EPrintPosition.FR, FRONT)
+                    , new Setting(8, "GoodPrint", (int)EGoodPrintType.FiscalPrinter, FRONT)
                     , new Setting(9, "MethodSelectPrice", (int)EMethodSelectPrice.Select, FRONT)
                     , new Setting(10, "AllowUncheckedMarks", false, FRONT)
                     , new Setting(11, "TerminalZPrint", true, FRONT)
@@ -293,7 +293,7 @@ namespace LormeVan.BusinesLogic
                     , new Setting(16, "MethodDiscountReceipt", (int)EMethodDiscountReceipt.PriceControl, FRONT)
                     , new Setting(17, "MenuTemplate", 0, FRONT)
                     , new Setting(18, "Foolproof", true, FRONT)
-                    , new Setting(19, "CheckDateTimeFP", (int)ECheckDateTimeFP.ProhibitedOperations, FRONT)
+                    , new Setting(19, "CheckDateTimeFP", (int)ECheckDateTimeFP.BlockOperations, FRONT)
                     , new Setting(19, "CheckLastStart", true, FRONT)
                     , new Setting(19, "CheckFP", false, FRONT)
                     , new Setting(20, "ValidTimeDifference", 1, FRONT)
@@ -304,13 +304,13 @@ namespace LormeVan.BusinesLogic
                     , new Setting(25, "AutoRefreshPrices", 0, FRONT)
                     , new Setting(26, "AutoRefreshPricesInterval", 60, FRONT)
                     , new Setting(27, "PrintAfterSelectGood", (int)PrintAfterSelectGood.Disabled, FRONT)
-                    , new Setting(27, "PrintLabelAfterSelectGood", (int)PrintLabelAfterSelectGood.Disabled, FRONT)
-                    , new Setting(28, "StatusOrderAfterPay", (int)ProductionStatus.Completed, FRONT)
+                    , new Setting(27, "PrintLabelAfterSelectGood", (int)EPrintLabelAfterSelectGood.Disabled, FRONT)
+                    , new Setting(28, "StatusOrderAfterPay", (int)EOrderStatus.Close, FRONT)
                     , new Setting(29, "IsRemotePayDelivery", false, FRONT)
                     , new Setting(30, "IsNewSecondNumberByDate", false, FRONT)
                     , new Setting(31, "MaxSecondNumber", 99, FRONT)
                     , new Setting(32, "RefreshOrdersTimeout", 0, FRONT)
-                    , new Setting(33, "FiscalReportShow", (int)EFiscalReportShow.EnabledWithPrintReceipt, FRONT)
+                    , new Setting(33, "FiscalReportShow", (int)EFiscalReport.EnabledWithPrint, FRONT)
                     , new Setting(34, "SendMarkGoodWeightInFP", true, FRONT)
                     , new Setting(35, "TablesGroups", string.Empty, FRONT)
                     , new Setting(36, "EmployeesGroups", string.Empty, FRONT)
@@ -329,7 +329,7 @@ namespace LormeVan.BusinesLogic
                     , new Setting(49, "IsCheckDrawerOpen", false, FRONT)
                     , new Setting(50, "IsDelayedRequestPos", false, FRONT)
                     , new Setting(51, "IsVisibleNotConnectedBeerTap", true, FRONT)
-                    , new Setting(52, "CheckDeferReceipts", (int)ECheckDeferReceipts.OnExitAndZReport, FRONT)
+                    , new Setting(52, "CheckDeferReceipts", (int)ECheckDeferReceipts.CloseAndReportZ, FRONT)
                     // Визуальные на фронте
                     , new Setting(0, "WindowStateShop", true, "FrontVisual")
                     , new Setting(1, "AddFirstRow", false, "FrontVisual")
@@ -373,7 +373,7 @@ namespace LormeVan.BusinesLogic
                     // Монитор покупателя
                     , new Setting(0, "SecondMonitor", false, "Display")
                     , new Setting(1, "MonitorIndex", 1, "Display")
-                    , new Setting(2, "MonitorType", (int)EMonitorType.Standard, "Display")
+                    , new Setting(2, "MonitorType", (int)EDisplayClient.Standard, "Display")
                     , new Setting(3, "MonitorGridFont", "Century Gothic; 10pt; style=Regular", "Display")
                     , new Setting(4, "MonitorGridSize", 35, "Display")
                     , new Setting(5, "MonitorImageSize", (int)ESizeType.CenterImage, "Display")
@@ -398,7 +398,7 @@ namespace LormeVan.BusinesLogic
                     // Настройки интегрировонных мессенджеров для уведомлений
                     , new Setting(0, "TelegramChatID", string.Empty, "Messengers")
                     , new Setting(1, "TelegramGroupChatID", string.Empty, "Messengers")
-                    , new Setting(2, "TelegramWorkAlways", (int)EWorkAlwaysMessenger.NotWork, "Messengers")
+                    , new Setting(2, "TelegramWorkAlways", (int)EMessengerReportSend.Disabled, "Messengers")
                     , new Setting(3, "TelegramSchedulerForSending", "* */1 * * *", "Messengers")
                     , new Setting(4, "MAXToken", string.Empty, "Messengers")
                     , new Setting(5, "MaxChatID", string.Empty, "Messengers")
@@ -410,7 +410,7 @@ namespace LormeVan.BusinesLogic
                     , new Setting(3, "GuestMenuPage", "guestmenu.html", "Apps")
                     // Остальные
                     , new Setting(0, "Language", (int)LANGUAGE.Русский, "Other")
-                    , new Setting(1, "Country", (int)CountryEnum.Russia, "Other")
+                    , new Setting(1, "Country", (int)COUNTRY.Россия, "Other")
                     , new Setting(2, "PathOffline", Paths.GetPathOffline, "Other")
                     , new Setting(3, "PathDirectoryImages", string.Empty, "Other")
                     , new Setting(4, "StartModule", (int)EStartModule.StartScreen, "Other")
@@ -531,7 +531,7 @@ namespace LormeVan.BusinesLogic
             {
                 new Setting(0, "WorkMethod", (int)WorkMethod.Standard, MAIN)
                 , new Setting(1, "PriceInMethod", 0, MAIN)
-                , new Setting(2, "ProductionMethod", (int)ProductionMethod.Standard, MAIN)
+                , new Setting(2, "ProductionMethod", (int)EProductionMethod.Standart, MAIN)
             };
 
             foreach (Setting setting in GlobalOptions)
@@ -680,8 +680,8 @@ namespace LormeVan.BusinesLogic
                     items.Add(new ItemSimple(3, Lang.ВключеноВсеТовары));
                     break;
                 case "StatusOrderAfterPay":
-                    items.Add(new ItemSimple((int)ProductionStatus.Completed, Lang.Завершён));
-                    items.Add(new ItemSimple((int)ProductionStatus.Preparing, Lang.Готовится));
+                    items.Add(new ItemSimple((int)EOrderStatus.Close, Lang.Завершён));
+                    items.Add(new ItemSimple((int)EOrderStatus.Preparing, Lang.Готовится));
                     break;
                 case "FiscalReportShow":
                     items.Add(new ItemSimple(0, Lang.Отключен));
@@ -743,10 +743,10 @@ namespace LormeVan.BusinesLogic
                     }
                     break;
                 case "MonitorType":
-                    items.Add(new ItemSimple((int)EMonitorType.Standard, Lang.Стандартный));
-                    items.Add(new ItemSimple((int)EMonitorType.NoAdvert, Lang.БезРекламы));
-                    items.Add(new ItemSimple((int)EMonitorType.TwoColumns, Lang.ДвеКолонки));
-                    items.Add(new ItemSimple((int)EMonitorType.ListOrders, Lang.ЗаказыВРесторане));
+                    items.Add(new ItemSimple((int)EDisplayClient.Standard, Lang.Стандартный));
+                    items.Add(new ItemSimple((int)EDisplayClient.WithoutMarketing, Lang.БезРекламы));
+                    items.Add(new ItemSimple((int)EDisplayClient.TwoColumns, Lang.ДвеКолонки));
+                    items.Add(new ItemSimple((int)EDisplayClient.OrdersMonitoring, Lang.ЗаказыВРесторане));
                     break;
                 case "SmtpHost":
                     // All three hosts share the same ID 999, so they act as text suggestions, and
@@ -769,19 +769,19 @@ namespace LormeVan.BusinesLogic
                     items.Add(new ItemSimple((int)LANGUAGE.English, LANGUAGE.English.ToString()+" (AI Translated)"));
                     break;
                 case "Country":
-                    items.Add(new ItemSimple((int)CountryEnum.Belarus, Lang.Беларусь));
-                    items.Add(new ItemSimple((int)CountryEnum.Bulgaria, Lang.Болгария));
-                    items.Add(new ItemSimple((int)CountryEnum.Georgia, Lang.Грузия));
-                    items.Add(new ItemSimple((int)CountryEnum.Kazahstan, Lang.Казахстан));
-                    items.Add(new ItemSimple((int)CountryEnum.Russia, Lang.Россия));
-                    items.Add(new ItemSimple((int)CountryEnum.Uzbekistan, Lang.Узбекистан));
+                    items.Add(new ItemSimple((int)COUNTRY.Беларусь, Lang.Беларусь));
+                    items.Add(new ItemSimple((int)COUNTRY.Болгария, Lang.Болгария));
+                    items.Add(new ItemSimple((int)COUNTRY.Грузия, Lang.Грузия));
+                    items.Add(new ItemSimple((int)COUNTRY.Казахстан, Lang.Казахстан));
+                    items.Add(new ItemSimple((int)COUNTRY.Россия, Lang.Россия));
+                    items.Add(new ItemSimple((int)COUNTRY.Узбекистан, Lang.Узбекистан));
                     break;
                 case "StartModule":
                     items.Add(new ItemSimple((int)EStartModule.StartScreen, Lang.НачальныйЭкран));
-                    items.Add(new ItemSimple((int)EStartModule.Front, Lang.Фронт));
+                    items.Add(new ItemSimple((int)EStartModule.Shop, Lang.Фронт));
                     items.Add(new ItemSimple((int)EStartModule.CookMonitor, Lang.МониторПовара));
                     items.Add(new ItemSimple((int)EStartModule.SelfService, Lang.КассаСамообслуживания));
-                    items.Add(new ItemSimple((int)EStartModule.EGAISFormOperation, Lang.МодульЕГАИС));
+                    items.Add(new ItemSimple((int)EStartModule.EGAIS, Lang.МодульЕГАИС));
                     break;
                 case "DefaultLabelPrinter":
                     items.Add(new ItemSimple(998, Lang.ПринтерВWindowsПоУмолчанию));
@@ -807,11 +807,11 @@ namespace LormeVan.BusinesLogic
                     items.Add(new ItemSimple((int)EnterQuantity.EnabledOnlyWeighed, Lang.ВключеноТолькоВесовые));
                     break;
                 case "FastSearchGoodFront":
-                    items.Add(new ItemSimple((int)EFastSearchGoodFront.ActiveOff, Lang.Отключен));
-                    items.Add(new ItemSimple((int)EFastSearchGoodFront.ListOfFirstCharacters, Lang.СписокПоПервымСимволам));
-                    items.Add(new ItemSimple((int)EFastSearchGoodFront.PriceQuantityMatchingList, Lang.СписокСЦенойКолВомПоСовпадению));
-                    items.Add(new ItemSimple((int)EFastSearchGoodFront.ListWithPriceQuantityByFirstCharacters, Lang.СписокСЦенойКолВомПоПервымСимволам));
-                    items.Add(new ItemSimple((int)EFastSearchGoodFront.ProductButtonsMatching, Lang.КнопкиТоваровПоСовпадению));
+                    items.Add(new ItemSimple((int)EFastSearchFront.None, Lang.Отключен));
+                    items.Add(new ItemSimple((int)EFastSearchFront.SimpleFirstSymbol, Lang.СписокПоПервымСимволам));
+                    items.Add(new ItemSimple((int)EFastSearchFront.List, Lang.СписокСЦенойКолВомПоСовпадению));
+                    items.Add(new ItemSimple((int)EFastSearchFront.ListFirstSymbol, Lang.СписокСЦенойКолВомПоПервымСимволам));
+                    items.Add(new ItemSimple((int)EFastSearchFront.Buttons, Lang.КнопкиТоваровПоСовпадению));
                     break;
                 case "CookMonitorShowStatusOrder":
                     items.Add(new ItemSimple((int)ETypeCookMonitor_StatusOrder.All, Lang.Все));
@@ -868,9 +868,9 @@ namespace LormeVan.BusinesLogic
                     items.Add(new ItemSimple((int)ESelfServiceStyle.Vertical, Lang.Вертикальный));
                     break;
                 case "TelegramWorkAlways":
-                    items.Add(new ItemSimple((int)EWorkAlwaysMessenger.OnlyBack, Lang.ТолькоВБэке));
-                    items.Add(new ItemSimple((int)EWorkAlwaysMessenger.BackAndFront, Lang.БэкИФронт));
-                    items.Add(new ItemSimple((int)EWorkAlwaysMessenger.NotWork, Lang.Выключена));
+                    items.Add(new ItemSimple((int)EMessengerReportSend.Back, Lang.ТолькоВБэке));
+                    items.Add(new ItemSimple((int)EMessengerReportSend.BackAndFront, Lang.БэкИФронт));
+                    items.Add(new ItemSimple((int)EMessengerReportSend.Disabled, Lang.Выключена));
                     break;
             }
 

@@ -128,7 +128,7 @@ namespace LormeVan.BusinesLogic
                 guests = 0,
                 note = string.Empty,
                 groupId = 1,
-                status = (int)StatusEntity.Включён,
+                status = (int)EDictionaryStatus.Available,
             };
 		}
 

@@ -103,7 +103,7 @@ namespace LormeVan.BusinesLogic
                 string query = string.Empty;
 
                 //Определяем тип БД
-                if (CurrentSettings_v2.DatabaseType == (int)ServerType.PostreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "INSERT INTO vatsgroups (code, displayname, vatvalue) VALUES (:Code, :DisplayName, :VatValue) RETURNING id";
                 }
@@ -151,7 +151,7 @@ namespace LormeVan.BusinesLogic
                 string query = string.Empty;
 
                 //Определяем тип БД
-                if (CurrentSettings_v2.DatabaseType == (int)ServerType.PostreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "UPDATE vatsgroups SET code = :Code, displayname = :DisplayName, vatvalue = :VatValue WHERE id = :RecordID";
                 }
@@ -192,7 +192,7 @@ namespace LormeVan.BusinesLogic
                 string query = string.Empty;
 
                 //Определяем тип БД
-                if (CurrentSettings_v2.DatabaseType == (int)ServerType.PostreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The NOT IN guard makes the delete affect zero rows while any goods still use
                     // this group, so RemoveVAT returns false instead of failing. The inner filter

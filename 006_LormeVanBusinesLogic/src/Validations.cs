@@ -196,7 +196,7 @@ namespace LormeVan.BusinesLogic
             {
                 // Check digits are verified only for Russia. Every other country accepts any
                 // value.
-                if (CurrentSettings_v2.Country != ECountry.Russia)
+                if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                     return true;
 
 

@@ -38,8 +38,7 @@ namespace LormeVan.BusinesLogic.API
                 {
                     case "EUR": return Convert.ToDecimal(result.Valute.EUR.Value);
                     case "USD": return Convert.ToDecimal(result.Valute.USD.Value);
-                    // CNY currently reads the USD value.
-                    case "CNY": return Convert.ToDecimal(result.Valute.USD.Value);
+                    case "CNY": return Convert.ToDecimal(result.Valute.CNY.Value);
                     default: return 0M;
                 }
             }

@@ -621,9 +621,9 @@ namespace LormeVan.BusinesLogic.API
         private static bool IsCheckVersion(Standard.Licensing.License license, string version)
         {
             string[] strArrays = version.Split(new char[] { '.' });
-            int num = ZalvaLio.SpecialMethods.ConvertString.ToInt(CurrentSettings_v2.SoftwareVersion.Split(new char[] { '.' })[0], false);
-            int num1 = ZalvaLio.SpecialMethods.ConvertString.ToInt(CurrentSettings_v2.SoftwareVersion.Split(new char[] { '.' })[1], false);
-            int num2 = ZalvaLio.SpecialMethods.ConvertString.ToInt(CurrentSettings_v2.SoftwareVersion.Split(new char[] { '.' })[2], false);
+            int num = ConvertString.ToInt(CurrentSettings_v2.SoftwareVersion.Split(new char[] { '.' })[0], false);
+            int num1 = ConvertString.ToInt(CurrentSettings_v2.SoftwareVersion.Split(new char[] { '.' })[1], false);
+            int num2 = ConvertString.ToInt(CurrentSettings_v2.SoftwareVersion.Split(new char[] { '.' })[2], false);
             if (Convert.ToInt32(strArrays[0]) < num)
             {
                 LicenseInfo.IsStatus = false;
@@ -658,7 +658,7 @@ namespace LormeVan.BusinesLogic.API
                 Setting setting = CurrentSettings_v2.All.FirstOrDefault<Setting>((Setting s) => s.Name.Equals("RknLastCheck"));
                 Setting setting1 = CurrentSettings_v2.All.FirstOrDefault<Setting>((Setting s) => s.Name.Equals("RknIsActive"));
                 LicenseInfo.LastCheck = (setting == null ? LicenseInfo.LastCheck : Convert.ToDateTime(setting.Value));
-                LicenseInfo.IsActive = (setting1 == null ? LicenseInfo.IsActive : ZalvaLio.SpecialMethods.ConvertString.ToBool(setting1.Value));
+                LicenseInfo.IsActive = (setting1 == null ? LicenseInfo.IsActive : ConvertString.ToBool(setting1.Value));
                 if (LicenseInfo.LastCheck.AddDays(7) > DateTime.Now & LicenseInfo.IsActive)
                 {
                     return true;
@@ -671,7 +671,7 @@ namespace LormeVan.BusinesLogic.API
                         }
                         licenseCode = System.IO.File.ReadAllText(Paths.PathDataApp + LICENSE_FILE_NAME);
                     }
-                    licenseCode = ZalvaLio.SpecialMethods.ConvertString.Base64Decode(licenseCode);
+                    licenseCode = ConvertString.Base64Decode(licenseCode);
                     Standard.Licensing.License license = null;
                     string item = null;
                     try
@@ -695,7 +695,7 @@ namespace LormeVan.BusinesLogic.API
                     {
                         return LicenseInfo.IsActive;
                     }
-                    LicenseInfo.IsActive = ZalvaLio.SpecialMethods.ConvertString.ToBool(restResponse.Content);
+                    LicenseInfo.IsActive = ConvertString.ToBool(restResponse.Content);
                     DateTime now = DateTime.Now;
                     LicenseInfo.LastCheck = now.Date;
                     CurrentSettings_v2.SetSetting("RknIsActive", LicenseInfo.IsActive, false);
@@ -725,7 +725,7 @@ namespace LormeVan.BusinesLogic.API
                     }
                     licenseCode = System.IO.File.ReadAllText(Paths.PathDataApp + LICENSE_FILE_NAME);
                 }
-                licenseCode = ZalvaLio.SpecialMethods.ConvertString.Base64Decode(licenseCode);
+                licenseCode = ConvertString.Base64Decode(licenseCode);
                 IEnumerable<IValidationFailure> validationFailures;
                 Standard.Licensing.License license;
                 try
@@ -740,7 +740,7 @@ namespace LormeVan.BusinesLogic.API
                 }
                 string str = license.AdditionalAttributes.Get("Version");
                 string value = license.AdditionalAttributes.Get("DeviceID");
-                bool flag1 = ZalvaLio.SpecialMethods.ConvertString.ToBool(license.AdditionalAttributes.Get("Subscribe"));
+                bool flag1 = ConvertString.ToBool(license.AdditionalAttributes.Get("Subscribe"));
                 if (!HardwareInfo.GetDeviceId())
                 {
                     AppLogs.MessageLog("Не удалось получить код оборудования. Возможна проблема с службами WMI в Windows.", ELogStatus.Warning, true);
@@ -751,7 +751,7 @@ namespace LormeVan.BusinesLogic.API
                 bool flag2 = LicenseAPI.IsCheckRDP(out quantitySession);
                 if (license.Type == LicenseType.Standard)
                 {
-                    validationFailures = (license.Validate().ExpirationDate().When<Standard.Licensing.License>((Standard.Licensing.License lic) => lic.Type == LicenseType.Standard).And()
+                    validationFailures = (license.Validate().ExpirationDate().When((Standard.Licensing.License lic) => lic.Type == LicenseType.Standard).And()
                         .Signature(PUBLIC_LICENSE_KEY)).AssertValidLicense();
                     if (validationFailures.Any<IValidationFailure>())
                     {
@@ -765,8 +765,8 @@ namespace LormeVan.BusinesLogic.API
                         AppLogs.MessageLog("Данная лицензия привязано к другому устройству. Использование на текущем устройстве не возможно.", ELogStatus.Warning, true);
                         return false;
                     }
-                    bool flag3 = ZalvaLio.SpecialMethods.ConvertString.ToBool(license.AdditionalAttributes.Get("RDP"));
-                    bool flag4 = ZalvaLio.SpecialMethods.ConvertString.ToBool(license.AdditionalAttributes.Get("NFR"));
+                    bool flag3 = ConvertString.ToBool(license.AdditionalAttributes.Get("RDP"));
+                    bool flag4 = ConvertString.ToBool(license.AdditionalAttributes.Get("NFR"));
                     if (flag2)
                     {
                         if (!flag3)
@@ -815,7 +815,7 @@ namespace LormeVan.BusinesLogic.API
                     LicenseInfo.Name = string.Concat(license.Customer.Name, " (", license.Customer.Email, ") на версию [", str, "]");
                     return true;
                 }
-                validationFailures = (license.Validate().ExpirationDate().When<Standard.Licensing.License>((Standard.Licensing.License lic) => lic.Type == LicenseType.Trial).And()
+                validationFailures = (license.Validate().ExpirationDate().When((Standard.Licensing.License lic) => lic.Type == LicenseType.Trial).And()
                     .Signature(PUBLIC_LICENSE_KEY)).AssertValidLicense();
                 if (!value.Equals(str1))
                 {

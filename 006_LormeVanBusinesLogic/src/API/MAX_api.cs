@@ -218,7 +218,7 @@ namespace LormeVan.BusinesLogic.API
                     { "Authorization", BotToken }
                 };
 
-                string strChatId = CurlHttp.Get(url: url, headers: Headers)?.Content ?? string.Empty;
+                string strChatId = CurlHttp.Get(url, null, Headers)?.Content ?? string.Empty;
                 // Any occurrence of "error" in the body is treated as a failure, including when it
                 // appears inside message text.
                 if (strChatId.Contains("error"))

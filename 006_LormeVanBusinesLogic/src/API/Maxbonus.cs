@@ -76,14 +76,14 @@ namespace LormeVan.BusinesLogic.API
                 // RestSharp reports status 0 when no HTTP response arrived, for example on a
                 // timeout or a network failure.
                 case 0:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.НеУдалосьПолучитьСостояние, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.НеУдалосьПолучитьСостояние, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 case HttpStatusCode.OK:
-                    statusMessage = String.Format("{0}. Подключение установлено. Ответ сервера: {1}", ELoyaltyServices.Maxbonus, response.Content);
+                    statusMessage = String.Format("{0}. Подключение установлено. Ответ сервера: {1}", EBonusesService.Maxbonus, response.Content);
                     break;
                 default:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.НеУдалосьПолучитьСостояние, (int)response.StatusCode, response.StatusDescription, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.НеУдалосьПолучитьСостояние, (int)response.StatusCode, response.StatusDescription, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
             }
@@ -119,11 +119,11 @@ namespace LormeVan.BusinesLogic.API
                 case HttpStatusCode.OK:
                     return true;
                 case 0:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.РегистрацияНеПройдена, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.РегистрацияНеПройдена, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 default:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.РегистрацияНеПройдена, (int)response.StatusCode, response.StatusDescription, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.РегистрацияНеПройдена, (int)response.StatusCode, response.StatusDescription, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
             }
@@ -168,15 +168,15 @@ namespace LormeVan.BusinesLogic.API
                     {
                         // This failure is not written to the log; only the return value reports
                         // it.
-                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3})", ELoyaltyServices.Maxbonus, Lang.ЗапросРегистрацииНеПройден, baseWithHistory.StatusCode, baseWithHistory.Message);
+                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3})", EBonusesService.Maxbonus, Lang.ЗапросРегистрацииНеПройден, baseWithHistory.StatusCode, baseWithHistory.Message);
                         return false;
                     }
                 case 0:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.ЗапросРегистрацииНеПройден, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.ЗапросРегистрацииНеПройден, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 default:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.ЗапросРегистрацииНеПройден, (int)response.StatusCode, response.StatusDescription, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.ЗапросРегистрацииНеПройден, (int)response.StatusCode, response.StatusDescription, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
             }
@@ -263,11 +263,11 @@ namespace LormeVan.BusinesLogic.API
                     case HttpStatusCode.OK:
                         return true;
                     case 0:
-                        responseText = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.НеУдалосьЭкспортироватьТоварыИГруппы, (int)response.StatusCode, response.Content);
+                        responseText = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.НеУдалосьЭкспортироватьТоварыИГруппы, (int)response.StatusCode, response.Content);
                         AppLogs.MessageLog(responseText, ELogStatus.Information);
                         return false;
                     default:
-                        responseText = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.НеУдалосьЭкспортироватьТоварыИГруппы, (int)response.StatusCode, response.StatusDescription, response.Content);
+                        responseText = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.НеУдалосьЭкспортироватьТоварыИГруппы, (int)response.StatusCode, response.StatusDescription, response.Content);
                         AppLogs.MessageLog(responseText, ELogStatus.Information);
                         return false;
                 }
@@ -301,7 +301,7 @@ namespace LormeVan.BusinesLogic.API
                     Items = new System.Collections.Generic.List<LormeVan.BusinesLogic.API.MB.Item>(),
                     PaymentDetails = new System.Collections.Generic.List<LormeVan.BusinesLogic.API.MB.PaymentDetail>()
                 };
-                foreach (var item in opData.operations)
+                foreach (Operation item in opData.operations)
                 {
                     c.Items.Add(new LormeVan.BusinesLogic.API.MB.Item
                     {
@@ -359,11 +359,11 @@ namespace LormeVan.BusinesLogic.API
                         maxPayBonus = baseWithCheck.Data.TotalMaxBonusCanPay;
                         return true;
                     case 0:
-                        statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.ПодсчётБонусовНеПройден, (int)response.StatusCode, response.Content);
+                        statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.ПодсчётБонусовНеПройден, (int)response.StatusCode, response.Content);
                         AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                         return false;
                     default:
-                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.ПодсчётБонусовНеПройден, (int)response.StatusCode, response.StatusDescription, response.Content);
+                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.ПодсчётБонусовНеПройден, (int)response.StatusCode, response.StatusDescription, response.Content);
                         AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                         return false;
                 }
@@ -434,11 +434,11 @@ namespace LormeVan.BusinesLogic.API
                     case HttpStatusCode.OK:
                         return true;
                     case 0:
-                        statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.НеУдалосьПровестиЧек, (int)response.StatusCode, response.Content);
+                        statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.НеУдалосьПровестиЧек, (int)response.StatusCode, response.Content);
                         AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                         return false;
                     default:
-                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.НеУдалосьПровестиЧек, (int)response.StatusCode, response.StatusDescription, response.Content);
+                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.НеУдалосьПровестиЧек, (int)response.StatusCode, response.StatusDescription, response.Content);
                         AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                         return false;
                 }
@@ -491,7 +491,7 @@ namespace LormeVan.BusinesLogic.API
             switch ((int)response.StatusCode)
             {
                 case 0:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 case 200:
@@ -508,23 +508,23 @@ namespace LormeVan.BusinesLogic.API
                     }
                     else
                     {
-                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3})", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, customer.StatusCode, customer.Message);
+                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3})", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, customer.StatusCode, customer.Message);
                         return false;
                     }
                 case 404:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Карта не найдена){3}", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Карта не найдена){3}", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 case 422:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Карта заблокирована){3}", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Карта заблокирована){3}", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 case 423:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Карта не действительна){3}", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Карта не действительна){3}", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 default:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.StatusDescription, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.StatusDescription, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
             }
@@ -553,7 +553,7 @@ namespace LormeVan.BusinesLogic.API
             switch ((int)response.StatusCode)
             {
                 case 0:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} (Сервер не отвечает){3}", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
                 case 200:
@@ -570,11 +570,11 @@ namespace LormeVan.BusinesLogic.API
                     {
                         // This branch also returns false, whatever the body status, so this method
                         // never reports success.
-                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3})", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, customer.StatusCode, customer.Message);
+                        statusMessage = String.Format("{0}. {1}Ответ: {2} ({3})", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, customer.StatusCode, customer.Message);
                         return false;
                     }
                 default:
-                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", ELoyaltyServices.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.StatusDescription, response.Content);
+                    statusMessage = String.Format("{0}. {1}Ответ: {2} ({3}){4}", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, (int)response.StatusCode, response.StatusDescription, response.Content);
                     AppLogs.MessageLog(statusMessage, ELogStatus.Information);
                     return false;
             }

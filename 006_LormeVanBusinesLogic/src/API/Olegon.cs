@@ -30,8 +30,8 @@ namespace LormeVan.BusinesLogic.API
             var itemFound = new BarcodeService();
             try
             {
-                if (string.IsNullOrWhiteSpace(CurrentSettings.OlegonAPI)) return itemFound;
-                var client = new RestClient($"{ApiURL}/{Barcode}/{CurrentSettings.OlegonAPI}");
+                if (string.IsNullOrWhiteSpace(CurrentSettings_v2.OlegonAPI)) return itemFound;
+                var client = new RestClient($"{ApiURL}/{Barcode}/{CurrentSettings_v2.OlegonAPI}");
                 var request = new RestRequest();
                 request.Method = Method.GET;
                 var restResponse = await client.GetAsync<RestResponse>(request);

@@ -24,7 +24,7 @@ namespace LormeVan.BusinesLogic.API
         {
             // The key is read once at construction, so a settings change takes effect only for new
             // instances.
-            apiKey = CurrentSettings.BonusesServiceAPIKey;
+            apiKey = CurrentSettings_v2.BonusesServiceAPIKey;
             this.opData = opData;
         }
 

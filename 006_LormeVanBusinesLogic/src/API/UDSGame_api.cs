@@ -135,7 +135,7 @@ namespace LormeVan.BusinesLogic.API
                         ExternalId = CurrentSettings_v2.ActiveUser.ID.ToString(),
                         Name = CurrentSettings_v2.ActiveUser.DisplayName
                     },
-                    Receipt = new Receipt
+                    Receipt = new UDS.Receipt
                     {
                         Total = total,
                         Cash = total - points,

@@ -1,5 +1,6 @@
 using LormeVan.Resources;
 using Newtonsoft.Json;
+using RestSharp;
 using System;
 using System.Data;
 using System.Net;

@@ -1,6 +1,4 @@
-using Hangfire.SqlServer;
 using Microsoft.Win32;
-using LormeVan.Connect.Ebs;
 using LormeVan.Resources;
 using NLog;
 using Npgsql;
@@ -1046,7 +1044,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                 // status, and time of change.
                 var chZLog = new DocumentChZ()
                 {
-                    OperType = EDocumentChZType.ПостановкаНаКран,
+                    OperType = (int)ECodeOperationType.BeerTapOnDocChZ,
                     ObjectID = curObject.ID,
                     FileData = Encoding.Default.GetBytes(xml),
                     DateWithStatus = $"{DateTime.Now}_{(int)EProcessing.Меняется}_{DateTime.Now}",

@@ -2,7 +2,6 @@ using LormeVan.BusinesLogic;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using static LormeVan.BusinesLogic.Terminal;
 
 namespace ZalvaLio.SpecialMethods
 {
