@@ -224,19 +224,19 @@ namespace LormeVan.BusinesLogic
         /// Пример для одного: 28;29
         /// Пример для нескольких: 28,29;21,23
         /// </summary>
-        public static string RangePrefixWeight { get; set; }
+        public static string PrefixWeight { get; set; }
         /// <summary>
-        /// Returns the first prefix of RangePrefixWeight. It returns "28" when the first prefix is
+        /// Returns the first prefix of PrefixWeight. It returns "28" when the first prefix is
         /// shorter than two characters or is not an integer.
         /// </summary>
         public static string PrefixWeightMain
         {
             get
             {
-                // RangePrefixWeight must be set, or this throws. Split never returns an empty
+                // PrefixWeight must be set, or this throws. Split never returns an empty
                 // array, so the length check below never fires. An input like "28,29;21" makes the
                 // first part "28,29", which fails TryParse and yields "28".
-                string[] listPrefix = RangePrefixWeight.Split(';');
+                string[] listPrefix = PrefixWeight.Split(';');
                 if (listPrefix.Length == 0)
                     return "28";
                 if (listPrefix[0].Length < 2)

@@ -157,7 +157,7 @@ namespace LormeVan.BusinesLogic
 
             var prefix = barcode.Substring(0, 2);
 
-            foreach (var i in CurrentSettings_v2.RangePrefixWeight.Split(';'))
+            foreach (var i in CurrentSettings_v2.PrefixWeight.Split(';'))
             {
                 if (prefix == i)
                     return true;
