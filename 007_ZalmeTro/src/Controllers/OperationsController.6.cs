@@ -1,4 +1,5 @@
 using ZalmeTro.Models;
+using LormeVan.BusinesLogic;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;

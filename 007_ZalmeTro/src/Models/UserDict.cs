@@ -1,3 +1,5 @@
+using LormeVan.BusinesLogic;
+
 namespace ZalmeTro.Models
 {
     public partial class UserDict
@@ -6,8 +8,16 @@ namespace ZalmeTro.Models
         {
             get
             {
-                var result = Crypto.Decrypt(Password, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "SHA1", 2, "IV_PLACEHOLDER16", 256);
-                return result;
+                // Пароль, зашифрованный другим ключом, не расшифровывается — как в User_v3.PasswordDecrypt отдаём его как есть.
+                try
+                {
+                    var result = Crypto.Decrypt(Password, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "SHA1", 2, "IV_PLACEHOLDER16", 256);
+                    return result;
+                }
+                catch
+                {
+                    return Password;
+                }
             }
         }
 
