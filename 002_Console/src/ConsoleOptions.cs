@@ -27,6 +27,15 @@ namespace Console
         public static string DataBaseName { get; set; }
 
         /// <summary>
+        /// Подключенная база - база MI (есть таблица ECRReceipts); ставится при подключении.
+        /// </summary>
+        public static bool isServiceMi { get; set; }
+
+        public static string serverDbVersion { get; set; }
+
+        public static string serverDbLanguage { get; set; }
+
+        /// <summary>
         /// Created once, when the class is first used. Assigning it replaces the provider for all
         /// later readers.
         /// </summary>

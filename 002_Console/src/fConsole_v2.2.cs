@@ -1,3 +1,4 @@
+using ConsoleQueryEditor.Controls;
 using Krypton.Navigator;
 using Krypton.Ribbon;
 using Krypton.Toolkit;
@@ -625,6 +626,8 @@ namespace Console
                 }
             }
         }
+
+        private static readonly ConditionalWeakTable<DataGridView, GridSelectionUiState> GridSelectionUiStates = new ConditionalWeakTable<DataGridView, GridSelectionUiState>();
 
         /// <summary>
         /// Lazily creates the per-grid state on first use. The initial snapshot holds the grid's

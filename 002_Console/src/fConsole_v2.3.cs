@@ -1,3 +1,4 @@
+using ConsoleQueryEditor.Controls;
 using FastColoredTextBoxNS;
 using Krypton.Navigator;
 using Krypton.Ribbon;

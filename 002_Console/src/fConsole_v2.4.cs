@@ -1,4 +1,5 @@
-using Console.Languages;
+using ConsoleQueryEditor.Controls;
+using Console.Services.Providers;
 using Krypton.Navigator;
 using Krypton.Toolkit;
 using Krypton.Workspace;
@@ -6,9 +7,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using Console.Backups;
 using System.IO.Compression;
-using Console.Auth;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
@@ -16,9 +15,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using static FastColoredTextBoxNS.AutocompleteMenu;
-using Console.Forms;
-using Console.Dialogs;
-using Console.UI;
 using System.Timers;
 using System.Diagnostics;
 using System.Threading.Tasks;
@@ -111,7 +107,8 @@ namespace Console
             tbUsr.Text = settings.FirstOrDefault(x => x.Name == "DataBaseLogin").Value;
             tbPass.Text = settings.FirstOrDefault(x => x.Name == "DataBasePassword").Value;
 
-            string dataBaseType = settings.FirstOrDefault(x => x.Name == "DataBaseType")?.Value;
+            // The main program writes this setting as "DatabaseType".
+            string dataBaseType = settings.FirstOrDefault(x => string.Equals(x.Name, "DataBaseType", StringComparison.OrdinalIgnoreCase))?.Value;
             cbDataBaseType.SelectedIndex = dataBaseType == null ? 0 : Convert.ToInt32(dataBaseType);
             // IsAuthWindowUser is stored as "0"/"1" and converted through int to bool;
             // "true"/"false" would throw here.
@@ -307,6 +304,7 @@ namespace Console
                 default:                
                     break;
             }
+            ConsoleOptions.DataBaseName = databaseName;
 
             // The provider is rebuilt from dbType on every call, so it always matches the combo
             // selection at the time of the call.

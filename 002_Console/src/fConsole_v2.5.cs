@@ -1,3 +1,4 @@
+using ConsoleQueryEditor.Controls;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -6,7 +6,6 @@ using Krypton.Ribbon;
 using Krypton.Toolkit;
 using Krypton.Workspace;
 using Microsoft.Win32;
-using mdServerBD;
 using Newtonsoft.Json;
 using Npgsql;
 using System;
@@ -23,7 +22,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Console.Query;
 
 namespace Console
 {
@@ -72,6 +70,17 @@ namespace Console
         private string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\TeltaRex\\LormeVan\\Console";
         private string fileConfig = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\TeltaRex\\LormeVan\\" + ConsoleOptions.AppName;
         private bool _safeMode = true;
+
+        /// <summary>
+        /// Делать бекап перед исправлением базы (кнопка "Сделать Бекап БД").
+        /// </summary>
+        public static bool isBackUp;
+
+        /// <summary>
+        /// Подключена база MI: то же, что ConsoleOptions.isServiceMi, который ставится при подключении.
+        /// </summary>
+        public static bool isMicroI => ConsoleOptions.isServiceMi;
+
         private readonly List<QueryExecutionRecord> _history = new List<QueryExecutionRecord>();
         private readonly Stopwatch _startupSw = Stopwatch.StartNew();
 
@@ -113,6 +122,21 @@ namespace Console
 
         private void MarkStartup(string step)
         {
+        }
+
+        /// <summary>
+        /// Раскладывает наборы AllObjectsDB по таблицам объектов в их постоянном порядке.
+        /// </summary>
+        private void InitAllObjectsTables(DataSet ds)
+        {
+            DataTable Table(int index) => ds != null && ds.Tables.Count > index ? ds.Tables[index] : null;
+            _dtTables = Table(0);
+            _dtColumns = Table(1);
+            _dtTriggers = Table(2);
+            _dtViews = Table(3);
+            _dtProcedures = Table(4);
+            _dtTableFunctions = Table(5);
+            _dtScalarFunctions = Table(6);
         }
 
         /// <summary>

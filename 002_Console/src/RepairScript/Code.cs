@@ -1,4 +1,3 @@
-using Console.Configs;
 using System;
 using System.Collections.Generic;
 using System.Data;

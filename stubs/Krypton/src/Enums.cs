@@ -43,25 +43,15 @@ namespace Krypton.Toolkit
     public enum ButtonEnabled { Container, True, False }
     public enum ButtonCheckState { NotCheckButton, Unchecked, Checked, CheckedNoChangeColors }
     public enum SeparatorStyle { LowProfile, HighProfile, HighInternalProfile, Custom1 }
-    public enum GroupButtonType { Push, Check, DropDown, Split }
 }
 
 namespace Krypton.Navigator
 {
-    [Flags]
-    public enum KryptonPageFlags
-    {
-        None = 0, AllowPageDrag = 2, AllowPageReorder = 4, AllowConfigSave = 8,
-        DockingAllowAutoHidden = 16, DockingAllowDocked = 32, DockingAllowFloating = 64,
-        DockingAllowWorkspace = 128, DockingAllowNavigator = 256, DockingAllowClose = 512,
-        DockingAllowDropDown = 1024, All = 65534
-    }
-
     public enum NavigatorMode
     {
         BarTabGroup, BarTabOnly, BarRibbonTabGroup, BarRibbonTabOnly, BarCheckButtonGroupOutside, BarCheckButtonGroupInside, BarCheckButtonGroupOnly, BarCheckButtonOnly,
         HeaderBarCheckButtonGroup, HeaderBarCheckButtonHeaderGroup, HeaderBarCheckButtonOnly,
-        OutlookFull, OutlookMini, StackCheckButtonGroup, StackCheckButtonHeaderGroup,
+        OutlookFull, OutlookMini, StackCheckButtonGroup, StackCheckButtonHeaderGroup, StackCheckButtonOnly,
         Panel, Group, HeaderGroup, HeaderGroupTab
     }
 
