@@ -17,7 +17,7 @@ namespace LormeVan.Database
     /// type, tests connections, saves connection settings and brings the schema up to
     /// SupportVersionDB before the application works with the data.
     /// </summary>
-    public class DatabaseManager
+    public partial class DatabaseManager
     {
         #region [ Поля ]
         /// <summary>

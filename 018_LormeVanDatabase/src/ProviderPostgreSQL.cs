@@ -46,7 +46,7 @@ namespace LormeVan.Database
             }
             catch (NpgsqlException sqlException)
             {
-                if (sqlException.SqlState == ERROR_LOGIN_PASSWORD)
+                if ((sqlException as PostgresException)?.SqlState == ERROR_LOGIN_PASSWORD)
                 {
                     AppLogs.Warning("Не удаётся установить соединение с PostgreSQL. Указан неверный логин или пароль.");
                 }
@@ -67,7 +67,7 @@ namespace LormeVan.Database
             }
             catch (NpgsqlException sqlException)
             {
-                if (sqlException.SqlState == ERROR_LOGIN_PASSWORD)
+                if ((sqlException as PostgresException)?.SqlState == ERROR_LOGIN_PASSWORD)
                 {
                     AppLogs.Warning("Не удаётся установить соединение с PostgreSQL. Указан неверный логин или пароль.");
                 }
@@ -106,7 +106,7 @@ namespace LormeVan.Database
             {
                 // Only the wrong login or password code is logged here; all other server errors
                 // return false without a log entry.
-                if (sqlException.SqlState == ERROR_LOGIN_PASSWORD)
+                if ((sqlException as PostgresException)?.SqlState == ERROR_LOGIN_PASSWORD)
                 {
                     AppLogs.Warning("Не удаётся установить соединение с PostgreSQL. Указан неверный логин или пароль.");
 
