@@ -196,7 +196,7 @@ namespace LormeVan.BusinesLogic
 
                 if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
-                    query = $"INSERT INTO {tableName} (name, parentid) VALUES (:Name, :ParentID) RETURNING id;";
+                    query = $"INSERT INTO {codeDataType.ToString().ToLower()}groups (name, parentid) VALUES (:Name, :ParentID) RETURNING id;";
                 }
                 else
                 {

@@ -621,7 +621,7 @@ namespace LormeVan.BusinesLogic
         /// <param name="opData">Данные документа</param>
         /// <param name="drafts">Список черновиков</param>
         /// <returns>Равен true, если данные были успешно удалены</returns>
-        public static bool DeleteDrafts(OperationData opData, List<int> drafts)
+        public static bool DeleteDrafts(OperationData opData, List<int> drafts = null)
         {
             try
             {
@@ -965,7 +965,7 @@ namespace LormeVan.BusinesLogic
                 if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query =
                         @"SELECT op.docprefix, op.docnumber, op.objectid, op.opertype, op.machinename FROM operations op WHERE op.opertype = 22 AND op.status = 1 AND op.docindate <= CURRENT_TIMESTAMP AND docnumber " +
-                        @"NOT IN (SELECT docnumber FROM operations WHERE objectid = op.objectid AND isshipped = 1) GROUP BY op.docprefix, op.docnumber, op.objectid, op.opertype, op.machinename";
+                        @"NOT IN (SELECT docnumber FROM operations WHERE objectid = op.objectid AND isshipped = true) GROUP BY op.docprefix, op.docnumber, op.objectid, op.opertype, op.machinename";
                 else
                     query =
                         @"SELECT Op.[DocPrefix], Op.[DocNumber], Op.[ObjectID], Op.[OperType], Op.[MachineName] FROM [Operations] Op " +

@@ -119,7 +119,7 @@ namespace LormeVan.BusinesLogic
                     ("PayTransaction", "PayTransaction"),
                     ("Note", "Note"),
                     ("MachineName", "MachineName"),
-                    ("EditedMachineName", "MachineName")
+                    ("EditedMachineName", "EditedMachineName")
                 };
                 using (QueryProvider q = new QueryProvider())
                     return q.Bulk(dt, mapping);

@@ -120,7 +120,7 @@ namespace LormeVan.BusinesLogic
                     {
                         // Parameter names carry no prefix, so the same calls serve both query
                         // forms.
-                        command.AddParameter("Code", Code);
+                        command.AddParameter("Code", Code.ToInt());
                         command.AddParameter("DisplayName", DisplayName);
                         command.AddParameter("VatValue", VatValue);
 
@@ -167,7 +167,7 @@ namespace LormeVan.BusinesLogic
                         // RecordID selects the row; if no row has this ID, nothing changes and the
                         // method returns false.
                         command.AddParameter("RecordID", ID);
-                        command.AddParameter("Code", Code);
+                        command.AddParameter("Code", Code.ToInt());
                         command.AddParameter("DisplayName", DisplayName);
                         command.AddParameter("VatValue", VatValue);
 
