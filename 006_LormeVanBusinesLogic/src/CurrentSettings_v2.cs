@@ -27,7 +27,7 @@ namespace LormeVan.BusinesLogic
             get { return string.IsNullOrWhiteSpace(apiTokenDadata) ? apiTokenDadataMD : apiTokenDadata; }
             set { apiTokenDadata = value; }
         }
-        public const string ApiUrlDadata = "https://suggestions.dadata.ru/suggestions/api/4_1/rs";
+        public static string ApiUrlDadata { get; set; } = "https://suggestions.dadata.ru/suggestions/api/4_1/rs";
 
         #endregion Dadata.ru
 
@@ -180,12 +180,12 @@ namespace LormeVan.BusinesLogic
                 // SoftwareVersion must be set and contain at least three dot-separated parts;
                 // otherwise this throws.
                 var path = SoftwareVersion.Split('.');
-                return @"https://storage.yandexcloud.net/teltarex-app-archive/UNO/Archive/" + path[0] + "." + path[1] + "." + path[2] + ".X/Info.xml";
+                return HostUpdates + "/teltarex-app-archive/UNO/Archive/" + path[0] + "." + path[1] + "." + path[2] + ".X/Info.xml";
             }
         }
         public static string UrlUpdateSoftwareLastVersion
         {
-            get { return @"https://storage.yandexcloud.net/teltarex-app-archive/UNO/LastVersion/Info.xml"; }
+            get { return HostUpdates + "/teltarex-app-archive/UNO/LastVersion/Info.xml"; }
         }
         public static string UrlPluginsCatalog
         {
@@ -467,6 +467,81 @@ namespace LormeVan.BusinesLogic
 
         public static bool AutoProduction { get; set; } = false;
         public static string OlegonAPI { get; set; }
+        /// <summary>
+        /// Адрес сервисов ВЕТИС (Меркурий)
+        /// </summary>
+        public static string HostVetis { get; set; } = "https://api.vetrf.ru";
+        /// <summary>
+        /// Адреса Платформы ОФД для ЭПД (бой и тестовый контур)
+        /// </summary>
+        public static string HostEpdApi { get; set; } = "https://api.platformaofd.ru";
+        public static string HostEpdApiTest { get; set; } = "https://api-test.platformaofd.ru";
+        public static string HostEpdEdo { get; set; } = "https://edo.platformaofd.ru";
+        public static string HostEpdEdoTest { get; set; } = "https://edo-test.platformaofd.ru";
+        /// <summary>
+        /// Сервис точного времени для подписи ЭПД
+        /// </summary>
+        public static string HostWorldTime { get; set; } = "http://worldtimeapi.org";
+        /// <summary>
+        /// Адрес сервиса курсов валют ЦБ
+        /// </summary>
+        public static string HostCbr { get; set; } = "https://www.cbr-xml-daily.ru";
+        /// <summary>
+        /// Адрес сервиса db.vin (автомобиль по VIN)
+        /// </summary>
+        public static string HostDbVin { get; set; } = "https://db.vin";
+        /// <summary>
+        /// Адрес сервиса штрихкодов TeltaRex
+        /// </summary>
+        public static string HostTeltaRexServices { get; set; } = "https://services.teltarex.ru";
+        /// <summary>
+        /// Адрес сервиса штрихкодов Олегон
+        /// </summary>
+        public static string HostOlegon { get; set; } = "https://barcodes.olegon.ru";
+        /// <summary>
+        /// Адрес сервиса баланса запросов Олегон
+        /// </summary>
+        public static string HostOlegonBilling { get; set; } = "http://barcodes.olegon.ru";
+        /// <summary>
+        /// Адрес национального каталога товаров (Казахстан)
+        /// </summary>
+        public static string HostNct { get; set; } = "https://nct.gov.kz";
+        /// <summary>
+        /// Адрес бонусного сервиса UDS
+        /// </summary>
+        public static string HostUDS { get; set; } = "https://api.uds.app";
+        /// <summary>
+        /// Адрес бонусного сервиса SamoSale
+        /// </summary>
+        public static string HostSamoSale { get; set; } = "https://app.samosale.ru";
+        /// <summary>
+        /// Адрес бонусного сервиса RX Loyalty
+        /// </summary>
+        public static string HostRxLoyalty { get; set; } = "https://integration.rx-loyalty.ru";
+        /// <summary>
+        /// Адрес бонусного сервиса Maxbonus
+        /// </summary>
+        public static string HostMaxbonus { get; set; } = "https://api.maxbonus.ru:38200";
+        /// <summary>
+        /// Адрес API ботов Telegram
+        /// </summary>
+        public static string HostTelegram { get; set; } = "https://api.telegram.org";
+        /// <summary>
+        /// Адрес API ботов MAX
+        /// </summary>
+        public static string HostMax { get; set; } = "https://platform-api.max.ru";
+        /// <summary>
+        /// Адрес сервиса проверки возраста MAX
+        /// </summary>
+        public static string HostMaxAge { get; set; } = "https://ext-api2.max.ru";
+        /// <summary>
+        /// Адрес SMS-шлюза TargetSMS
+        /// </summary>
+        public static string HostTargetSms { get; set; } = "https://sms.targetsms.ru";
+        /// <summary>
+        /// Адрес хранилища обновлений программы
+        /// </summary>
+        public static string HostUpdates { get; set; } = "https://storage.yandexcloud.net";
         public static bool SpecifyNote { get; set; }
 
         public static bool AdvancedInfoReceipt { get; set; }

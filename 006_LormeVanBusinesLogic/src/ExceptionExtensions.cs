@@ -14,5 +14,13 @@ namespace LormeVan.BusinesLogic
         {
             return AppLogs.MessageLog(ex, message);
         }
+
+        /// <summary>
+        /// Запись сообщения в лог (как AppLogs.MessageLog(message, logStatus, activeMessage))
+        /// </summary>
+        public static string MessageLog(this string message, ELogStatus logStatus = ELogStatus.Information, bool activeMessage = false)
+        {
+            return AppLogs.MessageLog(message, logStatus, activeMessage);
+        }
     }
 }

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System.Windows.Forms;
 
-namespace LormeVan.BusinesLogic
+namespace ZalvaLio.Models
 {
     /// <summary>
     /// Элемент формы, добавленный в избранное (сохраняется по именам элементов)
@@ -16,5 +16,10 @@ namespace LormeVan.BusinesLogic
         [JsonIgnore]
         public Control Parent { get; set; }
         public string ParentName { get; set; }
+        public int Order { get; set; }
+        public int RowIndex { get; set; }
+        public int ColumnIndex { get; set; }
+        public int RowSpan { get; set; }
+        public int ColumnSpan { get; set; }
     }
 }

@@ -41,7 +41,7 @@ namespace LormeVan.BusinesLogic
             return SignDoc((int)OperType, row, (int)eTypeID);
         }
 
-        public static int SignDoc(int operType, int row = 0, int typeID = 1)
+        public static int SignDoc(this int operType, int row = 0, int typeID = 1)
         {
             // Services, subscriptions and Tiktoks never move quantity, so they get 0 whatever the
             // operation is.

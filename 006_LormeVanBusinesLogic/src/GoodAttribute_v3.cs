@@ -24,6 +24,14 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public int GoodID { get; set; }
         /// <summary>
+        /// Идентификатор товара (то же, что GoodID)
+        /// </summary>
+        public int GoodId => GoodID;
+        /// <summary>
+        /// Характеристика скрыта (удалена)
+        /// </summary>
+        public bool Hide => Status == EStatus.Removed;
+        /// <summary>
         /// Значение атрибута
         /// </summary>
         [Display(Name = "Значение")]

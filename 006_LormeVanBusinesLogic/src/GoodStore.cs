@@ -22,6 +22,16 @@ namespace LormeVan.BusinesLogic
         public int GoodID { get; set; }
 
         /// <summary>
+        /// Товар из справочника по GoodID
+        /// </summary>
+        public Good_v3 Good => TeltaRexData.Goods.FirstOrDefault(g => g.ID == GoodID);
+
+        /// <summary>
+        /// Характеристика из справочника по AttributeID
+        /// </summary>
+        public GoodAttribute_v3 Attribute => TeltaRexData.Attributes.FirstOrDefault(a => a.ID == AttributeID);
+
+        /// <summary>
         /// ID Характеристики
         /// </summary>
         public int AttributeID { get; set; }

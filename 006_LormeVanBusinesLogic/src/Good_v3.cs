@@ -266,6 +266,11 @@ namespace LormeVan.BusinesLogic
         }
 
         /// <summary>
+        /// ID группы товаров (то же, что GroupID)
+        /// </summary>
+        public int GoodsGroupID => GroupID;
+
+        /// <summary>
         /// Теги
         /// </summary>
         [Display(Name = "Теги")]

@@ -182,6 +182,15 @@ namespace LormeVan.BusinesLogic
         English = 2,
         ქართული = 3,
         Azərbaycan = 4,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Russian = Русский,
+        Bulgarian = Български,
+        Georgian = ქართული,
+        Английский = English,
+        Белорусский = 5,
+        Казахский = 6,
     }
 
     /// <summary>
@@ -298,6 +307,10 @@ namespace LormeVan.BusinesLogic
     public enum WorkMethod
     {
         Standard = 0,
+        /// <summary>
+        /// Партионный учёт (FIFO для характеристик)
+        /// </summary>
+        Партионный = 1,
     }
 
     /// <summary>
@@ -319,6 +332,10 @@ namespace LormeVan.BusinesLogic
         CCD = 4,
         Common = 5,
         ShelfLife = 6,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        atShortDate = ShelfLife,
     }
 
     /// <summary>
@@ -410,6 +427,21 @@ namespace LormeVan.BusinesLogic
     }
 
     /// <summary>
+    /// Ценовая группа по умолчанию
+    /// </summary>
+    public enum GroupPrice
+    {
+        /// <summary>
+        /// Группа не задана (считается основной)
+        /// </summary>
+        WITHOUT_GENERATE = 0,
+        /// <summary>
+        /// Основная (розничная) ценовая группа
+        /// </summary>
+        BASIC = 2,
+    }
+
+    /// <summary>
     /// Статус записи (0 - удалена)
     /// </summary>
     public enum EStatus : byte
@@ -443,6 +475,12 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         WriteBeerTap = 13,
         OutForRecipe = 14,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        ConnectBeertap = ConnectTap,
+        CloseBeerTap = 15,
+        Estimated = 16,
     }
 
     /// <summary>
@@ -522,6 +560,8 @@ namespace LormeVan.BusinesLogic
         Meeting = 3,
         [Description("Email")]
         Email = 4,
+        [Description("Сделка")]
+        Deal = 5,
         [Description("Другое")]
         Other = 6,
     }
@@ -562,6 +602,34 @@ namespace LormeVan.BusinesLogic
         Remove = 2,
         Select = 3,
         Change = 4,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Add = Создание,
+        add = Создание,
+        AddNew = Создание,
+        New = Создание,
+        NewRecord = Создание,
+        Copy = Копирование,
+        AddCopy = Копирование,
+        NewFromDublicate = Копирование,
+        Edit = Change,
+        Editing = Change,
+        Update = Change,
+        SelectOne = 1,
+        Create = SelectOne,
+        multiply = 5,
+        ReadyOnly = 6,
+        Special = 7,
+        WithoutControl = 8,
+        GenerateFromCash = 9,
+        Pars = 10,
+        AddForNew = 11,
+        Clone = 12,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        AnalogsGood = 13,
     }
 
     /// <summary>
@@ -584,5 +652,90 @@ namespace LormeVan.BusinesLogic
         ОбъектСервис = 1,
         ОщиеНастройки = 1,
         СтатусАктивенИРаботаетВОперативномРежиме = 1,
+    }
+
+    /// <summary>
+    /// Что вводится в окне ввода значения (FCheckPrice)
+    /// </summary>
+    public enum ETypeEnterValue
+    {
+        /// <summary>
+        /// Количество
+        /// </summary>
+        Quantity = 0,
+        quantity = Quantity,
+        Количество = Quantity,
+        /// <summary>
+        /// Цена
+        /// </summary>
+        Цена = 1,
+        /// <summary>
+        /// Десятичное значение
+        /// </summary>
+        Decimal = 2,
+        DecimalValue = Decimal,
+        /// <summary>
+        /// Процент
+        /// </summary>
+        Percentage = 3,
+        Скидка = Percentage,
+    }
+
+    /// <summary>
+    /// Способ автоматического заказа поставщику
+    /// </summary>
+    public enum EAutoOrderMethod
+    {
+        /// <summary>
+        /// До минимальных количеств
+        /// </summary>
+        RequestMinimalQuantity = 0,
+        /// <summary>
+        /// До минимальных количеств по поставщику
+        /// </summary>
+        RequestMinimalQuantityPartner = 1,
+    }
+
+    /// <summary>
+    /// Строка (поле) операции для знака движения (GetSign.SignDoc)
+    /// </summary>
+    public enum EFieldsInOperations
+    {
+        Quantity = 0,
+    }
+
+    /// <summary>
+    /// Значения полей старых таблиц документа (тип товара для GetSign.SignDoc)
+    /// </summary>
+    public enum EFieldsValueFromOldTablesDocument
+    {
+        IsShipment = 1,
+    }
+
+    /// <summary>
+    /// Вид печатной формы товаров (PrintDocument.OtherTypeInt)
+    /// </summary>
+    public enum EOtherTypeInt
+    {
+        PriceList = 1,
+    }
+
+    /// <summary>
+    /// Тип свойства товара (GoodProperty_v3.TypeID)
+    /// </summary>
+    public enum GoodPropertyType
+    {
+        /// <summary>
+        /// Вид алкогольной продукции
+        /// </summary>
+        AlcoholKind = 1,
+    }
+
+    /// <summary>
+    /// Вид алкогольной продукции (значение свойства AlcoholKind)
+    /// </summary>
+    public enum AlcoholKindType
+    {
+        Den = 1,
     }
 }

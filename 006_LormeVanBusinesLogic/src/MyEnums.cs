@@ -128,6 +128,13 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [XmlEnum(Name = "16")]
         EPD = 16,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        ФискальныйРегистратор = FiscalPrint,
+        Принтер = Printer,
+        FiscalPrinterSubordinate = Linked,
+        Устройство = Linked,
     }
 
     /// <summary>
@@ -166,6 +173,11 @@ namespace LormeVan.BusinesLogic
         /// yields NotFound.
         /// </summary>
         NotFound = 404,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        OK200 = Success,
+        NotFound404 = NotFound,
     }
 
     /// <summary>
@@ -193,7 +205,22 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// Консультант
         /// </summary>
-        Консультант
+        Консультант,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Support = Поддержка,
+        Director = Собственник,
+        Admin = Администратор,
+        Administrator = Администратор,
+        Главный_администратор = Администратор,
+        SuperUser = Поддержка,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Manager = Администратор,
+        Cashier = Оператор,
+        Inventorist = Консультант,
     }
 
     public enum EPriceType
@@ -219,7 +246,13 @@ namespace LormeVan.BusinesLogic
         [Description("Штрихкод ; Количество")]
         BarcodeQuantity,
         [Description("Код товара ; Количество")]
-        CodeQuantity
+        CodeQuantity,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        BarcodeOnly = Barcode,
+        BarcodeAndQuantity = BarcodeQuantity,
+        GoodIDQuantity = CodeQuantity,
     }
 
     /// <summary>
@@ -373,7 +406,11 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// RxLoyalty is 6, the highest value here.
         /// </summary>
-        RxLoyalty = 6
+        RxLoyalty = 6,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        MaxBonus = Maxbonus,
     }
 
     /// <summary>
@@ -494,7 +531,16 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// Проведен с переплатой
         /// </summary>
-        Overpay = 10
+        Overpay = 10,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Created = Draft,
+        Applied = NotDefined,
+        Exec = NotDefined,
+        Processed = NotDefined,
+        dtActivated = NotDefined,
+        Nullified = Revoked,
     }
 
     /// <summary>
@@ -514,6 +560,22 @@ namespace LormeVan.BusinesLogic
         /// Избранные
         /// </summary>
         Favourites,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Active = Available,
+        Visible = Available,
+        Invisible = Hidden,
+        Favorite = Favourites,
+        Избранный = Favourites,
+        DELETED = Hidden,
+        Удалён = DELETED,
+        Undeletable = Favourites,
+        OUT_PRODUCTION = Favourites,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Draft = 3,
     }
 
     /// <summary>
@@ -674,6 +736,11 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [Description("Фиктивный контроллер")]
         MiDaysController = 3,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        LogicBoy = 4,
+        MetkaChecker = 5,
     }
 
     /// <summary>
@@ -845,6 +912,38 @@ namespace LormeVan.BusinesLogic
         /// ePOS
         /// </summary>
         EPOS = 33,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Epos = EPOS,
+        ShtrihSmartpos = ShtrihSmartposF,
+        rrElectro = R2Electro,
+        ATOLClientDrv = 100,
+        ATOLFPRINTAIR = 101,
+        Alpha = 102,
+        Astra10 = 103,
+        DreamkasF = 104,
+        DreamkasNotF = 105,
+        FprnM45 = 106,
+        IKassa2 = 107,
+        IKassaOnline = 108,
+        IKassaOnline2 = 109,
+        INCOTEXM = 110,
+        IncotexFireFox = 111,
+        IncotexMarket = 112,
+        POSNET = 113,
+        PortLight = 114,
+        PostIKassaHttpClient = 115,
+        PostIKassaOnlineHttpClient = 116,
+        PostOnline = 117,
+        PostOnline10Inter = 118,
+        SchetmashSignal = 119,
+        ScriptRuby = 120,
+        ShtrihSmartposPro = 121,
+        SpriteServer = 122,
+        TTk0144 = 123,
+        TestEmulator = 124,
+        TestEmulatorPlus = 125,
     }
 
     /// <summary>
@@ -973,7 +1072,34 @@ namespace LormeVan.BusinesLogic
         /// Rongta RLS1100
         /// </summary>
         [Description("Rongta RLS1100")]
-        RongtaRls = 23       
+        RongtaRls = 23,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        MassaR = MASSA_K_R,
+        Rongta = RongtaRls,
+        MetlerToledo = Mettler_Toledo_Tiger,
+        Digi = Digi_CSV,
+        Acom = 100,
+        AtolSmartShell2 = 101,
+        CASType_II = 102,
+        Cas_ER = 103,
+        Dialog06 = 104,
+        Gvai = 105,
+        Hprt = 106,
+        MassaKUSB = 107,
+        MassaK_NT = 108,
+        MassaK_PC = 109,
+        MassaRWeight = 110,
+        OFD_Product_Hub = 111,
+        SMTP2 = 112,
+        ScalesDriver = 113,
+        ShtrihWeight = 114,
+        ShtrihWeightCom = 115,
+        SmartR = 116,
+        SmartShell2 = 117,
+        UniversalDriverExchange = 118,
+        Virtual = 119,
     }
 
     /// <summary>
@@ -1021,6 +1147,17 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [Description("Фиктивный дислей")]
         MiDaysDisplay = 4,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        CD5220 = 100,
+        CD7220 = 101,
+        FPrint_VFD220 = 102,
+        MERTECH = 103,
+        NT300 = 104,
+        TeltarexQR = 105,
+        VFD_Standart_199 = 106,
+        ViTA_V200 = 107,
     }
 
     /// <summary>
@@ -1096,6 +1233,12 @@ namespace LormeVan.BusinesLogic
         /// FastCreateGood is 2.
         /// </summary>
         FastCreateGood,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Ничего_не_делать = ShowMessage,
+        Открыть_справочник = OpenDicitonary,
+        Создать = FastCreateGood,
     }
 
 
@@ -1118,7 +1261,12 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// VatGroup is 6, the highest value.
         /// </summary>
-        VatGroup = 6
+        VatGroup = 6,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        ChangeTaxSystem = TaxSystem,
+        ChangeVatgroup = VatGroup,
     }
 
     /// <summary>
@@ -1291,6 +1439,10 @@ namespace LormeVan.BusinesLogic
         /// BackOffice
         /// </summary>
         BackOffice,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Preview = 3,
     }
 
     /// <summary>
@@ -1310,7 +1462,11 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// LabelManager - менеджер печати этикеток
         /// </summary>
-        LabelManager
+        LabelManager,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        ReceiptReturn = 3,
     }
 
     /// <summary>
@@ -1412,7 +1568,23 @@ namespace LormeVan.BusinesLogic
         // 16 - Ювелирные изделия
         Jewelry = 16,
         // 83 - Произвольный код
-        Common = 83
+        Common = 83,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        EAN_8 = 200,
+        EAN_13 = 201,
+        EAN_14 = 202,
+        EAN_128 = 203,
+        GS1_DataMatrix_1_5 = 204,
+        GS1_DataMatrix_2005_v21 = 205,
+        GS1_DataMatrix_carton = 206,
+        Meat_GS1_DataMatrix_1_5 = 207,
+        SHZN_14_with_letters = 208,
+        SHZN_20_XXXX_with_letters_or_digits = 209,
+        SHZN_28 = 210,
+        Tobac_GS1_DataMatrix_1_5 = 211,
+        Water_GS1_DataMatrix_1_5 = 212,
     }
 
     /// <summary>
@@ -1575,7 +1747,11 @@ namespace LormeVan.BusinesLogic
         /// Удаляет старое примечание из чека и добавляет новое
         /// </summary>
         ChangeText,
-	}
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Опрос = PollClient,
+    }
 
     /// <summary>
     /// Explicit values from 1 to 11 with no 0, so default(EPriceRule) has no name.
@@ -1626,6 +1802,13 @@ namespace LormeVan.BusinesLogic
         /// SumDoc is 11, the highest value.
         /// </summary>
         SumDoc = 11,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Calendar = DateRange,
+        PartnerTurnover = TurnoverSum,
+        TimeInterval = TimeRange,
+        WeekDays = DaysOfWeeks,
     }
 
     /// <summary>
@@ -1766,6 +1949,123 @@ namespace LormeVan.BusinesLogic
         ExpirationSnapshot = 1007,
         // Ввод исходных остатков
         IntroducedBalance = 1008,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Приход = Purchase,
+        Поступление = Purchase,
+        Incoming = Purchase,
+        Income = Sale,
+        Incomes = Purchase,
+        Acceptance = Purchase,
+        taPurchase = Purchase,
+        Поступление_по_ККМ = 2107,
+        Реализация = Sale,
+        Расход = Sale,
+        Outgoing = Sale,
+        Expense = 2108,
+        Shipment = Sale,
+        taSale = Sale,
+        SaleForm = 2109,
+        Списание = WriteOff,
+        taWriteOff = WriteOff,
+        Инвентаризация = Inventory,
+        taInventory = Inventory,
+        cotRecount = Inventory,
+        Производство = Production,
+        Producing = Production,
+        Перемещение = Transfer,
+        Movement = Transfer,
+        Move = Transfer,
+        cotMovement = Transfer,
+        Внутреннее_перемещение = Transfer,
+        taTransferOperations = Transfer,
+        MoveIn = TransferIn,
+        TransferRecive = TransferIn,
+        Заказ = RequestSupplier,
+        PurchaseRequest = RequestSupplier,
+        PartnerOrder = RequestSupplier,
+        CustomerOrder = OrderClient,
+        ВозвратОтПокупателя = RefundClient,
+        taReturnsSalesClient = RefundClient,
+        cotClientReturns = RefundClient,
+        IncomeReturn = RefundClient,
+        ВозвратПоставщику = RefundSupplier,
+        PurchaseReturn = RefundSupplier,
+        taRefundSupplier = RefundSupplier,
+        cotSupplierReturns = RefundSupplier,
+        Нарезка = Cutting,
+        Резка = Cutting,
+        taCutting = Cutting,
+        Revaluation = PriceChange,
+        MoneyOut = RKO,
+        Счет_фактура_входящий = Invoice,
+        Accounting = 2000,
+        CashPurchase = 2001,
+        ChangeDayClosingDocs = 2002,
+        ChangeDocuments = 2003,
+        Combine = 2004,
+        Commission = 2005,
+        Consumption = 2006,
+        CorrectingPriceIn = 2007,
+        CutMove = 2008,
+        DocumentBinding = 2009,
+        GoodReports = 2010,
+        InventoryCens = 2011,
+        InventoryPrice = 2012,
+        InventoryShipment = 2013,
+        InvoiceReturn = 2014,
+        MakingIn = 2015,
+        MakingOut = 2016,
+        OuterMoveIn = 2017,
+        Payment = 2018,
+        Preparation = 2019,
+        PutAccept = 2020,
+        Remains = 2021,
+        RetailMove = 2022,
+        SaleInvoice = 2023,
+        SaleInvoiceFound = 2024,
+        SaleRecDelivery = 2025,
+        ServiceTO = 2026,
+        SetCost = 2027,
+        SimpleEntry = 2028,
+        TransferNext = 2029,
+        Translate = 2030,
+        UnspecifiedMovement = 2031,
+        UnspecifiedMovement2 = 2032,
+        UsingInternal = 2033,
+        WarehouseMove = 2034,
+        cotKKPReturns = 2035,
+        cotReservationMovement = 2036,
+        cotReturnsTransfer = 2037,
+        taActTranslate = 2038,
+        taPostingGoods = 2039,
+        АктОприходывания = 2040,
+        Выемка_со_склада = 2041,
+        ИнвентаризацияЗарактеризованный = 2042,
+        ИнвентаризацияНеЗарактеризованный = 2043,
+        ИнвентаризацияПоМестамХранения = 2044,
+        ИнвентаризацияПошаговая = 2045,
+        Пересчет = 2046,
+        Переучет = 2047,
+        Сorrection = 2048,
+        Формированиерецепта = 2049,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Оприходование = 2100,
+        Сделка = 2101,
+        Оплата = 2102,
+        Отгрузка = 2103,
+        ВОткрытыйПериод = 2104,
+        ВЗакрытыйПериод = 2105,
+        ВОбработку = 2106,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        PurchaseOrder = RequestSupplier,
+        PurchaseReceipt = Purchase,
+        SaleCash = 2110,
     }
 
     /// <summary>
@@ -1813,6 +2113,25 @@ namespace LormeVan.BusinesLogic
         /// 9 - Оплата по QR
         /// </summary>
         PayQR,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        ЭлектронныйПлатеж = PayQR,
+        Sbp = PayQR,
+        КартойБезнал = CreditCard,
+        Card = CreditCard,
+        ПереводБезнал = Bank,
+        Beznal = Bank,
+        Аванс = Avans,
+        Кредит = Credit,
+        Kredit = Credit,
+        ПоПриходам = Prepay,
+        Нет = Multi,
+        None = Multi,
+        Cashless = 10,
+        CashlessOut = 11,
+        Услуги = 12,
+        Услуга = 13,
     }
 
     /// <summary>
@@ -1926,7 +2245,47 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// выгрузка состава комплекта
         /// </summary>
-        Sets = 102
+        Sets = 102,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        BeerTap = BeerTaps,
+        Currency = Currencies,
+        Equipments = Equipment,
+        GOODS = Goods,
+        Good = Goods,
+        cdtGoods = Goods,
+        GoodsCode = Goods,
+        GoodGroups = Goods,
+        GoodsGroups = Goods,
+        cdtGoodFolders = Goods,
+        ProductOldGoods = Goods,
+        Measure = GoodsMeasures,
+        OBJECTS = Objects,
+        Object = Objects,
+        cdtObjects = Objects,
+        Объекты = Objects,
+        Organization = Organizations,
+        PARTNERS = Partners,
+        Partner = Partners,
+        cdtPartners = Partners,
+        Партнеры = Partners,
+        TABLES = Tables,
+        Table = Tables,
+        ShopFloorTables = Tables,
+        USER = Users,
+        User = Users,
+        UserGroups = Users,
+        Пользователи = Users,
+        VATGroup = VatsGroups,
+        Vat = VatsGroups,
+        ГруппаНДС = VatsGroups,
+        Group = 103,
+        ExtraFieldTypes = 104,
+        Field = 105,
+        Invoice = 106,
+        Report = 107,
+        Шаблоны_Экранов = 108,
     }
 
     /// <summary>
@@ -2088,6 +2447,15 @@ namespace LormeVan.BusinesLogic
         /// Tap is 18, not 6. Values 6 through 17 have no name.
         /// </summary>
         Tap = 18,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        ККТ = KKT,
+        ФН = FN,
+        ЭДО = EDI,
+        ЭЦП = eSignature,
+        Принтер_чеков = 6,
+        Смарт_карта_кассира = 7,
     }
 
     /// <summary>
@@ -2130,6 +2498,23 @@ namespace LormeVan.BusinesLogic
         /// Cертификат
         /// </summary>
         Certificate,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Товар = GoodBase,
+        Article = GoodBase,
+        ТоварСХарактеристиками = GoodWithAttributes,
+        gtGoodsWithChar = GoodWithAttributes,
+        Услуга = Service,
+        ProductService = Service,
+        Рецепт = Recipe,
+        Комплект = Set,
+        Абонемент = Subscription,
+        Тариф = Rate,
+        Сертификат = Certificate,
+        Кросс = 9,
+        Шаблон_1 = 10,
+        Работа = 11,
     }
 
     /// <summary>
@@ -2149,6 +2534,11 @@ namespace LormeVan.BusinesLogic
         /// AllGoods is 2.
         /// </summary>
         AllGoods,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        All = AllGoods,
+        OnlyListed = OnlyGroups,
     }
 
     /// <summary>
@@ -2348,6 +2738,20 @@ namespace LormeVan.BusinesLogic
         /// Блок - запуска звука 
         /// </summary>
         PlaySound,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Object = Objects,
+        ObjectGroup = ObjectsGroups,
+        Partner = Partners,
+        PartnerGroup = PartnersGroups,
+        Good = Goods,
+        GoodGroup = GoodsGroups,
+        Quantity = ItemQuanity,
+        Modificator = Modifiers,
+        ChangeBonus = ChangeBonuses,
+        ChangeModPrice = ChangePriceModifier,
+        SendCheckEmailAdress = SendEmail,
     }
 
     /// <summary>
@@ -2435,6 +2839,18 @@ namespace LormeVan.BusinesLogic
         /// Тестовая печать
         /// </summary>
         Test,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        sale = Common,
+        notFiscal = NotFiscal,
+        precheque = PreReceipt,
+        service = Service,
+        fixation = Fixation,
+        goodReceipt = GoodReceipt,
+        ТоварныйЧек = GoodReceipt,
+        PrintReportZ = ReportZ,
+        ПробнаяПечать = Test,
     }
 
     /// <summary>
@@ -2496,6 +2912,11 @@ namespace LormeVan.BusinesLogic
         /// Z-отчет POS-терминала
         /// </summary>
         POSReportZ = 77,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        X = ReportX,
+        Z = ReportZ,
     }
 
     /// <summary>
@@ -2547,6 +2968,10 @@ namespace LormeVan.BusinesLogic
         /// EnabledForm is 999, the highest value.
         /// </summary>
         EnabledForm = 999,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        DialogOpen = 8,
     }
 
     /// <summary>
@@ -2700,6 +3125,14 @@ namespace LormeVan.BusinesLogic
         /// 27 - Hot кнопка
         /// </summary>
         HotKey = 27,
+        /// <summary>
+        /// 28 - HPP
+        /// </summary>
+        HPP = 28,
+        /// <summary>
+        /// 29 - Тип маркированной продукции
+        /// </summary>
+        MarkProductionType = 29,
     }
 
 
@@ -2891,6 +3324,123 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [Description("Выбор стола")]
         TableTypeOne = 602,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        DateStart = StartDateType,
+        DateTimePickerStart = StartDateType,
+        DateEnd = EndDateType,
+        DateTimePickerEnd = EndDateType,
+        TimeStart = StartTimeType,
+        DateTimePickerTimeStart = StartTimeType,
+        TimeEnd = EndTimeType,
+        DateTimePickerTimeEnd = EndTimeType,
+        DateTimePickerYear = Year,
+        DateTimePickerPeriod = Period,
+        TextBox = TextBoxType,
+        NumericUpDown = NumericType,
+        ComboBox = ComboBoxType,
+        CheckBox = CheckBoxType,
+        _100 = 100,
+        _101 = 101,
+        _102 = 102,
+        _200 = 200,
+        _201 = 201,
+        _202 = 202,
+        _203 = 203,
+        _300 = 300,
+        _301 = 301,
+        _302 = 302,
+        _400 = 400,
+        _401 = 401,
+        _402 = 402,
+        _500 = 500,
+        _502 = 502,
+        _600 = 600,
+        _601 = 601,
+        _602 = 602,
+        CashFlowArticle = 1000,
+        CashFlowArticle2 = 1001,
+        CashFlowArticleMulty = 1002,
+        CatalogArea = 1003,
+        CatalogCashbox = 1004,
+        CatalogCashboxGroup = 1005,
+        CatalogCashboxsGroup = 1006,
+        CatalogDevice = 1007,
+        CatalogDeviceGroup = 1008,
+        CatalogGood = 1009,
+        CatalogGoodGroup = 1010,
+        CatalogGoodType = 1011,
+        CatalogObjects = 1012,
+        CatalogObjectsGroup = 1013,
+        CatalogObjectssGroup = 1014,
+        CatalogPartner = 1015,
+        CatalogPeoples = 1016,
+        CatalogPleyer = 1017,
+        CatalogUsers = 1018,
+        CatalogUsersGroup = 1019,
+        CatalogUserssGroup = 1020,
+        CheckComboBoxIgnor = 1021,
+        CheckedComboBoxIntersect = 1022,
+        CleanTextBox = 1023,
+        ComboBoxExt = 1024,
+        ComboBoxString = 1025,
+        Combobox = 1026,
+        Combobox2 = 1027,
+        Combobox2Data = 1028,
+        ComboboxData = 1029,
+        ComboboxData2 = 1030,
+        Date = 1031,
+        DateAndTime = 1032,
+        Employee = 1033,
+        Employee2 = 1034,
+        EmployeeMulty = 1035,
+        GetComboBox = 1036,
+        GetTextBox = 1037,
+        GetTextBoxEmpty = 1038,
+        GetTextBoxNull = 1039,
+        GoodGroup = 1040,
+        Kvartal = 1041,
+        Number = 1042,
+        NumberEquality = 1043,
+        NumberSmallOrBig = 1044,
+        Objects = 1045,
+        ObjectsFilterByUserObject = 1046,
+        Organization = 1047,
+        Organization2 = 1048,
+        OrganizationMulty = 1049,
+        OrganizationStructure = 1050,
+        OrganizationStructure2 = 1051,
+        OrganizationStructureMulty = 1052,
+        OrganizationStructureMulty2 = 1053,
+        Partners = 1054,
+        SimpleCheckBox = 1055,
+        SimpleCheckBoxData = 1056,
+        SimpleCheckBoxDataEmpty = 1057,
+        SimpleCheckBoxDataNull = 1058,
+        SimpleCheckBoxFullData = 1059,
+        SimpleCheckBoxFullDataEmpty = 1060,
+        SimpleCheckBoxFullDataNull = 1061,
+        SimpleTextBox = 1062,
+        SimpleTextBoxData = 1063,
+        SimpleTextBoxDataEmpty = 1064,
+        SimpleTextBoxDataNull = 1065,
+        SimpleTextBoxFullData = 1066,
+        SimpleTextBoxFullDataEmpty = 1067,
+        SimpleTextBoxFullDataNull = 1068,
+        Supplier = 1069,
+        Supplier2 = 1070,
+        SupplierMulty = 1071,
+        Text = 1072,
+        TextBoxSuggestAndID = 1073,
+        Time = 1074,
+        TimeWithSeconds = 1075,
+        User = 1076,
+        UserObject = 1077,
+        Users = 1078,
+        Users2 = 1079,
+        UsersMulty = 1080,
+        WeighTextBox = 1081,
     }
 
     // COUNTRY лежит в сборке LormeVan.Plugins (то же пространство имён), её использует контракт IPlugin.
@@ -3005,6 +3555,11 @@ namespace LormeVan.BusinesLogic
         /// Tomorrow is 1.
         /// </summary>
         Tomorrow = 1,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Prev = Yesterday,
+        Next = Tomorrow,
     }
 
     /// <summary>
@@ -3060,6 +3615,13 @@ namespace LormeVan.BusinesLogic
         /// ЭДОЛайт is 5.
         /// </summary>
         ЭДОЛайт = 5,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Diadoc = 6,
+        FourKontur = 7,
+        Sberbox = 8,
+        Taxcom = 9,
     }
 
     /// <summary>
@@ -3125,6 +3687,18 @@ namespace LormeVan.BusinesLogic
         /// Shoes is 1520, the highest value.
         /// </summary>
         Shoes = 1520,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        ALCOHOL = Alсohol,
+        Alcohol = Alсohol,
+        BEER = Beer,
+        TOBACCO = Tabacco,
+        AlcoholATO = 20,
+        AlcoholMarked = 21,
+        NonAlcohol = 22,
+        EATABLE_WEIGHT = 23,
+        EATABLE_FILLED_WEIGHT = 24,
     }
 
     /// <summary>
@@ -3149,6 +3723,49 @@ namespace LormeVan.BusinesLogic
         /// Critical is 3.
         /// </summary>
         Critical = 3,
+        /// <summary>
+        /// Другие написания уровня Information
+        /// </summary>
+        Info = Information,
+        INFO = Information,
+        INFORMATION = Information,
+        Information_blue = Information,
+        OK = Information,
+        System = Information,
+        Skip = Information,
+        Complete = Information,
+        /// <summary>
+        /// Другие написания уровня Warning
+        /// </summary>
+        WARNING = Warning,
+        WARN = Warning,
+        Warn = Warning,
+        LOG_WARNING = Warning,
+        Alert = Warning,
+        Attention = Warning,
+        Error_Attention = Warning,
+        Yellow = Warning,
+        Pink = Warning,
+        Question = Warning,
+        SIMPLE = Warning,
+        /// <summary>
+        /// Другие написания уровня Critical
+        /// </summary>
+        Error = Critical,
+        ERROR = Critical,
+        error = Critical,
+        Errors = Critical,
+        Exception = Critical,
+        Failed = Critical,
+        Crash = Critical,
+        Error_Critical = Critical,
+        Stop = Critical,
+        NoInfo = Critical,
+        /// <summary>
+        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
+        /// </summary>
+        Информация = Information,
+        Ошибка = Critical,
     }
 
     /// <summary>

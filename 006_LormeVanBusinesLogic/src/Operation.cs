@@ -539,6 +539,12 @@ namespace LormeVan.BusinesLogic
         [Display(Name = "Продажная цена без НДС")]
         public decimal VatOut { get; set; }
 
+        [Display(Name = "Ставка НДС")]
+        public decimal VatValue { get; set; }
+
+        [Display(Name = "Признак предмета расчёта (ID)")]
+        public int TypeGoodFPID { get; set; }
+
         [Display(Name = "Валюта (ID)")]
         public int CurrencyID 
         {

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace LormeVan.BusinesLogic
 {
 	[XmlRoot(ElementName = "MiDays")]
-	public class MiDaysPrint
+	public class TeltaRexPrint
 	{
 		[XmlElement(ElementName = "PrintManager")]
 		public List<PrintManager_v2> ListDocuments { get; set; }
@@ -142,15 +142,15 @@ namespace LormeVan.BusinesLogic
 			}
 		}
 
-		static MiDaysPrint getListPrintDocuments;
-		public static MiDaysPrint GetListPrintDocuments
+		static TeltaRexPrint getListPrintDocuments;
+		public static TeltaRexPrint GetListPrintDocuments
 		{
 			get
 			{
 				string path = Paths.PathDataApp;
 				FileInfo fileData = new FileInfo(path + "PrintManager_v2.xml");
 
-				var miday = new MiDaysPrint();
+				var miday = new TeltaRexPrint();
 
 				// Calls CheckFilePrintManager when the file is missing; the Load below still
 				// throws if no file exists afterwards.
@@ -162,11 +162,11 @@ namespace LormeVan.BusinesLogic
 				XmlDocument document = new XmlDocument();
 				document.Load(path + "PrintManager_v2.xml");
 				// Deserializes from the loaded document's text, and each read builds a new
-				// MiDaysPrint from disk.
+				// TeltaRexPrint from disk.
 				using (XmlReader reader = XmlReader.Create(new StringReader(document.InnerXml)))
 				{
-					XmlSerializer fSerializer = new XmlSerializer(typeof(MiDaysPrint));
-					var listPrint = (MiDaysPrint)fSerializer.Deserialize(reader);
+					XmlSerializer fSerializer = new XmlSerializer(typeof(TeltaRexPrint));
+					var listPrint = (TeltaRexPrint)fSerializer.Deserialize(reader);
 					miday = listPrint;
 				}
 				return miday;
@@ -176,7 +176,7 @@ namespace LormeVan.BusinesLogic
 				try
 				{
 					getListPrintDocuments = value;
-					XmlSerializer formatter = new XmlSerializer(typeof(MiDaysPrint));
+					XmlSerializer formatter = new XmlSerializer(typeof(TeltaRexPrint));
 					// FileMode.Truncate needs an existing file, so saving before the file is
 					// created throws, and that error is only logged.
 					using (FileStream fs = new FileStream(Paths.PathDataApp + "PrintManager_v2.xml", FileMode.Truncate))

@@ -15,6 +15,12 @@ namespace LormeVan.BusinesLogic
     {
         public int ComponentID { get; set; }
 
+        /// <summary>
+        /// Технология приготовления
+        /// </summary>
+        [Display(Name = "Приготовление")]
+        public string Preparation { get; set; }
+
         [Display(Name = "Имя")]
         public override string DisplayName
         {

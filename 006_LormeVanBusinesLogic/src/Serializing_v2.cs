@@ -121,7 +121,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// No try/catch here, so malformed XML or a wrong root name throws to the caller.
         /// </summary>
-        public static T DeserializeFromXmlString<T>(string xmlString, string nameSpace, string elementName)
+        public static T DeserializeFromXmlString<T>(this string xmlString, string nameSpace, string elementName)
         {
             XmlSerializer xs = new XmlSerializer(typeof(T), new XmlRootAttribute()
             {

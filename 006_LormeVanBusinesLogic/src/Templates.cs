@@ -75,6 +75,10 @@ namespace LormeVan.BusinesLogic
     public class TemplateFilters
     {
         public string Name { get; set; }
+        /// <summary>
+        /// Порядковый номер фильтра в шаблоне
+        /// </summary>
+        public int Index { get; set; }
         [JsonProperty("Caption", NullValueHandling = NullValueHandling.Ignore, DefaultValueHandling = DefaultValueHandling.Ignore), DefaultValue("")]
         private object caption { get; set; }
         public string CaptionValue { get => caption.GetValue(); set => caption = value; }

@@ -189,9 +189,12 @@ namespace LormeVan.BusinesLogic
             };
         }
 
-        public static bool IsValidINN(string INN, out string ReturnMessage, bool IsIndividual = false)
+        public static bool IsValidINN(string INN, out string ReturnMessage, bool IsIndividual = false, bool tryFormatINN = false)
         {
             ReturnMessage = string.Empty;
+            // tryFormatINN: пробелы вокруг и внутри номера не считаются ошибкой
+            if (tryFormatINN && INN != null)
+                INN = INN.Replace(" ", string.Empty);
             try
             {
                 // Check digits are verified only for Russia. Every other country accepts any

@@ -26,7 +26,7 @@ namespace LormeVan.UI
 			cbObjects.ValueMember = "ID";
 			cbObjects.DisplayMember = "DisplayName";
 			// Only active objects are offered for ordering.
-			cbObjects.DataSource = TeltaRexData.Objects.Where(o => o.Status == (int)EObjectStatus.IsActive).ToList();
+			cbObjects.DataSource = TeltaRexData.Objects.Where(o => o.Status == (int)EDictionaryStatus.Available).ToList();
 
 			var cbData = new List<ItemSimple>() {
 				new ItemSimple((int)EAutoOrderMethod.RequestMinimalQuantity, "До минимальных количеств" ),
@@ -64,7 +64,7 @@ namespace LormeVan.UI
 				// order is then not built.
 				if (this.opData.Partner is null || this.opData.Partner.ID == 0)
 				{
-					AppLogs.MessageLog(Resources.Lang.WarningNoPartnerHasBeenSelectedForTheOrder, ELogStatus.Warning, isWriteLog: true);
+					AppLogs.MessageLog(Resources.Lang.WarningNoPartnerHasBeenSelectedForTheOrder, ELogStatus.Warning, activeMessage: true);
 					return;
 				}
 
@@ -74,7 +74,7 @@ namespace LormeVan.UI
 				this.opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == (int)cbObjects.SelectedValue);
 
 				var od = new OperationHelper().Init(ECodeOperationType.RequestSupplier,
-					this.opData, status: EDocStatusType.Processed);
+					this.opData, docStatus: EDocStatusType.Processed);
 
 				// Stock and goods are reloaded for the chosen object before the loop reads
 				// TeltaRexData.Store and the minimums.
@@ -90,7 +90,7 @@ namespace LormeVan.UI
 					if (!Good_v3.Get(id, out Good_v3 good))
 						continue;
 
-					if (chbExcludeHiddenGoods.Checked && good.Status == (int)EGoodStatus.IsHidden)
+					if (chbExcludeHiddenGoods.Checked && good.Status == (int)EDictionaryStatus.Hidden)
 						continue;
 
 					if (good.TypeID != (int)EGoodType.ProductService)
@@ -135,19 +135,19 @@ namespace LormeVan.UI
 				// With no rows, nothing is saved and the dialog stays open.
 				if (od.dtCurrent.Rows.Count == 0)
 				{
-					AppLogs.MessageLog(Resources.Lang.WarningAccordingToTheseConditionsCreationOfAnOrderIsNotRequired, ELogStatus.Warning, isWriteLog: true);
+					AppLogs.MessageLog(Resources.Lang.WarningAccordingToTheseConditionsCreationOfAnOrderIsNotRequired, ELogStatus.Warning, activeMessage: true);
 					return;
 				}
 
 				var saveres = od.Save();
 				if (!saveres)
 				{
-					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Error, isWriteLog: true);
+					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Error, activeMessage: true);
 					return;
 				}
 
 				var meg = String.Format("Создан автоматический заказ поставщику №{0} ({1})", od.DocNumber, cbMethod.Text);
-				AppLogs.MessageLog(meg, ELogStatus.Warning, isWriteLog: true);
+				AppLogs.MessageLog(meg, ELogStatus.Warning, activeMessage: true);
 				ApplicationLog.Add(meg);
 
 				// Setting DialogResult closes the modal dialog. Because it is not Cancel, the
@@ -174,7 +174,7 @@ namespace LormeVan.UI
 				this.opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == (int)cbObjects.SelectedValue);
 
 				var od = new OperationHelper().Init(ECodeOperationType.RequestSupplier,
-					this.opData, status: EDocStatusType.Processed);
+					this.opData, docStatus: EDocStatusType.Processed);
 
 				GoodStore.GetQuantities_v2(opData.Object.ID);
 				TeltaRexData.LoadGoods();
@@ -187,7 +187,7 @@ namespace LormeVan.UI
 					if (!Good_v3.Get(cq.GoodID, out Good_v3 good))
 						continue;
 
-					if (chbExcludeHiddenGoods.Checked && good.Status == (int)EGoodStatus.IsHidden)
+					if (chbExcludeHiddenGoods.Checked && good.Status == (int)EDictionaryStatus.Hidden)
 						continue;
 
 					if (good.TypeID != (int)EGoodType.ProductService)
@@ -231,12 +231,12 @@ namespace LormeVan.UI
 				var saveres = od.Save();
 				if (!saveres)
 				{
-					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Error, isWriteLog: true);
+					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Error, activeMessage: true);
 					return;
 				}
 
 				var meg = String.Format("Создан автоматический заказ поставщику №{0} ({1})", od.DocNumber, cbMethod.Text);
-				AppLogs.MessageLog(meg, ELogStatus.Warning, isWriteLog: true);
+				AppLogs.MessageLog(meg, ELogStatus.Warning, activeMessage: true);
 				ApplicationLog.Add(meg);
 
 				this.DialogResult = DialogResult.OK;
@@ -301,7 +301,7 @@ namespace LormeVan.UI
 			var fd = new FDictionary("", "", false)
 			{
 				TypeData = (int)ECodeDataType.Partners,
-				TypeChange = (int)Enums.TypeChange.Choise,
+				TypeChange = (int)TypesChanges.SelectOne,
 				TypeOperation = this.opData.TypeOperation
 			};
 

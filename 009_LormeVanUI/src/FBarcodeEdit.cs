@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Krypton.Toolkit;
 using LormeVan.UI.Components;
 using LormeVan.Resources;
-using static LormeVan.Devices.TeltaRexComputerKlavishi;
 
 namespace LormeVan.UI
 {

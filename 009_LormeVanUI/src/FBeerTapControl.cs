@@ -223,7 +223,7 @@ namespace LormeVan.UI
 				// the excise record.
 				if (!beerTap.IsRepeatValue)
 				{
-					OperationAlcohol.UpdateAlcoholQuantityBeerTap(beerTap.Capacity, beerTap.Good, beerTap.ObjectDict, ref json, ref documentid);
+					OperationAlcohol.UpdateAlcoholQuantityBeerTap(beerTap.Capacity, beerTap.Good, beerTap.ObjectDict, out json, out documentid);
 					ApplicationLog.Add("Марка [{0}] подключена к [{1}].", beerTap.Mark, beerTap.DisplayName);
 				}
 				// Edits are committed before UpdateMark so the stored mark matches the tap.

@@ -2,6 +2,7 @@ using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.API.ChestnyZnak;
 using LormeVan.DeviceManager;
+using Code = LormeVan.BusinesLogic.API.ChestnyZnak.Code;
 using LormeVan.UI.Components;
 using System;
 using System.Collections.Generic;
@@ -168,7 +169,7 @@ namespace LormeVan.UI
         {
             // Валидация по марке, считанной в поле ввода.
             string errorMessage = null;
-            if (!BeerTap.IsCheckMark(beerTap, ref errorMessage, ktbSearch.Text, ref itemMark) &&
+            if (!BeerTap.IsCheckMark(beerTap, out errorMessage, ktbSearch.Text, ref itemMark) &&
                 !beerTap.IsRepeatValue)
             {
                 lblMessage.Text = errorMessage;
@@ -204,7 +205,7 @@ namespace LormeVan.UI
                 }
 
                 string errorMessage = null;
-                if (!BeerTap.IsCheckMark(beerTap, ref errorMessage, ktbSearch.Text, ref itemMark))
+                if (!BeerTap.IsCheckMark(beerTap, out errorMessage, ktbSearch.Text, ref itemMark))
                 {
                     lblMessage.Text = errorMessage;
                     lblMessage.BackColor = System.Drawing.Color.Tomato;
@@ -249,7 +250,7 @@ namespace LormeVan.UI
 
                 // Both branches return, so focus goes to the scan box only when no mark was
                 // prefilled.
-                if (!BeerTap.IsCheckMark(beerTap, ref errorMassage, ktbSearch.Text, ref itemMark))
+                if (!BeerTap.IsCheckMark(beerTap, out errorMassage, ktbSearch.Text, ref itemMark))
                 {
                     lblMessage.Text = errorMassage;
                     lblMessage.BackColor = System.Drawing.Color.Tomato;

@@ -212,7 +212,7 @@ namespace LormeVan.UI
                         {
                             if (rLResponse.StatusCode == BusinesLogic.EStatusCode.NotFound404)
                             {
-                                if (!((BusinesLogic.API.Maxbonus)bonusService).RegisterRequest(phone, ref token))
+                                if (!((BusinesLogic.API.Maxbonus)bonusService).RegisterRequest(phone, out token))
                                 {
                                     lblClientInfo.Text = Lang.НеУдалосьВыполнитьРегистрацию;
                                     lblClientInfo.BackColor = Color.Salmon;

@@ -4,7 +4,6 @@ using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager.API.DmDk;
 using LormeVan.DeviceManager.Models.Devices_v3;
 using LormeVan.UI.Components;
-using TeltaRexResources;
 namespace LormeVan.UI
 {
     public partial class FDMDKEdit : ThemeForm

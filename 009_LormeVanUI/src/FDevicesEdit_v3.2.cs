@@ -1,7 +1,6 @@
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
 using LormeVan.UI.Dictionaries.DevicesEdit;
@@ -86,7 +85,7 @@ namespace LormeVan.UI
                     break;
                 case EModelDevice.PostOnline:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.OnlineKassa4ek_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.OnlineKassa4ek_logo;
                         bshgDownloadDriver.Tag = "https://www.4ek.by";
                         bshgDownloadDriver.Text = Lang.Сайт + " www.4ek.by";
                         connectionUi.ConnectType = e_ConnectType.Http;
@@ -99,7 +98,7 @@ namespace LormeVan.UI
 
                 case EModelDevice.PostOnline10Inter:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.OnlineKassa4ek_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.OnlineKassa4ek_logo;
                         bshgDownloadDriver.Tag = "https://www.4ek.by";
                         bshgDownloadDriver.Text = Lang.Сайт + " www.4ek.by";
                         connectionUi.ConnectType = e_ConnectType.Http;
@@ -112,7 +111,7 @@ namespace LormeVan.UI
                 case EModelDevice.FprnM45:
                 case EModelDevice.TTk0144:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.multisoft_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.multisoft_logo;
                         bshgDownloadDriver.Tag = "https://multisoft.ru";
                         bshgDownloadDriver.Text = Lang.Сайт + " multisoft.ru";
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -122,7 +121,7 @@ namespace LormeVan.UI
 
                 case EModelDevice.NEVA:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.mertrade_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.mertrade_logo;
                         bshgDownloadDriver.Tag = "https://docs.kkt-neva.ru/releases/index.html";
                         bshgDownloadDriver.Text = Lang.СкачатьДрайвера;
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -133,7 +132,7 @@ namespace LormeVan.UI
 
                 case EModelDevice.ATOLDTO10:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.atol_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.atol_logo;
                         bshgDownloadDriver.Tag = "http://fs.atol.ru";
                         bshgDownloadDriver.Text = Lang.СкачатьДрайвера;
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -143,7 +142,7 @@ namespace LormeVan.UI
                     }
                 case EModelDevice.ATOLDTO8:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.atol_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.atol_logo;
                         bshgDownloadDriver.Tag = "http://fs.atol.ru";
                         bshgDownloadDriver.Text = Lang.СкачатьДрайвера;
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -154,7 +153,7 @@ namespace LormeVan.UI
 
                 case EModelDevice.ATOLClientDrv:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.atol_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.atol_logo;
                         bshgDownloadDriver.Tag = "http://fs.atol.ru";
                         bshgDownloadDriver.Text = Lang.СкачатьДрайвера;
                         connectionUi.ConnectType = e_ConnectType.Http;
@@ -179,7 +178,7 @@ namespace LormeVan.UI
                 case EModelDevice.ShtrihSmartpos:
                 case EModelDevice.ShtrihSmartposPro:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.shtrihm_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.shtrihm_logo;
                         bshgDownloadDriver.Tag = "https://doc.shtrih-m.ru/";
                         bshgDownloadDriver.Text = Lang.СкачатьДрайвера;
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -191,7 +190,7 @@ namespace LormeVan.UI
                 case EModelDevice.rrElectro:
                     {
                         pbLogoDevice.BackColor = Color.DimGray;
-                        pbLogoDevice.BackgroundImage = Resources.rrElectro_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.rrElectro_logo;
                         bshgDownloadDriver.Tag = "https://knowledge-base.rr-electro.com/";
                         bshgDownloadDriver.Text = Lang.СкачатьДрайвера;
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -203,7 +202,7 @@ namespace LormeVan.UI
                 case EModelDevice.Port:
                 case EModelDevice.PortLight:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.port_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.port_logo;
                         bshgDownloadDriver.Tag = "https://kkmport.ru/";
                         bshgDownloadDriver.Text = Lang.Cайт + " kkmport.ru";
                         // This case sets no ConnectType. The connection type stays whatever
@@ -217,7 +216,7 @@ namespace LormeVan.UI
 
                 case EModelDevice.IncotexMarket:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.incotex_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.incotex_logo;
                         bshgDownloadDriver.Tag = "https://incotexkkm.ru";
                         bshgDownloadDriver.Text = Lang.Cайт + " incotexkkm.ru";
                         connectionUi.IPPort = string.IsNullOrWhiteSpace(connectionUi.IPPort) ? "127.0.0.1:49152" : connectionUi.IPPort;
@@ -228,7 +227,7 @@ namespace LormeVan.UI
                     }
                 case EModelDevice.IncotexFireFox:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.incotex_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.incotex_logo;
                         bshgDownloadDriver.Tag = "https://incotexkkm.ru";
                         bshgDownloadDriver.Text = Lang.Cайт + " incotexkkm.ru";
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -239,7 +238,7 @@ namespace LormeVan.UI
                 case EModelDevice.Astra10:
                 case EModelDevice.Alpha:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.NoImage;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.NoImage;
                         ConnectionCotrolsChange(IsDriver: true);
                         // These two controls must be shown after ConnectionCotrolsChange, because
                         // that method always hides them. Swapping the order would leave the
@@ -258,7 +257,7 @@ namespace LormeVan.UI
                     }
                 case EModelDevice.SpriteServer:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.NoImage;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.NoImage;
                         connectionUi.ConnectType = e_ConnectType.Http;
                         ConnectionCotrolsChange();
                         connectionUi.IPPort = string.IsNullOrWhiteSpace(connectionUi.IPPort) ? "localhost" : connectionUi.IPPort;
@@ -271,7 +270,7 @@ namespace LormeVan.UI
                 case EModelDevice.IKassa2:
                 case EModelDevice.PostIKassaHttpClient:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.ikassa_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.ikassa_logo;
                         connectionUi.ConnectType = e_ConnectType.Http;
                         ConnectionCotrolsChange();
                         connectionUi.IPPort = string.IsNullOrWhiteSpace(connectionUi.IPPort) ? "localhost:1828" : connectionUi.IPPort;
@@ -284,7 +283,7 @@ namespace LormeVan.UI
                 case EModelDevice.IKassaOnline2:
                 case EModelDevice.PostIKassaOnlineHttpClient:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.ikassa_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.ikassa_logo;
                         connectionUi.ConnectType = e_ConnectType.Http;
                         ConnectionCotrolsChange();
                         connectionUi.IPPort = string.IsNullOrWhiteSpace(connectionUi.IPPort) ? "192.168.1.2:37015" : connectionUi.IPPort;
@@ -297,7 +296,7 @@ namespace LormeVan.UI
 
                 case EModelDevice.SchetmashSignal:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.schetmash_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.schetmash_logo;
                         bshgDownloadDriver.Tag = "https://schetmash.com";
                         bshgDownloadDriver.Text = Lang.Cайт + " schetmash.com";
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -309,7 +308,7 @@ namespace LormeVan.UI
 
                 case EModelDevice.DreamkasF:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.dreamkas_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.dreamkas_logo;
                         bshgDownloadDriver.Tag = "https://dreamkas.ru";
                         bshgDownloadDriver.Text = Lang.Cайт + " Dreamkas.ru";
                         connectionUi.ConnectType = e_ConnectType.Serial;
@@ -353,7 +352,7 @@ namespace LormeVan.UI
                     }
                 case EModelDevice.DreamkasNotF:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.dreamkas_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.dreamkas_logo;
                         bshgDownloadDriver.Tag = "https://dreamkas.ru/vikidriver-updates/";
                         bshgDownloadDriver.Text = Lang.СкачатьДрайвера;
                         connectionUi.ConnectType = e_ConnectType.Http;
@@ -363,7 +362,7 @@ namespace LormeVan.UI
                     }
                 case EModelDevice.IKassaOnline:
                     {
-                        pbLogoDevice.BackgroundImage = Resources.ikassa_logo;
+                        pbLogoDevice.BackgroundImage = Properties.Resources.ikassa_logo;
                         connectionUi.ConnectType = e_ConnectType.Http;
                         ConnectionCotrolsChange();
                         connectionUi.IPPort = string.IsNullOrWhiteSpace(connectionUi.IPPort)
@@ -380,7 +379,7 @@ namespace LormeVan.UI
                         break;
                     }
                 case EModelDevice.Epos:
-                    pbLogoDevice.BackgroundImage = Resources.epos_logo;
+                    pbLogoDevice.BackgroundImage = Properties.Resources.epos_logo;
                     bshgDownloadDriver.Tag = "https://epos.uz";
                     bshgDownloadDriver.Text = Lang.Cайт + " epos.uz";
                     pLinkedDevice.Visible = true;

@@ -9,7 +9,6 @@ using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.Resources;
 using LormeVan.UI.Dictionaries.DevicesEdit;
 using Krypton.Toolkit;
@@ -270,8 +269,8 @@ namespace LormeVan.UI
                 templateData.opData.PrintItems.Add(item2);
 
                 templateData.opData.Payments = new List<Payment_v2>();
-                templateData.opData.Payments.Add(new Payment_v2(Enums.EPaymentMethod.Card) { PaySum = 5, SumDefault = 5 });
-                templateData.opData.Payments.Add(new Payment_v2(Enums.EPaymentMethod.Cash) { PaySum = 10, SumDefault = 10 });
+                templateData.opData.Payments.Add(new Payment_v2((int)ECodeTypePay.Card) { PaySum = 5, SumDefault = 5 });
+                templateData.opData.Payments.Add(new Payment_v2((int)ECodeTypePay.Cash) { PaySum = 10, SumDefault = 10 });
                 // The sample is always printed as ТоварныйЧек. This sets Type on the template
                 // object bound to bsTemplates, not on a copy.
                 template.Type = EReceiptTemplateType.ТоварныйЧек;
@@ -338,8 +337,8 @@ namespace LormeVan.UI
         {
             var dialogOrganizations = new FDictionary(string.Empty, string.Empty, false)
             {
-                TypeData = Enums.EDictionaryData.Organization,
-                TypeChange = Enums.EDictionaryData.Organization
+                TypeData = (int)ECodeDataType.Organization,
+                TypeChange = (int)ECodeDataType.Organization
             };
             if (dialogOrganizations.ShowDialog(this) != DialogResult.OK)
                 return;

@@ -336,7 +336,7 @@ namespace LormeVan.UI
 		{
 			// Only these countries hide the tax system; every other country, including any new
 			// enum value, keeps it visible.
-			switch (CurrentSettings_v2.Country)
+			switch ((COUNTRY)CurrentSettings_v2.Country)
 			{
 				case COUNTRY.Украина:
 				case COUNTRY.Казахстан:

@@ -52,7 +52,7 @@ namespace LormeVan.UI
 
                         // This compares role numbers, so every role whose RoleID is at or below
                         // the Admin value sees the button.
-                        kbUserAccess.Visible = CurrentSettings_v2.ActiveUser.RoleID <= (int)ERole.Admin;
+                        kbUserAccess.Visible = CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Admin;
                         break;
 
                     case ECodeDataType.Object:
@@ -226,7 +226,7 @@ namespace LormeVan.UI
                         {
                             PriceGroupID = settingPriceGroupID;
                         }
-                        PriceGroupID = PriceGroupID == 0 ? (int)EPriceGroup.Розничная : PriceGroupID;
+                        PriceGroupID = PriceGroupID == 0 ? (int)GroupPrice.BASIC : PriceGroupID;
                         if (TypeChange == 5)
                         {
                             bsDictionary.DataSource = TeltaRexData.Goods;
@@ -327,7 +327,7 @@ namespace LormeVan.UI
                         // Beer taps load goods for store 0 at the retail price group, whatever
                         // ObjectID and PriceGroupID hold.
                         GoodStore.GetQuantities_v2(0);
-                        TeltaRexData.LoadGoods((int)EPriceGroup.Розничная, null);
+                        TeltaRexData.LoadGoods((int)GroupPrice.BASIC, null);
 
                         if (TypeChange == 5)
                         {

@@ -8,26 +8,11 @@ using System.Linq;
 using System.Linq.Dynamic.Core;
 using System.Windows.Forms;
 using FastColoredTextBoxNS;
-using LormeVan.Database.Enums.System;
-using LormeVan.UI.SettingsForms;
 using System.Drawing;
-using Filter = DataGridViewAutoFilter.Filter;
 using SortOrder = System.Windows.Forms.SortOrder;
 using LormeVan.Database;
 using Krypton.Toolkit;
-using LormeVan.BusinesLogic.Dictionary;
-using LormeVan.UI.BalanceForms;
-using LormeVan.UI.Extension;
-using LormeVan.BusinesLogic.Common;
-using LormeVan.Database.Enums.Dictionaries;
-using LormeVan.UI.PriceForms;
 using Krypton.Navigator;
-using LormeVan.UI.Tables;
-using LormeVan.UI.Extensions;
-using LormeVan.BusinesLogic.KeyboardManager.Models;
-using LormeVan.BusinesLogic.NotificationApi;
-using LormeVan.UI.Extension.DataGridViews;
-using LormeVan.UI.NomenclatureForms;
 
 namespace LormeVan.UI
 {

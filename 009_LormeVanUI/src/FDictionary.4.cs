@@ -9,15 +9,11 @@ using System.Data.Common;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using System.ComponentModel;
-using LormeVan.UI.ColumnFilter;
 using System.Drawing;
-using LormeVan.BusinesLogic.Common;
 using System.Data;
-using LormeVan.UI.Common;
 using System.Collections;
 using LormeVan.Database;
 using ZalvaLio.SpecialMethods;
-using LormeVan.Devices;
 using System.Transactions;
 using System.Dynamic;
 using System.Xml.Linq;
@@ -29,80 +25,14 @@ using System.Net.Http;
 using Dadata.Model;
 using Dadata;
 using System.Collections.Concurrent;
-using LormeVan.BusinesLogic.Master;
-using LormeVan.Database.BusinesLogic;
-using TeltaRexResources;
-using LormeVan.Database.BusinesLogic.DBAccess;
-using LormeVan.Database.Data;
-using LormeVan.Database.Service;
 using AForge;
 using Font = System.Drawing.Font;
-using LormeVan.UI.ColumnFilter.Base;
 
 namespace LormeVan.UI
 {
     public partial class FDictionary : TeltaRexForm
     {
-        #region Поля
-
-        private System.ComponentModel.ListSortDirection tempSortDirection;
-        private PropertyDescriptor tempPropertyDescriptor;
-
-        /// <summary>
-        /// Сериализуемые пользовательские данные.
-        /// </summary>
-        private SerializationData serData;
-
-        /// <summary>
-        /// Признак существования в текущей группе записи с переданным именем.
-        /// </summary>
-        private bool isExistNodeName = false;
-
-        /// <summary>
-        /// Тип справочника
-        /// <para>0-Упаковка товара</para>
-        /// <para>1-Ед.измерения товара</para>
-        /// <para>2-Товары и Услуги</para>
-        /// <para>3-Ставка НДС</para>
-        /// <para>4-Торговые аппараты</para>
-        /// <para>5-Контрагенты</para>
-        /// </summary>
-        public int TypeData = 0;
-
-        /// <summary>
-        /// Тип вызова(Что будет происходить по двойному клику)
-        /// <para>0-Окно не вызвано из других окон</para>
-        /// <para>1-Окно вызвано для выбора записи из справочника</para>
-        /// <para>2-Окно вызвано из формы настройки отбора для ТА</para>
-        /// <para>3-Окно вызвано для копирования данных в форму помощник</para>
-        /// <para>5-Окно вызвано для выбора одного или нескольких товаров/услуг</para>
-        /// </summary>
-        public int TypeChange = 0;
-
-        /// <summary>
-        /// Код выбранной записи из справочника.
-        /// </summary>
-        public int RecordID { get; set; }
-
-        /// <summary>
-        /// Имя выбранной записи из справочника.
-        /// </summary>
-        public string RecordDisplayName { get; set; }
-
-        /// <summary>
-        /// Список выбранных элементов из справочника с множественным выбором записей (TypeChange=5).
-        /// </summary>
-        public List<IDictionary_v2> selectedItems = new List<IDictionary_v2>();
-
-        private ContextMenuStrip cmsVisibleColumnDataGridView;
-
-        private string DuplicateGoodsFilter { get; set; }
-        private int CurrentNode { get; set; }
-
-        private string specialFilter;
-
-        public bool isCheckBoxColumn = false;
-        #endregion
+        // Поля формы объявлены в FDictionary.cs.
 
         #region Методы
         /// <summary>
@@ -379,8 +309,8 @@ namespace LormeVan.UI
                     {
                         // Only products and services may be picked. Other types are skipped with a
                         // warning and the loop goes on.
-                        if (itemGood.TypeID != (int)EShopItemType.PRODUCT
-                                && itemGood.TypeID != (int)EShopItemType.SERVICE)
+                        if (itemGood.TypeID != (int)EGoodType.GoodBase
+                                && itemGood.TypeID != (int)EGoodType.Service)
                         {
                             AppLogs.MessageLog(string.Format(Resources.Lang.НельзяДобавитьВПодборТоварТакКакОнНеЯвляетсяТоваромИлиУслугой, itemGood.DisplayName), ELogStatus.WARNING, true);
                             continue;

@@ -349,7 +349,7 @@ System.Func<TItem, int> getId)
             {
                 if (!DatabaseManager.TestConnection()) return;
                 if (!IsChangeDictionary) return;
-                if (!AccessValidating.CheckAccess(CurrentSettings_v2.ActiveUser.RoleID, TypeData, (int)AccessOperationName.Add)) return;
+                if (!AccessValidating.CheckAccess(CurrentSettings_v2.ActiveUser.RoleID, TypeData, (int)TypesChanges.Add)) return;
                 if (tvDictionary.SelectedNode.Tag == null) return;
 
                 int GroupID = (int)tvDictionary.SelectedNode.Tag;
@@ -496,7 +496,7 @@ System.Func<TItem, int> getId)
                     userID = 0;
                 }
 
-                if (!AccessValidating.CheckAccess(roleID, TypeData, (int)AccessOperationName.Edit, userID))
+                if (!AccessValidating.CheckAccess(roleID, TypeData, (int)TypesChanges.Edit, userID))
                     return;
 
                 tempPropertyDescriptor = bsDictionary.SortProperty;

@@ -33,7 +33,7 @@ namespace LormeVan.UI
                 int roleID = (TypeData == (int)ECodeDataType.User ? ((User_v3)this.bsDictionary.Current).RoleID : CurrentSettings_v2.ActiveUser.RoleID);
                 int userID = (TypeData == (int)ECodeDataType.User ? ((User_v3)this.bsDictionary.Current).ID : 0);
 
-                if (!AccessValidating.CheckAccess(roleID, this.TypeData, (int)TypesAccess.Remove, userID))
+                if (!AccessValidating.CheckAccess(roleID, this.TypeData, (int)TypesChanges.Remove, userID))
                     return;
 
                 this.tempPropertyDescriptor = this.bsDictionary.SortProperty;
@@ -203,7 +203,7 @@ namespace LormeVan.UI
                 // role otherwise.
                 int roleID = (TypeData == (int)ECodeDataType.User ? ((User_v3)this.bsDictionary.Current).RoleID : CurrentSettings_v2.ActiveUser.RoleID);
 
-                if (!AccessValidating.CheckAccess(roleID, this.TypeData, (int)TypesAccess.Delete))
+                if (!AccessValidating.CheckAccess(roleID, this.TypeData, (int)TypesChanges.Remove))
                     return;
 
                 switch (TypeData)
@@ -578,7 +578,7 @@ namespace LormeVan.UI
             if (e.Data.GetData(typeof(TreeNode)) is TreeNode)
             {
                 // Inventorists may not rearrange groups; the drop is refused while hovering.
-                if (CurrentSettings_v2.ActiveUser.RoleID == (int)Roles.Inventorist)
+                if (CurrentSettings_v2.ActiveUser.RoleID == (int)ERoleName.Inventorist)
                 {
                     e.Effect = DragDropEffects.None;
                     return;
@@ -790,7 +790,7 @@ namespace LormeVan.UI
             {
                 // Relies on Roles numbering: preview options show only for role IDs not greater
                 // than Cashier.
-                this.tsmiPreviewOptionsGroups.Visible = (CurrentSettings_v2.ActiveUser.RoleID <= (int)Roles.Cashier);
+                this.tsmiPreviewOptionsGroups.Visible = (CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Cashier);
             }
         }
 

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Krypton.Toolkit;
-using TeltaRexDevices.Contracts.Devices.Rfid;
 using LormeVan.BusinesLogic;
 using LormeVan.Database;
 using LormeVan.DeviceManager.BarcodeInput_v2;
@@ -15,9 +14,6 @@ using LormeVan.Resources;
 using LormeVan.UI.Components;
 using LormeVan.UI.DialogForms;
 using LormeVan.UI.Properties;
-using static TeltaRexDevices.Devices.Scales.Scale_v2;
-using TeltaRexDevices.Contracts.Devices;
-using TeltaRexDevices.Contracts.Devices.Scales;
 using BarcodeInput_v2 = LormeVan.DeviceManager.BarcodeInput_v2.BarcodeInput_v2;
 
 namespace LormeVan.UI

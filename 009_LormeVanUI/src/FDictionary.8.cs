@@ -10,14 +10,8 @@ using LormeVan.BusinesLogic;
 using LormeVan.Database;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
-using LormeVan.UI.DataProfile;
 using LormeVan.UI.DialogForms;
 using LormeVan.UI.Dictionaries;
-using LormeVan.UI.Documents;
-using LormeVan.UI.Invoice;
-using LormeVan.UI.Scales;
-using LormeVan.UI.ScriptEditor;
-using BasicValidator = LormeVan.UI.Validation.BasicValidator;
 
 namespace LormeVan.UI
 {
@@ -69,7 +63,7 @@ namespace LormeVan.UI
             PrintData printData = new PrintData();
 
             // Deleted goods are never put on a price list.
-            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.Status != (int)EStatusGood.Deleted).ToList());
+            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.DELETED).ToList());
 
             PrintPriceList(printData, false);
         }
@@ -81,7 +75,7 @@ namespace LormeVan.UI
             // The group is taken from the record under the cursor, so the list covers the goods
             // sharing that record's GroupID.
             int gr = ((IDictionary_v2)this.bsDictionary.Current).GroupID;
-            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.GroupID == gr && g.Status != (int)EStatusGood.Deleted).ToList());
+            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.GroupID == gr && g.Status != (int)EDictionaryStatus.DELETED).ToList());
 
             PrintPriceList(printData, false);
         }
@@ -229,11 +223,11 @@ namespace LormeVan.UI
 
             switch (mStockForWeighting.Status)
             {
-                case (int)EStatusGood.Deleted:
+                case (int)EDictionaryStatus.DELETED:
                     foreColor = Color.Silver;
                     break;
 
-                case (int)EStatusGood.Draft:
+                case (int)EDictionaryStatus.Draft:
                     foreColor = Color.DarkOrange;
                     fontStyle = FontStyle.Bold;
                     break;
@@ -375,7 +369,7 @@ namespace LormeVan.UI
             if (TypeData != (int)ECodeDataType.Good)
                 return;
 
-            if (TypeChange != (int)ETypeDictionaryChange.ChooseBy)
+            if (TypeChange != (int)TypesChanges.SelectOne)
                 return;
 
             if (khgSelect.Collapsed)

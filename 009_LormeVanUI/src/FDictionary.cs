@@ -6,20 +6,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using static LormeVan.UI.Store_MiniForms.FScalesSettingsSave;
 using Krypton.Toolkit;
 using Krypton.Navigator;
-using LormeVan.Devices.KKMManagement;
-using LormeVan.BusinesLogic.Reports;
-using LormeVan.UI.Import;
 using DataGridViewAutoFilter;
 using LormeVan.UI.Reports;
 using FastColoredTextBoxNS;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static LormeVan.UI.FKKMSettings;
-using LormeVan.BusinesLogic.Images;
-using LormeVan.UI.MiniForms;
 
 namespace LormeVan.UI
 {
@@ -53,7 +46,7 @@ namespace LormeVan.UI
         #region Controls
 
         private IContainer components;
-        private TreeViewDrawMode tvDictionary;
+        private LormeVan.UI.Components.TreeViewDrawMode tvDictionary;
         private TeltaRexDataGridView dgwDictionary;
         private ContextMenuStrip cmsDictionary;
         private ToolStripMenuItem tsmiAddRecord;

@@ -95,10 +95,10 @@ namespace LormeVan.UI
                     {
                         scDictionary.Panel1Collapsed = true;
 
-                        // GetAll fills MiDaysData.Measures. It must run before the list is bound,
+                        // GetAll fills TeltaRexData.Measures. It must run before the list is bound,
                         // or the grid shows the old contents.
                         Measure.GetAll();
-                        bsDSpecial.DataSource = MiDaysData.Measures;
+                        bsDSpecial.DataSource = TeltaRexData.Measures;
 
                         dgvDictionarySpecial.DataSource = bsDSpecial;
                         dgvDictionarySpecial.Columns["Code"].HeaderText = Lang.Code;
@@ -118,7 +118,7 @@ namespace LormeVan.UI
                         scDictionary.Panel1Collapsed = true;
 
                         Currency.GetCurrencies();
-                        bsDSpecial.DataSource = MiDaysData.Currencies;
+                        bsDSpecial.DataSource = TeltaRexData.Currencies;
 
                         // Automatic columns are turned off before clearing, so only the four
                         // columns added below appear. The data source is assigned after they

@@ -301,10 +301,10 @@ namespace LormeVan.UI
                 default:
                     // With no specific provider, tax system and mark type apply only when the
                     // country is Russia.
-                    lblTaxSystem.Visible = CurrentSettings_v2.Country == ECountry.Russia;
-                    cbTaxSystem.Visible = CurrentSettings_v2.Country == ECountry.Russia;
-                    lblGoodType.Visible = CurrentSettings_v2.Country == ECountry.Russia;
-                    cbMarkType.Visible = CurrentSettings_v2.Country == ECountry.Russia;
+                    lblTaxSystem.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
+                    cbTaxSystem.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
+                    lblGoodType.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
+                    cbMarkType.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
 
                     lblIPPort.Visible = false;
                     tbSertifikat.Visible = false;
@@ -313,8 +313,8 @@ namespace LormeVan.UI
                     lblPassword.Visible = false;
                     tbPassword.Visible = false;
 
-                    tlpMain.RowStyles[5].Height = CurrentSettings_v2.Country == ECountry.Russia ? 30 : 0;
-                    tlpMain.RowStyles[4].Height = CurrentSettings_v2.Country == ECountry.Russia ? 20 : 0;
+                    tlpMain.RowStyles[5].Height = CurrentSettings_v2.Country == (int)COUNTRY.Russia ? 30 : 0;
+                    tlpMain.RowStyles[4].Height = CurrentSettings_v2.Country == (int)COUNTRY.Russia ? 20 : 0;
                     tlpMain.RowStyles[6].Height = 0;
                     tlpMain.RowStyles[7].Height = 0;
                     tlpMain.RowStyles[8].Height = 50;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using Krypton.Toolkit;
 using LormeVan.Resources;
-using LormeVan.DataAccess;
 using Krypton.Navigator;
 
 namespace LormeVan.UI
@@ -198,7 +197,7 @@ namespace LormeVan.UI
         {
             partner = null;
             //выбор партнера
-            using (var f = new FDictionary("", "", false) { TypeData = (int)TypesDictionary.Контрагенты, TypeChange = (int)TypesChanges.add, selectedRecordId = partnerId })
+            using (var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.add, selectedRecordId = partnerId })
             {
                 // A cancel or an empty selection returns false with partner null, and the callers
                 // then leave the current ID unchanged.
@@ -255,7 +254,7 @@ namespace LormeVan.UI
         //Выбор вновь прикрепленного оборудования
         private void bsaOpenEquipment_Click(object sender, EventArgs e)
         {
-            var f = new FDictionary("", "", false) { TypeData = (int)TypesDictionary.Оборудование, TypeChange = (int)TypesChanges.add, selectedRecordId = equipment.ID };
+            var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Equipment, TypeChange = (int)TypesChanges.add, selectedRecordId = equipment.ID };
 
             using (f)
             {

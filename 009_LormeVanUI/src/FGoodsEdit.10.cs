@@ -12,8 +12,6 @@ using LormeVan.BusinesLogic;
 using LormeVan.Database;
 using LormeVan.UI.Components;
 using LormeVan.UI.Reports;
-using LormeVan.UI.Scales;
-using ResourcesManager;
 
 namespace LormeVan.UI
 {

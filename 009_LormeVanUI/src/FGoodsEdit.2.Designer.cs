@@ -1,4 +1,3 @@
-using TeltaRexResources.Components;
 
 namespace LormeVan.UI
 {

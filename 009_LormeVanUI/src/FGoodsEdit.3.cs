@@ -224,7 +224,7 @@ namespace LormeVan.UI
         {
             // Only the countries listed get extra options; any other country keeps the designer
             // defaults.
-            switch (CurrentSettings_v2.Country)
+            switch ((COUNTRY)CurrentSettings_v2.Country)
             {
                 default: // Default
                     break;
@@ -299,7 +299,7 @@ namespace LormeVan.UI
             // The not-printed option is visible only to users whose RoleID is 1.
             chbGoodNotPrint.Visible = CurrentSettings_v2.ActiveUser.RoleID == 1;
             /*Страница с информацией об алкоголе*/
-            if (CurrentSettings_v2.Country == COUNTRY.Russia)
+            if (CurrentSettings_v2.Country == (int)COUNTRY.Russia)
                 kpAlcoholInfo.Visible = (good.Property.GoodSubType == EGoodSubType.Alcohol
                                          || good.Property.GoodSubType == EGoodSubType.AlcoholMarked
                                          || good.Property.GoodSubType == EGoodSubType.AlcoholATO);

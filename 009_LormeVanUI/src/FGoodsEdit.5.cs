@@ -17,7 +17,6 @@ using Resx = LormeVan.Resources;
 using System.Text;
 using System.Drawing.Imaging;
 using LormeVan.UI.Components;
-using LormeVan.BusinesLogic.Extension;
 using System.Runtime.CompilerServices;
 using LormeVan.Resources;
 
@@ -631,7 +630,7 @@ namespace LormeVan.UI
                     data.FormEdit.LocationY = Location.Y;
                 }
                 // The tax system is stored only for Russia.
-                if(CurrentSettings_v2.Country == ECountry.Russia)
+                if(CurrentSettings_v2.Country == (int)COUNTRY.Russia)
                     data.FormEdit.TaxSystem = (int)kcbTaxSystem.SelectedValue;
                 data.FormEdit.IsSummaryTab = knMain.SelectedPage == kpSummary;
                 data.FormEdit.IsMainTab = knMain.SelectedPage == kpMain && knCommon.SelectedPage == kpCommon;

@@ -1,6 +1,4 @@
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.Pages;
-using LormeVan.Devices;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
 using System;
@@ -10,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
-using static LormeVan.Devices.TradeWeighingEquipment;
 
 namespace LormeVan.UI
 {
@@ -312,10 +309,10 @@ namespace LormeVan.UI
                         case "kcbMarkProductionType":
                             // Mass change is enabled by default when the setting is missing.
                             tsmiApplyForGroups.Visible = Configuration_v2.GetBool(
-                                nameof(IFrontData.MassChangeDictionaries),
+                                nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                                 true);
                             tsmiApplyForAllGoods.Visible = Configuration_v2.GetBool(
-                                nameof(IFrontData.MassChangeDictionaries),
+                                nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                                 true);
                             return;
                     }
@@ -329,10 +326,10 @@ namespace LormeVan.UI
             {
                 cmsAdvanced.Tag = "ktbRatio";
                 tsmiApplyForGroups.Visible = Configuration_v2.GetBool(
-                    nameof(IFrontData.MassChangeDictionaries),
+                    nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                     true);
                 tsmiApplyForAllGoods.Visible = Configuration_v2.GetBool(
-                    nameof(IFrontData.MassChangeDictionaries),
+                    nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                     true);
                 return;
             }
@@ -350,10 +347,10 @@ namespace LormeVan.UI
             else if (cmsAdvanced.SourceControl.Name.Equals("bsaPreparingWeight"))
             {
                 tsmiApplyForGroups.Visible = Configuration_v2.GetBool(
-                    nameof(IFrontData.MassChangeDictionaries),
+                    nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                     true);
                 tsmiApplyForAllGoods.Visible = Configuration_v2.GetBool(
-                    nameof(IFrontData.MassChangeDictionaries),
+                    nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                     true);
                 tsmiLine.Visible = true;
                 tsmiApplyForGroups.Text = Lang.ВесовойШКДляТоваровИзГруппы;
@@ -382,10 +379,10 @@ namespace LormeVan.UI
                     case "chbAskAge":
                     case "chbWeight":
                         tsmiApplyForGroups.Visible = Configuration_v2.GetBool(
-                            nameof(IFrontData.MassChangeDictionaries),
+                            nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                             true);
                         tsmiApplyForAllGoods.Visible = Configuration_v2.GetBool(
-                            nameof(IFrontData.MassChangeDictionaries),
+                            nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                             true);
                         break;
                 }
@@ -405,10 +402,10 @@ namespace LormeVan.UI
             tsmiBarcodeWeight.Visible = true;
             tsmiDefaultEAN13.Visible = true;
             tsmiApplyForGroups.Visible = Configuration_v2.GetBool(
-                nameof(IFrontData.MassChangeDictionaries),
+                nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                 true);
             tsmiApplyForAllGoods.Visible = Configuration_v2.GetBool(
-                nameof(IFrontData.MassChangeDictionaries),
+                nameof(CurrentSettingNames_v2.MassChangeDictionaries),
                 true);
             tsmiLine.Visible = true;
             tsmiApplyForGroups.Text = Lang.ВесовойШКДляТоваровИзГруппы;
@@ -566,7 +563,7 @@ namespace LormeVan.UI
             if (((sender as ToolStripMenuItem).Owner as ContextMenuStrip).Name == "cmsProperties")
             {
                 GoodProperty_v3.AddUpdate(0, dgvProperties["colValueProperty", dgvProperties.CurrentCell.RowIndex].Value.ToString(),
-                    (int)GoodProperty_v3.TypeProperties.HPP, id);
+                    (int)EPropertyType.HPP, id);
                 fieldTag = dgvProperties["colTypePropertyName", dgvProperties.CurrentCell.RowIndex].Value.ToString();
                 fieldValue = dgvProperties["colValueProperty", dgvProperties.CurrentCell.RowIndex].Value.ToString();
             }
@@ -603,7 +600,7 @@ namespace LormeVan.UI
                             {
                                 GoodProperty_v3.AddUpdate(0,
                                     (cmsAdvanced.SourceControl as CheckBox).Checked.ToString(),
-                                    (int)GoodProperty_v3.TypeProperties.ToAskAge, id);
+                                    (int)EPropertyType.AskAge, id);
                                 fieldTag = cmsAdvanced.SourceControl.Text;
                                 fieldValue = (cmsAdvanced.SourceControl as CheckBox).Checked.ToString();
                             }
@@ -636,7 +633,7 @@ namespace LormeVan.UI
                         case "kcbTaxSystem":
                             {
                                 GoodProperty_v3.AddUpdate(0, kcbTaxSystem.SelectedValue.ToString(), 
-                                    (int)GoodProperty_v3.TypeProperties.TaxSystem, id);
+                                    (int)EPropertyType.TaxSystem, id);
                                 fieldTag = kgbTaxSystem.Values.Heading;
                                 fieldValue = kcbTaxSystem.Text;
                                 break;
@@ -644,7 +641,7 @@ namespace LormeVan.UI
                         case "kcbTypesGoodsFP":
                             {
                                 GoodProperty_v3.AddUpdate(0, kcbTypesGoodsFP.SelectedValue.ToString(), 
-                                    (int)GoodProperty_v3.TypeProperties.TypeProductsFP, id);
+                                    (int)EPropertyType.GoodFPID, id);
                                 fieldTag = kgbTypesGoodsFP.Values.Heading;
                                 fieldValue = kcbTypesGoodsFP.Text;
                                 break;
@@ -652,7 +649,7 @@ namespace LormeVan.UI
                         case "kcbOrganization":
                             {
                                 GoodProperty_v3.AddUpdate(0, kcbOrganization.SelectedValue.ToString(),
-                                    (int)GoodProperty_v3.TypeProperties.Organization, id);
+                                    (int)EPropertyType.Organization, id);
                                 fieldTag = kgbOrganization.Values.Heading;
                                 fieldValue = kcbOrganization.Text;
                                 break;
@@ -674,7 +671,7 @@ namespace LormeVan.UI
                         case "kcbMarkProductionType":
                             {
                                 GoodProperty_v3.AddUpdate(0, kcbMarkProductionType.SelectedValue.ToString(),
-                                    (int)GoodProperty_v3.TypeProperties.MarkProductionType, id);
+                                    (int)EPropertyType.MarkProductionType, id);
                                 fieldTag = kgbMarkProductionType.Values.Heading;
                                 fieldValue = kcbMarkProductionType.Text;
                                 break;
@@ -692,11 +689,11 @@ namespace LormeVan.UI
                                 // as ARGB integers in text; for example, Color.White gives -1.
                                 FontConverter MyFontConverter = new FontConverter();
                                 GoodProperty_v3.AddUpdate(0, MyFontConverter.ConvertToString(btnPreviewGoodButton.Font),
-                                    (int)GoodProperty_v3.TypeProperties.FontKeyboard, id);
+                                    (int)EPropertyType.ButtonFont, id);
                                 GoodProperty_v3.AddUpdate(0, btnPreviewGoodButton.BackColor.ToArgb().ToString(),
-                                    (int)GoodProperty_v3.TypeProperties.KeyboardBackColor, id);
+                                    (int)EPropertyType.ButtonColor, id);
                                 GoodProperty_v3.AddUpdate(0, btnPreviewGoodButton.ForeColor.ToArgb().ToString(),
-                                    (int)GoodProperty_v3.TypeProperties.KeyboardForeColor, id);
+                                    (int)EPropertyType.ButtonFontColor, id);
                                 fieldTag = Lang.ВнешнийВидКнопкиВФронте;
                                 fieldValue = $"{Lang.Шрифт}: {MyFontConverter.ConvertToString(btnPreviewGoodButton.Font)} {Lang.Цвет}: {btnPreviewGoodButton.BackColor.ToArgb()}";
                                 break;
@@ -857,7 +854,7 @@ namespace LormeVan.UI
             using (FDictionary dicEdit = new FDictionary(string.Empty, string.Empty, false)
             {
                 TypeData = 2,
-                TypeChange = (int)ETypesChanges.AnalogsGood,
+                TypeChange = (int)TypesChanges.AnalogsGood,
                 selectedRecordId = model == null ? 0 : model.AnalogID
             })
             {

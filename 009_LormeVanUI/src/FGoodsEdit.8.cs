@@ -9,16 +9,10 @@ using Krypton.Toolkit;
 using ZalvaLio.Models;
 using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.Goods;
-using LormeVan.BusinesLogic.Measures;
-using LormeVan.BusinesLogic.Packaging;
-using LormeVan.Dictionaries.FormsEdit;
-using LormeVan.Properties;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
 using LormeVan.UI.Dictionaries;
 using LormeVan.UI.Dictionaries.FormsEdit;
-using TeltaRexDatabase.Repository;
-using TeltaRexResources.Models;
 
 namespace LormeVan.UI
 {
@@ -109,7 +103,7 @@ namespace LormeVan.UI
             // The end is pushed to 23:59:59 so that the whole last day counts. A picker showing
             // 14:30 on that day still covers every movement up to the end of the day.
             DateTime endPeriod = new DateTime(kdtpEnd.Value.Year, kdtpEnd.Value.Month, kdtpEnd.Value.Day, 23, 59, 59);
-            if (!good.GetBalance(out var bl, startPeriod, endPeriod, objectSelectedValue, getRedItems: true, getBlueItems: true, kcbObjects.SelectedItem.ToString(), (int)kcbOperations.SelectedValue))
+            if (!good.GetBalance(out var bl, startPeriod, endPeriod, objectSelectedValue, isDtStart: true, isDtEnd: true, kcbObjects.SelectedItem.ToString(), (int)kcbOperations.SelectedValue))
             {
                 return;
             }
@@ -136,7 +130,7 @@ namespace LormeVan.UI
             int selectedObject = Convert.ToInt32(kcbObjectsHist.SelectedValue);
             DateTime startPeriod = new DateTime(kdtpStartHist.Value.Year, kdtpStartHist.Value.Month, kdtpStartHist.Value.Day);
             DateTime endPeriod = new DateTime(kdtpEndHist.Value.Year, kdtpEndHist.Value.Month, kdtpEndHist.Value.Day, 23, 59, 59);
-            if (!good.GetHistoryPrices(out var bl, startPeriod, endPeriod, selectedObject, getRedItems: true, getBlueItems: true, Convert.ToInt32(kcbPricesGroups.SelectedValue)))
+            if (!good.GetHistoryPrices(out var bl, startPeriod, endPeriod, selectedObject, isDtStart: true, isDtEnd: true, Convert.ToInt32(kcbPricesGroups.SelectedValue)))
             {
                 return;
             }

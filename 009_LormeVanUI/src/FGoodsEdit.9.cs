@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Controls;
 using Krypton.Toolkit;
 using ZalvaLio;
-using ZalvaLio.CommonClasses;
 using ZalvaLio.Models;
 using LormeVan.BusinesLogic;
-using LormeVan.LIS.UI.Sales;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
 using LormeVan.UI.Dictionaries.FormsEdit;
-using LormeVan.UI.Dictionaries.FormsLists;
 
 namespace LormeVan.UI
 {

@@ -4,9 +4,7 @@ using DataGridViewAutoFilter;
 using Krypton.Navigator;
 using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
-using LormeVan.Properties;
 using LormeVan.UI.Components;
-using MiDaysDevices;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -374,7 +372,7 @@ namespace LormeVan.UI
       // exists. Lists bound during setup then start out populated and in order.
       Measure.GetAllCache();
       Organization_v3.GetAllCache();
-      MiDaysData.Measures.ApplySort("ShortName", ListSortDirection.Ascending);
+      TeltaRexData.Measures.ApplySort("ShortName", ListSortDirection.Ascending);
       InitializeComponent();
       // TranslateUI, PreparingControls and PreparingEvents need the controls that
       // InitializeComponent creates, so they must run after it.
@@ -422,7 +420,7 @@ namespace LormeVan.UI
         good.Property = good.ID == 0 ? new GoodProperty_v3() : new GoodProperty_v3(good.ID);
         // The properties are rebuilt from the shared cache on every Init, filtered by GoodID. For
         // a new product this picks the cached rows whose GoodID is 0.
-        good.Properties = MiDaysData.GoodProperties.Where(g => g.GoodID == good.ID).ToList().GetDeepClone();
+        good.Properties = TeltaRexData.GoodProperties.Where(g => g.GoodID == good.ID).ToList().GetDeepClone();
         bsProperties.DataSource = good.Properties;
 
         // Unlike properties and barcodes, prices are bound straight from the product object and
@@ -431,7 +429,7 @@ namespace LormeVan.UI
 
         // Only barcodes with AttributeID 0 are listed here. Barcodes tied to an attribute stay out
         // of this grid.
-        good.Barcodes = MiDaysData.Barcodes.Where(b => b.GoodID == good.ID && b.AttributeID == 0).ToList().GetDeepClone();
+        good.Barcodes = TeltaRexData.Barcodes.Where(b => b.GoodID == good.ID && b.AttributeID == 0).ToList().GetDeepClone();
         bsGoodsBarcodes.DataSource = good.Barcodes;
 
         // The grids are pointed at the binding sources again on every opening. The sources'

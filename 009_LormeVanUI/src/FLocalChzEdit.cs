@@ -107,12 +107,12 @@ namespace LormeVan.UI
         {
             DialogResult dg = MessageExtra.ShowQuestion(
                 this,
-                caption: "Инициализация",
-                message: "Выполнить инициализацию?",
-                button1: "Инициализировать",
-                button2: "",
-                button3: "Не выполнять",
-                description: "Обязательно выполнять при первой настройке ЛМ. Повторная инициализация очищает базу ЛМ.");
+                windowTitle: "Инициализация",
+                mainInstruction: "Выполнить инициализацию?",
+                yesButtonText: "Инициализировать",
+                noButtonText: "",
+                cancelButtonText: "Не выполнять",
+                content: "Обязательно выполнять при первой настройке ЛМ. Повторная инициализация очищает базу ЛМ.");
 
             // Only the first button runs Init; repeating it clears the module's database.
             if (dg != DialogResult.Yes) return;
@@ -124,16 +124,16 @@ namespace LormeVan.UI
             if (!LmChzHelper.Init(device, out UniversalResponse response))
             {
                 MessageExtra.ShowWarning(this,
-                    header: device.Name,
-                    message: response.Header,
-                    description: response.Description,
-                    note: response.Note);
+                    windowTitle: device.Name,
+                    mainInstruction: response.Header,
+                    content: response.Description,
+                    footerText: response.Note);
                 return;
             }
 
             MessageExtra.Show(this,
-                header: device.Name,
-                message: response.Header);
+                windowTitle: device.Name,
+                mainInstruction: response.Header);
         }
 
         private void bshgStatus_Click(object sender, EventArgs e)
@@ -145,17 +145,17 @@ namespace LormeVan.UI
             if (!LmChzHelper.GetStatus(device, out UniversalResponse response, showError: true))
             {
                 MessageExtra.ShowWarning(this,
-                    header: device.Name,
-                    message: response.Header,
-                    description: response.Description,
-                    note: response.Note);
+                    windowTitle: device.Name,
+                    mainInstruction: response.Header,
+                    content: response.Description,
+                    footerText: response.Note);
                 return;
             }
 
             MessageExtra.Show(this,
-                header: device.Name,
-                message: response.Header,
-                description: response.Description);
+                windowTitle: device.Name,
+                mainInstruction: response.Header,
+                content: response.Description);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -1,8 +1,6 @@
 using FastColoredTextBoxNS;
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.Documents;
 using LormeVan.Resources;
-using LormeVan.UI.Dictionary;
 using LormeVan.UI.Properties;
 using System;
 using System.Collections.Generic;

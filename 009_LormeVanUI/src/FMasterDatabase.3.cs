@@ -1,5 +1,4 @@
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.DB;
 using LormeVan.Resources;
 using Krypton.Toolkit;
 using System;
@@ -104,7 +103,7 @@ namespace LormeVan.UI
         {
             new FDictionary("", "", false)
             {
-                TypeData = TypesDictionary.Notification,
+                TypeData = (int)ECodeDataType.Tables,
             }.ShowDialog(this);
         }
 
@@ -353,11 +352,11 @@ namespace LormeVan.UI
             // The data source is detached before the list is refilled, then reattached, so the
             // combo box rebinds and shows the names in the new language.
             kcbCountry.DataSource = null;
-            countries.Add(new ItemSimple((int)TypeCountry.Russian, Lang.Россия));
-            countries.Add(new ItemSimple((int)TypeCountry.Belarus, Lang.Беларусь));
-            countries.Add(new ItemSimple((int)TypeCountry.Bulgaria, Lang.Болгария));
-            countries.Add(new ItemSimple((int)TypeCountry.Georgia, Lang.Грузия));
-            countries.Add(new ItemSimple((int)TypeCountry.Kazahstan, Lang.Казахстан));
+            countries.Add(new ItemSimple((int)COUNTRY.Russian, Lang.Россия));
+            countries.Add(new ItemSimple((int)COUNTRY.Belarus, Lang.Беларусь));
+            countries.Add(new ItemSimple((int)COUNTRY.Bulgaria, Lang.Болгария));
+            countries.Add(new ItemSimple((int)COUNTRY.Georgia, Lang.Грузия));
+            countries.Add(new ItemSimple((int)COUNTRY.Kazahstan, Lang.Казахстан));
             kcbCountry.DataSource = countries;
             kcbCountry.ValueMember = "ID";
             kcbCountry.DisplayMember = "Name";

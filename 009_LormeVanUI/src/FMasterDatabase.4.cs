@@ -1,7 +1,6 @@
 using FastReport;
 using ZalvaLio;
 using LormeVan.BusinesLogic;
-using LormeVan.Core;
 using LormeVan.Resources;
 using System;
 using System.ComponentModel;
@@ -30,7 +29,7 @@ namespace LormeVan.UI
             Organization_v3.GetOrganizations();
             Object_v3.GetObjects();
             // Takes the first user, or null when the users list is empty.
-            CurrentSettings_v2.ActiveUser = MiDaysData.Users.FirstOrDefault();
+            CurrentSettings_v2.ActiveUser = TeltaRexData.Users.FirstOrDefault();
 
             UI.DialogForms.MasterDatabase.FStepMaster masterDBDialog = new DialogForms.MasterDatabase.FStepMaster();
             masterDBDialog.ShowDialog();

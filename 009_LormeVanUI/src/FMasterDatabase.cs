@@ -124,11 +124,11 @@ namespace LormeVan.UI
             this.InitializeComponent();
             this.TranslateUI();
 
-            this.countries.Add(new ItemSimple((int)Country.Russia, Resources.Lang.Россия));
-            this.countries.Add(new ItemSimple((int)Country.Belarus, Resources.Lang.Беларусь));
-            this.countries.Add(new ItemSimple((int)Country.Bulgaria, Resources.Lang.Болгария));
-            this.countries.Add(new ItemSimple((int)Country.Georgia, Resources.Lang.Грузия));
-            this.countries.Add(new ItemSimple((int)Country.Kazakhstan, Resources.Lang.Казахстан));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Russia, Resources.Lang.Россия));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Belarus, Resources.Lang.Беларусь));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Bulgaria, Resources.Lang.Болгария));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Georgia, Resources.Lang.Грузия));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Kazakhstan, Resources.Lang.Казахстан));
 
             this.languages.Add(new ItemSimple((int)LANGUAGE.Русский, LANGUAGE.Русский.ToString()));
             this.languages.Add(new ItemSimple((int)LANGUAGE.Белорусский, LANGUAGE.Белорусский.ToString()));

@@ -830,7 +830,7 @@ namespace LormeVan.UI
             {
                 // Export and file errors are logged with ELogStatus.Info and no notification
                 // window.
-                AppLogs.MessageLog(ex, "", ELogStatus.Info, showNotificationWindow: false, SendMessage: true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Info, activeMessage: false, IsSendMailException: true);
             }
         }
     }

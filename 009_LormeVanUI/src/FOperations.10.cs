@@ -14,7 +14,6 @@ using Krypton.Toolkit;
 using LormeVan.BusinesLogic.API;
 using LormeVan.Database;
 using LormeVan.DeviceManager;
-using LormeVan.Properties;
 using LormeVan.Resources;
 using Newtonsoft.Json;
 using Dadata.Model;

@@ -56,7 +56,7 @@ namespace LormeVan.UI
                     break;
                 default:
                 {
-                    if (((Operation) bsOperations.Current).TypeID == (int) EGood.WithSpecification && ((Operation) bsOperations.Current).AttributeID == 0)
+                    if (((Operation) bsOperations.Current).TypeID == (int) EGoodType.GoodWithAttributes && ((Operation) bsOperations.Current).AttributeID == 0)
                     {
                         dgvOperation["DisplayName", rowIndex].Style.ForeColor = Color.Red;
                         dgvOperation["DisplayName", rowIndex].ToolTipText = Lang.НеВыбранаХарактеристикаТовара;
@@ -293,7 +293,7 @@ namespace LormeVan.UI
             // Services are never flagged. Other lines turn red only when the entered quantity is
             // positive and exceeds RealQuantity. This also applies only when GetSign.SignDoc
             // returns -1 for the Quantity field of this document type.
-            if (((Operation) bsOperations.Current).TypeID != (int) EGood.Service && ((Operation) bsOperations.Current).Quantity > 0 && ((Operation) bsOperations.Current).Quantity > ((Operation) bsOperations.Current).RealQuantity && GetSign.SignDoc(opData.TypeOperation, (int) EFieldsInOperations.Quantity, (int) EFieldsValueFromOldTablesDocument.IsShipment) == -1)
+            if (((Operation) bsOperations.Current).TypeID != (int) EGoodType.Service && ((Operation) bsOperations.Current).Quantity > 0 && ((Operation) bsOperations.Current).Quantity > ((Operation) bsOperations.Current).RealQuantity && GetSign.SignDoc(opData.TypeOperation, (int) EFieldsInOperations.Quantity, (int) EFieldsValueFromOldTablesDocument.IsShipment) == -1)
             {
                 dgvOperation["Quantity", rowIndex].Style.ForeColor = Color.Red;
                 dgvOperation["Quantity", rowIndex].ToolTipText = Lang.КоличествоТоваровНаОбъектеМеньшеКоличестваВОперации;
@@ -566,7 +566,7 @@ namespace LormeVan.UI
             // editing starts, even when the deletion is cancelled.
             if (count == 1)
             {
-                AppLogs.MessageLog(Lang.НельзяУдалитьЕдинственнуюСтрокуВОперации, ELogStatus.Error, showMsg: true);
+                AppLogs.MessageLog(Lang.НельзяУдалитьЕдинственнуюСтрокуВОперации, ELogStatus.Error, activeMessage: true);
                 e.Cancel = true;
             }
 

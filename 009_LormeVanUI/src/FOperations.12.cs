@@ -1,11 +1,9 @@
 using FastColoredTextBoxNS;
 using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.ReportModel;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.BarcodeInput_v2;
 using LormeVan.Resources;
-using LormeVan.UI.Commands;
 using System;
 using System.Collections.Generic;
 using System.Data;

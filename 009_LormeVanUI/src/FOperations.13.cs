@@ -9,17 +9,9 @@ using System.Windows.Forms;
 using Dadata;
 using FastColoredTextBoxNS;
 using Krypton.Toolkit;
-using LormeVan.Attributes.Input;
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.ImportData;
-using LormeVan.BusinesLogic.PartnerImports;
-using LormeVan.BusinesLogic.Services;
-using LormeVan.DataBase;
-using LormeVan.Devices;
 using LormeVan.DeviceManager.BarcodeInput_v2;
-using LormeVan.Entities.Users;
 using LormeVan.Resources;
-using LormeVan.Resources.DocumentFileNames;
 using LormeVan.UI.Components;
 using Newtonsoft.Json;
 using LormeVan.BusinesLogic.API;
@@ -28,7 +20,6 @@ using System.Data.SqlClient;
 using AForge.Controls;
 using AForge.Video.DirectShow;
 using DataGridViewAutoFilter;
-using LormeVan.BusinesLogic.APIEntities.Cashboxs;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace LormeVan.UI

@@ -4,7 +4,7 @@ namespace LormeVan.UI
 {
     public partial class FOperations : Components.ThemeForm
     {
-        public BusinesLogic.OperationData opData;
+        // opData объявлен в FOperations.cs.
         /// <summary>
         /// Static, so all windows share one clipboard of copied rows.
         /// </summary>

@@ -3,11 +3,8 @@ using Dadata;
 using Dadata.Model;
 using DataGridViewAutoFilter;
 using Krypton.Toolkit;
-using TeltaRexAPIsAndDevices.APIs;
 using LormeVan.BusinesLogic;
 using LormeVan.Resources;
-using LormeVan.UI.UIGoods;
-using LormeVan.UI.UIReceiptPrinting;
 using Ookii.Dialogs.WinForms;
 using System;
 using System.ComponentModel;
@@ -126,7 +123,7 @@ namespace LormeVan.UI
                     // This applies to all four types in this case. When FullInventory is off, the
                     // checkbox is forced off and disabled; when it is on, the checkbox state is
                     // left as is.
-                    if (!Configuration_v2.GetBool(nameof(CurrentSettings.FullInventory), false))
+                    if (!Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.FullInventory), false))
                     {
                         kcbFullInventory.Checked = false;
                         kcbFullInventory.Enabled = false;
@@ -164,7 +161,7 @@ namespace LormeVan.UI
                     kgbEmployee.Visible = false;
                     // The prepay button is shown unless the Prepay setting is false; the default
                     // passed here is true.
-                    bshgChangePrepay.Visible = Configuration_v2.GetBool(nameof(CurrentSettings.Prepay), true);
+                    bshgChangePrepay.Visible = Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.Prepay), true);
                     break;
                 case ECodeOperationType.Expense:
                 case ECodeOperationType.CustomerOrder:
@@ -225,7 +222,7 @@ namespace LormeVan.UI
                 // ArgumentOutOfRangeException, and nothing in this method catches it.
                 switch (column.Name)
                 {
-                    case nameof(OpGoodPick.MarkSign):
+                    case nameof(Operation.MarkSign):
                         column.HeaderText = "⚠️";
                         column.ToolTipText = Lang.ПризнакМаркируемогоТовар;
                         column.DisplayIndex = 0;
@@ -233,43 +230,43 @@ namespace LormeVan.UI
                         column.Width = 25;
                         column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         break;
-                    case nameof(OpGoodPick.Code):
+                    case nameof(Operation.Code):
                         column.HeaderText = Lang.Code;
                         column.DisplayIndex = 1;
                         column.Width = 70;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.Article):
+                    case nameof(Operation.Article):
                         column.HeaderText = Lang.Артикул;
                         column.DisplayIndex = 2;
                         column.Width = 70;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.Barcode):
+                    case nameof(Operation.Barcode):
                         column.HeaderText = Lang.Barcode;
                         column.DisplayIndex = 3;
                         column.Width = 70;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.DisplayName):
+                    case nameof(Operation.DisplayName):
                         column.HeaderText = Lang.DisplayName;
                         column.DisplayIndex = 4;
                         column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         // The name column fills the free width and is editable.
                         column.ReadOnly = false;
                         break;
-                    case nameof(OpGoodPick.PrintName):
+                    case nameof(Operation.PrintName):
                         column.HeaderText = Lang.PrintName;
                         column.Visible = false;
                         // This column is never shown and never listed in the menu.
                         continue;
-                    case nameof(OpGoodPick.AttributeValue):
+                    case nameof(Operation.AttributeValue):
                         column.HeaderText = Lang.Значение;
                         column.DisplayIndex = 5;
                         column.Width = 100;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.ExpirationDate):
+                    case nameof(Operation.ExpirationDate):
                         column.HeaderText = Lang.СрокГодности;
                         column.DisplayIndex = 6;
                         column.Width = 100;
@@ -289,19 +286,19 @@ namespace LormeVan.UI
 
                         column.Visible = true;
                         continue;
-                    case nameof(OpGoodPick.Measure):
+                    case nameof(Operation.Measure):
                         column.HeaderText = Lang.ЕдИзм;
                         column.DisplayIndex = 8;
                         column.Width = 40;
                         break;
-                    case nameof(OpGoodPick.MinQuantity):
+                    case nameof(Operation.MinQuantity):
                         column.HeaderText = Lang.МинКолВо;
                         column.DisplayIndex = 9;
                         column.DefaultCellStyle.Format = "N3";
                         column.Width = 60;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.Quantity):
+                    case nameof(Operation.Quantity):
                         column.HeaderText = Lang.КолВо;
                         column.ReadOnly = false;
                         column.DisplayIndex = 10;
@@ -317,7 +314,7 @@ namespace LormeVan.UI
                             continue;
                         }
                         break;
-                    case nameof(OpGoodPick.RealQuantity):
+                    case nameof(Operation.RealQuantity):
                         column.HeaderText = "На объекте";
                         column.DisplayIndex = 11;
                         column.DefaultCellStyle.Format = "N3";
@@ -342,7 +339,7 @@ namespace LormeVan.UI
                                 {
                                     // With HideRealQuantity on, the column is hidden and left out
                                     // of the menu; otherwise it is shown on the main grid.
-                                    if (Configuration_v2.GetBool(nameof(CurrentSettings.HideRealQuantity), false))
+                                    if (Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.HideRealQuantity), false))
                                     {
                                         column.Visible = false;
                                         continue;
@@ -356,7 +353,7 @@ namespace LormeVan.UI
                                 // In the other operation types the column starts hidden either
                                 // way; the setting only decides whether it can be shown again from
                                 // the menu.
-                                if (Configuration_v2.GetBool(nameof(CurrentSettings.HideRealQuantity), false))
+                                if (Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.HideRealQuantity), false))
                                 {
                                     column.Visible = false;
                                     continue;
@@ -366,7 +363,7 @@ namespace LormeVan.UI
                                 break;
                         }
                         break;
-                    case nameof(OpGoodPick.DifferenceQuantity):
+                    case nameof(Operation.DifferenceQuantity):
                         column.HeaderText = Lang.Разница;
                         column.DisplayIndex = 12;
                         column.DefaultCellStyle.Format = "N3";
@@ -383,7 +380,7 @@ namespace LormeVan.UI
 
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.RealRemoteQuantity):
+                    case nameof(Operation.RealRemoteQuantity):
                         column.HeaderText = Lang.ВОбъекте;
                         column.DisplayIndex = 13;
                         column.DefaultCellStyle.Format = "N3";
@@ -404,7 +401,7 @@ namespace LormeVan.UI
                                     // Unlike RealQuantity, HideRealQuantity here only keeps the
                                     // column out of the menu; Visible has already been set to
                                     // true.
-                                    if (Configuration_v2.GetBool(nameof(CurrentSettings.HideRealQuantity), false))
+                                    if (Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.HideRealQuantity), false))
                                     {
                                         continue;
                                     }
@@ -417,12 +414,12 @@ namespace LormeVan.UI
                                 continue;
                         }
                         break;
-                    case nameof(OpGoodPick.VatInGroupName):
+                    case nameof(Operation.VatInGroupName):
                         column.HeaderText = $"Вх. ставка НДС";
                         column.DisplayIndex = 14;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.VatIn):
+                    case nameof(Operation.VatIn):
                         column.HeaderText = Lang.БезНДСПриходная;
                         column.DisplayIndex = 15;
                         // Decimal places follow NumberOfDecimal. With 2 the format is "N2", and
@@ -432,7 +429,7 @@ namespace LormeVan.UI
                         column.ReadOnly = GetStatusColumnReadOnly(column.Name, true);
                         // With HideGoodPriceIn on, the column is also dropped from the menu;
                         // otherwise it is hidden but listed.
-                        if (Configuration_v2.GetBool(nameof(CurrentSettings.HideGoodPriceIn), false))
+                        if (Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.HideGoodPriceIn), false))
                         {
                             column.Visible = false;
                             continue;
@@ -440,14 +437,14 @@ namespace LormeVan.UI
 
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.PriceIn):
+                    case nameof(Operation.PriceIn):
                         column.HeaderText = Lang.ПриходнаяЦена;
                         column.DisplayIndex = 16;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
                         column.DefaultCellStyle.NullValue = null;
                         // When the setting hides the column, the ReadOnly assignment below is
                         // skipped, so the column stays read-only from the default above.
-                        if (Configuration_v2.GetBool(nameof(CurrentSettings.HideGoodPriceIn), false))
+                        if (Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.HideGoodPriceIn), false))
                         {
                             column.Visible = false;
                             continue;
@@ -455,12 +452,12 @@ namespace LormeVan.UI
 
                         column.ReadOnly = GetStatusColumnReadOnly(column.Name, true);
                         break;
-                    case nameof(OpGoodPick.PriceInNotEdit):
+                    case nameof(Operation.PriceInNotEdit):
                         column.HeaderText = Lang.ПоследняяПриходная;
                         column.DisplayIndex = 17;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
                         column.DefaultCellStyle.NullValue = null;
-                        if (Configuration_v2.GetBool(nameof(CurrentSettings.HideGoodPriceIn), false))
+                        if (Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.HideGoodPriceIn), false))
                         {
                             column.Visible = false;
                             continue;
@@ -468,7 +465,7 @@ namespace LormeVan.UI
 
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.PriceOut):
+                    case nameof(Operation.PriceOut):
                         column.HeaderText = Lang.ПродажнаяЦена;
                         column.DisplayIndex = 18;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
@@ -481,9 +478,9 @@ namespace LormeVan.UI
                         }
                         // The second argument is the negation of the ChangePrice setting, which
                         // defaults to false here.
-                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettings.ChangePrice), false));
+                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.ChangePrice), false));
                         break;
-                    case nameof(OpGoodPick.PriceOutNotEdit):
+                    case nameof(Operation.PriceOutNotEdit):
                         column.HeaderText = Lang.ЦенаДоИзменения;
                         column.DisplayIndex = 19;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
@@ -499,7 +496,7 @@ namespace LormeVan.UI
 
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.Discount):
+                    case nameof(Operation.Discount):
                         column.HeaderText = Lang.Discount;
                         column.DisplayIndex = 20;
                         column.DefaultCellStyle.Format = "N2";
@@ -526,9 +523,9 @@ namespace LormeVan.UI
                                 break;
                         }
                         // Reached only on the break paths of the switch above.
-                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettings.ChangePrice), false));
+                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.ChangePrice), false));
                         break;
-                    case nameof(OpGoodPick.PriceFirstSupplier):
+                    case nameof(Operation.PriceFirstSupplier):
                         column.DisplayIndex = 21;
                         column.HeaderText = Lang.ЦПП;
                         // Only when Country is 1; otherwise the column is hidden and unlisted.
@@ -557,50 +554,50 @@ namespace LormeVan.UI
                         column.DefaultCellStyle.Format = "N2";
                         column.DefaultCellStyle.NullValue = null;
                         break;
-                    case nameof(OpGoodPick.VatOut):
+                    case nameof(Operation.VatOut):
                         column.DisplayIndex = 22;
                         column.HeaderText = Lang.БезНДСПродажная;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
                         column.DefaultCellStyle.NullValue = null;
                         column.Visible = false;
-                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettings.ChangePrice), false));
+                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.ChangePrice), false));
                         break;
-                    case nameof(OpGoodPick.VatValue):
+                    case nameof(Operation.VatValue):
                         column.DisplayIndex = 23;
                         column.HeaderText = Lang.СтавкаНДС;
                         column.DefaultCellStyle.Format = "N2";
                         column.DefaultCellStyle.NullValue = null;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.CurrencyName):
+                    case nameof(Operation.CurrencyName):
                         column.DisplayIndex = 24;
                         column.HeaderText = Lang.Валюта;
                         column.Width = 60;
                         column.Resizable = DataGridViewTriState.False;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.CurrencyValue):
+                    case nameof(Operation.CurrencyValue):
                         column.DisplayIndex = 25;
                         column.HeaderText = Lang.Курс;
                         column.DefaultCellStyle.Format = "N4";
                         column.DefaultCellStyle.NullValue = null;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.GoodMargin):
+                    case nameof(Operation.GoodMargin):
                         column.DisplayIndex = 26;
                         column.HeaderText = Lang.Маржа;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
                         column.DefaultCellStyle.NullValue = null;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.TotalVAT):
+                    case nameof(Operation.TotalVAT):
                         column.DisplayIndex = 27;
                         column.HeaderText = Lang.СуммаНДС;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
                         column.DefaultCellStyle.NullValue = null;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.GoodAnotherTotal):
+                    case nameof(Operation.GoodAnotherTotal):
                         column.ToolTipText = Lang.ПриходнаяИлиПродажнаяСтоимостьВЗависимостиОтОперации;
                         column.HeaderText = Lang.СтТьПрихИлиПрод;
                         column.DisplayIndex = 28;
@@ -608,7 +605,7 @@ namespace LormeVan.UI
                         column.DefaultCellStyle.NullValue = null;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.GoodAnotherTotal2):
+                    case nameof(Operation.GoodAnotherTotal2):
                         column.ToolTipText = Lang.ПриходнаяИлиПродажнаяСтоимостьВЗависимостиОтОперации + " и только по введённому количеству";
                         column.HeaderText = Lang.СтТьПрихИлиПрод + "*";
                         column.DisplayIndex = 29;
@@ -622,22 +619,22 @@ namespace LormeVan.UI
                         }
                         column.Visible = false;
                         continue;
-                    case nameof(OpGoodPick.GoodTotal):
+                    case nameof(Operation.GoodTotal):
                         column.DisplayIndex = 30;
                         column.HeaderText = Lang.СтТь;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
                         column.DefaultCellStyle.NullValue = null;
-                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettings.ChangePrice), false));
+                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.ChangePrice), false));
                         break;
-                    case nameof(OpGoodPick.GoodVatTotal):
+                    case nameof(Operation.GoodVatTotal):
                         column.DisplayIndex = 31;
                         column.HeaderText = Lang.СтТьБезНДС;
                         column.DefaultCellStyle.Format = $"N{CurrentSettings_v2.NumberOfDecimal}";
                         column.DefaultCellStyle.NullValue = null;
                         column.Visible = false;
-                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettings.ChangePrice), false));
+                        column.ReadOnly = GetStatusColumnReadOnly(column.Name, !Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.ChangePrice), false));
                         break;
-                    case nameof(OpGoodPick.ReserveQuantity):
+                    case nameof(Operation.ReserveQuantity):
                         column.DisplayIndex = 32;
                         column.HeaderText = Lang.ВРезерве;
                         column.DefaultCellStyle.Format = "N3";
@@ -646,7 +643,7 @@ namespace LormeVan.UI
                         column.ReadOnly = true;
                         column.Visible = false;
                         break;
-                    case nameof(OpGoodPick.IsShipped):
+                    case nameof(Operation.IsShipped):
                         column.DisplayIndex = 33;
                         // && binds tighter than ||, so the column is dropped when ShippedWork is
                         // 0, or when the operation is neither Expense nor Commission.
@@ -664,41 +661,41 @@ namespace LormeVan.UI
                             // up at position 28.
                             column.DisplayIndex = 28;
                             column.Visible = false;
-                            column.ReadOnly = !Configuration_v2.GetBool(nameof(CurrentSettings.ShippedWork), true);
+                            column.ReadOnly = !Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.ShippedWork), true);
                         }
                         break;
                     // Service fields are hidden and kept out of the column menu.
-                    case nameof(OpGoodPick.Employee):
-                    case nameof(OpGoodPick.OperType):
-                    case nameof(OpGoodPick.ObjectID):
-                    case nameof(OpGoodPick.Good):
-                    case nameof(OpGoodPick.Sign):
-                    case nameof(OpGoodPick.Note):
-                    case nameof(OpGoodPick.Partner):
-                    case nameof(OpGoodPick.GroupID):
-                    case nameof(OpGoodPick.BeerTap):
-                    case nameof(OpGoodPick.AttributeID):
-                    case nameof(OpGoodPick.VatOutGroup):
-                    case nameof(OpGoodPick.Attribute):
-                    case nameof(OpGoodPick.CurrencyID):
-                    case nameof(OpGoodPick.VatInGroup):
-                    case nameof(OpGoodPick.Subscription):
-                    case nameof(OpGoodPick.TotalSpecial):
-                    case nameof(OpGoodPick.TypeGoodFPID):
-                    case nameof(OpGoodPick.NameWithNote):
-                    case nameof(OpGoodPick.VatInGroupID):
-                    case nameof(OpGoodPick.Order):
-                    case nameof(OpGoodPick.Ratio):
-                    case nameof(OpGoodPick.NameWithArticle):
-                    case nameof(OpGoodPick.GoodID):
-                    case nameof(OpGoodPick.TypeID):
-                    case nameof(OpGoodPick.Status):
-                    case nameof(OpGoodPick.TotalPriceOut):
-                    case nameof(OpGoodPick.IsPartialMark):
-                    case nameof(OpGoodPick.VatOutGroupID):
-                    case nameof(OpGoodPick.Set):
-                    case nameof(OpGoodPick.ID):
-                    case nameof(OpGoodPick.TotalSpecialWithDiscount):
+                    case nameof(Operation.Employee):
+                    case nameof(Operation.OperType):
+                    case nameof(Operation.ObjectID):
+                    case nameof(Operation.Good):
+                    case nameof(Operation.Sign):
+                    case nameof(Operation.Note):
+                    case nameof(Operation.Partner):
+                    case nameof(Operation.GroupID):
+                    case nameof(Operation.BeerTap):
+                    case nameof(Operation.AttributeID):
+                    case nameof(Operation.VatOutGroup):
+                    case nameof(Operation.Attribute):
+                    case nameof(Operation.CurrencyID):
+                    case nameof(Operation.VatInGroup):
+                    case nameof(Operation.Subscription):
+                    case nameof(Operation.TotalSpecial):
+                    case nameof(Operation.TypeGoodFPID):
+                    case nameof(Operation.NameWithNote):
+                    case nameof(Operation.VatInGroupID):
+                    case nameof(Operation.Order):
+                    case nameof(Operation.Ratio):
+                    case nameof(Operation.NameWithArticle):
+                    case nameof(Operation.GoodID):
+                    case nameof(Operation.TypeID):
+                    case nameof(Operation.Status):
+                    case nameof(Operation.TotalPriceOut):
+                    case nameof(Operation.IsPartialMark):
+                    case nameof(Operation.VatOutGroupID):
+                    case nameof(Operation.Set):
+                    case nameof(Operation.ID):
+                    case nameof(Operation.TotalSpecialWithDiscount):
                         column.Visible = false;
                         continue;
                     // Columns not named above are hidden but still listed, so the user can show

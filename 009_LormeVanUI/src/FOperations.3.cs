@@ -184,7 +184,7 @@ namespace LormeVan.UI
 
             opData.store = GoodStore.GetQuantities(opData.Object.ID);
             TeltaRexData.LoadGoods(opData.PriceGroupID, opData.store);
-            Document revaluationDoc = Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.TypeOperation, ComputerName: opData.MachineName);
+            Document revaluationDoc = Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.TypeOperation, machineName: opData.MachineName);
             opData.CurrentDocDate = revaluationDoc.CreatedDateTime; // дата создания документа из БД
             opData.Note = revaluationDoc.Note; // Примечания из БД
             
@@ -261,7 +261,7 @@ namespace LormeVan.UI
             // BaseOperType falls back to TypeOperation only once. After that it keeps its value,
             // so the base type survives later changes to TypeOperation.
             opData.BaseOperType = opData.BaseOperType == 0 ? opData.TypeOperation : opData.BaseOperType;
-            var tempDoc = Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.BaseOperType, ComputerName: opData.MachineName);
+            var tempDoc = Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.BaseOperType, machineName: opData.MachineName);
             if (tempDoc != null)
             {
                 var partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == tempDoc.PartnerID);

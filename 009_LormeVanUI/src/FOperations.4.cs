@@ -1,6 +1,5 @@
 using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
-using LormeVan.Common;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models;
 using LormeVan.UI.Components;
@@ -129,7 +128,7 @@ namespace LormeVan.UI
         /// <param name="isTransfer">Это объект для перемещения?</param>
         private void OpenDictionaryObjects(bool isTransfer = false)
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = ECodeDataType.Объекты, TypeChange = TypesChanges.Create })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Объекты, TypeChange = (int)TypesChanges.Create })
             {
                 // Only the first selected item is used, even when the dialog returns several.
                 if (optDlg.ShowDialog(this) != DialogResult.OK) return;
@@ -298,7 +297,7 @@ namespace LormeVan.UI
         /// </summary>
         private void OpenDictionaryUsers()
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = ECodeDataType.Пользователи, TypeChange = TypesChanges.Create })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Пользователи, TypeChange = (int)TypesChanges.Create })
             {
                 if (optDlg.ShowDialog(this) != DialogResult.OK) return;
 
@@ -316,7 +315,7 @@ namespace LormeVan.UI
         /// </summary>
         private bool OpenDictionaryPartners()
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = ECodeDataType.Партнеры, TypeChange = TypesChanges.Create, TypeOperation = opData.TypeOperation })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Партнеры, TypeChange = (int)TypesChanges.Create, TypeOperation = opData.TypeOperation })
             {
                 if (optDlg.ShowDialog(this) != DialogResult.OK)
                     return false;
@@ -398,7 +397,7 @@ namespace LormeVan.UI
             // combination opens the dictionary.
             if (isDialogPartner && !isCreatePartner)
             {
-                using (FDialogQuestion dialogQuesion = new FDialogQuestion(ECodeDataType.Партнеры) { typeChange = TypesChanges.Create, typeOperation = opData.TypeOperation })
+                using (FDialogQuestion dialogQuesion = new FDialogQuestion((int)ECodeDataType.Партнеры) { typeChange = (int)TypesChanges.Create, typeOperation = opData.TypeOperation })
                 {
                     if (dialogQuesion.ShowDialog(this) != DialogResult.OK)
                         return;

@@ -1,10 +1,7 @@
 using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
-using LormeVan.ClosedExcel;
-using LormeVan.DBContext;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.BarcodeInput_v2;
-using LormeVan.PrintForms;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
 using LormeVan.UI.DialogForms;
@@ -506,7 +503,7 @@ namespace LormeVan.UI
             if (opData.OperType == ECodeOperationType.Приход)
                 return false;
 
-            if (CurrentSettings_v2.WorkMethod != (int)EWorkMethodGood.Партионный)
+            if (CurrentSettings_v2.WorkMethod != (int)WorkMethod.Партионный)
                 return false;
 
             // Получаем все атрибуты для переданного goodId
@@ -620,7 +617,7 @@ namespace LormeVan.UI
 
             // For batch work with the select-attribute button checked, receipts and recounts skip
             // the dialog and get a new batch named by the current time in yyyyMMdd_HHmmss form.
-            if (CurrentSettings_v2.WorkMethod == (int)EWorkMethodGood.Партионный && ((ButtonSpecAny)bshgSelectAttribute).Checked == ButtonCheckState.Checked)
+            if (CurrentSettings_v2.WorkMethod == (int)WorkMethod.Партионный && bshgSelectAttribute.Checked == ButtonCheckState.Checked)
             {
                 if (opData.OperType == ECodeOperationType.Приход || opData.OperType == ECodeOperationType.Пересчет)
                 {

@@ -8,14 +8,10 @@ using System.Transactions;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Krypton.Toolkit;
-using LormeVan.AbstractClasses;
 using LormeVan.BusinesLogic;
 using LormeVan.UI.Components;
 using LormeVan.Database;
-using LormeVan.Devices.Usdt;
-using LormeVan.Devices.Usdt.AbstractClasses;
 using LormeVan.Resources;
-using Constants = LormeVan.BusinesLogic.Constants;
 using Encoding = System.Text.Encoding;
 using Environment = System.Environment;
 using Font = System.Drawing.Font;
@@ -408,7 +404,7 @@ namespace LormeVan.UI
             List<int> drafts = new List<int>();
             // Draft IDs are read before saving and deleted only after the save succeeds, so a
             // failed save leaves earlier drafts in place.
-            if (!Operations.GetDraftsID(this.opData, ref drafts))
+            if (!Operations.GetDraftsID(this.opData, out drafts))
             {
                 // On failure the built rows and print items are dropped so a retry starts from an
                 // empty table.

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.UI.Components;
 using LormeVan.Resources;
-using LormeVan.UI.ObjectExplorer;
 using Krypton.Toolkit;
 
 namespace LormeVan.UI

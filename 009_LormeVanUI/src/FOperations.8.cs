@@ -225,7 +225,7 @@ namespace LormeVan.UI
                         CreatedDateTime = opData.PayDate,
                         EditedDateTime = opData.PayDate,
                         PartnerOffer = opData.Partner.ID
-                    }.AddCashRecord(document: true);
+                    }.AddCashRecord(IsOpenMessage: true);
             }
 
             ApplicationLog.AddRecord(string.Format(Lang.ОплаченДокументНаСумму, docNumber, Text, paySum));
@@ -263,7 +263,7 @@ namespace LormeVan.UI
                                     DocNumber = maxDocNumber,
                                     ObjectID = opData.Object.ID,
                                     Partner = opData.Partner,
-                                    TypeID = (int)ETaskType.Deal,
+                                    TypeID = (int)ETypeTask.Deal,
                                     Name = $"Ожидание оплаты [{opData.Partner.DisplayName}] по [{Text}:№{maxDocNumber}].",
                                     StartDate = opData.PayDate,
                                     EndDate = opData.PayDate.AddHours(1),
@@ -657,7 +657,7 @@ namespace LormeVan.UI
                         if (DraftDocPaySum == 0M)
                         {
                             var paymentModel = opData.Payments.FirstOrDefault(p => p.PayType == lastPayType);
-                            paymentModel = paymentModel ?? opData.Payments.FirstOrDefault(p => p.PayType == (int) EPaymentType.Cash);
+                            paymentModel = paymentModel ?? opData.Payments.FirstOrDefault(p => p.PayType == (int) ECodeTypePay.Cash);
                             paymentModel.PaySum = opData.TotalSum;
                         }
 

@@ -1,21 +1,13 @@
 using AForge.Controls;
-using Exceptions;
 using FastReport.Data;
-using FastReport.DataVisualization.Charting;
-using FastReport.Export.Image;
 using FastReport.Utils;
 using Krypton.Docking;
 using Krypton.Toolkit;
-using LormeVan.BL.Extends;
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.GoodsUpload;
 using LormeVan.BusinesLogic.Models;
-using LormeVan.DatabaseProvider.NPGSQL.Std;
-using LormeVan.Extra;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
 using LormeVan.UI.Controllers;
-using LormeVan.UI.DynamicTabs;
 using Ookii.Dialogs.WinForms;
 using System;
 using System.Collections.Concurrent;
@@ -32,7 +24,6 @@ using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TextBox;
 using static LormeVan.BusinesLogic.ECodeOperationType;
-using static LormeVan.Resources.Constants;
 
 namespace LormeVan.UI
 {
@@ -41,125 +32,9 @@ namespace LormeVan.UI
 	/// </summary>
 	public partial class FOperations : ThemeForm
     {
-        #region Fields and Properties
-
-        /// <summary>
-        /// Свойство текущей операции.
-        /// </summary>
-        private BindingSource bsOpWithRules;
-
-        /// <summary>
-        /// Методы общие для всех операций.
-        /// </summary>
-        private MethodsOperations methodsOperations;
-
-        /// <summary>
-        /// Копия операции, выбранной в качестве основы другой операции.
-        /// </summary>
-        public bool IsDocСopy;
-
-        /// <summary>
-        /// Подгружать минимальные остатки или нет.
-        /// </summary>
-        private bool isLoadMinimalQuantity;
-
-        /// <summary>
-        /// Главная форма приложения.
-        /// </summary>
-        private readonly Form mainForm;
-
-        /// <summary>
-        /// Статусная строка.
-        /// </summary>
-        private StatusStrip ssOperations;
-
-        /// <summary>
-        /// Таблица товаров вкладки операции.
-        /// </summary>
-        private DataGridView dgvOperation;
-
-        /// <summary>
-        /// Техническое сообщение вкладки операции.
-        /// </summary>
-        private ToolStripStatusLabel tsslStatus;
-
-        /// <summary>
-        /// Объект операции.
-        /// </summary>
-        private KryptonTextBox ktbTransferObject;
-
-        /// <summary>
-        /// Номер документа из партнёра.
-        /// </summary>
-        private KryptonTextBox ktbDocInNote;
-
-        /// <summary>
-        /// Свойство отображения формы выбора колонок.
-        /// </summary>
-        private CheckBox chbViewPricesRules;
-
-        /// <summary>
-        /// Кнопка сохранения текущей операции.
-        /// </summary>
-        private KryptonButton kbSaveApply;
-
-        /// <summary>
-        /// Акцизная марка работает с инвентарезацией и нет?
-        /// </summary>
-        private KryptonContextMenuCheckBox kchbMarksInventory;
-
-        /// <summary>
-        /// Группа партнёра.
-        /// </summary>
-        private KryptonGroupBox kgbPartner;
-
-        /// <summary>
-        /// Дата документа.
-        /// </summary>
-        private KryptonDateTimePicker kdtpDateOperation;
-
-        /// <summary>
-        /// Источник данных товаров.
-        /// </summary>
-        private BindingSource bsCurrentOperation;
-
-        /// <summary>
-        /// Источник данных компонентов.
-        /// </summary>
-        private BindingSource bsSubOperation;
-
-        /// <summary>
-        /// Объект текущей операции.
-        /// </summary>
-        public OperationData opData;
-
-        /// <summary>
-        /// Группировать товары или нет.
-        /// </summary>
-        private bool isGrouping;
-
-        /// <summary>
-        /// Свойство сделала ли операция автоматическое сохранение в default.md3.
-        /// </summary>
-        private bool IsAutoSave;
-
-        /// <summary>
-        /// Печатные данных операции.
-        /// </summary>
-        private PrintData printData;
-        #endregion
-
-        /// <summary>
-        /// Статус документа в операции.
-        /// </summary>
-        public int DocStatus { get; set; }
+        // Поля и свойства объявлены в FOperations.cs.
 
         #region Load/Save
-
-        /// <summary>
-        /// Тег на документе, который связан с тем что была нажата кнопка SaveApply.
-        /// </summary>
-        private bool isSaveApplyClick;
 
         /// <summary>
         /// Проверка основного окна операции на ошибки.
@@ -262,13 +137,13 @@ namespace LormeVan.UI
                 }
 
                 // A material needs a variant; both 0 and -1 mean none is chosen.
-                if (op.TypeID == (int)GoodTypeEnum.Material && (op.AttributeID == 0 || op.AttributeID == -1))
+                if (op.TypeID == (int)EGoodType.GoodWithAttributes && (op.AttributeID == 0 || op.AttributeID == -1))
                 {
                     BusinesLogic.AppLogs.MessageLog(Lang.ПрисутствуютТоварыУКоторыхНеВыбранаХарактеристикаПроведениеОперацииНеВозможно, ELogStatus.Pink, true);
                     return false;
                 }
 
-                if (op.TypeID == (int)GoodTypeEnum.Service)
+                if (op.TypeID == (int)EGoodType.Service)
                 {
                     printData.IsExistServiceGoods = true;
                 }
@@ -276,7 +151,7 @@ namespace LormeVan.UI
                 // Stock is compared only when a stock record for the good and variant exists;
                 // goods with no record pass. Services are not checked.
                 if (!CurrentSettings_v2.QuantityMinus && opData.TypeOperation.SignDoc(2) == -1
-                    && op.TypeID != (int)GoodTypeEnum.Service)
+                    && op.TypeID != (int)EGoodType.Service)
                 {
                     GoodStore gs = opData.store.FirstOrDefault(s => s.GoodID == op.Good?.ID && s.AttributeID == op.AttributeID);
                     if (gs != null && op.Quantity > gs.Quantity)
@@ -287,7 +162,7 @@ namespace LormeVan.UI
                 }
 
                 //Проверка хватает ли алкогольного товара на остатках для вненсения в операцию
-                if (CurrentSettings_v2.Country == Country.Russia && !CurrentSettings_v2.AlcoholMinus && opData.TypeOperation.SignDoc(2) == -1 
+                if (CurrentSettings_v2.Country == (int)COUNTRY.Russia && !CurrentSettings_v2.AlcoholMinus && opData.TypeOperation.SignDoc(2) == -1 
                     && TeltaRexData.GoodProperties.FirstOrDefault(p => p.GoodID == op.Good.ID && p.TypeID == (int)GoodPropertyType.AlcoholKind && p.Value == ((int)AlcoholKindType.Den).ToString()) != null)
                 {
                     var gs = opData.store.FirstOrDefault(s => s.GoodID == op.Good?.ID && s.AttributeID == op.AttributeID);
@@ -533,7 +408,7 @@ namespace LormeVan.UI
         /// <returns> bool. </returns> 
         private bool AddMark(Item item, Operation op)
         {
-            if (CurrentSettings_v2.Country != Country.Russia)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Russia)
             {
                 return true;
             }
@@ -605,7 +480,7 @@ namespace LormeVan.UI
             switch (opData.OperType)
             {
                 case MakingOut:
-                    if (bsOperation == bsCurrentOperation && item.Good.TypeID != (int)GoodTypeEnum.Making)
+                    if (bsOperation == bsCurrentOperation && item.Good.TypeID != (int)EGoodType.Recipe)
                     {
                         BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ТоварНеДобавленВПроизводствоТакКакНеЯвляетсяРецептом, item.Good.DisplayName), ELogStatus.Yellow, false);
                         return;

@@ -10,13 +10,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
-using LormeVan.Common;
 using LormeVan.DeviceManager;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.Resources;
-using LormeVan.Resources.Images;
 using LormeVan.UI.Components;
-using LormeVan.UI.CoolControls;
 using Operation = LormeVan.BusinesLogic.Operation;
 using Timer = System.Windows.Forms.Timer;
 
@@ -193,11 +189,11 @@ namespace LormeVan.UI
 				PriceGroup.GetAll();
 				printData.PriceGroups.AddRange(TeltaRexData.PriceGroups);
 
-				var bindingList = new SortableBindingList<Operation>();
+				var bindingList = new TeltaRexBindingList<Operation>();
 				bsCurrentOperation.DataSource = bindingList;
 				// The document grid starts with one blank row to type into.
 				bindingList.AddNew();
-				var bindingSubList = new SortableBindingList<Operation>();
+				var bindingSubList = new TeltaRexBindingList<Operation>();
 				bsSubOperation.DataSource = bindingSubList;
 
 				Partner_v3.GetAll();

@@ -2,7 +2,6 @@ using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
 using LormeVan.UI.Dictionaries.DevicesEdit;
@@ -302,7 +301,7 @@ namespace LormeVan.UI
             bshgRegDLL.ToolTipBody = string.Empty;
             bshgConnection.Visible = false;
             chbControlReport.Visible = false;
-            pbLogoDevice.BackgroundImage = Resources.NoImage;
+            pbLogoDevice.BackgroundImage = Properties.Resources.NoImage;
             lblMerchantId.Visible = false;
             tbMerchantId.Visible = false;
             lblQrId.Visible = false;
@@ -314,12 +313,12 @@ namespace LormeVan.UI
             switch ((EPosModel)kcbTypeDevice.SelectedValue)
             {
                 case EPosModel.SberbankRF: //Сбербанк
-                    pbLogoDevice.BackgroundImage = Resources.sber_logo;
+                    pbLogoDevice.BackgroundImage = Properties.Resources.sber_logo;
                     chbControlReport.Visible = true;
                     bshgRegDLL.Visible = true;
                     break;
                 case EPosModel.SberBankOnline:
-                    pbLogoDevice.BackgroundImage = Resources.sber_logo;
+                    pbLogoDevice.BackgroundImage = Properties.Resources.sber_logo;
                     bshgConnection.Visible = true;
                     // This writes into connectionUi, so the network connection type is saved even
                     // if the settings dialog is never opened.
@@ -327,11 +326,11 @@ namespace LormeVan.UI
                     connectionUi.IPPort = string.IsNullOrWhiteSpace(connectionUi.IPPort) ? string.Empty : connectionUi.IPPort;
                     break;
                 case EPosModel.UCS:
-                    pbLogoDevice.BackgroundImage = Resources.ucs_logo;
+                    pbLogoDevice.BackgroundImage = Properties.Resources.ucs_logo;
                     bshgRegDLL.Visible = true;
                     break;
                 case EPosModel.PBF:
-                    pbLogoDevice.BackgroundImage = Resources.pbf_group_logo;
+                    pbLogoDevice.BackgroundImage = Properties.Resources.pbf_group_logo;
                     break;
                 case EPosModel.VendronEndpoint:
                     bshgConnection.Visible = true;
@@ -346,7 +345,7 @@ namespace LormeVan.UI
                     connectionUi.IPPort = string.IsNullOrWhiteSpace(connectionUi.IPPort) ? "127.0.0.1" : connectionUi.IPPort;
                     break;
                 case EPosModel.POS_ATOL:
-                    pbLogoDevice.BackgroundImage = Resources.atol_logo;
+                    pbLogoDevice.BackgroundImage = Properties.Resources.atol_logo;
                     break;
                 case EPosModel.POS_NFC:
                     bshgConnection.Visible = true; // AndroidNfc

@@ -5,7 +5,6 @@ namespace LormeVan.UI
     using System.Windows.Forms;
     using LormeVan;
     using LormeVan.BusinesLogic;
-    using LormeVan.BusinesLogic.Devices;
     using LormeVan.Resources;
     using Krypton.Navigator;
     using Krypton.Toolkit;

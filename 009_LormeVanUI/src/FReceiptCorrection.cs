@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.UI.Components;
 
 namespace LormeVan.UI
@@ -184,7 +183,7 @@ namespace LormeVan.UI
 
                     // The loaded VAT list is tried before VAT.Get. A clone is stored, not the
                     // shared entry.
-                    VAT loaded = MiDaysData.VATs == null ? null : MiDaysData.VATs.FirstOrDefault(item => item.ID == value);
+                    VAT loaded = TeltaRexData.VATs == null ? null : TeltaRexData.VATs.FirstOrDefault(item => item.ID == value);
                     if (loaded == null)
                     {
                         loaded = VAT.Get(value);
@@ -239,7 +238,7 @@ namespace LormeVan.UI
             };
 
             // A null organization means no organization-wide tax system or VAT override.
-            opData.Organization = MiDaysData.Organizations.FirstOrDefault(o => o.ID == selectedDocument.OrganizationID);
+            opData.Organization = TeltaRexData.Organizations.FirstOrDefault(o => o.ID == selectedDocument.OrganizationID);
 
             LoadDocument(selectedDocument.ObjectID,
                          selectedDocument.DocNumber,
@@ -363,10 +362,10 @@ namespace LormeVan.UI
 
                     if (opItem.AttributeID > 0)
                     {
-                        GoodAttribute_v3 attr = MiDaysData.Attributes.FirstOrDefault(a => a.ID == opItem.AttributeID);
+                        GoodAttribute_v3 attr = TeltaRexData.Attributes.FirstOrDefault(a => a.ID == opItem.AttributeID);
 
                         // The price is set on the object returned by GetDeepClone, not on the
-                        // entry in MiDaysData.Attributes.
+                        // entry in TeltaRexData.Attributes.
                         itemInOp.Attribute = attr == null
                             ? new GoodAttribute_v3() { ID = opItem.AttributeID }
                             : Serializing_v2.GetDeepClone(attr);
@@ -2061,7 +2060,7 @@ namespace LormeVan.UI
         {
             if (op.AttributeID > 0)
             {
-                GoodAttribute_v3 attribute = MiDaysData.Attributes.FirstOrDefault(item => item.ID == op.AttributeID);
+                GoodAttribute_v3 attribute = TeltaRexData.Attributes.FirstOrDefault(item => item.ID == op.AttributeID);
                 if (attribute != null && attribute.PriceOut > 0)
                 {
                     return attribute.PriceOut;
@@ -2145,12 +2144,12 @@ namespace LormeVan.UI
         /// </summary>
         private List<VAT> VatChoices()
         {
-            if (MiDaysData.VATs == null || MiDaysData.VATs.Count == 0)
+            if (TeltaRexData.VATs == null || TeltaRexData.VATs.Count == 0)
             {
                 VAT.GetAll();
             }
 
-            var result = MiDaysData.VATs == null ? new List<VAT>() : MiDaysData.VATs.ToList();
+            var result = TeltaRexData.VATs == null ? new List<VAT>() : TeltaRexData.VATs.ToList();
             foreach (CorrectionLine line in lines)
             {
                 if (line.PaperVat != null && !result.Any(vat => vat.ID == line.PaperVat.ID))

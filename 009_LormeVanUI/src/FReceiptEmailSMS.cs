@@ -5,7 +5,6 @@ using FastColoredTextBoxNS;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.Resources;
-using LormeVan.Properties;
 using System.Text.RegularExpressions;
 using LormeVan.UI.Components;
 

@@ -26,17 +26,17 @@ namespace LormeVan.UI
         }
         public FSelectObject(int operType) {
             //Такие операции нельзя создать
-            OperType = operType == (int)EOperationType.Оприходование ? (int)EOperationType.Сделка : operType;
+            OperType = operType == (int)ECodeOperationType.Оприходование ? (int)ECodeOperationType.Сделка : operType;
             InitializeComponent();
             kbSave.Values.Text = "Принять";
             kbSave.Values.Image = UI.Properties.Resources.OK24;
             kbClose.Values.Text = "Отмена";
             cbData.DataSource = OperationType.All
-                .Where(o => o.ID != (int)EOperationType.Оплата 
-                    && o.ID != (int)EOperationType.Отгрузка
-                    && o.ID != (int)EOperationType.ВОткрытыйПериод
-                    && o.ID != (int)EOperationType.ВЗакрытыйПериод
-                    && o.ID != (int)EOperationType.ВОбработку).ToList();
+                .Where(o => o.ID != (int)ECodeOperationType.Оплата 
+                    && o.ID != (int)ECodeOperationType.Отгрузка
+                    && o.ID != (int)ECodeOperationType.ВОткрытыйПериод
+                    && o.ID != (int)ECodeOperationType.ВЗакрытыйПериод
+                    && o.ID != (int)ECodeOperationType.ВОбработку).ToList();
             cbData.DisplayMember = "Name";            
             cbData.ValueMember = "ID";
             Text = Lang.ВыберитеТипОперации;

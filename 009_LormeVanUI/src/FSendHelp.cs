@@ -170,6 +170,8 @@ namespace LormeVan.UI
         private static void SetCueBanner(TextBox box, string text)
         {
             if (box == null) return;
+            // user32 exists only on Windows; elsewhere the boxes stay without cue text.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             if (box.IsHandleCreated)
             {
                 // A wParam of 1 keeps the cue visible while the box has focus.

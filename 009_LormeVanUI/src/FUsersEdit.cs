@@ -1,6 +1,5 @@
 using LormeVan.BusinesLogic;
 using LormeVan.UI.Components;
-using TeltaRexResources;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -99,7 +98,7 @@ namespace LormeVan.UI
                 cbRoles.Enabled = false;
             }
 
-            if (CurrentSettings_v2.ActiveUser.Role > Role.Manager)
+            if (CurrentSettings_v2.ActiveUser.Role > ERoleName.Manager)
             {
                 tbCode.Enabled = false;
                 tbPosition.Enabled = false;
@@ -270,7 +269,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "", viewMessage: true);
+                AppLogs.MessageLog(ex, "", activeMessage: true);
             }
         }
 
@@ -679,7 +678,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка сериализация формы пользователя", viewMessage: true);
+                AppLogs.MessageLog(ex, "Ошибка сериализация формы пользователя", activeMessage: true);
             }
         }
 
@@ -708,7 +707,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка десериализация формы пользователя", viewMessage: true);
+                AppLogs.MessageLog(ex, "Ошибка десериализация формы пользователя", activeMessage: true);
             }
         }
 

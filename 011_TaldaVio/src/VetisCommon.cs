@@ -16,9 +16,9 @@ namespace TaldaVio
 	/// </summary>
 	public class VetisCommon
 	{
-		private readonly string endPoint = "https://api.vetrf.ru/platform/services/2.1/ApplicationManagementService";
-		private readonly string endPointDictionary = "https://api.vetrf.ru/platform/services/2.1/DictionaryService";
-		private readonly string endPointEnterprise = "https://api.vetrf.ru/platform/services/2.1/EnterpriseService";
+		private readonly string endPoint = $"{CurrentSettings_v2.HostVetis}/platform/services/2.1/ApplicationManagementService";
+		private readonly string endPointDictionary = $"{CurrentSettings_v2.HostVetis}/platform/services/2.1/DictionaryService";
+		private readonly string endPointEnterprise = $"{CurrentSettings_v2.HostVetis}/platform/services/2.1/EnterpriseService";
 		private readonly VetisDevice device;
 		private readonly IDeviceResponse responseHost;
 		private const string MercuryG2B = "mercury-g2b.service";

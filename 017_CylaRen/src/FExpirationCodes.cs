@@ -107,10 +107,5 @@ namespace CylaRen {
         }
     }
 
-    public class ExpirationCodeView {
-        public string Cis { get; set; }
-        public string Gtin { get; set; }
-        public string Expiration { get; set; }
-        public string State { get; set; }
-    }
+    // ExpirationCodeView stands once, in FExpirationSnapshot.cs.
 }

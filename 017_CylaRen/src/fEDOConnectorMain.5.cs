@@ -246,19 +246,7 @@ namespace CylaRen
             btnRefreshDocs.Visible = isBelarus;
         }
 
-        /// <summary>
-        /// Provider status ids that mean the document is already signed or accepted; used only when
-        /// hiding signed documents.
-        /// </summary>
-        private static readonly HashSet<string> BelarusSignedStatusIds = new HashSet<string>
-        {
-            "4.2.15", // был подписан
-            "4.3.12", // подтвержден внутренним пользователем
-            "4.3.13", // был подтвержден
-            "4.3.14", // подтвержден структурой
-            "4.3.17", // приемка подтверждена
-            "5.4.3"   // был принят
-        };
+        // BelarusSignedStatusIds stands once, in fEDOConnectorMain.7.cs (the operator's text status ids).
 
         private static bool IsBelarusDocSigned(string statusId, string statusName)
         {

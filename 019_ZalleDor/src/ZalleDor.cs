@@ -135,14 +135,11 @@ namespace ZalleDor
                     // Only certificates valid at this moment are offered, so an expired one cannot
                     // be picked again; the final argument false skips chain validation.
                     var collection = store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
-                    // A zero handle is passed when there is no owner, leaving the dialog
-                    // unparented.
-                    var selected = X509Certificate2UI.SelectFromCollection(
+                    var selected = UI.EpdCertificatePicker.SelectFromCollection(
                         collection,
                         "Сертификаты",
                         "Выберите сертификат пользователя для продолжения",
-                        X509SelectionFlag.SingleSelection,
-                        owner != null ? owner.Handle : IntPtr.Zero);
+                        owner);
                     // Cancelling the dialog and an empty store both end up here with no
                     // certificate, and both show the same warning.
                     var cert = selected.OfType<X509Certificate2>().FirstOrDefault();

@@ -367,6 +367,8 @@ INNER JOIN Objects ob ON p.ObjectID = ob.ID;");
 
             if (this.InvokeRequired)
                 this.BeginInvoke(new Action(() => SetMessageProgress(Message)));
+            else
+                tsslProgress.Text = Message;
         }
 
         private void Form1_Load(object sender, EventArgs e)

@@ -218,7 +218,7 @@ ORDER BY object_id, depth DESC;";
 
                     // These two tables are never copied, even when isAllIn is true, so the target
                     // keeps its own contents for them.
-                    if (dr["name"].ToString() == "GoodsMeasure" || dr["name"].ToString() == "OperationsTypes")
+                    if (string.Equals(dr["name"].ToString(), "GoodsMeasure", StringComparison.OrdinalIgnoreCase) || string.Equals(dr["name"].ToString(), "OperationsTypes", StringComparison.OrdinalIgnoreCase))
                     { continue; }
 
                     // When isAllIn is false, each table is copied only if its group checkbox is
@@ -401,10 +401,10 @@ ORDER BY object_id, depth DESC;";
                     if (modelOut.DatabaseType == 2)
                     {
                         // Builds a SELECT list per table replacing NULLs with type defaults: 0 for
-                        // numeric types, a single zero byte for bytea, 1900-01-01 for date/time
-                        // types and an empty string otherwise, so target columns declared NOT NULL
-                        // accept the rows. Color, Font, FontColor and ImageData are copied as is,
-                        // and rowguid is left out.
+                        // numeric types, false for boolean, a single zero byte for bytea, 00:00 for
+                        // time, 1900-01-01 for date/timestamp types and an empty string otherwise,
+                        // so target columns declared NOT NULL accept the rows. Color, Font,
+                        // FontColor and ImageData are copied as is, and rowguid is left out.
                         stringColumnProduct = @"WITH 
 	COLS AS (
 		SELECT
@@ -428,7 +428,9 @@ ORDER BY object_id, depth DESC;";
 			OR DATA_TYPE ILIKE '%numeric%'
 			OR DATA_TYPE ILIKE '%double%'
 			OR DATA_TYPE ILIKE '%real%' THEN 'COALESCE(' || QUOTE_IDENT(COLUMN_NAME) || ', 0) AS ' || QUOTE_IDENT(COLUMN_NAME)
+			WHEN DATA_TYPE = 'boolean' THEN 'COALESCE(' || QUOTE_IDENT(COLUMN_NAME) || ', false) AS ' || QUOTE_IDENT(COLUMN_NAME)
 			WHEN DATA_TYPE ILIKE '%bytea%' THEN 'COALESCE(' || QUOTE_IDENT(COLUMN_NAME) || ', E''\\x00'') AS ' || QUOTE_IDENT(COLUMN_NAME)
+			WHEN DATA_TYPE LIKE 'time %' THEN 'COALESCE(' || QUOTE_IDENT(COLUMN_NAME) || ', ''00:00'') AS ' || QUOTE_IDENT(COLUMN_NAME)
 			WHEN DATA_TYPE ILIKE '%date%'
 			OR DATA_TYPE ILIKE '%time%'
 			OR DATA_TYPE ILIKE '%timestamp%' THEN 'COALESCE(' || COLUMN_NAME || ', ''1900-01-01'') AS ' || COLUMN_NAME || ''

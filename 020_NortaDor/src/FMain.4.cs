@@ -96,6 +96,12 @@ namespace NortaDor
 				BeginInvoke(new System.Action(() => SetProgressBanner(visible, text)));
 				return;
 			}
+
+			// Строка баннера в разметке схлопнута: высота задаётся вместе с видимостью.
+			lblProgressStep.Text = text ?? string.Empty;
+			pProgressBanner.Visible = visible;
+			tlpMain.RowStyles[2].SizeType = SizeType.Absolute;
+			tlpMain.RowStyles[2].Height = visible ? 36F : 0F;
 		}
 
 		private void UpdateWizardStep()
@@ -127,6 +133,34 @@ namespace NortaDor
 				// UI has been handled.
 				Invoke(new System.Action(() => ShowConvertSuccessUiModern(caption)));
 				return;
+			}
+
+			SetMessageProgress("Конвертация завершена");
+			TaskDialog taskDialog = new TaskDialog
+			{
+				MainIcon = TaskDialogIcon.Information,
+				ButtonStyle = TaskDialogButtonStyle.CommandLinks,
+				WindowTitle = caption,
+				MainInstruction = "Конвертация завершена",
+				Content = "Данные перенесены в базу-приёмник «" + cbDBNameIn.Text.Trim() + "».",
+				AllowDialogCancellation = true
+			};
+			TaskDialogButton btnOpenReport = new TaskDialogButton("Открыть отчёт")
+			{
+				CommandLinkNote = "Отчёт о конвертации откроется в браузере"
+			};
+			// The offer to open the report is made only when the report file really exists.
+			if (HasConvertReportFile())
+				taskDialog.Buttons.Add(btnOpenReport);
+			taskDialog.Buttons.Add(new TaskDialogButton(ButtonType.Close));
+			if (taskDialog.ShowDialog(this) != btnOpenReport)
+				return;
+
+			try { OpenHtmlInBrowser(lastConvertReportPath); }
+			catch (Exception ex)
+			{
+				MessageBox.Show("Не удалось открыть отчёт:\n" + ex.Message,
+					caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 

@@ -119,6 +119,9 @@ namespace NortaDor
                 case "date":
                     importer.Write(Convert.ToDateTime(val, CultureInfo.InvariantCulture), NpgsqlDbType.Date);
                     return;
+                case "time":
+                    importer.Write(val is TimeSpan ts ? ts : TimeSpan.Parse(val.ToString(), CultureInfo.InvariantCulture), NpgsqlDbType.Time);
+                    return;
                 // Both timestamp and timestamptz are written as Timestamp; any DateTime Kind
                 // handling is left to Npgsql.
                 case "timestamp":

@@ -17,6 +17,14 @@ namespace LormeVan.DeviceManager
     }
 
     /// <summary>
+    /// Способ передачи позиций чека в фискальный регистратор (индекс в списке способов печати)
+    /// </summary>
+    public enum EPrintType
+    {
+        PerItem = 0
+    }
+
+    /// <summary>
     /// Модели банковских терминалов
     /// </summary>
     public enum EPosModel

@@ -1,4 +1,5 @@
 using LormeVan.BusinesLogic;
+using LormeVan.BusinesLogic.API.ChestnyZnak;
 using LormeVan.DeviceManager.Models.Devices_v3;
 using Newtonsoft.Json;
 using System;
@@ -7,16 +8,6 @@ using System.Linq;
 
 namespace LormeVan.DeviceManager
 {
-    /// <summary>
-    /// Код маркировки в ответе проверки
-    /// </summary>
-    public class Code
-    {
-        public string Cis { get; set; }
-        public int InnerUnitCount { get; set; }
-        public DateTime ExpireDate { get; set; }
-    }
-
     /// <summary>
     /// Ответ проверки марок через ГИС МТ
     /// </summary>

@@ -47,6 +47,10 @@ namespace FastColoredTextBoxNS
         {
         }
 
+        public void SetStyle(Style style, string regexPattern, System.Text.RegularExpressions.RegexOptions options)
+        {
+        }
+
         public void ClearStyle(params Style[] styles)
         {
         }

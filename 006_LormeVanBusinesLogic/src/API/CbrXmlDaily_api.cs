@@ -7,7 +7,7 @@ namespace LormeVan.BusinesLogic.API
 {
     public class CbrXmlDaily_api
     {
-        private const string ApiURL = "https://www.cbr-xml-daily.ru/daily_json.js";
+        private static string ApiURL => CurrentSettings_v2.HostCbr + "/daily_json.js";
 
         /// <summary>
         /// Returns the rate in rubles for one unit of the currency, or 0 for an unknown currency or

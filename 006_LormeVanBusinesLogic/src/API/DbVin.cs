@@ -9,7 +9,7 @@ namespace LormeVan.BusinesLogic.API
     public class DbVin
     {
         private const string API_NAME = "db.vin";
-        private const string ENTRY_POINT = "https://db.vin";
+        private static string ENTRY_POINT => CurrentSettings_v2.HostDbVin;
 
         /// <summary>
         /// Returns null on a network error, a non-OK status or an exception, and returns the parsed

@@ -15,7 +15,7 @@ namespace LormeVan.BusinesLogic.API
         /// <summary>
         /// API url. https://dev.max.ru/docs-api
         /// </summary>
-        private const string ApiURL = "https://platform-api.max.ru/";
+        private static string ApiURL => CurrentSettings_v2.HostMax + "/";
 
         /// <summary>
         /// Токен бота.
@@ -30,7 +30,7 @@ namespace LormeVan.BusinesLogic.API
         /// <summary>
         /// Метод отправки запроса для определения возраста клиента.
         /// </summary>
-        public const string API_REQUEST_AGE_URL = "https://ext-api2.max.ru/v2/business/pos/age-verification";
+        public static string API_REQUEST_AGE_URL => CurrentSettings_v2.HostMaxAge + "/v2/business/pos/age-verification";
 
         /// <summary>
         /// Отправка запроса для определения возраста клиента.

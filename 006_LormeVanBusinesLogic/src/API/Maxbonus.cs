@@ -15,7 +15,7 @@ namespace LormeVan.BusinesLogic.API
     /// </summary>
     public class Maxbonus : IBonusService
     {
-        private const string ENTRY_POINT = "https://api.maxbonus.ru:38200/api/cashbox";
+        private static string ENTRY_POINT => CurrentSettings_v2.HostMaxbonus + "/api/cashbox";
         private const string CUSTOMER_AUTH = "/customer/auth";
         private const string CUSTOMER_AUTHQR = "/customer/authqr";
         private const string CUSTOMER = "/customer";

@@ -14,8 +14,8 @@ namespace LormeVan.BusinesLogic.API
     /// </summary>
     public class NCT_v3
     {
-        private static readonly string API_URL = "https://nct.gov.kz/api/integration/ofd/search_ofd";
-        private static readonly string API_OFD_URL = "https://nct.gov.kz/api/integration/ofd/dear_tin";
+        private static string API_URL => CurrentSettings_v2.HostNct + "/api/integration/ofd/search_ofd";
+        private static string API_OFD_URL => CurrentSettings_v2.HostNct + "/api/integration/ofd/dear_tin";
         private static readonly string TOKEN = "YOUR_NCT_TOKEN";
 
         public const string API_NAME = "НКТ";

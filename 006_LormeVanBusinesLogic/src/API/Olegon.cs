@@ -14,8 +14,8 @@ namespace LormeVan.BusinesLogic.API
         /// <summary>
         /// Both the barcode and the key are placed in the URL path.
         /// </summary>
-        private const string ApiURL = "https://barcodes.olegon.ru/api/card/name";
-        private const string ApiURLBalance = "http://barcodes.olegon.ru/api/card/billing/0";
+        private static string ApiURL => CurrentSettings_v2.HostOlegon + "/api/card/name";
+        private static string ApiURLBalance => CurrentSettings_v2.HostOlegonBilling + "/api/card/billing/0";
 
         public int status { get; set; }
         public IList<string> names { get; set; }

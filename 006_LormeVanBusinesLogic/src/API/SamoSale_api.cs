@@ -12,11 +12,11 @@ namespace LormeVan.BusinesLogic.API
     public class SamoSale_api : IBonusService
     {
         private const string API_NAME = "app.samosale.ru";
-        private const string API_URL_SEARCH_CLIENT = "https://app.samosale.ru/api/cash-box/search";
-        private const string API_URL_CREATE_CLIENT = "https://app.samosale.ru/api/cash-box/create-client";
-        private const string API_URL_CALCULATE_PAYMENT = "https://app.samosale.ru/api/cash-box/calculate-payment";
-        private const string API_URL_PREPARE_PAYMENT = "https://app.samosale.ru/api/cash-box/prepare-payment";
-        private const string API_URL_CONFIRM_PAYMENT = "https://app.samosale.ru/api/cash-box/confirm-payment";
+        private static string API_URL_SEARCH_CLIENT => CurrentSettings_v2.HostSamoSale + "/api/cash-box/search";
+        private static string API_URL_CREATE_CLIENT => CurrentSettings_v2.HostSamoSale + "/api/cash-box/create-client";
+        private static string API_URL_CALCULATE_PAYMENT => CurrentSettings_v2.HostSamoSale + "/api/cash-box/calculate-payment";
+        private static string API_URL_PREPARE_PAYMENT => CurrentSettings_v2.HostSamoSale + "/api/cash-box/prepare-payment";
+        private static string API_URL_CONFIRM_PAYMENT => CurrentSettings_v2.HostSamoSale + "/api/cash-box/confirm-payment";
         private readonly string apiKey;
         private readonly OperationData opData;
 

@@ -4,7 +4,7 @@ namespace LormeVan.BusinesLogic.API
 {
     public class TargetSms_api
     {
-        private const string ApiURL = "https://sms.targetsms.ru/sendsms.php";
+        private static string ApiURL => CurrentSettings_v2.HostTargetSms + "/sendsms.php";
         public string Login { get; set; }
         public string Password { get; set; }
         public string Sender { get; set; }

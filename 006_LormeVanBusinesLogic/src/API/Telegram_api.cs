@@ -9,7 +9,7 @@ namespace LormeVan.BusinesLogic.API
     /// </summary>
     public static class Telegram_api
     {
-        private const string ApiURL = "https://api.telegram.org/bot";
+        private static string ApiURL => CurrentSettings_v2.HostTelegram + "/bot";
         private const string BotToken = "<TELEGRAM_BOT_TOKEN>";
 
         /// <summary>

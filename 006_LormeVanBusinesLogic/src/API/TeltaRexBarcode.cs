@@ -16,7 +16,7 @@ namespace LormeVan.BusinesLogic.API
     /// </summary>
     public class TeltaRexBarcode
     {
-        private const string ApiUrl = "https://services.teltarex.ru/barcodes/";
+        private static string ApiUrl => CurrentSettings_v2.HostTeltaRexServices + "/barcodes/";
         public const string API_NAME = "TeltaRex Barcodes";
         /// <summary>
         /// At most this many records go in one bulk POST; 1200 records are sent as 500, 500 and
@@ -231,7 +231,7 @@ namespace LormeVan.BusinesLogic.API
         private static void SendBulkChunk(List<TeltaRexBarcode> chunk, int chunkNumber, int chunkTotal)
         {
             var serializeData = JsonConvert.SerializeObject(chunk, Formatting.Indented);
-            var client = new RestClient("https://services.teltarex.ru/barcodes/bulk");
+            var client = new RestClient(ApiUrl + "bulk");
             var request = new RestRequest();
             // In RestSharp a timeout of 0 means no per-request limit, so a large chunk may wait as
             // long as the server takes.

@@ -13,11 +13,11 @@ namespace LormeVan.BusinesLogic.API
     /// </summary>
     public class UDSGame_api : IBonusService
     {
-        private const string ApiURL = "https://api.uds.app/partner/v2";
-        private const string ApiURLSettings = ApiURL + "/settings";
-        private const string ApiURLOperations = ApiURL + "/operations";
-        private const string ApiURLCustomers = ApiURL + "/customers/find";
-        private const string ApiURLOperationsCalc = ApiURL + "/operations/calc";
+        private static string ApiURL => CurrentSettings_v2.HostUDS + "/partner/v2";
+        private static string ApiURLSettings => ApiURL + "/settings";
+        private static string ApiURLOperations => ApiURL + "/operations";
+        private static string ApiURLCustomers => ApiURL + "/customers/find";
+        private static string ApiURLOperationsCalc => ApiURL + "/operations/calc";
 
         private string apiKey = "";
         private OperationData opData;

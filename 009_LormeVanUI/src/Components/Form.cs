@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace LormeVan.UI.Components
 {
-    public class MiDaysForm : ThemeForm
+    public class TeltaRexForm : ThemeForm
     {
         private int imgIndex;
         protected void ShowWaitForm(string message, int imgIndex = 0)

@@ -4,13 +4,12 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Krypton.Toolkit;
-using LormeVan.Logic;
 using LormeVan.Resources;
 using Ookii.Dialogs.WinForms;
 
 namespace LormeVan.UI.Components
 {
-    public partial class MiDaysCalendar : UserControl
+    public partial class TeltaRexCalendar : UserControl
     {
         /// <summary>
         /// Цвет текста дней предыдущего месяца
@@ -56,7 +55,7 @@ namespace LormeVan.UI.Components
         private bool isMinutes;
         private Control currentControl;
 
-        public MiDaysCalendar()
+        public TeltaRexCalendar()
         {
             InitializeComponent();
             new List<Control>()

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace LormeVan.UI.Components
 {
-  public class MiDaysDataGridView : DataGridView
+  public class TeltaRexDataGridView : DataGridView
   {
     /// <summary>
     /// Reads as true whatever was assigned to it.

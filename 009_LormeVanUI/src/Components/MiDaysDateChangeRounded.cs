@@ -72,7 +72,7 @@ namespace LormeVan.UI.Components
 
         public void OpenCalendar()
         {
-            using (var form = new FCalendar(MiDaysCalendar.ETypeCalendar.Calendar))
+            using (var form = new FCalendar(TeltaRexCalendar.ETypeCalendar.Calendar))
             {
                 form.ShowDialog(this);
                 this.currentDay = form.selectedDate;

@@ -44,19 +44,19 @@ namespace LormeVan.UI.Components
 
         private void lblDay_Click(object sender, EventArgs e)
         {
-            // Acts only inside a TableLayoutPanel within a MiDaysCalendar; anywhere else the click
+            // Acts only inside a TableLayoutPanel within a TeltaRexCalendar; anywhere else the click
             // does nothing.
             switch (Parent)
             {
                 case TableLayoutPanel _:
                     switch (Parent.Parent)
                     {
-                        case MiDaysCalendar ctrl2:
+                        case TeltaRexCalendar ctrl2:
                             ctrl2.selectedDate = currentDate;
                             ctrl2.ChangeDate();
 
                             // Only the Calendar type closes on a pick.
-                            if (ctrl2.TypeCalendar == MiDaysCalendar.ETypeCalendar.Calendar)
+                            if (ctrl2.TypeCalendar == TeltaRexCalendar.ETypeCalendar.Calendar)
                                 ctrl2.CloseTlp(DialogResult.OK);
                             break;
                     }

@@ -12,7 +12,7 @@ namespace LormeVan.UI.Components
     /// <summary>
     /// Компонент Цифровой блок.
     /// </summary>
-    public class MiDaysNumPad : UserControl
+    public class TeltaRexNumPad : UserControl
     {
         /// <summary>Событие, возникающее при альтернации внешнего вида цифрового блока.</summary>
         public delegate void CommonEventHandler(object sender, EventArgs e);
@@ -73,7 +73,7 @@ namespace LormeVan.UI.Components
         #endregion
 
         /// <summary>Конструктор.</summary>
-        public MiDaysNumPad()
+        public TeltaRexNumPad()
         {
             InitializeComponent();
         }
@@ -1001,13 +1001,13 @@ namespace LormeVan.UI.Components
             flpNumPad.Size = new Size(56, 56);
             flpNumPad.TabIndex = 10;
             // 
-            // MiDaysNumPad
+            // TeltaRexNumPad
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             Controls.Add(flpNumPad);
             DoubleBuffered = true;
-            Name = "MiDaysNumPad";
+            Name = "TeltaRexNumPad";
             Size = new Size(56, 56);
             Load += new EventHandler(MiDaysNumPad_Load);
             ResumeLayout(false);

@@ -100,8 +100,8 @@ namespace LormeVan.UI.DialogForms
 		{
 			FDictionary fDictionary = new("", "", false)
 			{
-				TypeData = ECodeTypeData.Partners
-				, TypeChange = ECodeTypeChange.Save
+				TypeData = (int)ECodeDataType.Partners
+				, TypeChange = (int)TypesChanges.SelectOne
 			};
 			if (fDictionary.ShowDialog(this) != DialogResult.OK)
 			{
@@ -126,8 +126,8 @@ namespace LormeVan.UI.DialogForms
 		{
 			FDictionary fDictionary = new("", "", false)
 			{
-				TypeData = ECodeTypeData.Users
-				, TypeChange = ECodeTypeChange.Save
+				TypeData = (int)ECodeDataType.Users
+				, TypeChange = (int)TypesChanges.SelectOne
 			};
 			if (fDictionary.ShowDialog(this) != DialogResult.OK)
 			{
@@ -161,8 +161,8 @@ namespace LormeVan.UI.DialogForms
 		{
 			FDictionary fDictionary = new("", "", false)
 			{
-				TypeData = ECodeTypeData.Organizations
-				, TypeChange = ECodeTypeChange.Save
+				TypeData = (int)ECodeDataType.Organizations
+				, TypeChange = (int)TypesChanges.SelectOne
 			};
 			if (fDictionary.ShowDialog(this) != DialogResult.OK)
 			{

@@ -25,22 +25,22 @@ namespace LormeVan.UI.DialogForms
 
         private void FColumnProperties_Load(object sender, EventArgs e)
         {
-            lbVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x=>x.DisplayIndex).ToList());
+            lbVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x=>x.DisplayIndex).ToList());
             lbVisibleColumn.DisplayMember = "Name";
-            lbUnVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbUnVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
             lbUnVisibleColumn.DisplayMember = "Name";
-            lbSumColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.IsSumColumn).OrderBy(x => x.DisplayIndex).ToList());
+            lbSumColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.IsSumColumn).OrderBy(x => x.DisplayIndex).ToList());
             lbSumColumn.DisplayMember = "Name";
 
             // Numbers visible columns 0..n-1 and hidden ones after them. For 3 visible and 2
             // hidden that gives 0,1,2 and 3,4. The up and down handlers rely on a visible column's
             // DisplayIndex matching its list position.
             int i = 0;
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbVisibleColumn.DataSource)
             {
                 item.DisplayIndex = i++;
             }
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
             {
                 item.DisplayIndex = i++;
             }
@@ -55,14 +55,14 @@ namespace LormeVan.UI.DialogForms
             // Rebinds first, so the hidden column keeps its low index and sorts to the top of the
             // hidden list. Then it renumbers both lists.
             int i = 0;
-            lbVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
-            lbUnVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbUnVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
             lbVisibleColumn.SelectedItem = dict;
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbVisibleColumn.DataSource)
             {
                 item.DisplayIndex = i++;
             }
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
             {
                 item.DisplayIndex = i++;
             }
@@ -77,16 +77,16 @@ namespace LormeVan.UI.DialogForms
             // Renumbers the old lists before rebinding, so the shown column keeps an index above
             // every visible one and lands at the end of the visible list.
             int i = 0;
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbVisibleColumn.DataSource)
             {
                 item.DisplayIndex = i++;
             }
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
             {
                 item.DisplayIndex = i++;
             }
-            lbVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
-            lbUnVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbUnVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
             lbVisibleColumn.SelectedItem = dict;
         }
 
@@ -98,7 +98,7 @@ namespace LormeVan.UI.DialogForms
             // marked for totalling, and marking it again changes nothing.
             DictMenu dict = (DictMenu)lbVisibleColumn.SelectedItem;
             dict.IsSumColumn = true;
-            lbSumColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.IsSumColumn).OrderBy(x=>x.DisplayIndex).ToList());
+            lbSumColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.IsSumColumn).OrderBy(x=>x.DisplayIndex).ToList());
         }
 
         private void btnNoSumCol_Click(object sender, EventArgs e)
@@ -107,7 +107,7 @@ namespace LormeVan.UI.DialogForms
 
             DictMenu dict = (DictMenu)lbSumColumn.SelectedItem;
             dict.IsSumColumn = false;
-            lbSumColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.IsSumColumn).OrderBy(x => x.DisplayIndex).ToList());
+            lbSumColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.IsSumColumn).OrderBy(x => x.DisplayIndex).ToList());
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -120,11 +120,11 @@ namespace LormeVan.UI.DialogForms
             // Rebuilds the list as visible columns then hidden ones, each in display order, and
             // hands that new list to the preview.
             listDict = new List<DictMenu>();
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbVisibleColumn.DataSource)
             {
                 listDict.Add(item);
             }
-            foreach (DictMenu item in (MiDaysBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
+            foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbUnVisibleColumn.DataSource)
             {
                 listDict.Add(item);
             }
@@ -141,13 +141,13 @@ namespace LormeVan.UI.DialogForms
 
             // Swaps with the neighbour one index above. Moving index 2 up sets the neighbour to 2
             // and this column to 1.
-            DictMenu nextdict=((MiDaysBindingList<DictMenu>)lbVisibleColumn.DataSource).FirstOrDefault (x=>x.DisplayIndex==curdispind-1 && x.Checked);
+            DictMenu nextdict=((TeltaRexBindingList<DictMenu>)lbVisibleColumn.DataSource).FirstOrDefault (x=>x.DisplayIndex==curdispind-1 && x.Checked);
             if (nextdict!=null)
             {
                 nextdict.DisplayIndex = curdispind;
             }
             dict.DisplayIndex = curdispind - 1;
-            lbVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
             lbVisibleColumn.SelectedItem = dict;
         }
 
@@ -161,13 +161,13 @@ namespace LormeVan.UI.DialogForms
             // column cannot move down.
             if (curdispind >= lbVisibleColumn.Items.Count - 1) return;
 
-            DictMenu nextdict = ((MiDaysBindingList<DictMenu>)lbVisibleColumn.DataSource).FirstOrDefault(x => x.DisplayIndex == curdispind + 1 && x.Checked);
+            DictMenu nextdict = ((TeltaRexBindingList<DictMenu>)lbVisibleColumn.DataSource).FirstOrDefault(x => x.DisplayIndex == curdispind + 1 && x.Checked);
             if (nextdict != null)
             {
                 nextdict.DisplayIndex = curdispind;
             }
             dict.DisplayIndex = curdispind + 1;
-            lbVisibleColumn.DataSource = new MiDaysBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
             lbVisibleColumn.SelectedItem = dict;
         }
 

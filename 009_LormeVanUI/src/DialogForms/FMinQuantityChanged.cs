@@ -971,7 +971,7 @@ namespace LormeVan.UI.DialogForms
             using (FDictionary frm = new FDictionary(string.Empty, string.Empty, false))
             {
                 frm.TypeData = (int)ECodeDataType.Partners;
-                frm.TypeChange = (int)ECodeChangeType.ShowOne;
+                frm.TypeChange = (int)TypesChanges.SelectOne;
                 frm.TypeOperation = (int)ECodeOperationType.PurchaseRequest;
                 if (frm.ShowDialog(this) != DialogResult.OK)
                 {
@@ -999,7 +999,7 @@ namespace LormeVan.UI.DialogForms
             using (FDictionary frm = new FDictionary(string.Empty, string.Empty, false))
             {
                 frm.TypeData = (int)ECodeDataType.Objects;
-                frm.TypeChange = (int)ECodeChangeType.ShowOne;
+                frm.TypeChange = (int)TypesChanges.SelectOne;
                 if (frm.ShowDialog(this) != DialogResult.OK)
                 {
                     return false;

@@ -6,7 +6,6 @@ using LormeVan.BusinesLogic;
 using LormeVan.Database;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.UI.Components;
 using LormeVan.UI.Properties;
 using Newtonsoft.Json;
@@ -38,7 +37,7 @@ namespace LormeVan.UI.Reports
         public Template template;
         private DataTable dtFilters;
         public DataSet dsReport;
-        private MiDaysBindingList<TemplateFilters> filters;
+        private TeltaRexBindingList<TemplateFilters> filters;
 
         private System.ComponentModel.IContainer components;
         private TableLayoutPanel tlpTop;
@@ -935,7 +934,7 @@ namespace LormeVan.UI.Reports
             this.btnShowDesign.FlatStyle = FlatStyle.Flat;
             this.btnShowDesign.Font = new Font("Century Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
             this.btnShowDesign.ForeColor = Color.White;
-            this.btnShowDesign.Image = Resources.Edit32;
+            this.btnShowDesign.Image = Properties.Resources.Edit32;
             this.btnShowDesign.Location = new Point(0, 201);
             this.btnShowDesign.Margin = new Padding(0);
             this.btnShowDesign.Name = "btnShowDesign";

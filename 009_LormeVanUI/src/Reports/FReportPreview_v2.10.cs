@@ -12,9 +12,7 @@ using LormeVan.BusinesLogic;
 using LormeVan.UI.Components;
 using FastReport;
 using FastReport.Export.Pdf;
-using FastReport.Export.RTF;
 using FastReport.Preview;
-using LormeVan.PluginTeltaRexResourcesEn;
 using ClosedXML.Excel;
 using Ookii.Dialogs.WinForms;
 using Point = System.Drawing.Point;
@@ -60,7 +58,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, isEvent: true);
+                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, activeMessage: true);
             }
         }
 
@@ -80,7 +78,7 @@ namespace LormeVan.UI.Reports
                             var result = command.ExecuteScalar();
                             if (result == null)
                             {
-                                AppLogs.MessageLog(new Exception("Не удалось выполнить запрос"), "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, isEvent: true);
+                                AppLogs.MessageLog(new Exception("Не удалось выполнить запрос"), "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, activeMessage: true);
                                 // This leaves dsReport as the empty DataSet created above.
                                 return;
                             }
@@ -106,7 +104,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, isEvent: true);
+                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, activeMessage: true);
             }
         }
 

@@ -1,31 +1,16 @@
 using FastReport;
 using FastReport.Preview;
-using LormeVan.AccountingSoft.BusinesLogic;
 using LormeVan.BusinesLogic;
-using LormeVan.Common.Logging;
-using LormeVan.Common.Types;
 using LormeVan.Database;
-using LormeVan.External;
 using LormeVan.UI.Components;
-using LormeVan.UI.Core;
-using LormeVan.UI.Reports.PrintFormPreview;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using LormeVan.Common.Extensions;
-using LormeVan.UI.Components.DataGridViews;
-using LormeVan.UI.Core.FastReports;
-using LormeVan.UI.Core.ReportColumnHeaderContextMenu;
-using LormeVan.UI.Core.ReportTotalSum;
-using LormeVan.UI.Reports.PrintFormPreview.ColorCodeExpressions;
 using System.Data.SqlClient;
 using FastReport.Utils;
 using Krypton.Toolkit;
-using LormeVan.UI.Components.FilterButtons;
-using TeltaRexResources;
-using LormeVan.Common.Extensions.System.Data;
 
 namespace LormeVan.UI.Reports
 {

@@ -8,25 +8,12 @@ using System.Windows.Forms;
 using FastColoredTextBoxNS;
 using FastReport;
 using FastReport.Data;
-using FastReport.Export.Html;
 using FastReport.Export.Pdf;
-using FastReport.Math;
 using Krypton.Navigator;
 using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.Cashbox;
-using LormeVan.BusinesLogic.Correct;
-using LormeVan.BusinesLogic.Device.SoltecR101;
-using LormeVan.BusinesLogic.Export;
-using LormeVan.BusinesLogic.Import;
-using LormeVan.BusinesLogic.Print;
-using LormeVan.BusinesLogic.Scale;
-using LormeVan.BusinesLogic.Template;
-using LormeVan.Components;
 using LormeVan.Resources;
 using LormeVan.UI.Components;
-using LormeVan.UI.Components.Select;
-using LormeVanEnums.Template;
 using Console = System.Console;
 
 namespace LormeVan.UI.Reports

@@ -127,11 +127,11 @@ namespace LormeVan.UI.Reports
             BindingSource bs = new BindingSource();
             // The year list holds the current year and the two before it, newest first. Its items
             // are plain ints, which the handlers cast SelectedItem back to.
-            h<int> Year = new h<int>(DateTime.Now.Year);
+            var Year = new { Year = DateTime.Now.Year };
             List<int> logStatus = new List<int>();
             logStatus.Add(Year.Year);
-            Year = new h<int>(DateTime.Now.Year - 1); logStatus.Add(Year.Year);
-            Year = new h<int>(DateTime.Now.Year - 2); logStatus.Add(Year.Year);
+            Year = new { Year = DateTime.Now.Year - 1 }; logStatus.Add(Year.Year);
+            Year = new { Year = DateTime.Now.Year - 2 }; logStatus.Add(Year.Year);
             bs.DataSource = logStatus;
             
             cbFilterValue.DataSource = bs;
@@ -392,7 +392,7 @@ namespace LormeVan.UI.Reports
             cbFilterValue.ValueMember = "Value";
             // Each entry uses ValuePostgres when DatabaseType is 2 and that text is not blank,
             // otherwise Value.
-            cbFilterValue.DataSource = filter.ComboFilter.Select(f => new j<string, string>(f.Name, (CurrentSettings_v2.DatabaseType == 2 && !String.IsNullOrWhiteSpace(f.ValuePostgres) ? f.ValuePostgres : f.Value))).ToList();
+            cbFilterValue.DataSource = filter.ComboFilter.Select(f => new { Name = f.Name, Value = (CurrentSettings_v2.DatabaseType == 2 && !String.IsNullOrWhiteSpace(f.ValuePostgres) ? f.ValuePostgres : f.Value) }).ToList();
             
             cbFilterValue.DrawMode = DrawMode.OwnerDrawFixed;
             cbFilterValue.DrawMode = DrawMode.OwnerDrawFixed;
@@ -428,6 +428,8 @@ namespace LormeVan.UI.Reports
             // The month-calendar handle exists only while the drop-down is open, so it is fetched
             // and used inside the DropDown event.
             dtpFilterValue.DropDown += (sender, e) => {
+                // user32 exists only on Windows; elsewhere the calendar opens in its default view.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
                 SendMessage(SendMessage(dtpFilterValue.Handle, DTM_GETMONTHCAL, IntPtr.Zero, IntPtr.Zero), MCM_SETCURRENTVIEW, IntPtr.Zero, new IntPtr(1));
             };
             if (FilterFavorit.Any(x => x == filter.Name))

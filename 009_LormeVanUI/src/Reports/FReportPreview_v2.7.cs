@@ -87,7 +87,7 @@ namespace LormeVan.UI.Reports
 
         private string BuildQuery()
         {
-            string BaseSQLQuery = CurrentSettings_v2.DatabaseType == (int)MiDaysDatabase.MSSQLServerConnection.EDatabaseType.Postgres ? template.Postgres : template.SQL;
+            string BaseSQLQuery = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? template.Postgres : template.SQL;
             if (string.IsNullOrWhiteSpace(BaseSQLQuery))
             {
                 AppLogs.MessageLog("Данный отчёт не предназначен для выбранного типа базы данных.", ELogStatus.Error, true);
@@ -109,7 +109,7 @@ namespace LormeVan.UI.Reports
                     string sqlParam = string.Format("@{0}", filter.Name);
                     string fieldValue;
 
-                    if(CurrentSettings_v2.DatabaseType == (int)MiDaysDatabase.MSSQLServerConnection.EDatabaseType.Postgres)
+                    if(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         fieldValue = string.IsNullOrWhiteSpace(filter.ValuePostgres) ? filter.Value : filter.ValuePostgres;
                     }
@@ -224,7 +224,7 @@ namespace LormeVan.UI.Reports
                             break;
                     }
 
-                    var isPg = CurrentSettings_v2.DatabaseType == (int)MiDaysDatabase.MSSQLServerConnection.EDatabaseType.Postgres;
+                    var isPg = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL;
                     var selectFilter = isPg && !string.IsNullOrWhiteSpace(filter.SelectPostgres)
                         ? filter.SelectPostgres
                         : filter.Select;

@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Krypton.Toolkit;
-using LormeVan.UI.Components.ComponentDataGridView;
 
 namespace LormeVan.UI.Reports
 {
@@ -30,10 +29,10 @@ namespace LormeVan.UI.Reports
                 if (!Configuration_v2.GetBool("tsmiUsers")) { AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Warning); return; }
                 User_v3.GetUsers();
                 // A conversion failure on the cell value is logged by the catch below.
-                User_v3 user = MiDaysData.Users.FirstOrDefault(u => u.ID == Convert.ToInt32((bsReport.Current as DataRowView)["UserID"]));
+                User_v3 user = TeltaRexData.Users.FirstOrDefault(u => u.ID == Convert.ToInt32((bsReport.Current as DataRowView)["UserID"]));
                 if (user == null) return;
 
-                if (!AccessValidating.CheckAccess(user.RoleID, (int)FormType.Users, 2, user.ID)) return;
+                if (!AccessValidating.CheckAccess(user.RoleID, (int)ECodeDataType.Users, 2, user.ID)) return;
 
                 // BeginEdit is paired with CancelEdit on any non-OK result and EndEdit on OK.
                 user.BeginEdit();
@@ -59,10 +58,10 @@ namespace LormeVan.UI.Reports
             if (!dgvReport.Columns.Contains("GoodID")) return;
 
             if (!Configuration_v2.GetBool("tsmiGoods")) { AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Warning); return; }
-            MiDaysData.LoadGoods(2);
+            TeltaRexData.LoadGoods(2);
             // Unlike OpenUser, this method has no try block, so a conversion failure on GoodID
             // reaches the caller.
-            Good_v3 good = MiDaysData.Goods.FirstOrDefault(g => g.ID == Convert.ToInt32((bsReport.Current as DataRowView)["GoodID"]));
+            Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == Convert.ToInt32((bsReport.Current as DataRowView)["GoodID"]));
             if (good == null) return;
 
             good.BeginEdit();
@@ -349,7 +348,7 @@ namespace LormeVan.UI.Reports
             {
                 using (FDictionary fd = new FDictionary("", "", false))
                 {
-                    fd.TypeData = (int)EOpenForms.Objects;
+                    fd.TypeData = (int)ECodeDataType.Objects;
                     fd.TypeChange = (int)TypesChanges.SelectOne;
                     if (fd.ShowDialog() == DialogResult.OK)
                         objId = ((Object_v3)fd.selectedItems.FirstOrDefault()).ID;
@@ -385,14 +384,14 @@ namespace LormeVan.UI.Reports
             if (!dgvReport.Columns.Contains("AttributeiD")) return;
 
             if (!Configuration_v2.GetBool("tsmiGoods")) { AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Warning); return; }
-            MiDaysData.LoadGoods(2);
-            Good_v3 good = MiDaysData.Goods.FirstOrDefault(g => g.ID == Convert.ToInt32((bsReport.Current as DataRowView)["GoodID"]));
+            TeltaRexData.LoadGoods(2);
+            Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == Convert.ToInt32((bsReport.Current as DataRowView)["GoodID"]));
             if (good == null) return;
 
             // EndEdit is reached only after OK and goodAttr.Update.
             good.BeginEdit();
             int attrid = Convert.ToInt32((bsReport.Current as DataRowView)["AttributeiD"]);
-            GoodAttribute_v3 goodAttr = MiDaysData.Attributes.FirstOrDefault(x => x.ID == attrid);
+            GoodAttribute_v3 goodAttr = TeltaRexData.Attributes.FirstOrDefault(x => x.ID == attrid);
             if (goodAttr == null) return;
 
             fGoodAttributeAdd fGAA = new fGoodAttributeAdd(0, good, goodAttr, true) { Text = Lang.РедактированиеХарактеристики };

@@ -4,9 +4,6 @@ namespace LormeVan.UI.Reports
     using LormeVan.BusinesLogic;
     using LormeVan.Resources;
     using LormeVan.UI.Components;
-    using LormeVan.Utils;
-    using LormeVan.Utils.CommonViewForms;
-    using LormeVan.Utils.Data;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
@@ -23,7 +20,7 @@ namespace LormeVan.UI.Reports
         SerializationData serData = new SerializationData();
         private FileInfo fileInf;
         private readonly string ReportFile;
-        private readonly BindingSource bsReport = new BindingSource();
+        private BindingSource bsReport = new BindingSource();
         private Chart chart1;
         DataGridViewCellStyle dgvStyle;
         private bool isChangeColumn = true;
@@ -528,7 +525,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog("Перезагрузка отчёта прошла неуспешно.", true);
+                AppLogs.MessageLog("Перезагрузка отчёта прошла неуспешно.", activeMessage: true);
                 AppLogs.MessageLog(ex, "");
             }
         }

@@ -15,14 +15,14 @@ namespace TaldaVio.VetisAPI
     public class PackingType : GenericVersioningEntity
     {
 
-        private PackingCodeType globalIDField;
+        private VetisDictionaryAPI.PackingCodeType globalIDField;
 
         private bool globalIDFieldSpecified;
 
         private string nameField;
 
         [XmlElementAttribute(Order = 0)]
-        public PackingCodeType globalID
+        public VetisDictionaryAPI.PackingCodeType globalID
         {
             get
             {

@@ -19,7 +19,7 @@ namespace TaldaVio.VetisAPI
 
         private AnimalDisease relatedDiseaseField;
 
-        private ProsperityType prosperityField;
+        private VetisDictionaryAPI.ProsperityType prosperityField;
 
         private VaccinationType vaccinationField;
 
@@ -38,7 +38,7 @@ namespace TaldaVio.VetisAPI
         }
 
         [XmlElementAttribute(Order = 1)]
-        public ProsperityType prosperity
+        public VetisDictionaryAPI.ProsperityType prosperity
         {
             get
             {

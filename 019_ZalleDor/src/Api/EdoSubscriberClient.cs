@@ -419,8 +419,8 @@ namespace ZalleDor.Api
                 Method.GET,
                 url,
                 contentType: "application/json",
-                allowCertFallback: false,
-                logTitle: "ЭПД subscriber GET " + url);
+                ensureToken: false,
+                dumpLabel: "ЭПД subscriber GET " + url);
         }
     }
 }

@@ -210,7 +210,7 @@ namespace ZalleDor.Api
         {
             try
             {
-                var client = new RestClient("http://worldtimeapi.org/api/timezone/Europe/London") { Timeout = 8000 };
+                var client = new RestClient(CurrentSettings_v2.HostWorldTime + "/api/timezone/Europe/London") { Timeout = 8000 };
                 var req = new RestRequest(Method.GET);
                 var resp = client.Execute(req);
                 if (resp.StatusCode == HttpStatusCode.OK && !string.IsNullOrWhiteSpace(resp.Content))

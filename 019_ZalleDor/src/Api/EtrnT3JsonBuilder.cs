@@ -58,7 +58,7 @@ namespace ZalleDor.Api
                 ["датаИспр"] = null
             };
 
-            JObject fileId = EtrnFileId.Build(
+            string fileId = EtrnFileId.Build(
                 "ON_TRNACLGRPO",
                 waybillUid,
                 now,

@@ -10,13 +10,13 @@ namespace ZalleDor.Api {
             get {
                 if (ForceIsTest.HasValue)
                     return ForceIsTest.Value;
-                return TeltarexEpd.Workplace.EpdModule.CurrentContext?.IsTestContour ?? false;
+                return EpdModule.CurrentContext?.IsTestContour ?? false;
             }
         }
 
         public static string ApiHost => IsTest
-            ? "https://api-test.platformaofd.ru"
-            : "https://api.platformaofd.ru";
+            ? LormeVan.BusinesLogic.CurrentSettings_v2.HostEpdApiTest
+            : LormeVan.BusinesLogic.CurrentSettings_v2.HostEpdApi;
 
         public static string ApiV1 => ApiHost + "/transedm/public/api/v1";
         public static string UserApiV1 => ApiHost + "/user/public/api/v1";
@@ -24,8 +24,8 @@ namespace ZalleDor.Api {
         public static string UsersMe => UserApiV1 + "/users/me";
 
         public static string EdoHost => IsTest
-            ? "https://edo-test.platformaofd.ru"
-            : "https://edo.platformaofd.ru";
+            ? LormeVan.BusinesLogic.CurrentSettings_v2.HostEpdEdoTest
+            : LormeVan.BusinesLogic.CurrentSettings_v2.HostEpdEdo;
 
         public static string EdoSubscribers => EdoHost + "/subscriber/public/api/v3/subscribers";
 

@@ -7,8 +7,19 @@ namespace ZalleDor.Models {
 		public const int RecentCount = -20;
 	}
 
+	/// <summary>
+	/// Local waybill statuses, compared with EtrnOutDoc.Status.
+	/// </summary>
+	public static class EtrnStatus {
+		/// <summary>
+		/// Signed and sent (T1 signed); from here the waybill is view-only.
+		/// </summary>
+		public const int Sent = EtrnOutDoc.StatusSigned;
+	}
+
 	public enum EtrnPartyRole {
 		Unknown = 0,
+		None = Unknown,
 		Shipper = 1,
 		Carrier = 2,
 		Consignee = 3,

@@ -48,7 +48,7 @@ namespace ZalleDor.Models
             return new EpdApiResult { Ok = false, Error = error, UsedUrl = url, StatusCode = code, Content = string.Empty };
         }
 
-        public static EpdApiResult Success(string content, string url, HttpStatusCode code)
+        public static EpdApiResult Success(string content, string url, HttpStatusCode code = HttpStatusCode.OK)
         {
             // Error stays null on success.
             return new EpdApiResult { Ok = true, Content = content, UsedUrl = url, StatusCode = code };

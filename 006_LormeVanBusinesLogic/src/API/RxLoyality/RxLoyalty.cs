@@ -18,12 +18,12 @@ namespace LormeVan.BusinesLogic.API.RxLoyality
     OperationData opData;
 
     private const string API_NAME = "RxLoyality";
-    private const string API_CLIENT_INFO = "https://integration.rx-loyalty.ru/BonusWebApi/api/processing/info";
-    private const string API_SEND_CONFIRM_CODE = "https://integration.rx-loyalty.ru/BonusWebApi/Mobile/SendConfirmCode";
-    private const string API_REGISTER = "https://integration.rx-loyalty.ru/BonusWebApi/Mobile/Register";
-    private const string API_PROCESSING_REGISTER = "https://integration.rx-loyalty.ru/BonusWebApi/api/processing/register";
-    private const string API_PROCESSING_SALE = "https://integration.rx-loyalty.ru/BonusWebApi/api/processing/sale";
-    private const string API_PROCESSING_CANCEL = "https://integration.rx-loyalty.ru/BonusWebApi/api/processing/cancel";
+    private static string API_CLIENT_INFO => CurrentSettings_v2.HostRxLoyalty + "/BonusWebApi/api/processing/info";
+    private static string API_SEND_CONFIRM_CODE => CurrentSettings_v2.HostRxLoyalty + "/BonusWebApi/Mobile/SendConfirmCode";
+    private static string API_REGISTER => CurrentSettings_v2.HostRxLoyalty + "/BonusWebApi/Mobile/Register";
+    private static string API_PROCESSING_REGISTER => CurrentSettings_v2.HostRxLoyalty + "/BonusWebApi/api/processing/register";
+    private static string API_PROCESSING_SALE => CurrentSettings_v2.HostRxLoyalty + "/BonusWebApi/api/processing/sale";
+    private static string API_PROCESSING_CANCEL => CurrentSettings_v2.HostRxLoyalty + "/BonusWebApi/api/processing/cancel";
 
     /// <summary>
     /// Конструктор

@@ -125,9 +125,9 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
         {
             // When no matching record exists, a placeholder is used so the preview still has a
             // partner, organization and object.
-            var partner = TeltaRexData.Partners.FirstOrDefault(p => p.Status != EnablingStatus.Удален && p.TypeID == 1) ?? new Partner_v3 { Code = "111", DisplayName = "Покупатель", PrintName = "Покупатель" };
-            var organizations = TeltaRexData.Organizations.FirstOrDefault(o => o.Status == EnablingStatus.Проведен) ?? new Organization_v3 { Code = "222", DisplayName = "TeltaRex", PrintName = "TeltaRex" };
-            var objekt = TeltaRexData.Objects.FirstOrDefault(o => o.Status == EnablingStatus.Проведен) ?? new Object_v3 { Code = "333", DisplayName = "Магазин", PrintName = "Магазин" };
+            var partner = TeltaRexData.Partners.FirstOrDefault(p => p.Status != (int)EDictionaryStatus.DELETED && p.TypeID == 1) ?? new Partner_v3 { Code = "111", DisplayName = "Покупатель", PrintName = "Покупатель" };
+            var organizations = TeltaRexData.Organizations.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ?? new Organization_v3 { Code = "222", DisplayName = "TeltaRex", PrintName = "TeltaRex" };
+            var objekt = TeltaRexData.Objects.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ?? new Object_v3 { Code = "333", DisplayName = "Магазин", PrintName = "Магазин" };
 
             data = new DataTemplate
             {

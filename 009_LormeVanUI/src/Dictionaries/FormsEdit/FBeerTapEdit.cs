@@ -1,8 +1,5 @@
 using LormeVan.BusinesLogic;
-using LormeVan.UI.Compos;
 using LormeVan.UI.Components;
-using LormeVan.UI.Dictionaries.Compos;
-using LormeVan.UI.Sales;
 using LormeVan.Resources;
 using Krypton.Toolkit;
 using System;

@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.UI;
+using LormeVan.UI.Components;
+using LormeVan.UI.Controllers;
+using LormeVan.UI.Dictionaries;
+using LormeVan.UI.Reports;
+using ZalvaLio.Models;
+
+namespace LormeVan
+{
+    /// <summary>
+    /// Главное окно бэк-офиса: меню и вкладки с открытыми формами
+    /// </summary>
+    public class FMain_v2 : ThemeForm
+    {
+        private System.ComponentModel.IContainer components;
+        private MenuStrip msMain;
+        private TabControl tcPages;
+        private ContextMenuStrip cmsPages;
+        private ToolStripMenuItem tsmiClosePage;
+
+        public FMain_v2()
+        {
+            InitializeComponent();
+            CreateMenu();
+
+            CommonUI.pageHandler = ShowPage;
+            CurrentSettings_v2.MenuGUI = GetMenuGUI(msMain.Items);
+            ApplyMenuAccess(msMain.Items);
+
+            CurrentSettings_v2.Action += CurrentSettings_v2_Action;
+            CurrentSettings_v2.ApplySettings += CurrentSettings_v2_ApplySettings;
+        }
+
+        #region Menu
+
+        /// <summary>
+        /// Пункты меню: одна строка на каждую форму
+        /// </summary>
+        private void CreateMenu()
+        {
+            var dictionaries = AddGroup("tsmiDictionaries", "Справочники");
+            AddPage(dictionaries, "tsmiGoods", "Товары", () => new FDictionary { TypeData = (int)ECodeDataType.Goods });
+            AddPage(dictionaries, "tsmiPartners", "Контрагенты", () => new FDictionary { TypeData = (int)ECodeDataType.Partners });
+            AddPage(dictionaries, "tsmiUsers", "Пользователи", () => new FDictionary { TypeData = (int)ECodeDataType.Users });
+            AddPage(dictionaries, "tsmiObjects", "Объекты", () => new FDictionary { TypeData = (int)ECodeDataType.Objects });
+            AddPage(dictionaries, "tsmiOrganizations", "Организации", () => new FDictionary { TypeData = (int)ECodeDataType.Organizations });
+            AddPage(dictionaries, "tsmiTables", "Столы", () => new FDictionary { TypeData = (int)ECodeDataType.Tables });
+            AddPage(dictionaries, "tsmiEquipment", "Оборудование", () => new FDictionary { TypeData = (int)ECodeDataType.Equipment });
+            AddPage(dictionaries, "tsmiBeerTaps", "Пивные краны", () => new FDictionary { TypeData = (int)ECodeDataType.BeerTaps });
+            AddDialog(dictionaries, "tsmiMeasures", "Единицы измерения", () => new FDictionarySpecial { TypeData = ECodeDataType.Measure });
+            AddDialog(dictionaries, "tsmiVatGroups", "Группы НДС", () => new FDictionarySpecial { TypeData = ECodeDataType.VATGroup });
+            AddDialog(dictionaries, "tsmiCurrencies", "Валюты", () => new FDictionarySpecial { TypeData = ECodeDataType.Currency });
+            AddPage(dictionaries, "tsmiRates", "Курсы валют", () => new FRates());
+
+            var documents = AddGroup("tsmiDocuments", "Документы");
+            AddPage(documents, "tsmiPurchase", "Поступление", () => new FOperations((int)ECodeOperationType.Purchase, null, this));
+            AddPage(documents, "tsmiSale", "Реализация", () => new FOperations((int)ECodeOperationType.Sale, null, this));
+            AddPage(documents, "tsmiWriteOff", "Списание", () => new FOperations((int)ECodeOperationType.WriteOff, null, this));
+            AddPage(documents, "tsmiInventory", "Инвентаризация", () => new FOperations((int)ECodeOperationType.Inventory, null, this));
+            AddPage(documents, "tsmiTransfer", "Перемещение", () => new FOperations((int)ECodeOperationType.Transfer, null, this));
+            AddPage(documents, "tsmiRequestSupplier", "Заказ поставщику", () => new FOperations((int)ECodeOperationType.RequestSupplier, null, this));
+            AddPage(documents, "tsmiOrderClient", "Заказ клиента", () => new FOperations((int)ECodeOperationType.OrderClient, null, this));
+            AddPage(documents, "tsmiRefundClient", "Возврат от клиента", () => new FOperations((int)ECodeOperationType.RefundClient, null, this));
+            AddPage(documents, "tsmiRefundSupplier", "Возврат поставщику", () => new FOperations((int)ECodeOperationType.RefundSupplier, null, this));
+            AddPage(documents, "tsmiPriceChange", "Изменение цен", () => new FOperations((int)ECodeOperationType.PriceChange, null, this));
+            AddDialog(documents, "tsmiAutoRequest", "Автозаказ", () => new FAutoRequest());
+            AddDialog(documents, "tsmiGlobalProduction", "Производство", () => new FGlobalProduction());
+
+            var reports = AddGroup("tsmiReports", "Отчёты");
+            AddPage(reports, "tsmiReportManager", "Менеджер отчётов", () => new FReportManager_v2(this));
+
+            var marketing = AddGroup("tsmiMarketing", "Маркетинг");
+            AddDialog(marketing, "tsmiLoyalityRule", "Правило лояльности", () => new FLoyalityRuleEdit());
+            AddDialog(marketing, "tsmiMaxBenefit", "Максимальная выгода", () => new FMaxBenefit());
+            AddDialog(marketing, "tsmiAlcoholSaleBan", "Запрет продажи алкоголя", () => new FAlcoholSaleBan());
+
+            var service = AddGroup("tsmiService", "Сервис");
+            AddPage(service, "tsmiScheduler", "Планировщик", () => new FScheduler());
+            AddPage(service, "tsmiBeerTapControl", "Управление кранами", () => new FBeerTapControl());
+            AddDialog(service, "tsmiMenuFront", "Шаблоны меню", () => new FMenuFront());
+            AddDialog(service, "tsmiNotes", "Заметки", () => new FNotesEdit());
+            AddDialog(service, "tsmiUserAccess", "Права доступа", () => new FUserAccess());
+            AddPage(service, "tsmiLogViewer", "Журнал событий", () => new FLogViewer());
+            AddDialog(service, "tsmiPluginInstaller", "Плагины", () => new FPluginInstaller());
+            AddDialog(service, "tsmiMasterDatabase", "Мастер настройки базы данных", () => new FMasterDatabase());
+            AddDialog(service, "tsmiSendHelp", "Обращение в поддержку", () => new FSendHelp());
+        }
+
+        private ToolStripMenuItem AddGroup(string name, string text)
+        {
+            var item = new ToolStripMenuItem(text) { Name = name };
+            msMain.Items.Add(item);
+            return item;
+        }
+
+        /// <summary>
+        /// Пункт меню, открывающий форму на вкладке
+        /// </summary>
+        private void AddPage(ToolStripMenuItem group, string name, string text, Func<Form> create)
+        {
+            var item = new ToolStripMenuItem(text) { Name = name };
+            item.Click += (s, e) => ShowPage(create());
+            group.DropDownItems.Add(item);
+        }
+
+        /// <summary>
+        /// Пункт меню, открывающий форму диалогом
+        /// </summary>
+        private void AddDialog(ToolStripMenuItem group, string name, string text, Func<Form> create)
+        {
+            var item = new ToolStripMenuItem(text) { Name = name };
+            item.Click += (s, e) =>
+            {
+                using (Form form = create())
+                {
+                    form.ShowDialog(this);
+                }
+            };
+            group.DropDownItems.Add(item);
+        }
+
+        /// <summary>
+        /// Дерево меню для настройки прав доступа (FUserAccess)
+        /// </summary>
+        private static List<MenuGUI> GetMenuGUI(ToolStripItemCollection items)
+        {
+            var menu = new List<MenuGUI>();
+
+            foreach (ToolStripMenuItem item in items)
+            {
+                menu.Add(new MenuGUI
+                {
+                    Name = item.Name,
+                    Text = item.Text,
+                    IsVisible = true,
+                    Items = GetMenuGUI(item.DropDownItems)
+                });
+            }
+
+            return menu;
+        }
+
+        /// <summary>
+        /// Скрывает пункты меню, запрещённые активному пользователю
+        /// </summary>
+        private static void ApplyMenuAccess(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items)
+            {
+                item.Visible = Configuration_v2.GetBool(item.Name, true);
+                ApplyMenuAccess(item.DropDownItems);
+            }
+        }
+
+        #endregion
+
+        #region Pages
+
+        /// <summary>
+        /// Показывает форму на новой вкладке
+        /// </summary>
+        private void ShowPage(Form form)
+        {
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Dock = DockStyle.Fill;
+
+            var page = new TabPage(form.Text) { Name = form.Name };
+            page.Controls.Add(form);
+            tcPages.TabPages.Add(page);
+            tcPages.SelectedTab = page;
+
+            form.TextChanged += (s, e) => page.Text = form.Text;
+            form.FormClosed += (s, e) =>
+            {
+                tcPages.TabPages.Remove(page);
+                page.Dispose();
+            };
+            form.Show();
+        }
+
+        private void tsmiClosePage_Click(object sender, EventArgs e)
+        {
+            if (tcPages.SelectedTab == null || tcPages.SelectedTab.Controls.Count == 0)
+                return;
+
+            ((Form)tcPages.SelectedTab.Controls[0]).Close();
+        }
+
+        #endregion
+
+        #region Events
+
+        private void CurrentSettings_v2_Action(object sender, OperationEventArgs e)
+        {
+            // Новый документ партнёра из его карточки (FPartnersEdit): договоры партнёра FContracts (008)
+            // открываются здесь, когда модуль войдёт в сборку:
+            // if (sender is Partner_v3 partner) ShowPage(new FContracts(this, partner));
+        }
+
+        private void CurrentSettings_v2_ApplySettings(object sender, EventArgs e)
+        {
+            ApplyMenuAccess(msMain.Items);
+        }
+
+        private void FMain_v2_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            CurrentSettings_v2.Action -= CurrentSettings_v2_Action;
+            CurrentSettings_v2.ApplySettings -= CurrentSettings_v2_ApplySettings;
+            CommonUI.pageHandler = null;
+        }
+
+        #endregion
+
+        #region Designer code
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            msMain = new MenuStrip();
+            tcPages = new TabControl();
+            cmsPages = new ContextMenuStrip(components);
+            tsmiClosePage = new ToolStripMenuItem();
+            cmsPages.SuspendLayout();
+            SuspendLayout();
+            // 
+            // msMain
+            // 
+            msMain.Location = new Point(0, 0);
+            msMain.Name = "msMain";
+            msMain.Size = new Size(1024, 24);
+            // 
+            // tcPages
+            // 
+            tcPages.ContextMenuStrip = cmsPages;
+            tcPages.Dock = DockStyle.Fill;
+            tcPages.Location = new Point(0, 24);
+            tcPages.Name = "tcPages";
+            tcPages.SelectedIndex = 0;
+            tcPages.Size = new Size(1024, 664);
+            // 
+            // cmsPages
+            // 
+            cmsPages.Items.AddRange(new ToolStripItem[] { tsmiClosePage });
+            cmsPages.Name = "cmsPages";
+            // 
+            // tsmiClosePage
+            // 
+            tsmiClosePage.Name = "tsmiClosePage";
+            tsmiClosePage.Text = "Закрыть вкладку";
+            tsmiClosePage.Click += tsmiClosePage_Click;
+            // 
+            // FMain_v2
+            // 
+            BackColor = DEFAUT_BACKCOLOR;
+            ClientSize = new Size(1024, 688);
+            Controls.Add(tcPages);
+            Controls.Add(msMain);
+            MainMenuStrip = msMain;
+            Name = "FMain_v2";
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = Application.ProductName;
+            WindowState = FormWindowState.Maximized;
+            FormClosed += FMain_v2_FormClosed;
+            cmsPages.ResumeLayout(false);
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+// Stands in for the outside web services the program calls (one route group per service); listens on 127.0.0.1.
+// Start: dotnet ServiceStandIns.dll --urls "http://127.0.0.1:<port>;https://127.0.0.1:<port2>"
+// An https address is served with a self-signed certificate for 127.0.0.1 made at start.
+using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using ServiceStandIns;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Logging.SetMinimumLevel(LogLevel.Warning);
+builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = SelfSignedCertificate()));
+var app = builder.Build();
+
+app.MapVetis();
+
+app.Run();
+
+static X509Certificate2 SelfSignedCertificate()
+{
+    using var key = RSA.Create(2048);
+    var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+    var names = new SubjectAlternativeNameBuilder();
+    names.AddIpAddress(IPAddress.Loopback);
+    names.AddDnsName("localhost");
+    request.CertificateExtensions.Add(names.Build());
+    using var certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1));
+    return X509CertificateLoader.LoadPkcs12(certificate.Export(X509ContentType.Pfx), null);
+}
