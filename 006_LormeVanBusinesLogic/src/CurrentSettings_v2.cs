@@ -542,6 +542,11 @@ namespace LormeVan.BusinesLogic
         /// Адрес хранилища обновлений программы
         /// </summary>
         public static string HostUpdates { get; set; } = "https://storage.yandexcloud.net";
+        /// <summary>
+        /// Адреса операторов ЭДО Поток и Бидмарт (задаются в настройках)
+        /// </summary>
+        public static string HostEdoPotok { get; set; } = string.Empty;
+        public static string HostEdoBidmart { get; set; } = string.Empty;
         public static bool SpecifyNote { get; set; }
 
         public static bool AdvancedInfoReceipt { get; set; }

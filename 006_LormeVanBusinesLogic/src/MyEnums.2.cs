@@ -97,6 +97,7 @@ namespace LormeVan.BusinesLogic
     {
         Horizontal = 0,
         Vertical = 1,
+        Default = Horizontal, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -564,6 +565,20 @@ namespace LormeVan.BusinesLogic
         Deal = 5,
         [Description("Другое")]
         Other = 6,
+        /// <summary>
+        /// Названия типов в календаре планировщика (FScheduler, цвет задачи)
+        /// </summary>
+        [Description("Задача")]
+        Basic = Task,
+        [Description("Звонок")]
+        Important = Call,
+        [Description("Встреча")]
+        Appointment = Meeting,
+        [Description("Email")]
+        Important2 = Email,
+        [Description("Другое")]
+        Another = Other,
+        Booking = Other, // бронь стола (как в ZalmeTro, TypeID 6)
     }
 
     /// <summary>

@@ -135,6 +135,7 @@ namespace LormeVan.BusinesLogic
         Принтер = Printer,
         FiscalPrinterSubordinate = Linked,
         Устройство = Linked,
+        Report = FiscalPrint, PosTerminal = POS, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -150,7 +151,8 @@ namespace LormeVan.BusinesLogic
         CreditTransfer,
         CreditPayment,
         Advance,
-        Prepayment
+        Prepayment,
+        GiveOut = 100, HandOver, // режимы окна расчётов (LormeVan.Modules.FrontOffice), в чек не передаются
     }
 
     /// <summary>
@@ -221,6 +223,7 @@ namespace LormeVan.BusinesLogic
         Manager = Администратор,
         Cashier = Оператор,
         Inventorist = Консультант,
+        Работник = Оператор, // название в LormeVan.Modules.ObleVia
     }
 
     public enum EPriceType
@@ -378,6 +381,8 @@ namespace LormeVan.BusinesLogic
         /// Расчет за день
         /// </summary>
         Settlement,
+        OperationClear = ClearOperation, DocumentManager = OpenDocuments, OperationRefund = RefundClient, GoodReceipt = PrintGoodReceipt, Employee = OpenEmployee, DeferReceipts = OpenDeferReceipts, Note = OpenNote, Reports = OpenReports, LoyaltySystem = ApplyLoyalitySystem, Keyboard = OpenKeyboard, SetsWork = CreateSet, Information = OpenInformation, // названия в LormeVan.Modules.FrontOffice
+        FrontReport = 31, // отчёт фронта (FReports)
     }
 
     /// <summary>
@@ -411,6 +416,7 @@ namespace LormeVan.BusinesLogic
         /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
         /// </summary>
         MaxBonus = Maxbonus,
+        No = None, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -541,6 +547,8 @@ namespace LormeVan.BusinesLogic
         Processed = NotDefined,
         dtActivated = NotDefined,
         Nullified = Revoked,
+        Current = NotDefined, // название в LormeVan.Modules.TelraTix
+        Executed = NotDefined, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -572,10 +580,12 @@ namespace LormeVan.BusinesLogic
         Удалён = DELETED,
         Undeletable = Favourites,
         OUT_PRODUCTION = Favourites,
+        Deleted = DELETED, Temporary = Draft, // названия в LormeVan.Modules.TelraTix
         /// <summary>
         /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
         /// </summary>
         Draft = 3,
+        Activity = Available, Enabled = Available, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -597,6 +607,7 @@ namespace LormeVan.BusinesLogic
         /// Создать новый
         /// </summary>
         New,
+        BACKUP = Backup, REMOVE = New, // названия в LormeVan.Modules.FrontOffice: REMOVE убирает чек с экрана, файл остаётся
     }
 
     /// <summary>
@@ -1301,7 +1312,8 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// AtGame is 4.
         /// </summary>
-        AtGame = 4
+        AtGame = 4,
+        Operative = Shop, Retail = OnDelivery, Doner = AtGame, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -1530,6 +1542,7 @@ namespace LormeVan.BusinesLogic
         /// Yes is 6, the same as DialogResult.Yes.
         /// </summary>
         Yes = 6,
+        Action1 = Yes, Action2 = OK, // первая и вторая кнопки MessageFront.ShowResult (textApply, textOk)
     }
 
     /// <summary>
@@ -1663,6 +1676,7 @@ namespace LormeVan.BusinesLogic
         /// UsedPrepaidPlay is 13, the highest value.
         /// </summary>
         UsedPrepaidPlay = 13,
+        NEW = New, SAVE = Preparing, PAY = Close, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -1751,6 +1765,7 @@ namespace LormeVan.BusinesLogic
         /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
         /// </summary>
         Опрос = PollClient,
+        Note = Default, DiscountChange = Discount, PositionDelete = DeletePosition, ProductNote = Position, NameProduct = ChangeText, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2066,6 +2081,7 @@ namespace LormeVan.BusinesLogic
         PurchaseOrder = RequestSupplier,
         PurchaseReceipt = Purchase,
         SaleCash = 2110,
+        Sales = Sale, ReceiptSale = Sale, ReceiptRefundClient = RefundClient, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2286,6 +2302,7 @@ namespace LormeVan.BusinesLogic
         Invoice = 106,
         Report = 107,
         Шаблоны_Экранов = 108,
+        Set = Sets, Modifer = Modifiers, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2515,6 +2532,7 @@ namespace LormeVan.BusinesLogic
         Кросс = 9,
         Шаблон_1 = 10,
         Работа = 11,
+        ServiceGoodWithHar = GoodWithAttributes, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2851,6 +2869,7 @@ namespace LormeVan.BusinesLogic
         ТоварныйЧек = GoodReceipt,
         PrintReportZ = ReportZ,
         ПробнаяПечать = Test,
+        BankTerminalClosingReport = BankSlipReport, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2917,6 +2936,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         X = ReportX,
         Z = ReportZ,
+        XReport = ReportX, ZReport = ReportZ, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -3699,6 +3719,7 @@ namespace LormeVan.BusinesLogic
         NonAlcohol = 22,
         EATABLE_WEIGHT = 23,
         EATABLE_FILLED_WEIGHT = 24,
+        FurSkin = 25, ClFur = 26, TobaccoLine = 27, // подтипы маркировки меха и табака (LormeVan.Modules.FrontOffice)
     }
 
     /// <summary>
@@ -3766,6 +3787,8 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         Информация = Information,
         Ошибка = Critical,
+        Message = Information, DEBUG = Special, // названия в LormeVan.Modules.TelraTix
+        Успешно = Information, // название в LormeVan.Modules.ObleVia
     }
 
     /// <summary>

@@ -456,6 +456,8 @@ namespace LormeVan.BusinesLogic
                     , new Setting(17, "HostMaxAge", "https://ext-api2.max.ru", "Services")
                     , new Setting(18, "HostTargetSms", "https://sms.targetsms.ru", "Services")
                     , new Setting(19, "HostUpdates", "https://storage.yandexcloud.net", "Services")
+                    , new Setting(20, "HostEdoPotok", string.Empty, "Services")
+                    , new Setting(21, "HostEdoBidmart", string.Empty, "Services")
                     //Звуковые оповещения
                     , new Setting(0, "UseOtherSounds", true, "Sounds")
                     , new Setting(1, "SoundGoodPath", ".\\Sounds\\Good.mp3", "Sounds")

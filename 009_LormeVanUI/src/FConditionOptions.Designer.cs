@@ -81,6 +81,9 @@ namespace LormeVan.UI
             this.tlpData.Dock = System.Windows.Forms.DockStyle.Top;
             this.tlpData.RowCount = 3;
             this.tlpData.TabIndex = 1;
+            this.tlpData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tlpData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tlpData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tlpData.Size = new System.Drawing.Size(420, 96);
             this.tlpData.Name = "tlpData";
             // 

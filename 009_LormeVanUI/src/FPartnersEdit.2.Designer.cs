@@ -353,6 +353,7 @@
             // 
             // kcbBan
             // 
+            this.kcbBan.AutoCheck = false;
             this.kcbBan.AutoSize = true;
             this.kcbBan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.kcbBan.Name = "kcbBan";
@@ -369,11 +370,13 @@
             // 
             // kcbVisible
             // 
+            this.kcbVisible.AutoCheck = false;
             this.kcbVisible.AutoSize = true;
+            this.kcbVisible.Checked = true;
             this.kcbVisible.Dock = System.Windows.Forms.DockStyle.Fill;
             this.kcbVisible.Name = "kcbVisible";
             this.kcbVisible.TabIndex = 2;
-            this.kcbVisible.Text = "Скрыт";
+            this.kcbVisible.Text = "Доступен";
             this.kcbVisible.Click += new System.EventHandler(this.kcbVisible_Click);
             // 
             // knMain
@@ -384,6 +387,7 @@
             this.kpSummury,
             this.kpMain,
             this.kpProperty});
+            this.knMain.SelectedIndex = 1;
             this.knMain.TabIndex = 2;
             this.knMain.Selected += new System.EventHandler<Krypton.Navigator.KryptonPageEventArgs>(this.knMain_Selected);
             // 
@@ -416,6 +420,7 @@
             this.kpSummaryData,
             this.kpDocuments,
             this.kpEquipment});
+            this.knSummary.SelectedIndex = 0;
             this.knSummary.TabIndex = 0;
             this.knSummary.Selected += new System.EventHandler<Krypton.Navigator.KryptonPageEventArgs>(this.knSummary_Selected);
             // 
@@ -777,6 +782,7 @@
             this.kpBank,
             this.kpAdvanced,
             this.kpOtherContacts});
+            this.knCommon.SelectedIndex = 0;
             this.knCommon.TabIndex = 0;
             this.knCommon.Selected += new System.EventHandler<Krypton.Navigator.KryptonPageEventArgs>(this.knCommon_Selected);
             // 

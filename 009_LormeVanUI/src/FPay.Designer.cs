@@ -28,7 +28,7 @@ namespace LormeVan.UI
             this.lblPaid = new System.Windows.Forms.Label();
             this.bsPayments = new System.Windows.Forms.BindingSource(this.components);
             this.dgvPayments = new System.Windows.Forms.DataGridView();
-            this.colPayType = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colPayType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colPaySum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lblRest = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.bsPayments)).BeginInit();
@@ -112,14 +112,11 @@ namespace LormeVan.UI
             // 
             // colPayType
             // 
-            this.colPayType.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colPayType.DataPropertyName = "PayType";
-            this.colPayType.DisplayMember = "Name";
-            this.colPayType.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.colPayType.DataPropertyName = "Name";
             this.colPayType.HeaderText = LormeVan.Resources.Lang.ТипОплаты;
             this.colPayType.Name = "colPayType";
+            this.colPayType.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.colPayType.ReadOnly = true;
-            this.colPayType.ValueMember = "ID";
             // 
             // colPaySum
             // 
@@ -174,7 +171,7 @@ namespace LormeVan.UI
         private System.Windows.Forms.Label lblPaid;
         private System.Windows.Forms.BindingSource bsPayments;
         private System.Windows.Forms.DataGridView dgvPayments;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colPayType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPayType;
         private System.Windows.Forms.DataGridViewTextBoxColumn colPaySum;
         private System.Windows.Forms.Label lblRest;
     }

@@ -36,8 +36,6 @@ namespace LormeVan.UI
         {
             InitializeComponent();
             this.opData = opData;
-            PaymentsTypes.GetAll();
-            colPayType.DataSource = PaymentsTypes.AllTypes;
             bsPayments.DataSource = opData.Payments;
         }
 

@@ -69,6 +69,8 @@ namespace LormeVan.UI
             this.tlpData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpData.RowCount = 2;
             this.tlpData.TabIndex = 1;
+            this.tlpData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tlpData.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tlpData.Name = "tlpData";
             // 
             // lblComparison

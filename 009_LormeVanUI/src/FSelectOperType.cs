@@ -29,7 +29,8 @@ namespace LormeVan.UI
             if (formMethod == EFormMethod.PayType)
             {
                 Text = Lang.ТипОплаты;
-                items = GetEnumItems(typeof(ECodeTypePay));
+                PaymentsTypes.GetAll();
+                items = PaymentsTypes.AllTypes.Select(t => new ItemSimple(t.ID, t.Name)).ToList();
             }
             else if (formMethod == EFormMethod.ChangeTaxSystem)
             {
@@ -51,7 +52,7 @@ namespace LormeVan.UI
         }
 
         /// <summary>
-        /// Значения перечисления (без повторов) с переведёнными названиями
+        /// Типы операций (без повторов) с переведёнными названиями
         /// </summary>
         private static List<ItemSimple> GetEnumItems(Type enumType)
         {

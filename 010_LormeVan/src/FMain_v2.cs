@@ -178,6 +178,8 @@ namespace LormeVan
             form.TextChanged += (s, e) => page.Text = form.Text;
             form.FormClosed += (s, e) =>
             {
+                // Фокус снимается с закрываемой формы до удаления её вкладки
+                ActiveControl = tcPages;
                 tcPages.TabPages.Remove(page);
                 page.Dispose();
             };

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -59,7 +60,7 @@ namespace LormeVan
 
             CurrentSettings_v2.SoftwareVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
-            LogManager.Configuration = new XmlLoggingConfiguration(Paths.Program + "NLog.config");
+            LogManager.Configuration = new XmlLoggingConfiguration(Path.Combine(Paths.Program, "NLog.config"));
 
             AppSettings.IsConfigExists();
             GlobalEvent.isSeriousMode = CurrentSettings_v2.SeriousMode;

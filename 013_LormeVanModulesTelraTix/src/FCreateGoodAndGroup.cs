@@ -72,7 +72,7 @@ namespace LormeVan.Modules.TelraTix
                     BusinesLogic.AppLogs.MessageLog("Группа [" + recordName + "] уже существует", BusinesLogic.ELogStatus.Error, true);
                     return;
                 }
-                recordId = BusinesLogic.DictionaryGroups.CreateGroup(BusinesLogic.ECodeDataType.DataGroup_2, cbName.Text);
+                recordId = BusinesLogic.DictionaryGroups.CreateGroup(BusinesLogic.ECodeDataType.Goods, cbName.Text, 0);
                 // A zero id is taken as a failed create; the dialog stays open, so the caller sees
                 // no OK result.
                 if (recordId == 0) return;

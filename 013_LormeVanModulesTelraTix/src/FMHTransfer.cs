@@ -38,7 +38,7 @@ namespace LormeVan.Modules.TelraTix
                     AppLogs.MessageLog(
                         "Не введены номера документов списания. Продолжение невозможно",
                         ELogStatus.Warning,
-                        showMessageBox: true);
+                        activeMessage: true);
                     return;
                 }
 
@@ -55,7 +55,7 @@ namespace LormeVan.Modules.TelraTix
                     AppLogs.MessageLog(
                         "Ошибка в написании списка документов или документов не найдено, проверьте еще раз и повторите попытку выгрузки",
                         ELogStatus.Warning,
-                        showMessageBox: true);
+                        activeMessage: true);
                     return;
                 }
 
@@ -107,6 +107,14 @@ namespace LormeVan.Modules.TelraTix
                         "IF (SELECT [ID] FROM [GoodsGroups] WHERE [Name] = @Name AND [ParentID] = @ParentID) > 0 " +
                         "SELECT[ID] FROM[GoodsGroups] WHERE[Name] = @Name AND[ParentID] = @ParentID; ELSE " +
                         "BEGIN INSERT INTO [GoodsGroups] ([Name], [ParentID]) VALUES(@Name, @ParentID) SELECT SCOPE_IDENTITY() END";
+
+                    if (CurrentSettings_v2.DatabaseType == 2)
+                    {
+                        query =
+                            "WITH found AS (SELECT id FROM goodsgroups WHERE name = :Name AND parentid = :ParentID), " +
+                            "created AS (INSERT INTO goodsgroups (name, parentid) SELECT :Name, :ParentID WHERE NOT EXISTS (SELECT 1 FROM found) RETURNING id) " +
+                            "SELECT id FROM found UNION ALL SELECT id FROM created LIMIT 1";
+                    }
                     using (var command = prov.CreateCommand(query, CommandType.Text))
                     {
                         command.AddParameter("@Name", name, true);

@@ -6,7 +6,6 @@ using LormeVan.BusinesLogic.LabelManager;
 using LormeVan.Resources;
 using LormeVan.UI;
 using LormeVan.UI.Components;
-using LormeVan.UI.Operations;
 
 using System;
 using System.Collections.Generic;
@@ -81,7 +80,7 @@ namespace LormeVan.Modules.TelraTix
 
             // The tree must contain at least one root group, because Nodes[0] is selected right
             // after it is filled.
-            DictionaryGroups.GetAll(ref goodsGroups, 0, false);
+            DictionaryGroups.GetAll(out goodsGroups, 0, false);
             FillTreeView(tvDictionary, goodsGroups);
             tvDictionary.Select();
             tvDictionary.SelectedNode = tvDictionary.Nodes[0];
@@ -466,7 +465,7 @@ namespace LormeVan.Modules.TelraTix
 
             using (FDictionary form = new FDictionary(filterPartners, filterPartners, false))
             {
-                form.TypeData = (byte)EDictionaryType.Partners;
+                form.TypeData = (byte)ECodeDataType.Partners;
                 form.TypeChange = 5;
                 form.TypeOperation = 1;
 
@@ -621,7 +620,7 @@ namespace LormeVan.Modules.TelraTix
             }
             catch (Exception _ex)
             {
-                AppLogs.MessageLog(_ex, "", ELogStatus.DEBUG, debug: true);
+                AppLogs.MessageLog(_ex, "", ELogStatus.DEBUG);
             }
         }
 

@@ -68,10 +68,9 @@ namespace TelteVia
             // TelraTix
             Configuration_v2.GetAll();
 
-            // Discount mode is on only when the setting reports not second hand and the
-            // TelraTixStart configuration flag is set; every discount method returns early
-            // otherwise.
-            this.isSecondHand = !CurrentSettings_v2.IsSecondHand && Configuration_v2.GetBool("TelraTixStart", false, -1);
+            // Discount mode is on only in second-hand mode with the TelraTixStart configuration
+            // flag set; every discount method returns early otherwise.
+            this.isSecondHand = CurrentSettings_v2.IsSecondHand && Configuration_v2.GetBool("TelraTixStart", false, -1);
             this.GetTelraTix();
         }
 

@@ -1,7 +1,6 @@
 using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager;
-using LormeVan.DeviceManager.Scripts;
 using System;
 using System.ComponentModel;
 using System.Drawing;

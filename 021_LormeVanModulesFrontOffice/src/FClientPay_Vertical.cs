@@ -1,6 +1,5 @@
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.Resources;
 using System;
 using System.Windows.Forms;

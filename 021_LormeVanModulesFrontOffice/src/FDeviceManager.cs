@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.Modules.FrontOffice.Models;
 using LormeVan.Resources;
 using LormeVan.UI;

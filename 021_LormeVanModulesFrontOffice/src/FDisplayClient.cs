@@ -26,7 +26,7 @@ namespace LormeVan.Modules.FrontOffice
         {
             this.opData = opData;
 
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.Orders)
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.OrdersMonitoring)
             {
                 this.bsCurrentOperation = bsCurrentOperation;
                 this.bsCurrentOperation.CurrentItemChanged += bsCurrentOperation_CurrentItemChanged;
@@ -135,7 +135,7 @@ namespace LormeVan.Modules.FrontOffice
         /// </summary>
         void Constructor()
         {
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.Orders)
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.OrdersMonitoring)
             {
                 opData.ChangeRestSum += OpData_ChangeRestSum;
                 opData.ChangeTotalSum += OpData_ChangeTotalSum;
@@ -156,7 +156,7 @@ namespace LormeVan.Modules.FrontOffice
 
             lblTotal.Text = string.Format("{0:0.00}", opData.TotalSum);
 
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.Orders)
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.OrdersMonitoring)
             {
                 dgvCurrentOperation.AutoGenerateColumns = false;
 
@@ -170,7 +170,7 @@ namespace LormeVan.Modules.FrontOffice
 
         void CreateOrdersMonitoringDesign()
         {
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.Orders) { return; }
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.OrdersMonitoring) { return; }
 
             // RefreshOrdersTimeout is in minutes, and 0 falls back to one minute. For example, 3
             // gives an interval of 180000 ms.
@@ -201,7 +201,7 @@ namespace LormeVan.Modules.FrontOffice
 
         void CreateSimpleDesign()
         {
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.ModernCentered) { return; }
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.WithoutMarketing) { return; }
 
             Font font = ConvertString.GetFont(CurrentSettings_v2.MonitorGridFont);
             int heightFont = GlobalCommon.GetSizeFontPixel(dgvCurrentOperation, font);
@@ -384,7 +384,7 @@ namespace LormeVan.Modules.FrontOffice
 
         void CreateStandartDesign()
         {
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.Standard) { return; }
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.Standard) { return; }
 
             Font font = ConvertString.GetFont(CurrentSettings_v2.MonitorGridFont);
             int heightFont = GlobalCommon.GetSizeFontPixel(dgvCurrentOperation, font);
@@ -494,7 +494,7 @@ namespace LormeVan.Modules.FrontOffice
 
         void CreateTwoColumnDesign()
         {
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.ModernUnCentered) { return; }
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.TwoColumns) { return; }
 
             Font font = ConvertString.GetFont(CurrentSettings_v2.MonitorGridFont);
             int heightFont = GlobalCommon.GetSizeFontPixel(dgvCurrentOperation, font);
@@ -1012,7 +1012,7 @@ namespace LormeVan.Modules.FrontOffice
 
                         // Only picture items are shown by this loop. Other item types just take up
                         // a five-second slot.
-                        if (item.TypeData != (int)EAdvertisingItemType.PICTURE)
+                        if (item.TypeData != (int)EAdData.Image)
                         {
                             await Task.Delay(5000);
                             continue;
@@ -1081,7 +1081,7 @@ namespace LormeVan.Modules.FrontOffice
                         // The centred modern layout has no advertising picture box, because
                         // CreateImageAdvertising is not called for it. The picture is therefore
                         // skipped there.
-                        if (CurrentSettings_v2.MonitorType != (int)EMonitorType.ModernCentered)
+                        if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.WithoutMarketing)
                         {                                                       
                             lblText.Parent = pbAdvertising;
                             lblText.BringToFront();
@@ -1123,7 +1123,7 @@ namespace LormeVan.Modules.FrontOffice
 
                 // In orders mode, a random picture from the media folder becomes the board
                 // background. Files containing "small_" are left out.
-                if (CurrentSettings_v2.MonitorType == (int)EMonitorType.Orders)
+                if (CurrentSettings_v2.MonitorType == (int)EDisplayClient.OrdersMonitoring)
                 {
                     List<string> files = Directory.GetFiles(pathMedia)
                              .Where(f => !f.Contains("small_") && (f.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || f.EndsWith(".jpeg", StringComparison.OrdinalIgnoreCase) || f.EndsWith(".png", StringComparison.OrdinalIgnoreCase)))
@@ -1333,7 +1333,7 @@ namespace LormeVan.Modules.FrontOffice
 
         void OrdersRefreshing()
         {
-            if (CurrentSettings_v2.MonitorType != (int)EMonitorType.Orders) { return; }
+            if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.OrdersMonitoring) { return; }
 
             // If loading fails, both boards are emptied rather than left showing stale orders.
             if (!Order.GetOrdersForMonitoring(out BindingList<Order> orders, opData.Object.ID))

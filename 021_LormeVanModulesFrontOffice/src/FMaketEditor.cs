@@ -447,8 +447,8 @@ namespace LormeVan.Modules.FrontOffice
         {
             using (FDictionary fDictionary = new FDictionary(String.Empty, String.Empty, false))
             {
-                fDictionary.TypeData = (int)DataType.Table;
-                fDictionary.TypeChange = (int)WhatChange.Choose;
+                fDictionary.TypeData = (int)ECodeDataType.Tables;
+                fDictionary.TypeChange = (int)TypesChanges.multiply;
                 if (fDictionary.ShowDialog(this) != DialogResult.OK) { return; }
                 if (fDictionary.selectedItems == null || fDictionary.selectedItems.Count == 0) { return; }
                 foreach (IDictionary_v2 item in fDictionary.selectedItems)

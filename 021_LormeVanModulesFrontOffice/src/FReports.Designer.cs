@@ -77,7 +77,7 @@ namespace LormeVan.Modules.FrontOffice
             this.btnCancel.FlatStyle = FlatStyle.Flat;
             this.btnCancel.Font = new System.Drawing.Font("Century Gothic", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
             this.btnCancel.ForeColor = System.Drawing.Color.Black;
-            this.btnCancel.Image = Resources.Remove48;
+            this.btnCancel.Image = Properties.Resources.Remove48;
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnCancel.Location = new System.Drawing.Point(1, 469);
             this.btnCancel.Margin = new Padding(0);

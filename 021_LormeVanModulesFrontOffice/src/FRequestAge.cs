@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.API;
 using LormeVan.BusinesLogic.API.MAX;
-using LormeVan.BusinesLogic.API.MobileVerification;
-using LormeVan.BusinesLogic.AutoDiscount;
-using LormeVan.DbBusinesLogic;
 using LormeVan.DeviceManager.BarcodeInput_v2;
 using LormeVan.UI;
 

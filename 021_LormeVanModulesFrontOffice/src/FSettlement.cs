@@ -11,7 +11,6 @@ using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.Components;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Scripts;
 using LormeVan.UI;
 
 namespace LormeVan.Modules.FrontOffice
@@ -50,7 +49,7 @@ namespace LormeVan.Modules.FrontOffice
             var items = new List<ESettlementMode>();
             // Settlement modes exist only for Russia. Elsewhere the list is empty and the dialog
             // opens with Apply disabled.
-            if (CurrentSettings_v2.Country != ECountry.Russia) return items;
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия) return items;
             if (Configuration_v2.GetBool("PayCredit", false))
                 items.Add(ESettlementMode.Prepayment);
             if (Configuration_v2.GetBool("ChangePrepayment", false))
@@ -320,7 +319,7 @@ namespace LormeVan.Modules.FrontOffice
             // Print runs before the advance, the payment and the cash entry are stored. If
             // printing fails, nothing is written. If a later store fails, the receipt already
             // exists and the cashier is told to report it, so that order must not be reversed.
-            if (!Print("Аванс", sum, sum, ESettlementMode.GiveOut, 0, null, 0m, TaxForRegister(printer), 0, printer))
+            if (!Print("Аванс", sum, sum, ESettlementMode.Advance, 0, null, 0m, TaxForRegister(printer), 0, printer))
                 return false;
             var advance = new Prepayment
                               {
@@ -386,7 +385,7 @@ namespace LormeVan.Modules.FrontOffice
                 MessageFront.Show("Чек не пробит: у товара документа не видна система налогообложения. Деньги не записаны.", "", "", "Понятно", "");
                 return false;
             }
-            if (!Print("Оплата кредита", sum, sum, ESettlementMode.Prepayment, doc.DocNumber, null, 0, tax, groupId))
+            if (!Print("Оплата кредита", sum, sum, ESettlementMode.CreditPayment, doc.DocNumber, null, 0, tax, groupId))
                 return false;
             if (!SettlementDocs.AddPayment(doc, source.Partner.ID, sum, SelectedPayType))
             {
@@ -440,7 +439,7 @@ namespace LormeVan.Modules.FrontOffice
             // The whole sale document is printed in FullPayment mode, at the full document sum.
             // Money that came in earlier goes in as a PayType 4 line, and only the missing rest is
             // paid now. Example: DocSum 1000 and Paid 700 give a 700 line plus a 300 line.
-            if (!Print(string.Empty, doc.DocSum, receipt, ESettlementMode.FullPayment, doc.DocNumber, document, doc.Paid))
+            if (!Print(string.Empty, doc.DocSum, receipt, ESettlementMode.Sale, doc.DocNumber, document, doc.Paid))
                 return false;
             if (receipt > 0 && !SettlementDocs.AddPayment(doc, source.Partner.ID, receipt, SelectedPayType))
             {
@@ -582,7 +581,7 @@ namespace LormeVan.Modules.FrontOffice
             // The chosen register is forced only when one was given. Otherwise the printer service
             // picks the device.
             if (register != null) data.SelectedDevicePrint = register;
-            var information = MessageFront.ShowInfo(Resources.Lang.ВыполняетсяПечатьЧека, receipt, "", "", "", "");
+            MessageFront.ShowInfo(Resources.Lang.ВыполняетсяПечатьЧека, receipt, "", "", "", "");
             // The print-wait windows are opened after this dialog and could be hidden behind it.
             // They are lifted above it before the blocking print call.
             LiftPrintWait();
@@ -596,7 +595,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             finally
             {
-                MessageFront.CloseInfo(information);
+                MessageFront.CloseInfo(receipt);
             }
             if (!done)
             {

@@ -12,6 +12,23 @@ builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https
 var app = builder.Build();
 
 app.MapVetis();
+app.MapDadata();
+app.MapTeltaRexBarcodes();
+app.MapOlegon();
+app.MapNct();
+app.MapCbr();
+app.MapDbVin();
+app.MapUds();
+app.MapSamoSale();
+app.MapRxLoyalty();
+app.MapMaxbonus();
+app.MapTelraTixCards();
+app.MapTelegram();
+app.MapMax();
+app.MapTargetSms();
+app.MapUpdates();
+app.MapPlatforma();
+app.MapWorldTime();
 
 app.Run();
 

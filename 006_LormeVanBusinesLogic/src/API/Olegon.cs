@@ -34,7 +34,7 @@ namespace LormeVan.BusinesLogic.API
                 var client = new RestClient($"{ApiURL}/{Barcode}/{CurrentSettings_v2.OlegonAPI}");
                 var request = new RestRequest();
                 request.Method = Method.GET;
-                var restResponse = await client.GetAsync<RestResponse>(request);
+                var restResponse = await client.ExecuteGetTaskAsync(request);
                 if (restResponse == null)
                 {
                     itemFound.Message = $"Не удалось получить информацию от {ApiURL}";

@@ -72,6 +72,19 @@ namespace LormeVan.UI.Reports
         public bool IsNoFilters { get; set; }
 
         /// <summary>
+        /// Отчёты фронта из папки отчёта
+        /// </summary>
+        /// <param name="reportPath">Папка отчёта в FrontReports</param>
+        /// <param name="partnerID">Контрагент для фильтра (0 — все)</param>
+        public FReportFront(string reportPath, int partnerID)
+        {
+            InitializeComponent();
+            ReportPath = reportPath;
+            this.partnerID = partnerID;
+            LoadFrontReports();
+        }
+
+        /// <summary>
         /// Builds one button per .json template whose Type is 1, then restores the saved filters.
         /// </summary>
         private void LoadFrontReports()

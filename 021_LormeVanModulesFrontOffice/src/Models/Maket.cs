@@ -75,7 +75,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 			btn.BackColor = Color.Transparent;
 			MaketTable maketTable = (MaketTable)btn.Tag;
 			// With no stored image, the default depends on shape: square buttons get SquareSeat4
-			// and others get RectangleSeat4. Buttons wider than tall load with isLand.
+			// and others get RectangleSeat4. Buttons wider than tall load rotated (isRotate).
 			if (string.IsNullOrEmpty(maketTable.PathImage))
 			{
 				if (btn.Height == btn.Width)
@@ -86,7 +86,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 				else if (btn.Width > btn.Height)
 				{
 					type = (string.IsNullOrWhiteSpace(type) ? "RectangleSeat4" : type);
-					btn.BackgroundImage = GlobalCommon.GetSvgImage(path + type + ".svg", isLand: true);
+					btn.BackgroundImage = GlobalCommon.GetSvgImage(path + type + ".svg", isRotate: true);
 				}
 				else
 				{
@@ -97,12 +97,12 @@ namespace LormeVan.Modules.FrontOffice.Models
 			}
 			else if (string.IsNullOrWhiteSpace(type))
 			{
-				btn.BackgroundImage = ((btn.Width > btn.Height) ? GlobalCommon.GetSvgImage(path + usedTag + maketTable.PathImage, isLand: true) : GlobalCommon.GetSvgImage(path + usedTag + maketTable.PathImage));
+				btn.BackgroundImage = ((btn.Width > btn.Height) ? GlobalCommon.GetSvgImage(path + usedTag + maketTable.PathImage, isRotate: true) : GlobalCommon.GetSvgImage(path + usedTag + maketTable.PathImage));
 			}
 			else
 			{
 				maketTable.PathImage = type + ".svg";
-				btn.BackgroundImage = ((btn.Width > btn.Height) ? GlobalCommon.GetSvgImage(path + maketTable.PathImage, isLand: true) : GlobalCommon.GetSvgImage(path + maketTable.PathImage));
+				btn.BackgroundImage = ((btn.Width > btn.Height) ? GlobalCommon.GetSvgImage(path + maketTable.PathImage, isRotate: true) : GlobalCommon.GetSvgImage(path + maketTable.PathImage));
 			}
 		}
 	}

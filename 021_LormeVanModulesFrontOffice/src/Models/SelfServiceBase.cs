@@ -75,7 +75,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             opData.Organization = TeltaRexData
                 .Organizations.FirstOrDefault(o => o.ID.Equals(opData.Object.OrganizationID));
             CheckMenu();
-            DictionaryGroups.GetAll(ref goodsGroups, CurrentSettings_v2.MenuTemplate);
+            DictionaryGroups.GetAll(out goodsGroups, CurrentSettings_v2.MenuTemplate);
         }
 
         public void CalcTotal()
@@ -134,7 +134,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             // Если объект задан в настройках - используем его
             // Иначе - берем произвольный объект, который действует в настоящее время
             opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == tempObjectID)
-                            ?? TeltaRexData.Objects.FirstOrDefault(ob => ob.Status != (int)EStatusList.Disable);
+                            ?? TeltaRexData.Objects.FirstOrDefault(ob => ob.Status != (int)EDictionaryStatus.Hidden);
 
             // установка торговой точки
             Organization_v3 org = TeltaRexData
@@ -209,7 +209,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             opData.Payments =
                 new List<Payment_v2>
                 {
-                    new Payment_v2((int) EPayType.Cash)
+                    new Payment_v2((int) ECodeTypePay.Cash)
                     {
                         // A single cash payment covering the full total is prepared here; the
                         // payment form receives opData and may change these values before
@@ -268,7 +268,7 @@ namespace LormeVan.Modules.FrontOffice.Models
                     if (!Operations.NewOperation(dtOperations)) return false;
 
                     foreach (Payment_v2 paym in opData.Payments)
-                        if (paym.PayType == (int)EPayType.Cash)
+                        if (paym.PayType == (int)ECodeTypePay.Cash)
                         {
                             // Only the first cash payment is saved, and only when its amount is
                             // non-zero.
@@ -348,7 +348,7 @@ namespace LormeVan.Modules.FrontOffice.Models
         private bool IsMaxBenefitOpen()
         {
             if (!CurrentSettings_v2.IsAskBenefitMAX) return false;
-            if (CurrentSettings_v2.Country != (int)ECountry.Russia) return false;
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия) return false;
             if (opData.OperType != ECodeOperationType.ReceiptSale) return false;
             return MaxBenefitSettings.Load().HasOpenRule(DateTime.Now, BenefitGroupIds());
         }
@@ -644,13 +644,13 @@ namespace LormeVan.Modules.FrontOffice.Models
 
             // For fur goods and for tobacco with type 4 only the first scanned mark is kept for
             // the position; for other goods every scan adds a mark.
-            if (op.Good.Property.GoodSubType == (int)EGoodSubType.FurSkin ||
-                op.Good.Property.GoodSubType == (int)EGoodSubType.ClFur)
+            if (op.Good.Property.GoodSubType == EGoodSubType.FurSkin ||
+                op.Good.Property.GoodSubType == EGoodSubType.ClFur)
             {
                 if (!op.Marks.Any())
                     op.Marks.Add(item.Mark);
             }
-            else if (op.Good.Property.GoodSubType == (int)EGoodSubType.TobaccoLine && op.Good.TypeID == 4)
+            else if (op.Good.Property.GoodSubType == EGoodSubType.TobaccoLine && op.Good.TypeID == 4)
             {
                 if (!op.Marks.Any())
                     op.Marks.Add(item.Mark);
@@ -732,8 +732,8 @@ namespace LormeVan.Modules.FrontOffice.Models
 
             // Попытка ввода маркированной продукции - ручной ввод/отказ
             if (item.IsRequiredMark &&
-                item.Good.Property.GoodSubType != (int)EGoodSubType.FurSkin &&
-               item.Good.Property.GoodSubType != (int)EGoodSubType.ClFur)
+                item.Good.Property.GoodSubType != EGoodSubType.FurSkin &&
+               item.Good.Property.GoodSubType != EGoodSubType.ClFur)
             {
                 // A marked good found without a mark value asks for the code by hand and then
                 // searches again with it; cancelling the entry refuses the good, and fur goods

@@ -8,7 +8,7 @@ namespace CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR
 {
     public static class Methods
     {
-        public static string GetXmlEnumAttributeValueFromEnum<TEnum>(this TEnum value)
+        public static string GetXmlEnumAttributeValueFromEnum<TEnum>(TEnum value)
             where TEnum : struct, IConvertible
         {
             var type = typeof(TEnum);

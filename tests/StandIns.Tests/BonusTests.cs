@@ -1,0 +1,94 @@
+using System.Text.RegularExpressions;
+using LormeVan.BusinesLogic;
+using Xunit;
+
+namespace StandIns.Tests
+{
+    /// <summary>
+    /// The bonus dialog finds the customer at the bonus service; closing the sale then writes off the bonuses paid and
+    /// the service accrues its cashback.
+    /// </summary>
+    [Collection("StandIns")]
+    public class BonusTests
+    {
+        private readonly StandInServer server;
+
+        public BonusTests(StandInServer server)
+        {
+            this.server = server;
+            CurrentSettings_v2.HostUDS = server.BaseUrl + "/uds";
+            CurrentSettings_v2.HostSamoSale = server.BaseUrl + "/samosale";
+            CurrentSettings_v2.UseBonuses = true;
+        }
+
+        private static OperationData Sale(string uniqueCode, decimal total, decimal bonusPaid)
+        {
+            var opData = new OperationData
+            {
+                Partner = new Partner_v3 { ID = 7, UniqueCode = uniqueCode },
+                Object = new Object_v3 { ID = 1 }
+            };
+            opData.Total(total);
+            opData.Payments.Add(new Payment_v2 { PayType = (int)ECodeTypePay.Bonus, SumDefault = bonusPaid });
+            opData.Payments.Add(new Payment_v2 { PayType = (int)ECodeTypePay.Cash, SumDefault = total - bonusPaid });
+            return opData;
+        }
+
+        private static decimal Number(string json, string name)
+        {
+            return decimal.Parse(Regex.Match(json, "\"" + name + "\":([0-9.]+)").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void UdsCustomerFoundThenPointsWrittenOffAndCashbackAccrued()
+        {
+            server.Put("/uds/companies/549755819292", "{\"apiKey\":\"uds-key\",\"name\":\"Магазин\",\"cashbackRate\":5,\"maxScoresDiscount\":50}");
+            server.Put("/uds/companies/549755819292/customers/u-1", "{\"displayName\":\"Ирина\",\"phone\":\"+79161234567\",\"code\":\"482913\",\"points\":300}");
+            CurrentSettings_v2.BonusesService = (int)EBonusesService.UDS;
+            CurrentSettings_v2.BonusesServiceCompanyID = "549755819292";
+            CurrentSettings_v2.BonusesServiceAPIKey = "uds-key";
+            var opData = Sale("482913", 1000m, 200m);
+
+            var found = Bonuses.Get(opData).GetPartner("482913", out ClientCommon client);
+            Bonuses.ChangeBonuses(opData);
+
+            Assert.True(found.IsResult);
+            Assert.Equal(300m, client.TotalBonuses);
+            Assert.Equal(300m, client.MaxBonuses);
+            // 300 - 200 written off + 5% of the 600 paid in money beyond the points (cash 800 less skipLoyaltyTotal 200).
+            Assert.Equal(130m, Number(server.Get("/uds/companies/549755819292/customers/u-1"), "points"));
+        }
+
+        [Fact]
+        public void SamoSaleBonusPaymentIsConfirmed()
+        {
+            server.Put("/samosale/keys/samo-key", "{\"cashbackPercent\":10,\"maxBonusPercent\":30}");
+            server.Put("/samosale/keys/samo-key/clients/41", "{\"fio\":\"Пётр Иванов\",\"phone\":\"89035550011\",\"bonus\":500}");
+            CurrentSettings_v2.BonusesService = (int)EBonusesService.SamoSale;
+            CurrentSettings_v2.BonusesServiceAPIKey = "samo-key";
+            var opData = Sale("41", 1000m, 300m);
+
+            var found = Bonuses.Get(opData).GetPartner("89035550011", out ClientCommon client);
+            Bonuses.ChangeBonuses(opData);
+
+            Assert.True(found.IsResult);
+            Assert.Equal("Пётр Иванов", client.DisplayName);
+            // 500 - 300 written off + 10% of the 700 paid in money.
+            Assert.Equal(270m, Number(server.Get("/samosale/keys/samo-key/clients/41"), "availableBonusSum"));
+        }
+
+        [Fact]
+        public void SamoSaleRefusesWriteOffAboveItsLimit()
+        {
+            server.Put("/samosale/keys/samo-limit", "{\"cashbackPercent\":10,\"maxBonusPercent\":30}");
+            server.Put("/samosale/keys/samo-limit/clients/42", "{\"fio\":\"Анна\",\"phone\":\"89035550012\",\"bonus\":500}");
+            CurrentSettings_v2.BonusesService = (int)EBonusesService.SamoSale;
+            CurrentSettings_v2.BonusesServiceAPIKey = "samo-limit";
+
+            bool changed = new LormeVan.BusinesLogic.API.SamoSale_api(Sale("42", 1000m, 400m)).ChangeBonuses(400m);
+
+            Assert.False(changed);
+            Assert.Equal(500m, Number(server.Get("/samosale/keys/samo-limit/clients/42"), "availableBonusSum"));
+        }
+    }
+}

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LormeVan;
+using LormeVan.BusinesLogic;
+using Npgsql;
+using Xunit;
+
+// The start works on the program's static settings, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TeltaRexShop.Tests
+{
+    /// <summary>
+    /// The first start of the program on a PostgreSQL server without its database: the wizard opened by
+    /// the start creates a fresh database, the start loads it and stops at the licence check.
+    /// </summary>
+    public sealed class FirstStart : IDisposable
+    {
+        private const string ConnectionServer = "Host=127.0.0.1;Port=5432;Username=postgres;Password=postgres;Database=postgres";
+
+        public string DatabaseName { get; } = "teltarex_test_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        public string ConfigFile { get; } = "App_test_" + Guid.NewGuid().ToString("N").Substring(0, 12) + ".json";
+
+        public bool Started { get; }
+
+        public List<string> Messages { get; }
+
+        public Exception Error { get; }
+
+        public FirstStart()
+        {
+            // A settings file of its own, so the start finds no earlier settings.
+            AppSettings.configFile_v2 = ConfigFile;
+
+            using (var dialogs = new Dialogs().On("FMasterDatabase", CreateDatabase))
+            {
+                Started = Program.Start(new string[0]);
+                Messages = dialogs.Messages;
+                Error = dialogs.Error;
+            }
+        }
+
+        /// <summary>
+        /// The user's steps in the wizard: new database, PostgreSQL on 127.0.0.1, a name, create, save.
+        /// </summary>
+        private void CreateDatabase(Form wizard)
+        {
+            Dialogs.Click(Dialogs.Field<Control>(wizard, "kbCreateDatabase"));
+
+            var databaseType = Dialogs.Field<ComboBox>(wizard, "kcbDatabaseType");
+            databaseType.SelectedIndex = 2;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(databaseType, new object[] { EventArgs.Empty });
+
+            Dialogs.Field<TextBox>(wizard, "ktbServer").Text = "127.0.0.1";
+            Dialogs.Field<TextBox>(wizard, "ktbPassword").Text = "postgres";
+            Dialogs.Field<TextBox>(wizard, "ktbDatabaseName").Text = DatabaseName;
+
+            Dialogs.Click(Dialogs.Field<Control>(wizard, "kbCreate"));
+            Dialogs.Click(Dialogs.Field<Control>(wizard, "kbSave"));
+        }
+
+        public static string Scalar(string connectionString, string sql, params (string, object)[] parameters)
+        {
+            using (var con = new NpgsqlConnection(connectionString))
+            {
+                con.Open();
+                using (var cmd = new NpgsqlCommand(sql, con))
+                {
+                    foreach (var (name, value) in parameters)
+                        cmd.Parameters.AddWithValue(name, value);
+                    return cmd.ExecuteScalar()?.ToString();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            File.Delete(Paths.PathDataApp + ConfigFile);
+            NpgsqlConnection.ClearAllPools();
+            using (var con = new NpgsqlConnection(ConnectionServer))
+            {
+                con.Open();
+                using (var cmd = new NpgsqlCommand($"DROP DATABASE IF EXISTS \"{DatabaseName}\" WITH (FORCE)", con))
+                    cmd.ExecuteNonQuery();
+            }
+        }
+    }
+
+    public class StartTests : IClassFixture<FirstStart>
+    {
+        private readonly FirstStart start;
+
+        public StartTests(FirstStart start)
+        {
+            this.start = start;
+        }
+
+        [Fact]
+        public void FirstStartCreatesDatabaseThroughWizardAndStopsAtLicence()
+        {
+            Assert.True(start.Error == null, start.Error?.ToString());
+            Assert.False(start.Started);
+            Assert.Contains(start.Messages, m => m.Contains("лицензия не найдена"));
+
+            // The wizard saved its choice, and the start loaded the new database's seed.
+            Assert.Equal(start.DatabaseName, CurrentSettings_v2.DatabaseName);
+            Assert.Contains(start.DatabaseName, File.ReadAllText(Paths.PathDataApp + start.ConfigFile));
+            Assert.Equal("1", FirstStart.Scalar(CurrentSettings_v2.ConnectionString, "SELECT COUNT(*) FROM pg_database WHERE datname = @name", ("name", start.DatabaseName)));
+            Assert.Contains(TeltaRexData.Users, u => u.ID == 1);
+        }
+
+        [Fact]
+        public void UserLogsInAndSchedulerTaskIsShownAfterReopening()
+        {
+            var user = new User_v3 { DisplayName = "Проверка входа", RoleID = 1, Status = 1, PasswordDecrypt = "5831" };
+            Assert.True(user.Add());
+
+            string taskName = "Задача " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            List<string> shownAfterReopening = null;
+
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "5831";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                .On("FTask", f =>
+                {
+                    Dialogs.Field<TextBox>(f, "ktbTaskName").Text = taskName;
+                    Dialogs.Click(Dialogs.Field<Control>(f, "kbCreateAndClose"));
+                })
+                .On("FMain_v2", main =>
+                {
+                    Form scheduler = OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    Dialogs.Click(Dialogs.Field<Control>(scheduler, "kbCreateTask"));
+                    scheduler.Close();
+
+                    Form reopened = OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    shownAfterReopening = Dialogs.Field<WindowsFormsCalendar.Calendar>(reopened, "cScheduler").Items.Select(i => i.Text).ToList();
+                    main.Close();
+                }))
+            {
+                Program.Run();
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+            }
+
+            Assert.Equal(user.ID, CurrentSettings_v2.ActiveUser.ID);
+            Assert.Contains(CurrentSettings_v2.MenuGUI, m => m.Name == "tsmiService" && m.Items.Any(i => i.Name == "tsmiScheduler"));
+            Assert.Contains(taskName, shownAfterReopening);
+        }
+
+        /// <summary>
+        /// Clicks a menu item of the main window and returns the form it opened on the new tab.
+        /// </summary>
+        private static Form OpenFromMenu(Form main, string group, string name)
+        {
+            System.Console.WriteLine("DBG0 " + main.IsDisposed + " " + string.Join(",", main.Controls.OfType<Control>().Select(c => c.Name + ":" + c.GetType().Name)));
+            MenuStrip menuStrip = Dialogs.All(main).OfType<MenuStrip>().Single();
+            System.Console.WriteLine("DBG " + string.Join(",", menuStrip.Items.OfType<ToolStripItem>().Select(i => i.Name + ":" + ((ToolStripMenuItem)i).DropDownItems.Count + ":" + string.Join("/", ((ToolStripMenuItem)i).DropDownItems.OfType<ToolStripItem>().Select(d => d.Name)))));
+            ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == group);
+            menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == name).PerformClick();
+
+            TabControl pages = Dialogs.All(main).OfType<TabControl>().Single();
+            return (Form)pages.SelectedTab.Controls[0];
+        }
+    }
+}

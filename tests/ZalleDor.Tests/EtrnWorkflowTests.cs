@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using Xunit;
+using ZalleDor.Api;
+using ZalleDor.Models;
+
+namespace ZalleDor.Tests
+{
+    public class EtrnWorkflowTests : IClassFixture<EpdFixture>
+    {
+        private readonly EpdFixture epd;
+
+        public EtrnWorkflowTests(EpdFixture epd)
+        {
+            this.epd = epd;
+        }
+
+        private static EtrnT1FormData Form(string number)
+        {
+            return new EtrnT1FormData
+            {
+                Number = number,
+                OrderNumber = "З-" + number,
+                GoName = "ООО Отправитель", GoInn = EpdFixture.OurInn, GoKpp = "770701001", GoPhone = "+74950000001",
+                GpName = "ООО Получатель", GpInn = EpdFixture.ConsigneeInn, GpKpp = "500101001", GpPhone = "+74950000002",
+                CarrierName = "ООО Перевозчик", CarrierInn = EpdFixture.CarrierInn, CarrierKpp = "690101001", CarrierPhone = "+74950000003",
+                DriverLastName = "Петров", DriverFirstName = "Иван", DriverInn = "500100732259", DriverPhone = "+79000000000",
+                DriverLicenseSeries = "7700", DriverLicenseNumber = "123456", DriverLicenseDate = new DateTime(2020, 1, 15),
+                VehicleRegNumber = "А123ВС77", VehicleBrand = "ГАЗ", VehicleType = "Фургон", VehicleOwnershipType = "1",
+                VehicleCapacity = "1500", VehicleVolumeM3 = 9,
+                CargoName = "Продукты питания", CargoPackaging = "Коробки", CargoWeightKg = 350, CargoPlaces = 12,
+                LoadIndex = "101000", LoadRegionCode = "77", DestIndex = "141000", DestRegionCode = "50",
+                LoadArrivedAt = DateTime.Now.AddHours(-2), LoadDepartedAt = DateTime.Now.AddHours(-1),
+                SignerLastName = "Сидоров", SignerFirstName = "Пётр"
+            };
+        }
+
+        [Fact]
+        public void LoginBySignatureListsOperatorWaybillsWithLocalDrafts()
+        {
+            string incoming = "ТН-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            epd.Post("/platforma/etrns", $"{{\"number\":\"{incoming}\",\"shipperInn\":\"{EpdFixture.ConsigneeInn}\",\"carrierInn\":\"{EpdFixture.CarrierInn}\",\"consigneeInn\":\"{EpdFixture.OurInn}\"}}");
+            var workflow = new EtrnWorkflowService();
+            string draft = "Ч-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(workflow.SaveLocal(new EtrnOutDoc(), Form(draft)).Ok);
+
+            var login = workflow.Auth.LoginWithSignature();
+            var list = workflow.LoadMergedList();
+
+            Assert.True(login.Ok, login.Error);
+            Assert.True(list.Ok, list.Error);
+            var local = Assert.Single(list.Data, r => r.Number == draft);
+            Assert.Equal(EtrnPartyRole.LocalDraft, local.OurRole);
+            var platform = Assert.Single(list.Data, r => r.Number == incoming);
+            Assert.True(platform.IsPlatformOnly);
+            Assert.Equal(EtrnPartyRole.Consignee, platform.OurRole);
+        }
+
+        [Fact]
+        public void T1SavedLocallyIsSignedAndSentToTheOperator()
+        {
+            var workflow = new EtrnWorkflowService();
+            var doc = new EtrnOutDoc();
+
+            var signed = workflow.SignOnPlatform(doc, Form("ТН-" + Guid.NewGuid().ToString("N").Substring(0, 6)));
+
+            Assert.True(signed.Ok, signed.Error);
+            Assert.Equal(EtrnOutDoc.StatusSigned, doc.Status);
+            Assert.Equal(EtrnOutDoc.StatusSigned, EtrnOutDoc.LoadAll().Single(d => d.ID == doc.ID).Status);
+            Assert.Equal("SIGNED_BY_SHIPPER", workflow.RefreshPlatformStatus(doc).Content);
+        }
+    }
+}
