@@ -1073,6 +1073,7 @@ namespace CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [Serializable()]
+    [XmlTypeAttribute(IncludeInSchema = false)]
     public enum ItemsChoiceType {
         
         КИЗ,
@@ -1181,6 +1182,7 @@ namespace CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [Serializable()]
+    [XmlTypeAttribute(IncludeInSchema = false)]
     public enum ItemChoiceType {
         
         ДаннИно,
