@@ -38,6 +38,8 @@ namespace IxvaTo
                 var iconInfo = new SHSTOCKICONINFO();
                 iconInfo.cbSize = (uint)Marshal.SizeOf(typeof(SHSTOCKICONINFO));
 
+                // The shell32 stock icons exist only on Windows; elsewhere the items stay without icons.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 switch (item)
                 {
                     case ELogStatus.Debug:
@@ -64,7 +66,7 @@ namespace IxvaTo
                     CheckOnClick   = true,
                     Text           = item.ToString(),
                     Tag            = (int)item,
-                    Image          = Icon.FromHandle(iconInfo.hIcon).ToBitmap(),
+                    Image          = iconInfo.hIcon == IntPtr.Zero ? null : Icon.FromHandle(iconInfo.hIcon).ToBitmap(),
                     ShowShortcutKeys = false,
                     SplitSubMenu     = true
                 };

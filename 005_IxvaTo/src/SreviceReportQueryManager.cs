@@ -64,7 +64,7 @@ namespace IxvaTo
                 // PostgreSQL takes ':' parameter prefixes and unquoted lower-case names, and SQL
                 // Server takes '@'. Both branches must keep the same column aliases, because the
                 // rows map onto Logs.
-                if (CurrentSettings_v2.DatabaseType == (int)EPlatform.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     strBuilder.AppendLine("SELECT applog.messagesource, applog.message, u.displayname, applog.machinename, applog.userrealtime AS createddatetime, applog.status AS statusint " +
                     "FROM applicationlog AS applog, users AS u " +
@@ -512,7 +512,7 @@ namespace IxvaTo
                 parameters.Add("WeekCount", weekCount);
 
                 var strBuilder = new StringBuilder();
-                if (CurrentSettings_v2.DatabaseType == (int)EPlatform.PostgreSQL)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     strBuilder = QueryABC_Postgres(isDateStart, isDateEnd, Objects, goodsGroups, RealQuantity, weekCount, parameters);
                 }
@@ -539,7 +539,7 @@ namespace IxvaTo
             {
                 // On failure the error is logged and shown to the user, and null is returned, so
                 // callers must handle null.
-                AppLogs.MessageLog(ex, "Не удалось сформировать ABC-XYZ анализ.", ELogStatus.Error, isDisplayMessage: true);
+                AppLogs.MessageLog(ex, "Не удалось сформировать ABC-XYZ анализ.", ELogStatus.Error, activeMessage: true);
 
                 return null;
             }

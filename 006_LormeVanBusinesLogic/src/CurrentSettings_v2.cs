@@ -547,6 +547,25 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public static string HostEdoPotok { get; set; } = string.Empty;
         public static string HostEdoBidmart { get; set; } = string.Empty;
+        /// <summary>
+        /// Адрес API ГИС МТ (Честный знак) и ЭДО Лайт, рабочий и тестовый контур
+        /// </summary>
+        public static string HostChz { get; set; } = "https://markirovka.crpt.ru";
+        public static string HostChzTest { get; set; } = "https://markirovka.sandbox.crptech.ru";
+        /// <summary>
+        /// Адрес ЭДО Платформа ОФД, рабочий и тестовый контур
+        /// </summary>
+        public static string HostEdoPlatforma { get; set; } = "https://edo.platformaofd.ru";
+        public static string HostEdoPlatformaTest { get; set; } = "https://edo-v2.platformaofd.ru";
+        /// <summary>
+        /// Адрес оператора ЭДО СТТ, рабочий и тестовый контур
+        /// </summary>
+        public static string HostCtt { get; set; } = "https://edi.ctt.by";
+        public static string HostCttTest { get; set; } = "https://edi-pub.ctt.by";
+        /// <summary>
+        /// Адрес службы подписи SCCrypto на этом компьютере
+        /// </summary>
+        public static string HostSCCrypto { get; set; } = "http://localhost:9999";
         public static bool SpecifyNote { get; set; }
 
         public static bool AdvancedInfoReceipt { get; set; }

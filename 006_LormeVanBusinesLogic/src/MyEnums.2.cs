@@ -482,6 +482,7 @@ namespace LormeVan.BusinesLogic
         ConnectBeertap = ConnectTap,
         CloseBeerTap = 15,
         Estimated = 16,
+        SendToGIS = WriteBeerTap, // название в CylaRen
     }
 
     /// <summary>

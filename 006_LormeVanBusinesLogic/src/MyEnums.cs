@@ -549,6 +549,7 @@ namespace LormeVan.BusinesLogic
         Nullified = Revoked,
         Current = NotDefined, // название в LormeVan.Modules.TelraTix
         Executed = NotDefined, // названия в LormeVan.Modules.FrontOffice
+        OPENED = Draft, // название в CylaRen
     }
 
     /// <summary>
@@ -1479,6 +1480,7 @@ namespace LormeVan.BusinesLogic
         /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
         /// </summary>
         ReceiptReturn = 3,
+        Selected = 4, OnlyForSelect = 5, // назначения списка документов в CylaRen (выбор документа)
     }
 
     /// <summary>
@@ -1598,6 +1600,7 @@ namespace LormeVan.BusinesLogic
         SHZN_28 = 210,
         Tobac_GS1_DataMatrix_1_5 = 211,
         Water_GS1_DataMatrix_1_5 = 212,
+        NotAMark = 213, // не марка (CylaRen)
     }
 
     /// <summary>
@@ -1677,6 +1680,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         UsedPrepaidPlay = 13,
         NEW = New, SAVE = Preparing, PAY = Close, // названия в LormeVan.Modules.FrontOffice
+        Открыта = New, ВРаботе = Preparing, ГотоваККвыдаче = PreparingEnd, Отменена = Cancel, Выдана = Close, Хутор = 14, Кухня = 15, // названия в CyviMex (Хутор и Кухня: цвета карточки, таких статусов заказы не получают)
     }
 
     /// <summary>
@@ -1703,6 +1707,7 @@ namespace LormeVan.BusinesLogic
         /// Issued is 6, which is PreReceipt in EOrderStatus.
         /// </summary>
         Issued = 6,
+        Отменен = Cancel, Подан = Issued, // названия в CyviMex
     }
 
     /// <summary>
@@ -2082,6 +2087,7 @@ namespace LormeVan.BusinesLogic
         PurchaseReceipt = Purchase,
         SaleCash = 2110,
         Sales = Sale, ReceiptSale = Sale, ReceiptRefundClient = RefundClient, // названия в LormeVan.Modules.FrontOffice
+        SaleOutDoc = OutUPD, // название в CylaRen
     }
 
     /// <summary>
@@ -3720,6 +3726,7 @@ namespace LormeVan.BusinesLogic
         EATABLE_WEIGHT = 23,
         EATABLE_FILLED_WEIGHT = 24,
         FurSkin = 25, ClFur = 26, TobaccoLine = 27, // подтипы маркировки меха и табака (LormeVan.Modules.FrontOffice)
+        ExciseStampCacheBox = 28, ReturnLicensePack = 29, ОКРБ = 30, ОКРП = 31, // подтипы в CylaRen (коробка акцизных марок, возвратная тара, ОКРБ/ОКРП)
     }
 
     /// <summary>
@@ -3789,6 +3796,9 @@ namespace LormeVan.BusinesLogic
         Ошибка = Critical,
         Message = Information, DEBUG = Special, // названия в LormeVan.Modules.TelraTix
         Успешно = Information, // название в LormeVan.Modules.ObleVia
+        Successful = Information, Debug = Special, // названия в IxvaTo
+        DEBUGGING = Special, // название в CyviMex
+        Activity = Information, Indetifiable = Information, Success = Information, MistakeTolerably = Warning, Предупреждение = Warning, // названия в CylaRen
     }
 
     /// <summary>

@@ -458,6 +458,13 @@ namespace LormeVan.BusinesLogic
                     , new Setting(19, "HostUpdates", "https://storage.yandexcloud.net", "Services")
                     , new Setting(20, "HostEdoPotok", string.Empty, "Services")
                     , new Setting(21, "HostEdoBidmart", string.Empty, "Services")
+                    , new Setting(22, "HostChz", "https://markirovka.crpt.ru", "Services")
+                    , new Setting(23, "HostChzTest", "https://markirovka.sandbox.crptech.ru", "Services")
+                    , new Setting(24, "HostEdoPlatforma", "https://edo.platformaofd.ru", "Services")
+                    , new Setting(25, "HostEdoPlatformaTest", "https://edo-v2.platformaofd.ru", "Services")
+                    , new Setting(26, "HostCtt", "https://edi.ctt.by", "Services")
+                    , new Setting(27, "HostCttTest", "https://edi-pub.ctt.by", "Services")
+                    , new Setting(28, "HostSCCrypto", "http://localhost:9999", "Services")
                     //Звуковые оповещения
                     , new Setting(0, "UseOtherSounds", true, "Sounds")
                     , new Setting(1, "SoundGoodPath", ".\\Sounds\\Good.mp3", "Sounds")

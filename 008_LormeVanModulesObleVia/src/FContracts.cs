@@ -154,6 +154,9 @@ namespace LormeVan.Modules.ObleVia
 
         private void BsDoc_PositionChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged at position -1 while a new list is bound, and Current
+            // then throws instead of returning null.
+            if (bsDoc.Position < 0) return;
             if (bsDoc.Current == null) return;
 
             object obj = bsDoc.Current;

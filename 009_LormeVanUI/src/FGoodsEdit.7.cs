@@ -436,6 +436,8 @@ namespace LormeVan.UI
 
         private void dgvRecipe_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono's grid raises CellEndEdit while the form is still being built, before the good is set.
+            if (good == null) return;
             CalcCostRecipe();
             CalcWeightRecipe();
         }

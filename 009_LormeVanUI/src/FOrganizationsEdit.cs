@@ -78,7 +78,7 @@ namespace LormeVan.UI
         {
             // The client is created on Load with the token from settings. Every lookup goes
             // through api, so SetUp must run before any of them.
-            api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, "https://suggestions.dadata.ru/suggestions/api/4_1/rs");
+            api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, CurrentSettings_v2.ApiUrlDadata);
         }
         public SuggestClient api { get; set; }
         private void RegionalOptions()

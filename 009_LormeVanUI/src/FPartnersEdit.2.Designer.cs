@@ -61,7 +61,6 @@
             this.btnGetPartnersDoc = new System.Windows.Forms.Button();
             this.btnCreateNewDoc = new System.Windows.Forms.Button();
             this.dgvPartnerDocs = new LormeVan.UI.Components.TeltaRexDataGridView();
-            this.label12 = new System.Windows.Forms.Label();
             this.dgvEquipment = new LormeVan.UI.Components.TeltaRexDataGridView();
             this.colDeviceSerialNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDeviceModel = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -434,7 +433,6 @@
             // kpDocuments
             // 
             this.kpDocuments.Controls.Add(this.tlpPricesHistory);
-            this.kpDocuments.Controls.Add(this.label12);
             this.kpDocuments.MinimumSize = new System.Drawing.Size(50, 50);
             this.kpDocuments.Name = "kpDocuments";
             this.kpDocuments.Text = "Документы";
@@ -705,13 +703,6 @@
             this.dgvPartnerDocs.ReadOnly = true;
             this.dgvPartnerDocs.RowHeadersVisible = false;
             this.dgvPartnerDocs.TabIndex = 4;
-            // 
-            // label12
-            // 
-            this.label12.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.label12.Height = 0;
-            this.label12.Name = "label12";
-            this.label12.Text = "";
             // 
             // dgvEquipment
             // 

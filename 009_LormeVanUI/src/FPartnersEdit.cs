@@ -299,7 +299,7 @@ namespace LormeVan.UI
         {
             // A new client is built on every Load, with the token read from settings at that
             // moment.
-            this.api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, "https://suggestions.dadata.ru/suggestions/api/4_1/rs");
+            this.api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, CurrentSettings_v2.ApiUrlDadata);
         }
 
         private void FPartnersEdit_Load(object sender, EventArgs e)

@@ -29,7 +29,7 @@ namespace LormeVan.UI
 
         public void SetUp()
         {
-            this.api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, "https://suggestions.dadata.ru/suggestions/api/4_1/rs");
+            this.api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, CurrentSettings_v2.ApiUrlDadata);
         }
 
         private void FUsersEdit_Load(object sender, EventArgs e)

@@ -176,7 +176,6 @@ namespace CyviMex
 				new List<string> { cook.DisplayName ?? string.Empty }, false);
 			dgvOrder.Refresh();
 
-			Order chk = ord.GetDeepClone().GetOrder();
 			// The order is closed only when every top-level detail (ReferenceID 0) is in status 5
 			// or 6; details with a non-zero ReferenceID never block closing. Marking the last open
 			// dish therefore also sets the order to status 8 and closes the window.

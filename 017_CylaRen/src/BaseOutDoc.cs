@@ -2,7 +2,6 @@ namespace CylaRen
 {
     using Dapper;
     using LormeVan.BusinesLogic;
-    using CylaRen.EdoWebApi.Models;
     using CylaRen.Models;
     using CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
     using Newtonsoft.Json;

@@ -83,9 +83,9 @@ namespace CylaRen
             // that list holds after this call returns.
             methods.GetExciseList();
 
-            // Wrapping the list in a SortableBindingList lets header clicks sort the rows.
-            SortableBindingList<ResultExcises> bindingList =
-                new SortableBindingList<ResultExcises>(methods.resultList);
+            // Wrapping the list in a TeltaRexBindingList lets header clicks sort the rows.
+            TeltaRexBindingList<ResultExcises> bindingList =
+                new TeltaRexBindingList<ResultExcises>(methods.resultList);
             // Each click builds a fresh binding list and replaces the previous data source.
             mdgvExcises.DataSource = bindingList;
 

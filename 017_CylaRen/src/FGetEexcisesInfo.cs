@@ -4,7 +4,6 @@ using LormeVan.BusinesLogic.API.ChestnyZnak;
 using LormeVan.Resources;
 using LormeVan.UI;
 using LormeVan.UI.Components;
-using LormeVan.UI.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -4,12 +4,6 @@ using System.ComponentModel;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.Exceptions;
-using CylaRen.XmlDocuments;
-using CylaRen.Properties;
-using TeltaRexDevices;
-using TeltaRexUI.Forms;
-using TeltaRexCommon;
 
 namespace CylaRen {
 	public partial class FParametrsWithDravalTurnover : Form {

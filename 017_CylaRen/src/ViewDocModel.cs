@@ -7,7 +7,6 @@ using LormeVan.BusinesLogic;
 using LormeVan.UI;
 using CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
 using static CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.Methods;
-using LormeVan.BusinesLogic.Print;
 using ФайлДокументТаблСчФактСведТов = CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.ФайлДокументТаблСчФактСведТов;
 using ФайлДокументТаблСчФактСведТовДопСведТов = CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.ФайлДокументТаблСчФактСведТовДопСведТов;
 using ФайлДокументТаблСчФактСведТовНалСт = CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.ФайлДокументТаблСчФактСведТовНалСт;

@@ -693,7 +693,7 @@ namespace CylaRen
         {
             id = string.Empty;
 
-            string curStatus = rep.CurrentStatus;
+            string curStatus = rep.CurrentStatus.ToString();
 
             // Polls every 10 seconds with no upper limit until the status is COMPLETED. The wait
             // ends early only when the response cannot be parsed.

@@ -1,5 +1,4 @@
 using ZalvaLio;
-using CylaRen.Additional;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

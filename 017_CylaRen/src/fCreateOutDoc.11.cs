@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
-using CylaRen.Operations.DraftDocument;
 using Newtonsoft.Json;
 
 namespace CylaRen {

@@ -1,10 +1,5 @@
-using TeltaRex;
 using LormeVan.BusinesLogic;
-using TeltaRexCommon.Dialogs;
-using TeltaRexCommon.Dialogs.SelectionDataSources;
-using TeltaRexCommon.OOO.Documents.Sales.ShipmentInvoice;
 using CylaRen.Models;
-using CylaRen.Models.SBIS;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

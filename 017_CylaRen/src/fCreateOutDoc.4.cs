@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using MiDaysCommon;
-using MiDaysControls;
 using CylaRen.Models;
 
 namespace CylaRen

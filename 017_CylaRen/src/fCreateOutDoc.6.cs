@@ -3,16 +3,7 @@ using CsvHelper.Configuration;
 using Dadata.Model;
 using LormeVan.BusinesLogic;
 using LormeVan.UI;
-using LormeVan.UI.ContextMenu;
-using LormeVan.UI.ControlForm;
-using LormeVan.UI.ControlForm.V2;
-using LormeVan.UI.Filters;
-using LormeVan.UI.Navigator.Ninja;
-using TeltaRexDevices.InputDevices;
-using CylaRen.BusinesLogic;
 using CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
-using CylaRen.UI.Settings;
-using TeltaRexResources;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -470,8 +461,8 @@ namespace CylaRen
                 // alphabetically.
                 List<Good_v3> goods = CurrentSettings_v2.FastSearchGoodFront == 2
                     //в диалоге создания документа лимит 100, нет смысла возвращать ВСЕ товары, таких запросов должно быть мало, в любом случае будут вызываться события кнопок вверх, вниз и Esc
-                    ? TeltaRexData.Goods.Where(g => g.Status != (int)EGoodStatus.Archive && (g.DisplayName.ToLower().Contains(textSearch) || g.Code.ToLower().Contains(textSearch))).Take(100).OrderBy(g => g.DisplayName).ToList()
-                    : TeltaRexData.Goods.Where(g => g.Status != (int)EGoodStatus.Archive &&
+                    ? TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.DELETED && (g.DisplayName.ToLower().Contains(textSearch) || g.Code.ToLower().Contains(textSearch))).Take(100).OrderBy(g => g.DisplayName).ToList()
+                    : TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.DELETED &&
                         (g.DisplayName.ToLower().Contains(textSearch) || g.Code.ToLower().Contains(textSearch)))
                     .Take(100)
                     .OrderBy(g => g.DisplayName).ToList();
@@ -634,9 +625,9 @@ namespace CylaRen
             // record.
             FDictionary fd = new FDictionary(filter, specialFilter, true)
             {
-                TypeData = (int)EDictionaryType.RTListGoodsForEdit,
+                TypeData = (int)ECodeDataType.Goods,
                 PriceGroupID = opData.PriceGroupID,
-                TypeChange = (int)EChangeGoodInDoc.Edit,
+                TypeChange = (int)TypesChanges.Edit,
                 ObjectID = opData.Object.ID,
                 TypeOperation = opData.TypeOperation,
                 IsFilterQuantity = isFilterQuantity,

@@ -1,19 +1,10 @@
 using ZalvaLio;
 using LormeVan.BusinesLogic;
-using LormeVan.BusinesLogic.Dictionary;
 using LormeVan.DeviceManager;
-using LormeVan.FiscalDevice;
+using BarcodeInput_v2 = LormeVan.DeviceManager.BarcodeInput_v2;
 using LormeVan.UI;
-using LormeVanModel;
-using LormeVanModel.DtoEntities.Mark;
-using TeltaRexDevices._1CPrinter;
-using TeltaRexDevices.KKT;
-using TeltaRexDevices.Scale;
-using CylaRen.IntegrationWithCloud.Api;
 using CylaRen.Models;
 using CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
-using CylaRen.Models.v2._1.Documents.ЗАР;
-using TeltaRexResources;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
@@ -500,8 +491,8 @@ namespace CylaRen
 
             FDictionary f = new FDictionary()
             {
-                TypeData = (int)ETypeDataDictionary.Organization,
-                TypeChange = (int)ETypeDataDictionary.Organization
+                TypeData = (int)ECodeDataType.Organization,
+                TypeChange = (int)ECodeDataType.Organization
             };
             if (f.ShowDialog(this) != DialogResult.OK)
             {
@@ -554,7 +545,7 @@ namespace CylaRen
                 if (SenderOrg.Properties != null)
                 {
 
-                    var tempEDO = SenderOrg.Properties.FirstOrDefault(x => x.TypeID == (int)ELinkObjectType.PrintForms && x.Code == "ЭДО");
+                    var tempEDO = SenderOrg.Properties.FirstOrDefault(x => x.TypeID == 2 && x.Code == "ЭДО");
 
                     if (tempEDO != null)
                     {

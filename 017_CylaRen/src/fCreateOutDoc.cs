@@ -9,19 +9,12 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using LormeVan.BusinesLogic;
 using LormeVan.UI;
-using CylaRen.BusinessLogic;
-using CylaRen.EClasses;
 using CylaRen.Models;
-using CylaRen.Models.ru_SchemsDoc.DPPUPD.UserDoc590;
-using CylaRen.Models.ru_SchemsDoc.DPPUPD.UserDoc590.Reference;
 using CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
-using CylaRen.UI;
 using ON_NSCHFDOPPR = CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
 using ФайлДокументТаблСчФактСведТов = CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.ФайлДокументТаблСчФактСведТов;
 using ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов = CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов;
 using ФайлДокументТаблСчФакт = CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.ФайлДокументТаблСчФакт;
-using CylaRen.Models.ru_SchemsDoc.Reference;
-using CylaRen.Models.ru_SchemsDoc.Extrad;
 using CylaRen.Models.ru_SchemsDoc;
 using Item = LormeVan.BusinesLogic.Item;
 using CylaRen.Models.ru_SchemsDoc.UPD;
@@ -65,7 +58,7 @@ namespace CylaRen
                 // Only rows whose first ИнфПолФХЖ2 entry is tagged "ИД" and resolves to a known
                 // good are recorded in the stock operation; other rows stay in the document but
                 // are silently skipped here. The array itself is indexed without a null check.
-                if (item.ИнфПолФХЖ2[0] != null && item.ИнфПолФХЖ2[0].Идентиф == "ИД" && Good_v3.Get(item.ИнфПолФХЖ2[0].Значен.ToInt(), ref good))
+                if (item.ИнфПолФХЖ2[0] != null && item.ИнфПолФХЖ2[0].Идентиф == "ИД" && Good_v3.Get(item.ИнфПолФХЖ2[0].Значен.ToInt(), out good))
                 {
                     Item goodSend = new Item(good);
                     // The stock price is rounded to two decimals, so 12.345 is stored as 12.34 or
@@ -146,7 +139,7 @@ namespace CylaRen
                                 if (item.ИнфПолФХЖ2 != null && item.ИнфПолФХЖ2[0] != null && item.ИнфПолФХЖ2[0].Идентиф == "ИД")
                                 {
                                     Good_v3 good = default(Good_v3);
-                                    if (Good_v3.Get(item.ИнфПолФХЖ2[0].Значен.ToInt(), ref good))
+                                    if (Good_v3.Get(item.ИнфПолФХЖ2[0].Значен.ToInt(), out good))
                                     {
                                         // A ReturnLicensePack good sets pr_tran; ОКРБ or ОКРП
                                         // goods set pr_per. A good of any other subtype, or a row

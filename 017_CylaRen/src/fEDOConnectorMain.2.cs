@@ -10,16 +10,11 @@ using Dadata;
 using Dapper;
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.DeviceManager.Models.RetailDevices;
-using LormeVan.DeviceManager.Models.SocketBase;
-using LormeVan.DeviceManager.SocketBase;
 using CylaRen.Methods;
 using CylaRen.Models;
 using CylaRen.Models.ModelsEdoLite;
 using CylaRen.Models.ModelsPlatforma;
 using CylaRen.Models.ModelsPotok;
-using TeltaRexUI.Controls.Buttons;
-using TeltaRexUI.Controls.DataControls;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Deserializers;
@@ -323,7 +318,7 @@ namespace CylaRen
 
                 if (iEdoGroups == null)
                 {
-                    parentGroup = DictionaryGroups.CreateGroup(ECodeDataType.basic_goods_data, @"ЭДО", 0);
+                    parentGroup = DictionaryGroups.CreateGroup(ECodeDataType.Goods, @"ЭДО", 0);
                 }
                 else
                 {
@@ -344,7 +339,7 @@ namespace CylaRen
                 var iMarkedGroups = TeltaRexData.GoodsGroups.FirstOrDefault(x => x.ParentID == tmp && x.Name == "Маркированный товар");
                 if (iMarkedGroups == null)
                 {
-                    markGroup = DictionaryGroups.CreateGroup(ECodeDataType.basic_goods_data, @"Маркированный товар", parentGroup);
+                    markGroup = DictionaryGroups.CreateGroup(ECodeDataType.Goods, @"Маркированный товар", parentGroup);
                 }
                 else
                 {
@@ -355,7 +350,7 @@ namespace CylaRen
                 var iUnmarkedGroups = TeltaRexData.GoodsGroups.FirstOrDefault(x => x.ParentID == parentGroup && x.Name == "Немаркированный товар");
                 if (iUnmarkedGroups == null)
                 {
-                    NoMarkGroup = DictionaryGroups.CreateGroup(ECodeDataType.basic_goods_data, @"Немаркированный товар", parentGroup);
+                    NoMarkGroup = DictionaryGroups.CreateGroup(ECodeDataType.Goods, @"Немаркированный товар", parentGroup);
                 }
                 else
                 {

@@ -11,17 +11,11 @@ using CylaRen.Models.ModelsPlatforma;
 using CylaRen.Models.ModelsPotok;
 using CylaRen.Models.ModelsCttBy;
 using CylaRen.Models.ModelsBidmartBy;
-using CylaRen.Models.ModelsMerkurium;
-using LormeVan.BusinesLogic.Models.EDO;
-using CylaRen.Models.ModelsMDLP.Auth;
 using System.Security.AccessControl;
 using System.Xml.Schema;
 using LormeVan.UI.Components;
-using CylaRen.Models.ModelsMerkurium.Enums;
-using CylaRen.Models.ModelsMDLP;
 using Dapper;
 using System.Data.SqlClient;
-using TeltaRexResources;
 using CylaRen.Models.ModelsEdoLite;
 
 namespace CylaRen
@@ -33,7 +27,7 @@ namespace CylaRen
             if (tcMain.SelectedTab == tpFormalDoc)
             {
                 VAT.GetAll();
-                var edoSelectsedFormal = SelectCurrentEDO(out var edoSettingsList);
+                SelectCurrentEDO(out var edoSettingsList);
                 EdoSetings resultEdoSetting = new EdoSetings();
                 // With more than one setting, the user must pick a marking type, and cancelling
                 // that dialog aborts the open. With one or none, the first setting is used. An
@@ -299,7 +293,7 @@ namespace CylaRen
             {
                 return;
             }
-            var edoSelectsedFormal = SelectCurrentEDO(out var edoSettingsList);
+            SelectCurrentEDO(out var edoSettingsList);
             EdoSetings resultEdoSetting = new EdoSetings();
             if (edoSettingsList.Count > 1)
             {
@@ -348,7 +342,7 @@ namespace CylaRen
 
         private void просмотретьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var edoSelectsedFormal = SelectCurrentEDO(out var edoSettingsList);
+            SelectCurrentEDO(out var edoSettingsList);
             EdoSetings resultEdoSetting = new EdoSetings();
             if (edoSettingsList.Count > 1)
             {

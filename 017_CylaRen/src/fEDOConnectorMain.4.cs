@@ -1,6 +1,4 @@
 using LormeVan.BusinesLogic;
-using LormeVan.UI.Forms;
-using LormeVan.UI.Helpers;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -2,34 +2,21 @@ using Dadata.Model;
 using Krypton.Navigator;
 using Krypton.Toolkit;
 using Microsoft.Win32;
-using TeltaRexComlib.TeltaRexDevices;
-using TeltaRexComlib.TeltaRexLib;
-using TeltaRexComlib.TeltaRexLib.Extensions;
 using LormeVan;
 using LormeVan.BusinesLogic;
-using TeltaRexCommerce.BusinesLogic.TeltaRexEDO;
 using LormeVan.Resources;
 using LormeVan.UI;
-using LormeVan.UI.Controls.ProcessData;
-using TeltaRexCommon;
 using CylaRen.Models;
-using CylaRen.Models.Messages.Incoming.Catalog;
-using CylaRen.Models.Messages.Incoming.Document;
-using CylaRen.Models.ModelsApi.Answer;
-using CylaRen.Models.ModelsBaseDoc;
 using CylaRen.Models.ModelsBidmartBy;
-using CylaRen.Models.ModelsCategory;
 using CylaRen.Models.ModelsCttBy;
 using CylaRen.Models.ModelsEdoLite;
 using CylaRen.Models.ModelsPlatforma;
 using CylaRen.Models.ModelsPotok;
-using CylaRen.Models.ModelsProduct;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.ServiceModel.Channels;
 using System.Windows.Forms;
 
 namespace CylaRen
@@ -194,7 +181,7 @@ namespace CylaRen
             listUnFormalDocumentsPlatforma = new TeltaRexBindingList<ItemDocumentsPlatforma>();
             bsFormalDocs.DataSource = listFormalDocumentsPlatforma;
             bsUnFormalDocs.DataSource = listUnFormalDocumentsPlatforma;
-            using (var fDevices = new FDictionaryDevices(LormeVan.BusinesLogic.EDeviceType.Edo))
+            using (var fDevices = new FDictionaryDevices(LormeVan.BusinesLogic.EDeviceType.EDO))
             {
                 if (fDevices.ShowDialog(this) != DialogResult.OK) return;
                 // The chosen provider is stored and saved before CheckConfiguration and FormLoad,

@@ -1,21 +1,12 @@
 using Dadata.Model;
 using LormeVan.BusinesLogic;
-using LormeVan.Sync;
 using LormeVan.UI;
-using TeltaRex.Common;
-using LormeVan.Devices.Base;
 using LormeVan.DeviceManager;
 using LormeVan.DeviceManager.Models;
 using LormeVan.DeviceManager.Models.Devices_v3;
-using LormeVan.Platform;
-using LormeVan.Platform.Data;
 using LormeVan.Resources;
 using LormeVan.UI.Reports;
 using CylaRen.Methods;
-using CylaRen.Models.C;
-using CylaRen.Models.CSV;
-using CylaRen.Models.XML;
-using TeltaRexUI;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
@@ -53,7 +44,7 @@ namespace CylaRen
 					ELogStatus.Information, "TeltaRex Commerce");
 
 				edo.EdoGuid = fEDOGuid.CurrentText;
-				this.SaveEdoBridge(edo);
+				SaveEdoBridge(edo);
 			}
 
 			// The setting is written even when no device was found, so it always holds the entered

@@ -314,7 +314,7 @@ namespace CylaRen
                 if (findGroup == null)
                 {
                     // Группы ЭДО нет. Значит нужно создать новую группу верхнего уровня.                  
-                    parentGroup = DictionaryGroups.CreateGroup(ECodeDataType.Goods, "ЭДО");
+                    parentGroup = DictionaryGroups.CreateGroup(ECodeDataType.Goods, "ЭДО", 0);
                 }
                 else
                 {

@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
-using CylaRen.Providers.Potok;
 using System.IO.Compression;
 using Newtonsoft.Json.Linq;
 

@@ -15,6 +15,7 @@ using LormeVan.Resources;
 using LormeVan.UI;
 using LormeVan.UI.Components;
 using LormeVan.UI.Controllers;
+using Krypton.Toolkit;
 using CylaRen.Models;
 using CylaRen.Models.by_SchemsDoc;
 using CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
@@ -1709,21 +1710,21 @@ namespace CylaRen
                 {
                     optDlg.isSelect = true;
                     optDlg.Text = Lang.ГруппыНДС;
-                    optDlg.TypeData = ECodeDataType.VATs;
+                    optDlg.TypeData = ECodeDataType.ГруппаНДС;
                     if (optDlg.ShowDialog(this) != DialogResult.OK) return;
                     VAT ndsValue = TeltaRexData.VATs.FirstOrDefault(v => v.ID == optDlg.selectId);
                     if (ndsValue == null) return;
 
 
                     var res = MessageExtra.ShowQuestion(this,
-                        lblHeader_Text: "Подтвердите действие",
-                        lblBody_Text:"Применить выбранную группу НДС?",
-                        btnYes_Text: "Для всех товаров",
-                        btnYes_Info:"Выбранная группа НДС будет применена как продажный НДС для всех товаров в документе.",
-                        btnNo_Text:"Для выбранного товара",
-                        btnNo_Info:"Выбранная группа НДС будет применена как продажный НДС для выбранного товара.",
-                        btnCancel_Text:"Отмена",
-                        btnCancel_Info:"Отмена действия. Выбранная группа НДС не будет применена.");
+                        windowTitle: "Подтвердите действие",
+                        mainInstruction:"Применить выбранную группу НДС?",
+                        yesButtonText: "Для всех товаров",
+                        yesButtonNote:"Выбранная группа НДС будет применена как продажный НДС для всех товаров в документе.",
+                        noButtonText:"Для выбранного товара",
+                        noButtonNote:"Выбранная группа НДС будет применена как продажный НДС для выбранного товара.",
+                        cancelButtonText:"Отмена",
+                        cancelButtonNote:"Отмена действия. Выбранная группа НДС не будет применена.");
 
 
 
@@ -2006,13 +2007,13 @@ namespace CylaRen
         private void kcmiIsEgaisSign0_Click(object sender, EventArgs e)
         {
             if (MessageExtra.ShowQuestion(this,
-                    lblHeader_Text: "Подтвердите действие",
-                    lblBody_Text:"Выбрать товары, которые не будут участвовать в документе прихода?",
-                    btnYes_Text: "Да",
-                    btnYes_Info:"После нажатия кнопки необходимо будет указать товары, которые не попадут в операцию \"Приход\".\nОтмеченные товары не будут обновлены или созданы.",
-                    btnNo_Text:"Нет",
-                    btnNo_Info:"Закрыть окно, ничего не выбирать, все товары попадут в операцию \"Приход\".",
-                    lbl_desc_Text : @"Обратите внимание, убрав часть товаров, вы измените общую сумму документа"
+                    windowTitle: "Подтвердите действие",
+                    mainInstruction:"Выбрать товары, которые не будут участвовать в документе прихода?",
+                    yesButtonText: "Да",
+                    yesButtonNote:"После нажатия кнопки необходимо будет указать товары, которые не попадут в операцию \"Приход\".\nОтмеченные товары не будут обновлены или созданы.",
+                    noButtonText:"Нет",
+                    noButtonNote:"Закрыть окно, ничего не выбирать, все товары попадут в операцию \"Приход\".",
+                    content : @"Обратите внимание, убрав часть товаров, вы измените общую сумму документа"
                     ) != DialogResult.Yes) return;
             dgvGoods.Columns["isEgaisSign0"].Visible = true;
             kcmiIsEgaisSign0.Enabled = false;
@@ -2027,12 +2028,12 @@ namespace CylaRen
         private void kcmiIsEgaisJoinDocs_Click(object sender, EventArgs e)
         {
             if (MessageExtra.ShowQuestion(this,
-                    lblHeader_Text: "Подтвердите действие",
-                    lblBody_Text:"Выбрать документ прихода, с которым необходимо объединение?",
-                    btnYes_Text: "Да",
-                    btnYes_Info:"После нажатия кнопки необходимо будет выбрать ранее созданный документ прихода, после указать товары, которые не будут повторно добавлены в операцию \"Приход\".\nОтмеченные товары не будут обновлены или созданы.",
-                    btnNo_Text:"Нет",
-                    btnNo_Info:"Закрыть окно, ничего не выбирать, будет создана новая операция \"Приход\", без объединения с ранее созданным документом."
+                    windowTitle: "Подтвердите действие",
+                    mainInstruction:"Выбрать документ прихода, с которым необходимо объединение?",
+                    yesButtonText: "Да",
+                    yesButtonNote:"После нажатия кнопки необходимо будет выбрать ранее созданный документ прихода, после указать товары, которые не будут повторно добавлены в операцию \"Приход\".\nОтмеченные товары не будут обновлены или созданы.",
+                    noButtonText:"Нет",
+                    noButtonNote:"Закрыть окно, ничего не выбирать, будет создана новая операция \"Приход\", без объединения с ранее созданным документом."
                     ) != DialogResult.Yes) return;
 
 

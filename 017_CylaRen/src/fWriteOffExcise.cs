@@ -8,7 +8,6 @@ using Newtonsoft.Json.Linq;
 using LormeVan.DeviceManager.BarcodeInput_v2;
 using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.API.ChestnyZnak;
-using LormeVan.BusinesLogic.VisualClasses;
 using LormeVan.UI;
 using LormeVan.UI.Components;
 using System.Text;

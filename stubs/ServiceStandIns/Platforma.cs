@@ -15,7 +15,7 @@ namespace ServiceStandIns;
 /// their titles in memory. A title is signed only by a valid detached CMS over the XML the service gave out for it,
 /// made with a certificate of the subscriber that holds the token.
 /// </summary>
-public static class Platforma
+public static partial class Platforma
 {
     const string T1 = "1110339v5.01";
 

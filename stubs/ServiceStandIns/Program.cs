@@ -29,6 +29,11 @@ app.MapTargetSms();
 app.MapUpdates();
 app.MapPlatforma();
 app.MapWorldTime();
+app.MapChestnyZnak();
+app.MapPlatformaEdo();
+app.MapCtt();
+app.MapBidmart();
+app.MapSCCrypto();
 
 app.Run();
 

@@ -81,6 +81,8 @@ namespace TeltaRexShop.Tests
         public void Dispose()
         {
             File.Delete(Paths.PathDataApp + ConfigFile);
+            if (Directory.Exists(Paths.PathDataApp + "Serialization\\" + DatabaseName))
+                Directory.Delete(Paths.PathDataApp + "Serialization\\" + DatabaseName, true);
             NpgsqlConnection.ClearAllPools();
             using (var con = new NpgsqlConnection(ConnectionServer))
             {
@@ -161,9 +163,7 @@ namespace TeltaRexShop.Tests
         /// </summary>
         private static Form OpenFromMenu(Form main, string group, string name)
         {
-            System.Console.WriteLine("DBG0 " + main.IsDisposed + " " + string.Join(",", main.Controls.OfType<Control>().Select(c => c.Name + ":" + c.GetType().Name)));
             MenuStrip menuStrip = Dialogs.All(main).OfType<MenuStrip>().Single();
-            System.Console.WriteLine("DBG " + string.Join(",", menuStrip.Items.OfType<ToolStripItem>().Select(i => i.Name + ":" + ((ToolStripMenuItem)i).DropDownItems.Count + ":" + string.Join("/", ((ToolStripMenuItem)i).DropDownItems.OfType<ToolStripItem>().Select(d => d.Name)))));
             ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == group);
             menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == name).PerformClick();
 

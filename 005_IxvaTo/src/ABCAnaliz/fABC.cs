@@ -433,10 +433,10 @@ namespace IxvaTo.ABCAnaliz {
 
                     string fileName = saveFileDialog.FileName;
                     workbook.SaveAs(fileName);
-                    AppLogs.MessageLog("Файл отчёта успешно сохранён." + "\n" + fileName, ELogStatus.Successful, isMessage: true);
+                    AppLogs.MessageLog("Файл отчёта успешно сохранён." + "\n" + fileName, ELogStatus.Successful, activeMessage: true);
                 }
             } catch ( Exception ex ) {
-                AppLogs.MessageLog(ex, "Возникла проблема при сохранении отчета. Обратитесь к специалисту.", ELogStatus.Error, isMessage: true);
+                AppLogs.MessageLog(ex, "Возникла проблема при сохранении отчета. Обратитесь к специалисту.", ELogStatus.Error, activeMessage: true);
             }
 		}
 		

@@ -27,7 +27,7 @@ namespace CyviMex.Controls
             this.tlpMain = new TableLayoutPanel();
             this.lblDocNumber = new Label();
             this.lblTable = new Label();
-            this.dgvMain = new TeltaRexGridNotFocus();
+            this.dgvMain = new MiDaysGridNotFocus();
             this.colQuantity = new DataGridViewTextBoxColumn();
             this.colName = new DataGridViewTextBoxColumn();
             this.pbTotal = new PictureBox();
@@ -318,7 +318,7 @@ namespace CyviMex.Controls
         private Label lblTable;
         private Label lblCount;
         private ToolTip ttMain;
-        private TeltaRexGridNotFocus dgvMain;
+        private MiDaysGridNotFocus dgvMain;
         private DataGridViewTextBoxColumn colQuantity;
         private DataGridViewTextBoxColumn colName;
         private PictureBox pbTotal;

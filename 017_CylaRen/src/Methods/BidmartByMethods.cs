@@ -10,6 +10,7 @@ namespace CylaRen.Methods
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using CylaRen.Models.ModelsBidmartBy;
+    using ModelsBidmartBy = CylaRen.Models.ModelsBidmartBy;
     using RestSharp;
     using Newtonsoft.Json.Converters;
     using CylaRen.Models;
@@ -1049,7 +1050,7 @@ namespace CylaRen.Methods
                 AppLogs.MessageLog(
                     $"Подписание недоступно для текущего статуса документа: «{statusLabel}».",
                     ELogStatus.Info,
-                    isUserMessage: true);
+                    activeMessage: true);
                 return true;
             }
             catch (Exception ex)
@@ -1467,7 +1468,7 @@ namespace CylaRen.Methods
                 if (!TryLoadXmlInfoForSigning(documentsJson, out xmlInfo, out findXmlBodyForSubmit))
                 {
                     AppLogs.MessageLog("SignDoc: пустой или некорректный XML документа.", ELogStatus.Error);
-                    AppLogs.MessageLog("Не удалось подготовить документ к подписанию. Подробности — в лог-файле.", ELogStatus.Error, isUserMessage: true);
+                    AppLogs.MessageLog("Не удалось подготовить документ к подписанию. Подробности — в лог-файле.", ELogStatus.Error, activeMessage: true);
                     return false;
                 }
             }
@@ -1503,7 +1504,7 @@ namespace CylaRen.Methods
             {
                 AppLogs.MessageLog("SignDoc: не удалось подготовить данные для signd.", ELogStatus.Error);
                 AppLogs.MessageLog("Не удалось подготовить документ к подписанию. Подробности — в лог-файле.",
-                    ELogStatus.Error, isUserMessage: true);
+                    ELogStatus.Error, activeMessage: true);
                 return false;
             }
             LogInfo("[SignDoc/SCCrypto] " + signDLog);
@@ -1941,13 +1942,13 @@ namespace CylaRen.Methods
         private void LogAndShow(string logMessage, string userMessage, ELogStatus status = ELogStatus.Error)
         {
             AppLogs.MessageLog(logMessage, status);
-            AppLogs.MessageLog(userMessage + LogDetailsHint, status, isUserMessage: true);
+            AppLogs.MessageLog(userMessage + LogDetailsHint, status, activeMessage: true);
         }
 
         private void LogAndShow(Exception ex, string logMessage, string userMessage)
         {
             AppLogs.MessageLog(logMessage, ELogStatus.Error);
-            AppLogs.MessageLog(ex, userMessage + LogDetailsHint, ELogStatus.Error, isUserMessage: true, isErrorsLogFile: true);
+            AppLogs.MessageLog(ex, userMessage + LogDetailsHint, ELogStatus.Error, activeMessage: true);
         }
 
         /// <summary>
@@ -1958,7 +1959,7 @@ namespace CylaRen.Methods
         {
             if (!string.IsNullOrWhiteSpace(logDetail))
                 AppLogs.MessageLog(logDetail, ELogStatus.Info);
-            AppLogs.MessageLog(IncompleteWorkflowMsg, ELogStatus.Info, isUserMessage: true);
+            AppLogs.MessageLog(IncompleteWorkflowMsg, ELogStatus.Info, activeMessage: true);
         }
 
         private static string Sha256Hex(byte[] data)

@@ -283,7 +283,7 @@ namespace CylaRen.Methods
         /// 2 and 4 return true without loading anything, so the content fields keep their earlier
         /// values.
         /// </summary>
-        public bool GetContentDoc(int idDoc, bool isPDF, bool isUnFormal)
+        public bool GetContentDoc(int idDoc = 0, bool isPDF = false, bool isUnFormal = false)
         {
             switch (CurrentSettings_v2.EDOProvider)
             {

@@ -11,6 +11,7 @@ using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
+using ModelsPotok = CylaRen.Models.ModelsPotok;
 
 namespace CylaRen.Methods
 {
@@ -153,7 +154,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("Potok.GetCertificate \n {0}", ex.Message), ELogStatus.Indetifiable, noConsole: true);
+                AppLogs.MessageLog(ex, string.Format("Potok.GetCertificate \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
                 return null;
 
             }
@@ -204,7 +205,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("Potok.GetOrganization() \n {0}", ex.Message), ELogStatus.Warning, noConsole: true);
+                AppLogs.MessageLog(ex, string.Format("Potok.GetOrganization() \n {0}", ex.Message), ELogStatus.Warning, activeMessage: false);
                 return null;
             }
         }
@@ -299,7 +300,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.GetTocken \n {0}", ex.Message), ELogStatus.Indetifiable, noConsole: true);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.GetTocken \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
                 return false;
             }
         }
@@ -579,7 +580,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendIOP \n {0}", ex.Message), ELogStatus.Indetifiable, noConsole: true);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendIOP \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
                 return false;
             }
         }
@@ -626,7 +627,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendTitul \n {0}", ex.Message), ELogStatus.Indetifiable, noConsole: true);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendTitul \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
                 return false;
             }
         }
@@ -723,7 +724,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateIOP \n {0}", ex.Message), ELogStatus.Indetifiable, noConsole: true);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateIOP \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
                 return false;
             }
         }
@@ -801,7 +802,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateTitul \n {0}", ex.Message), ELogStatus.Indetifiable, noConsole: true);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateTitul \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
                 return false;
             }
         }

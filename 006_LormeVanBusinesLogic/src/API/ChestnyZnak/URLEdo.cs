@@ -11,7 +11,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
         public static string _versionV3 = "v3";
         public static string _versionV4 = "v4";
 
-        public static string url = "https://markirovka.crpt.ru/api/";
+        public static string url = CurrentSettings_v2.HostChz + "/api/";
         public static string urlAuth = $"{url}{_versionV3}/true-api/auth/key"; //Установка авторизованной сессии - pЗапрос данных для авторизации
         public static string urlKeySession = $"{url}{_versionV3}/true-api/auth/simpleSignIn"; //Установка авторизованной сессии, POST
 

@@ -9,7 +9,7 @@ namespace LormeVan.DeviceManager.Models.Devices_v3
     {
         public EpdDevice()
         {
-            GroupID = EDeviceType.EDO;
+            GroupID = EDeviceType.EPD;
         }
 
         public int ObjectID { get; set; }

@@ -1,0 +1,398 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.DeviceManager;
+using LormeVan.Modules.FrontOffice;
+using LormeVan.Modules.FrontOffice.Models;
+using LormeVan.Resources;
+using LormeVan.UI;
+
+namespace LormeVan
+{
+    /// <summary>
+    /// Окно кассира (фронт): текущий чек, поиск товара по штрихкоду или коду, оплата наличными,
+    /// панель дополнительных действий, экран покупателя
+    /// </summary>
+    public class FShopStatic : Form
+    {
+        private readonly OperationData opData = new OperationData();
+        private readonly BindingSource bsCurrentOperation = new BindingSource();
+        private readonly MethodsOperations methodsOperations = new MethodsOperations();
+        private DataTable dtOperations;
+        private SerializationData serData;
+        private FDisplayClient fDisplayClient;
+
+        private readonly TextBox tbSearch = new TextBox();
+        private readonly TextBox tbCash = new TextBox();
+        private readonly DataGridView dgvCurrentOperation = new DataGridView();
+        private readonly Label lblTotal = new Label();
+        private readonly Button btnPay = new Button();
+        private readonly Button btnPanelAdv = new Button();
+        private readonly Button btnDeleteRow = new Button();
+
+        public FShopStatic()
+        {
+            Name = "FShopStatic";
+            Text = "Касса";
+            Size = new Size(1024, 700);
+            StartPosition = FormStartPosition.CenterScreen;
+            WindowState = CurrentSettings_v2.WindowStateShop ? FormWindowState.Maximized : FormWindowState.Normal;
+            Font = new Font("Segoe UI", 12F);
+
+            // Объект кассира; без объекта у пользователя - первый действующий
+            opData.Object = CurrentSettings_v2.ActiveUser?.Object
+                            ?? TeltaRexData.Objects.FirstOrDefault(o => o.Status != (int)EDictionaryStatus.Hidden);
+            opData.Organization = TeltaRexData.Organizations.FirstOrDefault(o => o.ID == opData.Object.OrganizationID);
+            int defaultPartner = Configuration_v2.GetInt("DefaultClient", 0);
+            opData.Partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == defaultPartner) ?? TeltaRexData.Partners.FirstOrDefault();
+            opData.TypeOperation = (int)ECodeOperationType.Sale;
+            opData.store = GoodStore.GetQuantities(opData.Object.ID);
+            bsCurrentOperation.DataSource = new BindingList<Operation>();
+            methodsOperations.GetDataTableOperations(ref dtOperations);
+
+            if (!Serializing_v2.Load(Name, out serData) || serData == null)
+                serData = new SerializationData();
+            serData.FormShopStatic = serData.FormShopStatic ?? new FormShopStatic();
+
+            CreateControls();
+            Shown += FShopStatic_Shown;
+            FormClosed += FShopStatic_FormClosed;
+        }
+
+        private void CreateControls()
+        {
+            tbSearch.Dock = DockStyle.Top;
+            tbSearch.Font = new Font("Segoe UI", 20F);
+            tbSearch.KeyDown += tbSearch_KeyDown;
+
+            dgvCurrentOperation.Dock = DockStyle.Fill;
+            dgvCurrentOperation.AutoGenerateColumns = false;
+            dgvCurrentOperation.ReadOnly = true;
+            dgvCurrentOperation.AllowUserToAddRows = false;
+            dgvCurrentOperation.RowHeadersVisible = false;
+            dgvCurrentOperation.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgvCurrentOperation.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            AddColumn(nameof(Operation.DisplayName), Lang.Товар, 50, null);
+            AddColumn(nameof(Operation.Quantity), Lang.Количество, 15, "0.###");
+            AddColumn(nameof(Operation.PriceOut), "Цена", 15, "0.00");
+            AddColumn(nameof(Operation.GoodTotal), Lang.Сумма, 20, "0.00");
+            dgvCurrentOperation.DataSource = bsCurrentOperation;
+
+            lblTotal.Dock = DockStyle.Top;
+            lblTotal.Height = 70;
+            lblTotal.Font = new Font("Segoe UI", 28F, FontStyle.Bold);
+            lblTotal.TextAlign = ContentAlignment.MiddleRight;
+            lblTotal.Text = "0.00";
+
+            var lblCash = new Label { Dock = DockStyle.Top, Height = 30, Text = "Получено наличными:" };
+            tbCash.Dock = DockStyle.Top;
+            tbCash.Font = new Font("Segoe UI", 20F);
+
+            btnPay.Dock = DockStyle.Top;
+            btnPay.Height = 80;
+            btnPay.Text = "Оплата";
+            btnPay.BackColor = Color.YellowGreen;
+            btnPay.Click += btnPay_Click;
+
+            btnDeleteRow.Dock = DockStyle.Top;
+            btnDeleteRow.Height = 60;
+            btnDeleteRow.Text = "Удалить позицию";
+            btnDeleteRow.Click += btnDeleteRow_Click;
+
+            btnPanelAdv.Dock = DockStyle.Top;
+            btnPanelAdv.Height = 60;
+            btnPanelAdv.Text = "Ещё";
+            btnPanelAdv.Click += btnPanelAdv_Click;
+
+            var pRight = new Panel { Dock = DockStyle.Right, Width = 300, Padding = new Padding(8) };
+            pRight.Controls.AddRange(new Control[] { btnPanelAdv, btnDeleteRow, btnPay, tbCash, lblCash, lblTotal });
+
+            Controls.Add(dgvCurrentOperation);
+            Controls.Add(pRight);
+            Controls.Add(tbSearch);
+        }
+
+        private void AddColumn(string property, string header, float weight, string format)
+        {
+            var column = new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, FillWeight = weight };
+            if (format != null)
+            {
+                column.DefaultCellStyle.Format = format;
+                column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            }
+            dgvCurrentOperation.Columns.Add(column);
+        }
+
+        private void FShopStatic_Shown(object sender, EventArgs e)
+        {
+            // Экран покупателя на втором мониторе
+            if (CurrentSettings_v2.SecondMonitor)
+            {
+                fDisplayClient = new FDisplayClient(opData, bsCurrentOperation);
+                Screen second = Screen.AllScreens.FirstOrDefault(s => !s.Primary);
+                if (second != null)
+                {
+                    fDisplayClient.StartPosition = FormStartPosition.Manual;
+                    fDisplayClient.Location = second.Bounds.Location;
+                }
+                fDisplayClient.Show();
+            }
+            tbSearch.Select();
+        }
+
+        private void FShopStatic_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            fDisplayClient?.Close();
+        }
+
+        private void tbSearch_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter) return;
+            e.SuppressKeyPress = true;
+            AddGood(tbSearch.Text.Trim());
+            tbSearch.Clear();
+        }
+
+        private void btnPay_Click(object sender, EventArgs e)
+        {
+            Pay();
+        }
+
+        private void btnDeleteRow_Click(object sender, EventArgs e)
+        {
+            if (!(bsCurrentOperation.Current is Operation)) return;
+            bsCurrentOperation.RemoveCurrent();
+            CalcTotal();
+            DeferReceipt.SetDeferReceipt(opData, bsCurrentOperation);
+        }
+
+        private void btnPanelAdv_Click(object sender, EventArgs e)
+        {
+            using (var f = new FPanelAdv(serData, opData))
+            {
+                if (f.ShowDialog(this) != DialogResult.OK) return;
+                DoAction(f.eAdvPanelAction);
+            }
+            if (Front.IsEditInterface)
+                Serializing_v2.Save(Name, serData);
+        }
+
+        /// <summary>
+        /// Действие, выбранное в панели дополнительных действий
+        /// </summary>
+        private void DoAction(EAdvPanelAction action)
+        {
+            switch (action)
+            {
+                case EAdvPanelAction.ExitFront:
+                    Close();
+                    break;
+                case EAdvPanelAction.OpenDeviceManager:
+                    using (var f = new FDeviceManager(opData))
+                        f.ShowDialog(this);
+                    break;
+                case EAdvPanelAction.OpenDeferReceipts:
+                    OpenDeferReceipts();
+                    break;
+                case EAdvPanelAction.ClearOperation:
+                    DeferReceipt.MoveDeferReceipt(string.Empty, EDeferReceiptPath.Clear);
+                    ClearReceipt();
+                    break;
+                case EAdvPanelAction.DeleteRow:
+                    btnDeleteRow_Click(this, EventArgs.Empty);
+                    break;
+                case EAdvPanelAction.OpenNote:
+                    using (var f = new FNote(opData.Note))
+                        if (f.ShowDialog(this) == DialogResult.OK)
+                            opData.Note = f.Note;
+                    break;
+                case EAdvPanelAction.OpenEmployee:
+                    using (var f = new FSelectButton(1, opData))
+                        if (f.ShowDialog(this) == DialogResult.OK)
+                            opData.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == f.recordID) ?? opData.Employee;
+                    break;
+                case EAdvPanelAction.OpenReports:
+                    using (var f = new FReports(null, opData.Partner?.ID ?? 0))
+                        f.ShowDialog(this);
+                    break;
+                case EAdvPanelAction.Settlement:
+                    using (var f = new FSettlement(opData))
+                        f.ShowDialog(this);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Отложенные чеки: выбор сохранённого чека или новый чек (текущий остаётся отложенным)
+        /// </summary>
+        private void OpenDeferReceipts()
+        {
+            DeferReceipt.LoadDeferReceipts();
+            using (var f = new FSelectButton(new BindingSource { DataSource = DeferReceipt.All }, 2))
+            {
+                if (f.ShowDialog(this) != DialogResult.OK) return;
+                ClearReceipt();
+                if (f.isNewReceipt || f.deferReceipt == null) return;
+
+                DeferReceipt.Current = f.deferReceipt;
+                opData.Partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == f.deferReceipt.PartnerID) ?? opData.Partner;
+                foreach (ReceiptDetail detail in f.deferReceipt.receiptDetails)
+                {
+                    Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == detail.GoodID);
+                    if (good == null) continue;
+                    Operation op = NewOperation(good, detail.PriceOut, detail.Discount);
+                    op.Quantity = detail.Quantity;
+                    op.Marks = detail.Marks;
+                    op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity);
+                    bsCurrentOperation.Add(op);
+                }
+                CalcTotal();
+            }
+        }
+
+        /// <summary>
+        /// Добавить товар в чек по штрихкоду, коду, артикулу или названию
+        /// </summary>
+        public bool AddGood(string textSearch)
+        {
+            if (string.IsNullOrWhiteSpace(textSearch)) return false;
+
+            if (!Good_v3.Find(opData, out Item item, textSearch) || item.Good == null)
+            {
+                PlaySound.GetErrorSound();
+                MessageFront.Show(textSearch, Lang.ТоварНеНайден, "", "Понятно");
+                return false;
+            }
+
+            // Маркированный товар без марки: марку сканируют в окне запроса
+            if (item.IsRequiredMark && (item.Mark == null || string.IsNullOrWhiteSpace(item.Mark.Value)))
+            {
+                using (var f = new FRequiredMarkMessage())
+                {
+                    if (f.ShowDialog(this) != DialogResult.OK) return false;
+                    return AddGood(f.code);
+                }
+            }
+
+            if (item.Good.Property.AskAge && CurrentSettings_v2.IsAskAge)
+            {
+                using (var f = new FRequestAge())
+                    if (f.ShowDialog(this) != DialogResult.OK) return false;
+            }
+
+            Operation op = MethodsOperations.FindGroupedOperation(bsCurrentOperation, item);
+            bool isAddRow = op == null;
+            if (isAddRow)
+                op = NewOperation(item.Good, item.PriceOut == 0 ? item.Good.PriceOut : item.PriceOut, opData.Partner?.Discount ?? 0);
+
+            op.Quantity += item.Quantity > 0 ? item.Quantity : 1;
+            if (item.Mark != null)
+            {
+                op.Marks = op.Marks ?? new List<ItemMark>();
+                op.Marks.Add(item.Mark);
+            }
+            op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity);
+
+            if (isAddRow)
+                bsCurrentOperation.Add(op);
+            else
+                bsCurrentOperation.ResetBindings(false);
+            bsCurrentOperation.Position = bsCurrentOperation.IndexOf(op);
+
+            CalcTotal();
+            DeferReceipt.SetDeferReceipt(opData, bsCurrentOperation);
+            return true;
+        }
+
+        private Operation NewOperation(Good_v3 good, decimal priceOut, decimal discount)
+        {
+            var op = new Operation
+            {
+                Good = good,
+                Measure = good.MeasureMain,
+                DisplayName = good.DisplayName,
+                PrintName = good.PrintName,
+                GroupID = good.GroupID,
+                PriceOut = priceOut,
+                PriceOutNotEdit = priceOut,
+                PriceIn = good.PriceIn,
+                Discount = discount,
+                VatInGroup = good.VAT,
+                VatOutGroup = good.VAT
+            };
+            op.VatIn = MethodsOperations.CalcVat(op.PriceIn, op.VatInGroup.VatValue);
+            op.VatOut = MethodsOperations.CalcVat(op.PriceOut, op.VatOutGroup.VatValue);
+            return op;
+        }
+
+        private decimal CalcTotal()
+        {
+            decimal total = bsCurrentOperation.List.OfType<Operation>().Sum(o => o.GoodTotal);
+            opData.Total(total);
+            lblTotal.Text = string.Format("{0:0.00}", total);
+            return total;
+        }
+
+        private void ClearReceipt()
+        {
+            bsCurrentOperation.Clear();
+            opData.Note = string.Empty;
+            tbCash.Clear();
+            CalcTotal();
+        }
+
+        /// <summary>
+        /// Оплата наличными: фискальный чек через окно оплаты, затем запись продажи и оплаты
+        /// </summary>
+        public bool Pay()
+        {
+            decimal total = CalcTotal();
+            if (total <= 0) return false;
+
+            // Пустое поле - без сдачи
+            decimal cash = string.IsNullOrWhiteSpace(tbCash.Text) ? total : ConvertString.ToDecimal(tbCash.Text);
+
+            dtOperations.Rows.Clear();
+            opData.PrintItems.Clear();
+            opData.Payments = new List<Payment_v2>
+            {
+                new Payment_v2((int)ECodeTypePay.Cash) { PaySum = cash, SumDefault = total, SumGroupPay = total }
+            };
+            opData.IsNotPrintGood = false;
+            opData.CurrentDocDate = DateTime.Now;
+
+            OperationHelper operHelper = new OperationHelper(dtOperations).Init(ECodeOperationType.Sale, opData);
+            int docNumber = operHelper.DocNumber;
+            opData.CurrentDoc = docNumber;
+            decimal roundSum = 0M;
+            foreach (Operation op in bsCurrentOperation)
+            {
+                ReceiptPrintItem.Add(opData, op, ref opData.IsNotPrintGood);
+                operHelper.AddRowSale(op, ref roundSum, opData.Note);
+            }
+
+            var data = new DataTemplate();
+            data.ReceiptDataCollection(opData, docNumber, total);
+            using (var f = new FClientPay(new DeviceResponseHost(), opData, data))
+            {
+                if (f.ShowDialog(this) != DialogResult.OK) return false;
+            }
+
+            opData.Rest(cash - total);
+            if (operHelper.Save() && Payments.AddPayment(opData, docNumber, total, (int)ECodeTypePay.Cash))
+                ApplicationLog.Add(AppLogs.MessageLog(string.Format(Lang.ОперацияЗавершенаУспешно, docNumber)));
+            else
+                AppLogs.Warning(Lang.ВозниклаПроблемаССохранениемОперацииВБазуДанных);
+
+            DeferReceipt.MoveDeferReceipt(docNumber.ToString(), EDeferReceiptPath.Backup);
+            DeferReceipt.Current = null;
+            ClearReceipt();
+            return true;
+        }
+    }
+}

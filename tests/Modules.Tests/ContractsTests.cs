@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Krypton.Toolkit;
+using LormeVan.BusinesLogic;
+using LormeVan.Modules.ObleVia;
+using LormeVan.UI;
+using LormeVan.UI.Controllers;
+using Xunit;
+using Documents = LormeVan.Modules.ObleVia.Documents;
+
+namespace Modules.Tests
+{
+    /// <summary>
+    /// K2: contracts with a partner (008 ObleVia) through the FContracts window.
+    /// </summary>
+    [Collection("Modules")]
+    public class ContractsTests
+    {
+        [Fact]
+        public void ContractIsCreatedListedForItsPartnerAndTurnedIntoSalesDocument()
+        {
+            Assert.True(MethodsContracts.AddDocTypes("Договор поставки"));
+            int typeId = MethodsContracts.GetDocTypesList().Single(t => t.Name == "Договор поставки").ID;
+            var partner = new Partner_v3 { DisplayName = "ООО Покупатель", TypeID = 1, PriceGroupID = 2, GroupID = 1, Birthday = new DateTime(1990, 1, 2) };
+            Assert.True(partner.Add());
+            Good_v3 good = ModulesDatabase.NewGood("Товар по договору", "4600000000031", 120m);
+
+            using (var main = new Form())
+            using (var dialogs = new Dialogs().On("FDictionary", PickOrganization))
+            {
+                main.Show();
+                Form sales = null;
+                CommonUI.pageHandler = f =>
+                {
+                    sales = f;
+                    main.Controls.Add(f);
+                };
+
+                // A new contract of the type, one good found by its barcode, an organization from the dictionary.
+                using (var contracts = new FContracts(main, partner))
+                {
+                    contracts.Show();
+                    Application.DoEvents();
+                    var item = Dialogs.Field<KryptonContextMenuItems>(contracts, "kcmiCreateOptions").Items
+                        .OfType<KryptonContextMenuItem>().Single(i => Convert.ToInt32(i.Tag) == typeId);
+                    Dialogs.Invoke(contracts, "Tsmi_Click", item, EventArgs.Empty);
+                    Dialogs.Field<KryptonTextBox>(contracts, "ktbSearch").Text = good.Barcode;
+                    Dialogs.Invoke(contracts, "btnSearch_Click", null, EventArgs.Empty);
+                    Dialogs.Field<KryptonTextBox>(contracts, "ktbDocNumber").Text = "Д-17";
+                    Dialogs.Invoke(contracts, "btnSave_Click", null, EventArgs.Empty);
+                    contracts.Close();
+                }
+
+                // Opened again for the partner, the window lists the stored contract.
+                using (var contracts = new FContracts(main, partner))
+                {
+                    contracts.Show();
+                    Application.DoEvents();
+                    Documents doc = Assert.Single(((IList)Dialogs.Field<BindingSource>(contracts, "bsDoc").List).Cast<Documents>());
+                    Assert.Equal("Д-17", doc.DocNumber);
+                    Assert.Equal(1, doc.OrganizationID);
+                    DocumentsDetails row = Assert.Single(doc.DocumentsDetails);
+                    Assert.Equal(good.ID, row.GoodID);
+                    Assert.Equal(120m, row.PriceOut);
+
+                    Dialogs.Invoke(contracts, "tsmiCreateOffer_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    contracts.Close();
+                }
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                var operations = Assert.IsType<FOperations>(sales);
+                Assert.Equal(partner.ID, operations.opData.Partner.ID);
+                Assert.Equal((int)ECodeOperationType.Sale, operations.opData.BaseOperType);
+                var lines = ((IList)Dialogs.Field<BindingSource>(operations, "bsCurrentOperation").List).Cast<Operation>().Where(o => o.Good != null && o.Good.ID != 0).ToList();
+                Operation line = Assert.Single(lines);
+                Assert.Equal(good.ID, line.Good.ID);
+                Assert.Equal(1m, line.Quantity);
+                Assert.Equal(120m, line.PriceOut);
+                operations.Close();
+            }
+        }
+
+        /// <summary>
+        /// The user double-clicks the organization "1" in the dictionary.
+        /// </summary>
+        private static void PickOrganization(Form dictionary)
+        {
+            var grid = Dialogs.Field<DataGridView>(dictionary, "dgwDictionary");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID"].Value) == 1);
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            row.Selected = true;
+            dictionary.GetType().GetMethod("SelectedRecords", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dictionary, null);
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Modules.Tests
+{
+    /// <summary>
+    /// Answers the windows a module opens: a timer looks for each new window and posts the user's
+    /// steps for it (by the window's Name) to the message loop; message boxes are recorded and
+    /// confirmed with their first button.
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly Timer timer = new Timer { Interval = 200 };
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly Dictionary<string, Action<Form>> steps = new Dictionary<string, Action<Form>>();
+
+        /// <summary>Texts of the message boxes shown, in order.</summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        /// <summary>The first exception thrown by a step.</summary>
+        public Exception Error { get; private set; }
+
+        public Dialogs()
+        {
+            timer.Tick += (s, e) => Answer();
+            timer.Start();
+        }
+
+        public Dialogs On(string formName, Action<Form> step)
+        {
+            steps[formName] = step;
+            return this;
+        }
+
+        private void Answer()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Visible || !form.IsHandleCreated || seen.Contains(form))
+                    continue;
+
+                string message = form.GetType().GetField("msgbox_text", Any)?.GetValue(form) as string;
+                if (message != null)
+                {
+                    seen.Add(form);
+                    Messages.Add(message);
+                    Button button = All(form).OfType<Button>().FirstOrDefault();
+                    form.BeginInvoke((Action)(() => { if (button != null) button.PerformClick(); else form.Close(); }));
+                    continue;
+                }
+
+                if (!steps.TryGetValue(form.Name, out Action<Form> step))
+                    continue;
+
+                seen.Add(form);
+                form.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        step(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        Error = Error ?? ex;
+                        form.Close();
+                    }
+                }));
+            }
+        }
+
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+        public static void SetField(object owner, string name, object value) =>
+            owner.GetType().GetField(name, Any).SetValue(owner, value);
+
+        /// <summary>Calls a handler of the window as its control would.</summary>
+        public static void Invoke(object owner, string handler, object sender, EventArgs e) =>
+            owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender, e });
+
+        public static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control child in root.Controls)
+            {
+                yield return child;
+                foreach (Control nested in All(child))
+                    yield return nested;
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using TelteVia;
+using Xunit;
+
+namespace Modules.Tests
+{
+    /// <summary>
+    /// M20: the in-store price checker (015 TelteVia).
+    /// </summary>
+    [Collection("Modules")]
+    public class PriceCheckerTests
+    {
+        [Fact]
+        public void ScannedBarcodeShowsTheGoodAndItsPrice()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Сок яблочный 1 л", "4600000000055", 89.90m);
+
+            using (var checker = new FPriceChecker())
+            {
+                checker.Show();
+                Application.DoEvents();
+                var search = Dialogs.Field<TextBox>(checker, "tbSearch");
+                search.Text = good.Barcode;
+                Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
+
+                Assert.Equal("Сок яблочный 1 л", Dialogs.Field<Label>(checker, "lblPrintName").Text);
+                Assert.Equal(string.Format("{0:C2}", 89.90m), Dialogs.Field<Label>(checker, "lblPrice").Text);
+                Assert.Equal(string.Empty, search.Text);
+                checker.Close();
+            }
+        }
+    }
+}

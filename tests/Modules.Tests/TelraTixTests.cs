@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.Modules.TelraTix;
+using Xunit;
+
+namespace Modules.Tests
+{
+    /// <summary>
+    /// K3: the second-hand shop module (013 TelraTix): markdown schedule and item intake.
+    /// </summary>
+    [Collection("Modules")]
+    public class TelraTixTests
+    {
+        [Fact]
+        public void GoodGetsTheDiscountOfItsCycleDayFromTheSavedSchedule()
+        {
+            // The schedule is saved through its window: the default ladder, day 5 changed to 35%.
+            using (var form = new FDiscountEdit())
+            {
+                var days = (System.ComponentModel.BindingList<DayDiscount>)Dialogs.Field<DataGridView>(form, "dgvDays").DataSource;
+                days.Single(d => d.Day == 5).Discount = 35;
+                Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Configuration_v2.GetAll();
+            Assert.Contains("\"Discount\": 35", Configuration_v2.Get("TelraTixMethodDiscount", 0));
+
+            var schedule = new DisountItem();
+            schedule.GetDiscountModel();
+            Assert.Equal(35m, schedule.GetGoodDiscount(DateTime.Now.AddDays(-5)));
+            Assert.Equal(40m, schedule.GetGoodDiscount(DateTime.Now.AddDays(-6)));
+            Assert.Equal(0m, schedule.GetGoodDiscount(DateTime.Now.AddDays(-40)));
+        }
+
+        [Fact]
+        public void ItemIntakeCreatesDraftIncomingRowAndPrintsLabel()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Платье жен", "4600000000048", 0m);
+            TeltaRexData.LoadGoods();
+            CurrentSettings_v2.ActiveUser.ObjectID = 1;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateLabel", "TelraTixLabelDefault.frx"),
+                Paths.GetPathTemplateLabel + "TelraTixLabelDefault.frx", true);
+            string spool = Path.Combine(Path.GetTempPath(), "FastReport", "Default.txt");
+            File.Delete(spool);
+
+            using (var dialogs = new Dialogs().On("FAttributeAdd", f =>
+            {
+                Dialogs.Field<TextBox>(f, "tbValue").Text = "0,350";
+                Dialogs.Field<TextBox>(f, "tbPrice").Text = "450";
+                Dialogs.Field<Button>(f, "btnOK").PerformClick();
+            }))
+            using (var intake = new FTelraTix())
+            {
+                intake.Show();
+                Application.DoEvents();
+                Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 12";
+                Button goodButton = Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID);
+                goodButton.PerformClick();
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                intake.Close();
+            }
+
+            // The item, its price and the draft incoming row.
+            string attributeId = Dbs.Scalar("SELECT id FROM goodsattributes WHERE goodid = @g AND grouping = 'Цикл 12' AND value = '0,350'", ("g", good.ID));
+            Assert.NotNull(attributeId);
+            Assert.Equal("450.00", Dbs.Scalar("SELECT price FROM goodsprices WHERE attributeid = @a AND pricegroupid = 2", ("a", int.Parse(attributeId))));
+            Assert.Equal("1", Dbs.Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND status = 2 AND attributeid = @a", ("a", int.Parse(attributeId))));
+
+            // The label went to the printer.
+            Assert.True(File.Exists(spool));
+            Assert.Contains("Платье жен", File.ReadAllText(spool));
+        }
+
+        private ModulesDatabase Dbs { get; }
+
+        public TelraTixTests(ModulesDatabase database)
+        {
+            Dbs = database;
+        }
+    }
+}
