@@ -30,10 +30,12 @@ app.MapUpdates();
 app.MapPlatforma();
 app.MapWorldTime();
 app.MapChestnyZnak();
+app.MapEdoLite();
 app.MapPlatformaEdo();
 app.MapCtt();
 app.MapBidmart();
 app.MapSCCrypto();
+app.MapPotok();
 
 app.Run();
 

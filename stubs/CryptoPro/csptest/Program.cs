@@ -51,13 +51,15 @@ namespace CryptoProStandIn
         private static int Sign(Dictionary<string, string> options)
         {
             string thumbprint = options.TryGetValue("-my", out var t) ? t.Replace(" ", string.Empty).ToUpperInvariant() : string.Empty;
-            string pfx = Path.Combine(KeysDirectory, thumbprint + ".pfx");
-            if (thumbprint.Length == 0 || !File.Exists(pfx))
+            string file = Path.Combine(KeysDirectory, thumbprint);
+            if (thumbprint.Length == 0 || !File.Exists(file + ".cer") || !File.Exists(file + ".key"))
             {
                 Console.Error.WriteLine("Certificate with thumbprint " + thumbprint + " not found in the key store");
                 return 3;
             }
-            var certificate = new X509Certificate2(pfx, string.Empty, X509KeyStorageFlags.Exportable);
+            var key = new RSACryptoServiceProvider();
+            key.FromXmlString(File.ReadAllText(file + ".key"));
+            var certificate = new X509Certificate2(File.ReadAllBytes(file + ".cer")).CopyWithPrivateKey(key);
             byte[] data = File.ReadAllBytes(WindowsPath(options["-in"]));
             var cms = new SignedCms(new ContentInfo(data), options.ContainsKey("-detached"));
             var signer = new CmsSigner(SubjectIdentifierType.IssuerAndSerialNumber, certificate)
@@ -71,16 +73,18 @@ namespace CryptoProStandIn
             return 0;
         }
 
-        /// <summary>A self-signed RSA certificate with its key in the keys folder; the certificate goes into the user's store.</summary>
+        /// <summary>A self-signed RSA certificate with its key (certificate and key files named by the thumbprint) in the keys folder; the certificate goes into the user's store.</summary>
         private static int MakeCertificate(Dictionary<string, string> options)
         {
             string subject = options.TryGetValue("-subject", out var s) && s.Length > 0 ? s : "CN=Test";
-            var certificate = TestCertificate.Make(subject);
+            var key = new RSACryptoServiceProvider(2048);
+            var certificate = new X509Certificate2(TestCertificate.Make(subject, key));
             Directory.CreateDirectory(KeysDirectory);
-            File.WriteAllBytes(Path.Combine(KeysDirectory, certificate.Thumbprint + ".pfx"), certificate.Export(X509ContentType.Pkcs12, string.Empty));
+            File.WriteAllBytes(Path.Combine(KeysDirectory, certificate.Thumbprint + ".cer"), certificate.RawData);
+            File.WriteAllText(Path.Combine(KeysDirectory, certificate.Thumbprint + ".key"), key.ToXmlString(true));
             var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadWrite);
-            store.Add(new X509Certificate2(certificate.RawData));
+            store.Add(certificate);
             store.Close();
             Console.WriteLine(certificate.Thumbprint);
             return 0;
@@ -105,8 +109,8 @@ namespace CryptoProStandIn
         {
             if (Environment.OSVersion.Platform != PlatformID.Unix || path.Length < 3 || path[1] != ':' || (path[2] != '\\' && path[2] != '/'))
                 return path;
-            int pid = ParentOf(Environment.ProcessId());
-            while (pid > 1 && File.ReadAllText($"/proc/{pid}/cmdline").Contains("cmd.exe"))
+            int pid = ParentOf(System.Diagnostics.Process.GetCurrentProcess().Id);
+            while (pid > 1 && File.ReadAllText($"/proc/{pid}/cmdline").Contains("CmdStandIn.exe"))
                 pid = ParentOf(pid);
             return Path.Combine(ReadLink($"/proc/{pid}/cwd"), path);
         }
@@ -127,6 +131,5 @@ namespace CryptoProStandIn
             return length > 0 ? Encoding.UTF8.GetString(buffer, 0, length) : Environment.CurrentDirectory;
         }
 
-        private static int ProcessId(this Environment _) => 0;
     }
 }
