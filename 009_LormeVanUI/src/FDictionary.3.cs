@@ -410,7 +410,7 @@ namespace LormeVan.UI
                     var store = (int)kcbObject.SelectedValue;
                     var bsGoodStore = new BindingSource();
 
-                    bsGoodStore.DataSource = GoodStore.GetWithAttributes(good.ID, store).OrderBy(o => o.Quantity);
+                    bsGoodStore.DataSource = GoodStore.GetWithAttributes(good.ID, store).OrderBy(o => o.Quantity).ToList();
                     // With no stock rows, row 0 collapses and the navigator keeps the mode set
                     // above.
                     if (bsGoodStore.Count == 0)
@@ -436,7 +436,7 @@ namespace LormeVan.UI
                     var bsGoodStore = new BindingSource();
                     // For other types, stock comes from every store, ordered by the store's
                     // display name.
-                    bsGoodStore.DataSource = GoodStore.Get(good.ID).OrderBy(o => o.Object.DisplayName);
+                    bsGoodStore.DataSource = GoodStore.Get(good.ID).OrderBy(o => o.Object.DisplayName).ToList();
 
                     if (bsGoodStore.Count == 0)
                     {

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
+using LormeVan.DeviceManager.Models.Devices_v3;
 using LormeVan.UI;
 using LormeVan.UI.Components;
 using LormeVan.UI.Controllers;
@@ -71,8 +73,18 @@ namespace LormeVan
             AddDialog(documents, "tsmiAutoRequest", "Автозаказ", () => new FAutoRequest());
             AddDialog(documents, "tsmiGlobalProduction", "Производство", () => new FGlobalProduction());
 
+            AddPage(documents, "tsmiContracts", "Договоры", () => new LormeVan.Modules.ObleVia.FContracts(this, null));
+            AddPage(documents, "tsmiEpd", "Электронные перевозочные документы", CreateEpdMain);
+
             var reports = AddGroup("tsmiReports", "Отчёты");
             AddPage(reports, "tsmiReportManager", "Менеджер отчётов", () => new FReportManager_v2(this));
+            AddDialog(reports, "tsmiAbc", "ABC-XYZ анализ", () => new IxvaTo.ABCAnaliz.fABC());
+            AddDialog(reports, "tsmiServiceReport", "Журнал событий (отчёт)", () => new IxvaTo.FServiceReportFilter());
+
+            var telraTix = AddGroup("tsmiTelraTix", "МегаХенд");
+            AddPage(telraTix, "tsmiTelraTixIntake", "Приёмка", () => new LormeVan.Modules.TelraTix.FTelraTix());
+            AddDialog(telraTix, "tsmiTransferReceive", "Приём перемещения", () => new LormeVan.Modules.TelraTix.FMHTransfer(true));
+            AddDialog(telraTix, "tsmiTransferSend", "Отправка перемещения", () => new LormeVan.Modules.TelraTix.FMHTransfer(false));
 
             var marketing = AddGroup("tsmiMarketing", "Маркетинг");
             AddDialog(marketing, "tsmiLoyalityRule", "Правило лояльности", () => new FLoyalityRuleEdit());
@@ -89,6 +101,9 @@ namespace LormeVan
             AddDialog(service, "tsmiPluginInstaller", "Плагины", () => new FPluginInstaller());
             AddDialog(service, "tsmiMasterDatabase", "Мастер настройки базы данных", () => new FMasterDatabase());
             AddDialog(service, "tsmiSendHelp", "Обращение в поддержку", () => new FSendHelp());
+            AddDialog(service, "tsmiMaketEditor", "План зала", () => new LormeVan.Modules.FrontOffice.FMaketEditor());
+            AddDialog(service, "tsmiDeviceManager", "Панель управления устройствами", () => new LormeVan.Modules.FrontOffice.FDeviceManager(new OperationData { Object = CurrentSettings_v2.ActiveUser?.Object ?? TeltaRexData.Objects.FirstOrDefault() }, true));
+            AddDialog(service, "tsmiDisplayClient", "Экран покупателя (просмотр)", () => new LormeVan.Modules.FrontOffice.FDisplayClient());
         }
 
         private ToolStripMenuItem AddGroup(string name, string text)
@@ -162,10 +177,27 @@ namespace LormeVan
         #region Pages
 
         /// <summary>
+        /// Окно ЭПД (019) по первому активному оборудованию ЭПД
+        /// </summary>
+        private Form CreateEpdMain()
+        {
+            var prepared = ZalleDor.EpdDeviceBootstrap.TryPrepare(DevicesRegistry.OfTypeActive<EpdDevice>().FirstOrDefault(), this);
+            if (!prepared.Ok)
+            {
+                AppLogs.ShowWarning(prepared.Error);
+                return null;
+            }
+            return ZalleDor.EpdModule.CreateMain(prepared.Data);
+        }
+
+        /// <summary>
         /// Показывает форму на новой вкладке
         /// </summary>
         private void ShowPage(Form form)
         {
+            if (form == null)
+                return;
+
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
@@ -201,8 +233,7 @@ namespace LormeVan
         private void CurrentSettings_v2_Action(object sender, OperationEventArgs e)
         {
             // Новый документ партнёра из его карточки (FPartnersEdit): договоры партнёра FContracts (008)
-            // открываются здесь, когда модуль войдёт в сборку:
-            // if (sender is Partner_v3 partner) ShowPage(new FContracts(this, partner));
+            if (sender is Partner_v3 partner) ShowPage(new LormeVan.Modules.ObleVia.FContracts(this, partner));
         }
 
         private void CurrentSettings_v2_ApplySettings(object sender, EventArgs e)

@@ -125,14 +125,13 @@ namespace LormeVan
             Form mainForm = null;
 
             if (CurrentSettings_v2.IsPriceChecker)
-            {
-                // Режим прайс-чекера: окно FPriceChecker модуля TelteVia (015) открывается здесь,
-                // когда модуль войдёт в сборку: mainForm = new TelteVia.FPriceChecker();
-            }
+                mainForm = new TelteVia.FPriceChecker();
             else if (CurrentSettings_v2.StartModule == (int)EStartModule.Shop)
-            {
-                // Фронт: окно кассы FShopStatic (021) открывается здесь, когда оно войдёт в сборку.
-            }
+                mainForm = new FShopStatic();
+            else if (CurrentSettings_v2.StartModule == (int)EStartModule.SelfService)
+                mainForm = CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Vertical ? new FFrontSelfService_Vertical() : new FFrontSelfService();
+            else if (CurrentSettings_v2.StartModule == (int)EStartModule.CookMonitor)
+                mainForm = new CyviMex.fCookBoard();
 
             Application.Run(mainForm ?? new FMain_v2());
         }

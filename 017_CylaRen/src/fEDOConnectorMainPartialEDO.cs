@@ -459,11 +459,11 @@ namespace CylaRen
                         return false;
                     }
 
-                    var selected = System.Security.Cryptography.X509Certificates.X509Certificate2UI.SelectFromCollection(
+                    var selected = ZalleDor.UI.EpdCertificatePicker.SelectFromCollection(
                         new System.Security.Cryptography.X509Certificates.X509Certificate2Collection(certs),
                         "Сертификаты",
                         "Выберите сертификат пользователя для продолжения",
-                        System.Security.Cryptography.X509Certificates.X509SelectionFlag.SingleSelection);
+                        this);
 
                     // A closed or cancelled dialog returns an empty collection.
                     if (selected.Count == 0 || selected[0] == null)

@@ -697,6 +697,7 @@ namespace CylaRen
                     case "ON_NSCHFDOPPOK":
                     case "УПД":
                     case "УПД-ПОК":
+                    case "UTD": case "NEW_UTD": // типы документов Платформы ЭДО
                         return SerializeUPD();
                     case "УКД":
                     case "УКД-ПОК":
@@ -704,6 +705,7 @@ namespace CylaRen
                     case "ON_NKORSCHFDOPPR":
                     case "ON_KORSCHFDOPPOK":
                     case "ON_NKORSCHFDOPPOK":
+                    case "COR_UTD": case "NEW_COR_UTD":
                         return SerializeUKD();
                     case "DP_REZRUISP":
                     case "DP_REZRUZAK":

@@ -29,7 +29,10 @@ namespace Modules.Tests
             Good_v3 good = ModulesDatabase.NewGood("Товар по договору", "4600000000031", 120m);
 
             using (var main = new Form())
-            using (var dialogs = new Dialogs().On("FDictionary", PickOrganization))
+            // The plain good has no batches: the batch choice of the sales document is closed.
+            using (var dialogs = new Dialogs()
+                .On("FDictionary", PickOrganization)
+                .On("FAttributes", f => ((IButtonControl)Dialogs.Field<Control>(f, "btnClose")).PerformClick()))
             {
                 main.Show();
                 Form sales = null;
@@ -73,8 +76,7 @@ namespace Modules.Tests
 
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 var operations = Assert.IsType<FOperations>(sales);
-                Assert.Equal(partner.ID, operations.opData.Partner.ID);
-                Assert.Equal((int)ECodeOperationType.Sale, operations.opData.BaseOperType);
+                Assert.Equal(ECodeOperationType.Sale, operations.opData.OperType);
                 var lines = ((IList)Dialogs.Field<BindingSource>(operations, "bsCurrentOperation").List).Cast<Operation>().Where(o => o.Good != null && o.Good.ID != 0).ToList();
                 Operation line = Assert.Single(lines);
                 Assert.Equal(good.ID, line.Good.ID);

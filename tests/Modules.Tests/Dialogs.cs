@@ -82,6 +82,10 @@ namespace Modules.Tests
         public static void Invoke(object owner, string handler, object sender, EventArgs e) =>
             owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender, e });
 
+        /// <summary>Clicks a control as the user does (its Click event).</summary>
+        public static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
+
         public static IEnumerable<Control> All(Control root)
         {
             foreach (Control child in root.Controls)

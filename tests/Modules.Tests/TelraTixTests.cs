@@ -59,20 +59,41 @@ namespace Modules.Tests
                 Application.DoEvents();
                 Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 12";
                 Button goodButton = Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID);
-                goodButton.PerformClick();
+                Assert.True(goodButton.Visible);
+                Dialogs.Click(goodButton);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
                 intake.Close();
             }
 
             // The item, its price and the draft incoming row.
             string attributeId = Dbs.Scalar("SELECT id FROM goodsattributes WHERE goodid = @g AND grouping = 'Цикл 12' AND value = '0,350'", ("g", good.ID));
             Assert.NotNull(attributeId);
-            Assert.Equal("450.00", Dbs.Scalar("SELECT price FROM goodsprices WHERE attributeid = @a AND pricegroupid = 2", ("a", int.Parse(attributeId))));
+            Assert.Equal(450m, decimal.Parse(Dbs.Scalar("SELECT price FROM goodsprices WHERE attributeid = @a AND pricegroupid = 2", ("a", int.Parse(attributeId))), System.Globalization.CultureInfo.InvariantCulture));
             Assert.Equal("1", Dbs.Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND status = 2 AND attributeid = @a", ("a", int.Parse(attributeId))));
 
             // The label went to the printer.
             Assert.True(File.Exists(spool));
             Assert.Contains("Платье жен", File.ReadAllText(spool));
+        }
+
+        [Fact]
+        public void ReceivedTransferFindsOrCreatesItsGroupPathOnPostgreSQL()
+        {
+            // The receiving window resolves "Одежда\Женская" one segment at a time.
+            using (var transfer = new FMHTransfer(true))
+            {
+                var getGroupId = typeof(FMHTransfer).GetMethod("GetGroupID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                int clothes = (int)getGroupId.Invoke(transfer, new object[] { "Одежда", 0 });
+                int women = (int)getGroupId.Invoke(transfer, new object[] { "Женская", clothes });
+
+                Assert.True(clothes > 0);
+                Assert.Equal(clothes, Convert.ToInt32(Dbs.Scalar("SELECT parentid FROM goodsgroups WHERE id = @id", ("id", women))));
+                // The same path again finds the groups instead of creating new ones.
+                Assert.Equal(clothes, (int)getGroupId.Invoke(transfer, new object[] { "Одежда", 0 }));
+                Assert.Equal(women, (int)getGroupId.Invoke(transfer, new object[] { "Женская", clothes }));
+                Assert.Equal("1", Dbs.Scalar("SELECT COUNT(*) FROM goodsgroups WHERE name = 'Женская'"));
+            }
         }
 
         private ModulesDatabase Dbs { get; }

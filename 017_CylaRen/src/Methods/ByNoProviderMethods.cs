@@ -1,9 +1,9 @@
 namespace CylaRen.Methods
 {
     /// <summary>
-    /// This class has no members.
+    /// Работа без оператора ЭДО (Беларусь): документ открывается из файла, как и без оператора в России.
     /// </summary>
-    public class ByNoProviderMethods
+    public class ByNoProviderMethods : RuNoProviderMethods
     {
     }
 }

@@ -962,8 +962,8 @@ namespace CylaRen.Methods
             get
             {
                 return CurrentSettings_v2.EDOIsTestContur
-                    ? "https://markirovka.sandbox.crptech.ru"
-                    : "https://markirovka.crpt.ru";
+                    ? CurrentSettings_v2.HostChzTest
+                    : CurrentSettings_v2.HostChz;
             }
         }
 

@@ -196,7 +196,7 @@ namespace CylaRen.Models.ModelsCttBy
         /// Read once at type initialization; a change to the test-server setting needs a restart to
         /// take effect.
         /// </summary>
-        public static string url = LormeVan.BusinesLogic.CurrentSettings_v2.EDOIsTestContur ? "https://edi-pub.ctt.by" : "https://edi.ctt.by";
+        public static string url = LormeVan.BusinesLogic.CurrentSettings_v2.EDOIsTestContur ? LormeVan.BusinesLogic.CurrentSettings_v2.HostCttTest : LormeVan.BusinesLogic.CurrentSettings_v2.HostCtt;
         public static string url_vers = LormeVan.BusinesLogic.CurrentSettings_v2.EDOIsTestContur ? "/v1" : "";
         public static string urlGetUUID = $"{url}/api{url_vers}/authentication/authenticate";
         public static string UserProfile = $"{url}/api{url_vers}/user/profile";
@@ -292,11 +292,11 @@ namespace CylaRen.Models.ModelsCttBy
         public static string urlExportXML = $"{url}/api/export/createFormatDocuments?exportFormatType=PDF";
 
         /// <summary>
-        /// Points at a signing service on the local machine, port 9999, regardless of the
-        /// test-server setting.
+        /// Points at the signing service of the HostSCCrypto setting (by default on the local
+        /// machine, port 9999), regardless of the test-server setting.
         /// </summary>
-        public static string urlSignDoc = $"http://localhost:9999/SCCrypto/ra/signd";//фиксированный локалхост
-        public static string urlGetSertificate = $"http://localhost:9999/SCCrypto/ra/certs";//фиксированный локалхост
+        public static string urlSignDoc = LormeVan.BusinesLogic.CurrentSettings_v2.HostSCCrypto + "/SCCrypto/ra/signd";
+        public static string urlGetSertificate = LormeVan.BusinesLogic.CurrentSettings_v2.HostSCCrypto + "/SCCrypto/ra/certs";
 
         /// <summary>
         /// These paths follow the other connector's layout but are built on this connector's host.

@@ -34,5 +34,6 @@ namespace CylaRen.Models.ModelsPlatforma
 
     public class UriContentSignature
     {
+        public string uri { get; set; }
     }
 }

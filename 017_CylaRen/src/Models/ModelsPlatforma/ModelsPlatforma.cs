@@ -275,7 +275,7 @@ namespace CylaRen.Models.ModelsPlatforma
         /// Evaluated once, when the type is first used; changing the test-server setting afterwards
         /// does not change this or the derived addresses below.
         /// </summary>
-        public static string url = LormeVan.BusinesLogic.CurrentSettings_v2.EDOIsTestContur ? "https://edo-v2.platformaofd.ru" : "https://edo.platformaofd.ru";
+        public static string url = LormeVan.BusinesLogic.CurrentSettings_v2.EDOIsTestContur ? LormeVan.BusinesLogic.CurrentSettings_v2.HostEdoPlatformaTest : LormeVan.BusinesLogic.CurrentSettings_v2.HostEdoPlatforma;
         public static string _version = "v3";
         /// <summary>
         /// Every address below is built from url and _version during static initialization, in

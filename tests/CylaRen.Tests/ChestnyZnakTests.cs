@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.BusinesLogic.API.ChestnyZnak;
+using Modules.Tests;
+using Xunit;
+
+namespace CylaRen.Tests
+{
+    [Collection("Edo")]
+    public class ChestnyZnakTests
+    {
+        private readonly EdoFixture fixture;
+
+        public ChestnyZnakTests(EdoFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        /// <summary>
+        /// K6: the workplace lists the object's Chestny Znak documents; a keg-to-tap document filled
+        /// from the kegs connected at the bar is saved and joins the list.
+        /// </summary>
+        [Fact]
+        public void KegToTapDocument_IsCreatedFromConnectedKegsAndListed()
+        {
+            var keg = new Good_v3 { DisplayName = "Пиво разливное 30 л", PrintName = "Пиво разливное", Barcode = "4600000000031", MeasureMain = "л", GroupID = 1, Status = 1 };
+            Assert.True(keg.Add());
+            const string mark = "0104600000000031215KegMark01";
+            Assert.True(Excises.AddExcise(mark, EStatusExcise.ConnectTap, 1, keg.ID, 30,
+                "{\"ExpirationDate\":\"" + DateTime.Today.AddMonths(2).ToString("yyyy-MM-dd") + "\",\"GoodID\":" + keg.ID + "}"));
+
+            using (var dialogs = new Dialogs())
+            using (var main = new Form())
+            using (var workplace = new fChestnyZnak(main))
+            {
+                workplace.Show();
+                Dialogs.Invoke(workplace, "btnSelectDoc_Click", workplace, EventArgs.Empty);
+                int listed = Dialogs.Field<TeltaRexBindingList<DocumentChZ>>(workplace, "docList").Count;
+
+                dialogs.On("fWriteOffExcise", form =>
+                {
+                    Dialogs.Invoke(form, "btnAutoFill_Click", form, EventArgs.Empty);
+                    Dialogs.Invoke(form, "btnCreateDoc_Click", form, EventArgs.Empty);
+                });
+                Dialogs.Invoke(workplace, "btnCreateDoc_Click", workplace, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+
+                Dialogs.Invoke(workplace, "btnSelectDoc_Click", workplace, EventArgs.Empty);
+                var docs = Dialogs.Field<TeltaRexBindingList<DocumentChZ>>(workplace, "docList");
+                Assert.Equal(listed + 1, docs.Count);
+                DocumentChZ created = docs.Single(d => d.OperType == (int)ECodeOperationType.BeerTapOnDocChZ);
+                Assert.Contains(mark, Encoding.UTF8.GetString(created.FileData));
+            }
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using CylaRen.Methods;
+using CylaRen.Models.ModelsPlatforma;
+using LormeVan.BusinesLogic;
+using LormeVan.UI.Controllers;
+using Modules.Tests;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace CylaRen.Tests
+{
+    [Collection("Edo")]
+    public class EdoJobsTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly EdoFixture fixture;
+
+        public EdoJobsTests(EdoFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private static string Upd(string number, params (string name, string barcode, decimal qty, decimal price)[] lines)
+        {
+            string rows = string.Concat(lines.Select((l, i) =>
+                $"<СведТов НомСтр=\"{i + 1}\" НаимТов=\"{l.name}\" ОКЕИ_Тов=\"796\" НаимЕдИзм=\"шт\" КолТов=\"{l.qty}\" ЦенаТов=\"{l.price}\" СтТовБезНДС=\"{l.qty * l.price}\" НалСт=\"без НДС\" СтТовУчНал=\"{l.qty * l.price}\">" +
+                "<Акциз><БезАкциз>без акциза</БезАкциз></Акциз><СумНал><БезНДС>без НДС</БезНДС></СумНал>" +
+                $"<ИнфПолФХЖ2 Идентиф=\"Штрихкод\" Значен=\"{l.barcode}\" /></СведТов>"));
+            decimal total = lines.Sum(l => l.qty * l.price);
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
+                $"<Файл ИдФайл=\"ON_NSCHFDOPPR_{number}\" ВерсФорм=\"5.03\" ВерсПрог=\"test\">" +
+                $"<Документ КНД=\"1115131\" Функция=\"ДОП\" ДатаИнфПр=\"05.03.2024\" ВремИнфПр=\"10.00.00\" НаимЭконСубСост=\"ООО Поставщик\">" +
+                $"<СвСчФакт НомерДок=\"{number}\" ДатаДок=\"05.03.2024\">" +
+                $"<СвПрод><ИдСв><СвЮЛУч НаимОрг=\"ООО Поставщик\" ИННЮЛ=\"{EdoFixture.SupplierInn}\" КПП=\"773601001\" /></ИдСв>" +
+                "<Адрес><АдрИнф КодСтр=\"643\" НаимСтран=\"РФ\" АдрТекст=\"Москва\" /></Адрес></СвПрод>" +
+                $"<СвПокуп><ИдСв><СвЮЛУч НаимОрг=\"ООО Покупатель\" ИННЮЛ=\"{EdoFixture.OurInn}\" КПП=\"770701001\" /></ИдСв>" +
+                "<Адрес><АдрИнф КодСтр=\"643\" НаимСтран=\"РФ\" АдрТекст=\"Москва\" /></Адрес></СвПокуп>" +
+                "</СвСчФакт><ТаблСчФакт>" + rows +
+                $"<ВсегоОпл СтТовБезНДСВсего=\"{total}\" СтТовУчНалВсего=\"{total}\"><СумНалВсего><БезНДС>без НДС</БезНДС></СумНалВсего></ВсегоОпл>" +
+                "</ТаблСчФакт>" +
+                "<Подписант Должн=\"Директор\" ТипПодпис=\"1\" СпосПодтПолном=\"1\"><ФИО Фамилия=\"Петров\" Имя=\"Пётр\" /></Подписант>" +
+                "</Документ></Файл>";
+        }
+
+        /// <summary>
+        /// K5: an incoming UPD from the operator is opened and taken into stock as a purchase; the
+        /// known good is matched by its barcode, the unknown one is created.
+        /// </summary>
+        [Fact]
+        public void IncomingUpd_BecomesPurchaseWithMatchedAndNewGoods()
+        {
+            var known = new Good_v3 { DisplayName = "Пиво светлое", PrintName = "Пиво светлое", Barcode = "4600000000017", MeasureMain = "шт", GroupID = 1, Status = 1 };
+            Assert.True(known.Add());
+            TeltaRexData.LoadGoods();
+            string xml = Upd("77", ("Пиво светлое", "4600000000017", 2, 50), ("Сидр яблочный", "4600000000024", 3, 80));
+            fixture.Post("/platforma/documents", JsonConvert.SerializeObject(new
+            {
+                senderInn = EdoFixture.SupplierInn, recipientInn = EdoFixture.OurInn, type = "UTD", invoice_num = "77", content = xml
+            }));
+
+            var methods = new MethodsEDO();
+            Assert.True(methods.GetMethods());
+            Assert.True(methods.GetDocuments("UTD, NEW_UTD, COR_UTD, NEW_COR_UTD, TRADE"), methods.documentsJson);
+            ItemDocumentsPlatforma row = JsonConvert.DeserializeObject<List<ItemDocumentsPlatforma>>(methods.documentsJson).Single(d => d.invoice_num == "77");
+            Assert.True(methods.GetContentDoc(row.id));
+            var xmlDoc = new XmlDocument();
+            xmlDoc.LoadXml(methods.documentContent);
+
+            Form purchase = null;
+            CommonUI.pageHandler = f => purchase = f;
+            using (var dialogs = new Dialogs())
+            using (var main = new Form())
+            using (var open = new fOpenDoc(xmlDoc, 0, row.type, 0, row.id.ToString(), row.invoice_num, main, string.Empty, new EdoSetings { Group = 1, GroupNoMark = 1 }))
+            {
+                Assert.True(open.SerializeDoc());
+                // The unknown good gets the supplier's barcode (menu "ШК поставщика в штрихкод").
+                typeof(fOpenDoc).GetMethod("kcmiEANtoEAN_Click", Any).Invoke(open, new object[] { open, EventArgs.Empty });
+                typeof(fOpenDoc).GetMethod("btnApprove_Click", Any).Invoke(open, new object[] { open, EventArgs.Empty });
+                Assert.True(open.DialogResult == DialogResult.OK, string.Join("\n", dialogs.Messages));
+                Assert.NotEqual(0, open.docNumberNew);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            CommonUI.pageHandler = null;
+            purchase?.Dispose();
+
+            string newGood = fixture.Scalar("SELECT id FROM goods WHERE barcode = @b", ("b", "4600000000024"));
+            Assert.False(string.IsNullOrEmpty(newGood));
+            Assert.NotEqual(known.ID.ToString(), newGood);
+            Assert.Equal("2", fixture.Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND goodid IN (@k, @n)", ("k", known.ID), ("n", int.Parse(newGood))));
+        }
+
+        /// <summary>
+        /// K5: an outgoing UPD is made from a sale chosen in the document manager; the document is
+        /// stored among the outgoing documents and written as an XML file.
+        /// </summary>
+        [Fact]
+        public void OutgoingUpd_FromSale_IsSavedAsXml()
+        {
+            Organization_v3 org = TeltaRexData.Organizations.First(o => o.ID == 1);
+            org.DisplayName = "ООО Продавец";
+            org.IdentityNumber = EdoFixture.OurInn;
+            org.TaxNumber = "770701001";
+            org.Address = "Москва, ул. Тверская, 1";
+            Assert.True(org.Update());
+            CurrentSettings_v2.EDOGuid = "2BM-" + EdoFixture.OurInn;
+            var buyer = new Partner_v3 { DisplayName = "ООО Клиент", IdentityNumber = EdoFixture.SupplierInn, TaxNumber = "773601001", Address = "Москва, ул. Арбат, 2", Status = 1 };
+            Assert.True(buyer.Add());
+            var good = new Good_v3 { DisplayName = "Квас хлебный", PrintName = "Квас хлебный", Barcode = "4600000000048", MeasureMain = "шт", GroupID = 1, Status = 1 };
+            Assert.True(good.Add());
+            Partner_v3.GetAll();
+            TeltaRexData.LoadGoods();
+
+            decimal roundSum = 0;
+            var sale = new OperationHelper().Init(ECodeOperationType.Sale, new OperationData
+            {
+                Object = TeltaRexData.Objects.First(o => o.ID == 1),
+                Organization = org,
+                Partner = TeltaRexData.Partners.First(p => p.ID == buyer.ID),
+                CurrentDocDate = DateTime.Now
+            }, 0, EDocStatusType.NotDefined);
+            sale.AddRowSale(new Operation { Good = good, Quantity = 3, PriceOut = 100 }, ref roundSum);
+            Assert.True(sale.Save());
+
+            using (var dialogs = new Dialogs())
+            using (var form = new fCreateOutDoc())
+            {
+                // "Выбрать операцию-основание?" - "Да", then the sale in the document manager.
+                var shown = new List<string>();
+                dialogs.On(string.Empty, f =>
+                {
+                    shown.Add(string.Join(" ", Dialogs.All(f).OfType<Label>().Select(l => l.Text)));
+                    Button yes = Dialogs.All(f).OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("Да"))
+                        ?? Dialogs.All(f).OfType<Button>().First();
+                    Dialogs.Click(yes);
+                });
+                dialogs.On("FDocuments", f =>
+                {
+                    var documents = Dialogs.Field<BindingSource>(f, "bsDocuments");
+                    documents.Position = documents.Cast<Document>().ToList().FindIndex(d => d.PartnerID == buyer.ID);
+                    Dialogs.Invoke(f, "btnOK_Click", f, EventArgs.Empty);
+                });
+                // The consignee is the buyer, picked from the partners.
+                dialogs.On("FDictionary", f =>
+                {
+                    var grid = Dialogs.Field<DataGridView>(f, "dgwDictionary");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID"].Value) == buyer.ID);
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    row.Selected = true;
+                    f.GetType().GetMethod("SelectedRecords", Any).Invoke(f, null);
+                });
+                form.Show();
+                Dialogs.Invoke(form, "bsaSelectOperation_Click", form, EventArgs.Empty);
+                Dialogs.Invoke(form, "bsaConsigneSelect_Click", form, EventArgs.Empty);
+
+                // What the user types: the buyer's EDO id, the signer and the shipment date.
+                Dialogs.Field<Control>(form, "tbBuyerEDO").Text = "2BM-" + EdoFixture.SupplierInn;
+                Dialogs.Field<Control>(form, "tbSignerFooting").Text = "Устав";
+                Dialogs.Field<Control>(form, "tbSignerPost").Text = "Директор";
+                Dialogs.Field<Control>(form, "ktbSignerFam").Text = "Иванов";
+                Dialogs.Field<Control>(form, "ktbSignerName").Text = "Иван";
+                Dialogs.Field<DateTimePicker>(form, "dtpDateOperation").Checked = true;
+                for (int page = 0; page < 5 && form.DialogResult != DialogResult.OK; page++)
+                    Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.True(form.DialogResult == DialogResult.OK, string.Join("\n", dialogs.Messages.Concat(shown)) + " / " + Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
+            }
+
+            byte[] stored = Convert.FromBase64String(fixture.Scalar("SELECT encode(filedata, 'base64') FROM edofiles WHERE opertype = 1003"));
+            var upd = new XmlDocument();
+            upd.LoadXml(Encoding.GetEncoding(1251).GetString(stored));
+            Assert.Equal("Квас хлебный", upd.SelectSingleNode("//СведТов/@НаимТов").Value);
+            Assert.Equal(EdoFixture.SupplierInn, upd.SelectSingleNode("//СвПокуп//@ИННЮЛ").Value);
+            string file = Directory.GetFiles(Paths.GetPathEdo + "OutDocs").OrderBy(File.GetLastWriteTime).Last();
+            Assert.Contains("Квас хлебный", File.ReadAllText(file, Encoding.GetEncoding(1251)));
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.UI;
+using TeltaRexShop.Tests;
+using Xunit;
+
+namespace UI.Tests
+{
+    /// <summary>
+    /// The back-office jobs of the dictionary, goods card, partner card and document forms, each on a
+    /// database of its own, driven through the forms' own handlers.
+    /// </summary>
+    public sealed class FormJobsTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly ProgramDatabase database = new ProgramDatabase();
+
+        /// <summary>FDictionary opened as a goods picker lists the database's goods and returns the picked one.</summary>
+        [Fact]
+        public void GoodsPickerListsGoodsAndReturnsPicked()
+        {
+            var first = new Good_v3 { DisplayName = "Чай чёрный" };
+            var second = new Good_v3 { DisplayName = "Кофе молотый" };
+            Assert.True(first.Add());
+            Assert.True(second.Add());
+            TeltaRexData.LoadGoods();
+
+            using (var form = new FDictionary("", "", true) { TypeData = (int)ECodeDataType.Goods, TypeChange = 5 })
+            {
+                form.Show();
+                Application.DoEvents();
+
+                var grid = Field<DataGridView>(form, "dgwDictionary");
+                var listed = grid.Rows.Cast<DataGridViewRow>().Select(r => ((Good_v3)r.DataBoundItem).ID).ToList();
+                Assert.Contains(first.ID, listed);
+                Assert.Contains(second.ID, listed);
+
+                Pick(form, second.ID);
+
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(second.ID, form.RecordID);
+                Assert.Equal(second.ID, Assert.Single(form.selectedItems).ID);
+            }
+        }
+
+        /// <summary>FGoodsEdit creates a good with a barcode and a price; opening the saved good again shows both.</summary>
+        [Fact]
+        public void GoodsCardSavesBarcodeAndPrice()
+        {
+            var good = new Good_v3();
+            FGoodsEdit form = FGoodsEdit.Instance;
+            try
+            {
+                form.Init(good, TypesChanges.Add);
+                form.Show();
+                Application.DoEvents();
+                Field<Control>(form, "ktbDisplayName").Text = "Сок яблочный";
+                Field<Control>(form, "ktbBarcodeMain").Text = "4600000000017";
+                Open(form, "knCommon", "kpPrices");
+                Type(PriceCell(form), 125.50m.ToString());
+                Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.True(good.ID > 0);
+                form.Hide();
+
+                // A second opening, as the dictionary does it: the goods reloaded and the saved one edited.
+                TeltaRexData.LoadGoods();
+                form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("4600000000017", Field<Control>(form, "ktbBarcodeMain").Text);
+                Assert.Equal(125.50m, Convert.ToDecimal(PriceCell(form).Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>FPartnersEdit saves a new partner with the names and phone typed into its card.</summary>
+        [Fact]
+        public void PartnerCardSavesNewPartner()
+        {
+            var partner = new Partner_v3();
+            using (var form = new FPartnersEdit(partner, TypesChanges.Add))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<Control>(form, "ktbDisplayName").Text = "ИП Петров";
+                Field<Control>(form, "ktbPrintName").Text = "ИП Петров Пётр Петрович";
+                Open(form, "knCommon", "kpContacts");
+                Field<Control>(form, "tbPhone").Text = "+79001234567";
+                Invoke(form, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Partner_v3.GetAll();
+            var saved = TeltaRexData.Partners.Single(p => p.ID == partner.ID && partner.ID > 0);
+            Assert.Equal("ИП Петров", saved.DisplayName);
+            Assert.Equal("ИП Петров Пётр Петрович", saved.PrintName);
+            Assert.Equal("+79001234567", saved.Phone);
+        }
+
+        /// <summary>FOperations creates and posts a purchase: store and supplier typed, the good picked in the
+        /// dictionary, quantity and price entered, paid; the stock then shows in the store view.</summary>
+        [Fact]
+        public void PurchaseDocumentPostsStock()
+        {
+            var good = new Good_v3 { DisplayName = "Молоко 1 л" };
+            var supplier = new Partner_v3 { DisplayName = "ООО Молокозавод", PrintName = "ООО Молокозавод" };
+            var store = new Object_v3 { DisplayName = "Магазин на Садовой", Status = 1 };
+            Assert.True(good.Add());
+            Assert.True(supplier.Add());
+            Assert.True(store.Add());
+            TeltaRexData.LoadGoods();
+            Partner_v3.GetAll();
+            Object_v3.GetObjects();
+
+            using (var dialogs = new Dialogs()
+                .On("FDictionary", picker => Pick(picker, good.ID))
+                // The good has no batches yet: the batch choice is closed and the row takes the good itself.
+                .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
+                .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK"))))
+            using (var form = new FOperations((int)ECodeOperationType.Purchase))
+            {
+                form.Show();
+                Application.DoEvents();
+                var objectBox = Field<Control>(form, "ktbObject");
+                objectBox.Text = store.DisplayName;
+                Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
+                var partnerBox = Field<Control>(form, "ktbPartner");
+                partnerBox.Text = supplier.DisplayName;
+                Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+
+                var rows = Field<DataGridView>(form, "dgvOperation");
+                Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
+                Type(rows.Rows[0].Cells["Quantity"], "12");
+                Type(rows.Rows[0].Cells["PriceIn"], "40");
+                Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+            }
+
+            using (var con = new Npgsql.NpgsqlConnection(database.ConnectionString))
+            using (var cmd = new Npgsql.NpgsqlCommand("SELECT quantity FROM store WHERE goodid = @good AND objectid = @store", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("good", good.ID);
+                cmd.Parameters.AddWithValue("store", store.ID);
+                Assert.Equal(12m, Convert.ToDecimal(cmd.ExecuteScalar()));
+            }
+        }
+
+        /// <summary>Double-clicks the row of a good in the dictionary's grid.</summary>
+        private static void Pick(Form dictionary, int goodId)
+        {
+            var grid = Field<DataGridView>(dictionary, "dgwDictionary");
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Good_v3)r.DataBoundItem).ID == goodId).Index;
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Invoke(dictionary, "dgwDictionary_CellMouseDoubleClick", grid,
+                new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+        }
+
+        private static DataGridViewCell PriceCell(FGoodsEdit form) =>
+            Field<DataGridView>(form, "dgvPrices").Rows.Cast<DataGridViewRow>()
+                .Single(r => ((Price_v3)r.DataBoundItem).PriceGroupID == (int)GroupPrice.BASIC).Cells["colPrice"];
+
+        /// <summary>Opens a page of the form's navigator, as a click on its tab does.</summary>
+        private static void Open(Form form, string navigator, string page)
+        {
+            Field<Krypton.Navigator.KryptonNavigator>(form, navigator).SelectedPage = Field<Krypton.Navigator.KryptonPage>(form, page);
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a value into a grid cell: the cell's editor opens, takes the text and commits it.</summary>
+        private static void Type(DataGridViewCell cell, string text)
+        {
+            DataGridView grid = cell.DataGridView;
+            grid.CurrentCell = cell;
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+        private static void Invoke(object owner, string handler, object sender, EventArgs e) =>
+            owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender, e });
+
+        public void Dispose() => database.Dispose();
+    }
+}
