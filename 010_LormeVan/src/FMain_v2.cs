@@ -91,6 +91,18 @@ namespace LormeVan
             AddDialog(marketing, "tsmiMaxBenefit", "Максимальная выгода", () => new FMaxBenefit());
             AddDialog(marketing, "tsmiAlcoholSaleBan", "Запрет продажи алкоголя", () => new FAlcoholSaleBan());
 
+            var devices = AddGroup("tsmiDevices", "Оборудование");
+            AddDevice<PrinterDevice>(devices, "tsmiDevicePrinter", "Фискальный регистратор / принтер", d => new FDevicesEdit_v3(d));
+            AddDevice<ScaleDevice>(devices, "tsmiDeviceScales", "Весы", d => new FScalesEdit_v2(d));
+            AddDevice<ScannerDevice>(devices, "tsmiDeviceScanner", "Сканер штрихкодов", d => new FBarcodeScannerEdit(d));
+            AddDevice<DisplayClientDevice>(devices, "tsmiDeviceDisplay", "Дисплей покупателя", d => new FDisplayClientEdit(d));
+            AddDevice<PosDevice>(devices, "tsmiDevicePos", "Банковский терминал", d => new FPOSEdit(d));
+            AddDevice<ControllerDevice>(devices, "tsmiDeviceController", "Контроллер", d => new FControllerEdit(d));
+            AddDevice<DmdkDevice>(devices, "tsmiDeviceDmdk", "ДМДК", d => new FDMDKEdit(d));
+            AddDevice<EdoDevice>(devices, "tsmiDeviceEdo", "ЭДО", d => new FEDOEdit(d));
+            AddDevice<UtmDevice>(devices, "tsmiDeviceUtm", "УТМ", d => new FUTMEdit(d));
+            AddDevice<LocalChzDevice>(devices, "tsmiDeviceLocalChz", "Локальный модуль Честного знака", d => new FLocalChzEdit(d));
+
             var service = AddGroup("tsmiService", "Сервис");
             AddPage(service, "tsmiScheduler", "Планировщик", () => new FScheduler());
             AddPage(service, "tsmiBeerTapControl", "Управление кранами", () => new FBeerTapControl());
@@ -135,6 +147,27 @@ namespace LormeVan
                 {
                     form.ShowDialog(this);
                 }
+            };
+            group.DropDownItems.Add(item);
+        }
+
+        /// <summary>
+        /// Пункт меню настройки устройства: редактор правит первое устройство вида T (или новое),
+        /// по OK устройство сохраняется в файле устройств
+        /// </summary>
+        private void AddDevice<T>(ToolStripMenuItem group, string name, string text, Func<T, Form> create) where T : DeviceBase, new()
+        {
+            var item = new ToolStripMenuItem(text) { Name = name };
+            item.Click += (s, e) =>
+            {
+                T device = DevicesRegistry.OfType<T>().FirstOrDefault() ?? new T();
+                using (Form form = create(device))
+                {
+                    if (form.ShowDialog(this) != DialogResult.OK)
+                        return;
+                }
+                DevicesRegistry.Upsert(device);
+                DevicesRegistry.Save();
             };
             group.DropDownItems.Add(item);
         }

@@ -158,6 +158,43 @@ namespace TeltaRexShop.Tests
             Assert.Contains(taskName, shownAfterReopening);
         }
 
+        [Fact]
+        public void DeviceSettingsFromMenuAreSavedInTheDevicesFile()
+        {
+            var user = new User_v3 { DisplayName = "Проверка оборудования", RoleID = 1, Status = 1, PasswordDecrypt = "7402" };
+            Assert.True(user.Add());
+
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "7402";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                .On("FScalesEdit_v2", f =>
+                {
+                    Dialogs.Field<ComboBox>(f, "cbTypeDevice").SelectedValue = (int)EModelScale.Virtual;
+                    Dialogs.Field<TextBox>(f, "tbDisplayName").Text = "Весы склада";
+                    Dialogs.Click(Dialogs.Field<Control>(f, "kbSave"));
+                })
+                .On("FMain_v2", main =>
+                {
+                    MenuStrip menuStrip = Dialogs.All(main).OfType<MenuStrip>().Single();
+                    ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDevices");
+                    menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDeviceScales").PerformClick();
+                    main.Close();
+                }))
+            {
+                Program.Run();
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            LormeVan.DeviceManager.Models.Devices_v3.DevicesRegistry.Load();
+            var scale = LormeVan.DeviceManager.Models.Devices_v3.DevicesRegistry.OfType<LormeVan.DeviceManager.Models.Devices_v3.ScaleDevice>().Single();
+            Assert.Equal("Весы склада", scale.Name);
+            Assert.Equal((int)EModelScale.Virtual, scale.Driver);
+            File.Delete(LormeVan.DeviceManager.Models.Devices_v3.DevicesRegistry.FilePath);
+        }
+
         /// <summary>
         /// Clicks a menu item of the main window and returns the form it opened on the new tab.
         /// </summary>

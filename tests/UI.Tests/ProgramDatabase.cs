@@ -31,6 +31,8 @@ namespace UI.Tests
             AppSettings.configFile_v2 = "app_uitest_" + Guid.NewGuid().ToString("N") + ".json";
             Directory.CreateDirectory(Paths.PathDataApp);
             AppSettings.IsConfigExists();
+            // The goods card shares new barcodes with the barcode catalogue: keep that call on this machine.
+            CurrentSettings_v2.HostTeltaRexServices = "http://127.0.0.1:9";
 
             if (!DatabaseManager.Get(model).Create("uitest_" + Guid.NewGuid().ToString("N").Substring(0, 12)))
                 throw new InvalidOperationException("The test database was not created.");
