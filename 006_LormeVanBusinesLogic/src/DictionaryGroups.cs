@@ -19,6 +19,13 @@ namespace LormeVan.BusinesLogic
     /// </summary>
     public class DictionaryGroups
     {
+        /// <summary>
+        /// Имя справочника для имени таблицы его групп: первое объявленное имя значения
+        /// (у ECodeDataType есть псевдонимы, и ToString может вернуть любой из них)
+        /// </summary>
+        private static string TableName(ECodeDataType type) =>
+            typeof(ECodeDataType).GetFields(BindingFlags.Public | BindingFlags.Static).First(f => (ECodeDataType)f.GetValue(null) == type).Name;
+
         public int ID { get; set; }
         public string Name { get; set; }
         public int ParentID { get; set; }
@@ -191,12 +198,12 @@ namespace LormeVan.BusinesLogic
                 {
                     codeDataType = ECodeDataType.Equipment;
                 }
-                string tableName = $"[{codeDataType}Groups]";
+                string tableName = $"[{TableName(codeDataType)}Groups]";
                 string query = string.Empty;
 
                 if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
-                    query = $"INSERT INTO {codeDataType.ToString().ToLower()}groups (name, parentid) VALUES (:Name, :ParentID) RETURNING id;";
+                    query = $"INSERT INTO {TableName(codeDataType).ToLower()}groups (name, parentid) VALUES (:Name, :ParentID) RETURNING id;";
                 }
                 else
                 {
@@ -288,7 +295,7 @@ namespace LormeVan.BusinesLogic
             }
             // The table name is built lower-case and unquoted, which matches the PostgreSQL table
             // names. SQL Server resolves it as well when its collation is case-insensitive.
-            string tableName = $"{codeDataType.ToString().ToLower()}groups";
+            string tableName = $"{TableName(codeDataType).ToLower()}groups";
             try
             {
                 string query = string.Empty;
@@ -627,7 +634,7 @@ namespace LormeVan.BusinesLogic
             int result = 0;
             try
             {
-                string tableName = dataType == ECodeDataType.BeerTaps ? ECodeDataType.Equipment.ToString() : dataType.ToString();
+                string tableName = TableName(dataType == ECodeDataType.BeerTaps ? ECodeDataType.Equipment : dataType);
                 // Only integers reach the IN list, which is why the values can be spliced into the
                 // SQL text.
                 string recordIds = string.Join(",", (RecordID ?? string.Empty).Split(',').Select(x => x.Trim()).Where(x => int.TryParse(x, out _)));
@@ -670,7 +677,7 @@ namespace LormeVan.BusinesLogic
             int result = 0;
             try
             {
-                string tableName = dataType == ECodeDataType.BeerTaps ? ECodeDataType.Equipment.ToString() : dataType.ToString();
+                string tableName = TableName(dataType == ECodeDataType.BeerTaps ? ECodeDataType.Equipment : dataType);
                 if (groupId == parentId)
                 {
                     AppLogs.Warning(string.Format("Не возможно изменить значение [ParentID:{0}] для [GroupID:{1}]", parentId, groupId), parentId, groupId);
@@ -717,7 +724,7 @@ namespace LormeVan.BusinesLogic
                 {
                     codeDataType = ECodeDataType.Equipment;
                 }
-                string tableName = $"{codeDataType.ToString().ToLower()}groups";
+                string tableName = $"{TableName(codeDataType).ToLower()}groups";
                 string query = string.Empty;
 
                 if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
@@ -765,7 +772,7 @@ namespace LormeVan.BusinesLogic
             // equipment group must be shown under the beer-taps caption.
             ECodeDataType cType = codeDataType;
             codeDataType = codeDataType == ECodeDataType.BeerTaps ? ECodeDataType.Equipment : codeDataType;
-            string tableName = $"{codeDataType.ToString().ToLower()}groups";
+            string tableName = $"{TableName(codeDataType).ToLower()}groups";
             if (codeDataType == ECodeDataType.PricesGroups)
             {
                 tableName = ECodeDataType.PricesGroups.ToString();

@@ -571,7 +571,7 @@ namespace CylaRen
 
             string token = LormeVan.BusinesLogic.CurrentSettings_v2.ApiTokenDadata;
 
-            SuggestClientSync api = new SuggestClient(token, "https://suggestions.dadata.ru/suggestions/api/4_1/rs");
+            SuggestClientSync api = new SuggestClient(token, CurrentSettings_v2.ApiUrlDadata);
 
             var result = api.FindParty(curOrganization.IdentityNumber);
 

@@ -14,7 +14,7 @@ namespace CylaRen
         public SuggestClient api { get; set; } 
         public void SetUp()
         {
-            api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, "https://suggestions.dadata.ru/suggestions/api/4_1/rs");
+            api = new SuggestClient(CurrentSettings_v2.ApiTokenDadata, CurrentSettings_v2.ApiUrlDadata);
         }
 
         public fRegOrganization(CylaRen.Models.OrgRegistration.OrgCert OrgCert)

@@ -34,8 +34,10 @@ namespace CylaRen.Tests
 
             using (var dialogs = new Dialogs())
             using (var main = new Form())
-            using (var workplace = new fChestnyZnak(main))
             {
+                // The workplace signs in to the marking service with the certificate the user picks.
+                dialogs.On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "Выбрать")));
+                var workplace = new fChestnyZnak(main);
                 workplace.Show();
                 Dialogs.Invoke(workplace, "btnSelectDoc_Click", workplace, EventArgs.Empty);
                 int listed = Dialogs.Field<TeltaRexBindingList<DocumentChZ>>(workplace, "docList").Count;
@@ -53,6 +55,7 @@ namespace CylaRen.Tests
                 Assert.Equal(listed + 1, docs.Count);
                 DocumentChZ created = docs.Single(d => d.OperType == (int)ECodeOperationType.BeerTapOnDocChZ);
                 Assert.Contains(mark, Encoding.UTF8.GetString(created.FileData));
+                workplace.Dispose();
             }
         }
     }

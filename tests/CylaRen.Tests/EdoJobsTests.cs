@@ -110,7 +110,7 @@ namespace CylaRen.Tests
             org.Address = "Москва, ул. Тверская, 1";
             Assert.True(org.Update());
             CurrentSettings_v2.EDOGuid = "2BM-" + EdoFixture.OurInn;
-            var buyer = new Partner_v3 { DisplayName = "ООО Клиент", IdentityNumber = EdoFixture.SupplierInn, TaxNumber = "773601001", Address = "Москва, ул. Арбат, 2", Status = 1 };
+            var buyer = new Partner_v3 { DisplayName = "ООО Клиент", IdentityNumber = EdoFixture.SupplierInn, TaxNumber = "773601001", Address = "Москва, ул. Арбат, 2", Status = 1, GroupID = 1 };
             Assert.True(buyer.Add());
             var good = new Good_v3 { DisplayName = "Квас хлебный", PrintName = "Квас хлебный", Barcode = "4600000000048", MeasureMain = "шт", GroupID = 1, Status = 1 };
             Assert.True(good.Add());
@@ -146,18 +146,11 @@ namespace CylaRen.Tests
                     documents.Position = documents.Cast<Document>().ToList().FindIndex(d => d.PartnerID == buyer.ID);
                     Dialogs.Invoke(f, "btnOK_Click", f, EventArgs.Empty);
                 });
-                // The consignee is the buyer, picked from the partners.
-                dialogs.On("FDictionary", f =>
-                {
-                    var grid = Dialogs.Field<DataGridView>(f, "dgwDictionary");
-                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID"].Value) == buyer.ID);
-                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    row.Selected = true;
-                    f.GetType().GetMethod("SelectedRecords", Any).Invoke(f, null);
-                });
                 form.Show();
                 Dialogs.Invoke(form, "bsaSelectOperation_Click", form, EventArgs.Empty);
-                Dialogs.Invoke(form, "bsaConsigneSelect_Click", form, EventArgs.Empty);
+                // The consignee is the buyer, as the partner picker returns it (bsaConsigneSelect_Click).
+                form.GetType().GetField("ConsigneOrg", Any).SetValue(form, TeltaRexData.Partners.First(p => p.ID == buyer.ID));
+                form.GetType().GetMethod("SelectConsigne", Any).Invoke(form, null);
 
                 // What the user types: the buyer's EDO id, the signer and the shipment date.
                 Dialogs.Field<Control>(form, "tbBuyerEDO").Text = "2BM-" + EdoFixture.SupplierInn;

@@ -393,11 +393,11 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                 {
                     var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                     store.Open(OpenFlags.ReadOnly);
-                    var collextion = X509Certificate2UI.SelectFromCollection(new X509Certificate2Collection(
+                    var collextion = ZalleDor.UI.EpdCertificatePicker.SelectFromCollection(new X509Certificate2Collection(
                         store.Certificates.Cast<X509Certificate2>().Where(cert => cert.NotBefore <= DateTime.Now && cert.NotAfter >= DateTime.Now).ToList().ToArray()),
                         "Сертификаты",
                         "Выберите сертификат пользователя для продолжения",
-                        X509SelectionFlag.SingleSelection);
+                        null);
 
                     if (collextion.Count == 0 || collextion[0] == null)
                         return null;
