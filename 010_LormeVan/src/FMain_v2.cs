@@ -75,6 +75,8 @@ namespace LormeVan
 
             AddPage(documents, "tsmiContracts", "Договоры", () => new LormeVan.Modules.ObleVia.FContracts(this, null));
             AddPage(documents, "tsmiEpd", "Электронные перевозочные документы", CreateEpdMain);
+            AddPage(documents, "tsmiEdo", "ЭДО", () => { var edo = new CylaRen.fEDOConnectorMain(this); return edo.CheckConfiguration() ? edo : null; });
+            AddPage(documents, "tsmiChestnyZnak", "Честный знак", () => new CylaRen.fChestnyZnak(this));
 
             var reports = AddGroup("tsmiReports", "Отчёты");
             AddPage(reports, "tsmiReportManager", "Менеджер отчётов", () => new FReportManager_v2(this));
