@@ -22,6 +22,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 
 namespace Console
 {

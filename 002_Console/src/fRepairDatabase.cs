@@ -6,10 +6,8 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using Console.Properties;
 using Console.RepairScript;
-#if LORMEVAN_UI
 using LormeVan.BusinesLogic;
 using LormeVan.UI;
-#endif
 
 namespace Console
 {
@@ -439,9 +437,7 @@ namespace Console
             buttonSpecAny18.ToolTipTitle = "Выберите группы";
             buttonSpecAny18.UniqueName = "b4c67ef4a9ac40b5b70a5a7f8e7f4fba";
             buttonSpecAny18.ToolTipBody = "Выберите группы";
-#if LORMEVAN_UI
             buttonSpecAny18.Click += new EventHandler(BtnSelectGroup_Click);
-#endif
             buttonSpecAny18.Tag = tableName;
             kryptonTextBox1.ButtonSpecs.AddRange(new Krypton.Toolkit.ButtonSpecAny[] { buttonSpecAny18 });
             kryptonTextBox1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -458,9 +454,6 @@ namespace Console
             tlpCenter.Controls.Add(kryptonTextBox1, 0, rowPos);
         }
        
-#if LORMEVAN_UI
-        // The group picker needs FDictionaryGroups (LormeVan.UI) and ECodeDataType (LormeVan.BusinesLogic),
-        // which are not in the build yet; the button is created disabled in any case.
     private void BtnSelectGroup_Click(object sender, EventArgs e)
     {
             Krypton.Toolkit.ButtonSpecAny buttonSpecAny18 = (Krypton.Toolkit.ButtonSpecAny)sender;
@@ -488,7 +481,7 @@ namespace Console
                 GroupName = fdict.GroupsName;
             }
         }
-#endif
+
         #endregion Создание элементов управления
 
         #region Запуск выполнения скриптов
