@@ -4,8 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.API.ChestnyZnak;
-using Modules.Tests;
 using Xunit;
+using TeltaRexShop.Tests;
 
 namespace CylaRen.Tests
 {

@@ -10,9 +10,9 @@ using CylaRen.Methods;
 using CylaRen.Models.ModelsPlatforma;
 using LormeVan.BusinesLogic;
 using LormeVan.UI.Controllers;
-using Modules.Tests;
 using Newtonsoft.Json;
 using Xunit;
+using TeltaRexShop.Tests;
 
 namespace CylaRen.Tests
 {

@@ -10,6 +10,7 @@ using LormeVan.UI;
 using LormeVan.UI.Controllers;
 using Xunit;
 using Documents = LormeVan.Modules.ObleVia.Documents;
+using TeltaRexShop.Tests;
 
 namespace Modules.Tests
 {

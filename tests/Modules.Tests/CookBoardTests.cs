@@ -8,6 +8,7 @@ using CyviMex;
 using CyviMex.Controls;
 using LormeVan.BusinesLogic;
 using Xunit;
+using TeltaRexShop.Tests;
 
 namespace Modules.Tests
 {

@@ -4,6 +4,7 @@ using LormeVan.BusinesLogic;
 using LormeVan.Modules.TelraTix;
 using TelteVia;
 using Xunit;
+using TeltaRexShop.Tests;
 
 namespace Modules.Tests
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.Modules.TelraTix;
 using Xunit;
+using TeltaRexShop.Tests;
 
 namespace Modules.Tests
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace TeltaRexShop.Tests
 {
     /// <summary>
-    /// Answers the windows the program opens while a start runs: a timer looks for each new window and
+    /// Answers the windows the program or a module opens: a timer looks for each new window and
     /// posts the user's steps for it (by the window's Name) to the message loop; message boxes are
     /// recorded and confirmed with their first button.
     /// </summary>
@@ -81,6 +81,13 @@ namespace TeltaRexShop.Tests
 
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+        public static void SetField(object owner, string name, object value) =>
+            owner.GetType().GetField(name, Any).SetValue(owner, value);
+
+        /// <summary>Calls a handler of the window as its control would.</summary>
+        public static void Invoke(object owner, string handler, object sender, EventArgs e) =>
+            owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender, e });
 
         public static IEnumerable<Control> All(Control root)
         {
