@@ -178,7 +178,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
         /// </summary>
-        OK200 = Success,
+        OK200 = Wait,
         NotFound404 = NotFound,
     }
 

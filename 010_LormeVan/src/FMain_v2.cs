@@ -212,16 +212,18 @@ namespace LormeVan
         #region Pages
 
         /// <summary>
-        /// Окно ЭПД (019) по первому активному оборудованию ЭПД
+        /// Окно ЭПД (019) по выбранному оборудованию ЭПД (UsedEPD), иначе по первому активному
         /// </summary>
         private Form CreateEpdMain()
         {
-            var prepared = ZalleDor.EpdDeviceBootstrap.TryPrepare(DevicesRegistry.OfTypeActive<EpdDevice>().FirstOrDefault(), this);
+            EpdDevice device = DevicesRegistry.FindByGuid<EpdDevice>(CurrentSettings_v2.UsedEPD) ?? DevicesRegistry.OfTypeActive<EpdDevice>().FirstOrDefault();
+            var prepared = ZalleDor.EpdDeviceBootstrap.TryPrepare(device, this);
             if (!prepared.Ok)
             {
                 AppLogs.ShowWarning(prepared.Error);
                 return null;
             }
+            CurrentSettings_v2.UsedEPD = device.GUID;
             return ZalleDor.EpdModule.CreateMain(prepared.Data);
         }
 

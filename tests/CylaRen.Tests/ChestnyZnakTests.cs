@@ -33,12 +33,12 @@ namespace CylaRen.Tests
                 "{\"ExpirationDate\":\"" + DateTime.Today.AddMonths(2).ToString("yyyy-MM-dd") + "\",\"GoodID\":" + keg.ID + "}"));
 
             using (var dialogs = new Dialogs())
-            using (var main = new Form())
+            using (var main = new LormeVan.FMain_v2())
             {
                 // The workplace signs in to the marking service with the certificate the user picks.
                 dialogs.On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "Выбрать")));
-                var workplace = new fChestnyZnak(main);
-                workplace.Show();
+                main.Show();
+                var workplace = Assert.IsType<fChestnyZnak>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiChestnyZnak"));
                 Dialogs.Invoke(workplace, "btnSelectDoc_Click", workplace, EventArgs.Empty);
                 int listed = Dialogs.Field<TeltaRexBindingList<DocumentChZ>>(workplace, "docList").Count;
 
@@ -55,7 +55,7 @@ namespace CylaRen.Tests
                 Assert.Equal(listed + 1, docs.Count);
                 DocumentChZ created = docs.Single(d => d.OperType == (int)ECodeOperationType.BeerTapOnDocChZ);
                 Assert.Contains(mark, Encoding.UTF8.GetString(created.FileData));
-                workplace.Dispose();
+                main.Close();
             }
         }
     }

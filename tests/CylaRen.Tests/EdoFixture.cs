@@ -39,6 +39,9 @@ namespace CylaRen.Tests
         public HttpClient Http { get; }
         public X509Certificate2 Certificate { get; }
 
+        /// <summary>Our organisation's id at the operator.</summary>
+        public string OurGid { get; }
+
         public EdoFixture()
         {
             NLog.LogManager.Configuration = new NLog.Config.LoggingConfiguration();
@@ -84,7 +87,7 @@ namespace CylaRen.Tests
             CurrentSettings_v2.HostChzTest = BaseUrl + "/chz";
 
             Certificate = InstallCertificate();
-            Post("/platforma/subscribers", $"{{\"inn\":\"{OurInn}\",\"kpp\":\"770701001\",\"name\":\"ООО Покупатель\"}}");
+            OurGid = (string)Newtonsoft.Json.Linq.JObject.Parse(Post("/platforma/subscribers", $"{{\"inn\":\"{OurInn}\",\"kpp\":\"770701001\",\"name\":\"ООО Покупатель\"}}"))["gid"];
             Post("/platforma/subscribers", $"{{\"inn\":\"{SupplierInn}\",\"kpp\":\"773601001\",\"name\":\"ООО Поставщик\"}}");
 
             // The EDO settings CheckConfiguration takes from the active EDO device.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using System.Xml;
 using CylaRen.Methods;
 using CylaRen.Models.ModelsPlatforma;
 using LormeVan.BusinesLogic;
+using LormeVan.DeviceManager.Models.Devices_v3;
 using LormeVan.UI.Controllers;
 using Newtonsoft.Json;
 using Xunit;
@@ -171,8 +173,38 @@ namespace CylaRen.Tests
             upd.LoadXml(Encoding.GetEncoding(1251).GetString(stored));
             Assert.Equal("Квас хлебный", upd.SelectSingleNode("//СведТов/@НаимТов").Value);
             Assert.Equal(EdoFixture.SupplierInn, upd.SelectSingleNode("//СвПокуп//@ИННЮЛ").Value);
-            string file = Directory.GetFiles(Paths.GetPathEdo + "OutDocs").OrderBy(File.GetLastWriteTime).Last();
+            // The form writes to GetPathEdo + @"OutDocs\" + name; where '\' is no separator that is a name in its parent folder.
+            string outDocs = Paths.GetPathEdo + @"OutDocs\";
+            string file = Directory.GetFiles(Path.GetDirectoryName(outDocs + "x"), Path.GetFileName(outDocs) + "*.xml").OrderBy(File.GetLastWriteTime).Last();
             Assert.Contains("Квас хлебный", File.ReadAllText(file, Encoding.GetEncoding(1251)));
+        }
+
+        /// <summary>
+        /// K5 from the main window: the EDO entry of FMain_v2 takes its settings from the active EDO
+        /// device and lists the operator's incoming documents.
+        /// </summary>
+        [Fact]
+        public void MainWindow_OpensEdoWithTheDeviceAndListsIncomingDocuments()
+        {
+            fixture.Post("/platforma/documents", JsonConvert.SerializeObject(new
+            {
+                senderInn = EdoFixture.SupplierInn, recipientInn = EdoFixture.OurInn, type = "UTD", invoice_num = "91", content = Upd("91", ("Лимонад", "4600000000055", 1, 40))
+            }));
+            // Our tariff at the operator has documents left.
+            Assert.True(fixture.Http.PutAsync("/platforma/licenses/" + fixture.OurGid, new StringContent("{\"documentBalance\":100}", Encoding.UTF8, "application/json")).Result.IsSuccessStatusCode);
+            DevicesRegistry.Upsert(new EdoDevice { Name = "Платформа ОФД", Driver = 1, ObjectID = 1, Sert = fixture.Certificate.Thumbprint, InnOrg = EdoFixture.OurInn, IsTestContur = true });
+            DevicesRegistry.Save();
+
+            using (var dialogs = new Dialogs())
+            using (var main = new LormeVan.FMain_v2())
+            {
+                main.Show();
+                var edo = Assert.IsType<fEDOConnectorMain>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEdo"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Contains(Dialogs.Field<BindingSource>(edo, "bsFormalDocs").Cast<ItemDocumentsPlatforma>(), d => d.invoice_num == "91");
+                main.Close();
+            }
+            File.Delete(DevicesRegistry.FilePath);
         }
     }
 }

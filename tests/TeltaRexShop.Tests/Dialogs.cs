@@ -89,6 +89,19 @@ namespace TeltaRexShop.Tests
         public static void Invoke(object owner, string handler, object sender, EventArgs e) =>
             owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender, e });
 
+        /// <summary>
+        /// Clicks a menu item of the main window and returns the form it opened on the new tab.
+        /// </summary>
+        public static Form OpenFromMenu(Form main, string group, string name)
+        {
+            MenuStrip menuStrip = All(main).OfType<MenuStrip>().Single();
+            ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == group);
+            menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == name).PerformClick();
+
+            TabControl pages = Field<TabControl>(main, "tcPages");
+            return (Form)pages.SelectedTab.Controls[0];
+        }
+
         public static IEnumerable<Control> All(Control root)
         {
             foreach (Control child in root.Controls)

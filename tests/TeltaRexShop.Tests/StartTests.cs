@@ -138,11 +138,11 @@ namespace TeltaRexShop.Tests
                 })
                 .On("FMain_v2", main =>
                 {
-                    Form scheduler = OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    Form scheduler = Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
                     Dialogs.Click(Dialogs.Field<Control>(scheduler, "kbCreateTask"));
                     scheduler.Close();
 
-                    Form reopened = OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    Form reopened = Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
                     shownAfterReopening = Dialogs.Field<WindowsFormsCalendar.Calendar>(reopened, "cScheduler").Items.Select(i => i.Text).ToList();
                     main.Close();
                 }))
@@ -193,19 +193,6 @@ namespace TeltaRexShop.Tests
             Assert.Equal("Весы склада", scale.Name);
             Assert.Equal((int)EModelScale.Virtual, scale.Driver);
             File.Delete(LormeVan.DeviceManager.Models.Devices_v3.DevicesRegistry.FilePath);
-        }
-
-        /// <summary>
-        /// Clicks a menu item of the main window and returns the form it opened on the new tab.
-        /// </summary>
-        private static Form OpenFromMenu(Form main, string group, string name)
-        {
-            MenuStrip menuStrip = Dialogs.All(main).OfType<MenuStrip>().Single();
-            ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == group);
-            menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == name).PerformClick();
-
-            TabControl pages = Dialogs.All(main).OfType<TabControl>().Single();
-            return (Form)pages.SelectedTab.Controls[0];
         }
     }
 }

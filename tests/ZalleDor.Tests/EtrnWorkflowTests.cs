@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using LormeVan.DeviceManager.Models.Devices_v3;
+using TeltaRexShop.Tests;
 using Xunit;
 using ZalleDor.Api;
 using ZalleDor.Models;
@@ -68,6 +72,31 @@ namespace ZalleDor.Tests
             Assert.Equal(EtrnOutDoc.StatusSigned, doc.Status);
             Assert.Equal(EtrnOutDoc.StatusSigned, EtrnOutDoc.LoadAll().Single(d => d.ID == doc.ID).Status);
             Assert.Equal("SIGNED_BY_SHIPPER", workflow.RefreshPlatformStatus(doc).Content);
+        }
+
+        /// <summary>
+        /// K7 from the main window: the EPD entry of FMain_v2 prepares the context from the active EPD
+        /// device, signs in and lists the operator's waybills.
+        /// </summary>
+        [Fact]
+        public void MainWindowOpensEpdForTheDeviceAndListsWaybills()
+        {
+            string incoming = "ТН-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            epd.Post("/platforma/etrns", $"{{\"number\":\"{incoming}\",\"shipperInn\":\"{EpdFixture.ConsigneeInn}\",\"carrierInn\":\"{EpdFixture.CarrierInn}\",\"consigneeInn\":\"{EpdFixture.OurInn}\"}}");
+            DevicesRegistry.Upsert(new EpdDevice { Name = "ЭПД склада", ObjectID = 1, Sert = epd.Certificate.Thumbprint, InnOrg = EpdFixture.OurInn, IsTestContur = true });
+            DevicesRegistry.Save();
+
+            using (var dialogs = new Dialogs())
+            using (var main = new LormeVan.FMain_v2())
+            {
+                main.Show();
+                var window = Assert.IsType<UI.fEpdMain>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEpd"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal("ЭПД склада", Dialogs.Field<System.Windows.Forms.Control>(window, "lblSelectedEpd").Text);
+                Assert.Contains(Dialogs.Field<List<EtrnListRow>>(window, "_allRows"), r => r.Number == incoming);
+                main.Close();
+            }
+            File.Delete(DevicesRegistry.FilePath);
         }
     }
 }
