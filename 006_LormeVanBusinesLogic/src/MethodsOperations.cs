@@ -465,9 +465,9 @@ namespace LormeVan.BusinesLogic
       {
          var docProduction = 0;
 
-         // Only counted goods go through production; other types leave stock and documents
-         // unchanged here.
-         if (current.TypeID != (int)EGoodType.GoodBase)
+         // Only recipes go through production; other types leave stock and documents unchanged
+         // here.
+         if (current.TypeID != (int)EGoodType.Recipe)
             return;
 
          var store = GoodStore.GetGoodStore(opData.store, current.ID, 0);
@@ -603,9 +603,9 @@ namespace LormeVan.BusinesLogic
             newOp.VatOut = CalcVat(component.PriceOut, component.VAT.VatValue);
             newOp.GoodTotal = GlobalCommon.GetTotalWithMargin(newOp.PriceIn, 0, newOp.Quantity);
 
-            if (component.TypeID == (int)EGoodType.GoodBase)
+            if (component.TypeID == (int)EGoodType.Recipe)
             {
-               // A counted component can itself be a recipe, so the method calls itself with
+               // A component that is itself a recipe makes the method call itself with
                // isNested set, which turns on the stock check and processing for that component; a
                // recipe that contains itself would never end.
                AddRowProduction(opData, dtOperations, component, newOp, MaxDocNumber, printData, true);
@@ -619,7 +619,7 @@ namespace LormeVan.BusinesLogic
                   if (!opData.StoreForChange.ContainsKey((component.ID, 0)))
                      opData.StoreForChange.Add((component.ID, 0), store2.Quantity);
 
-                  // Components that are not counted are only taken off the running balance here
+                  // Components that are not recipes are only taken off the running balance here
                   // and are not checked for stock.
                   opData.StoreForChange[(component.ID, 0)] -= newOp.Quantity;
                }

@@ -2526,10 +2526,10 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         Товар = GoodBase,
         Article = GoodBase,
+        ProductService = GoodBase,
         ТоварСХарактеристиками = GoodWithAttributes,
         gtGoodsWithChar = GoodWithAttributes,
         Услуга = Service,
-        ProductService = Service,
         Рецепт = Recipe,
         Комплект = Set,
         Абонемент = Subscription,

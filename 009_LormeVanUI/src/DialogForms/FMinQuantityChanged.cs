@@ -88,6 +88,9 @@ namespace LormeVan.UI.DialogForms
             // dgvMain_DataError suppresses the exception.
             colMinQuantity.ValueType = typeof(decimal);
 
+            // The grid is bound to a typed (still empty) list, so under Mono its columns map to
+            // the MinQuantity properties before "Show" loads the rows.
+            bsQuantities.DataSource = quantities;
             dgvMain.DataSource = bsQuantities;
 
             UpdateObjectColumnVisibility();

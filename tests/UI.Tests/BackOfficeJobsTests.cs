@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.UI;
+using LormeVan.UI.DialogForms;
+using TeltaRexShop.Tests;
+using Xunit;
+
+namespace UI.Tests
+{
+    /// <summary>
+    /// The back-office jobs of the access rights, supplier orders and global production forms, each on a
+    /// database of its own, driven through the forms' own handlers.
+    /// </summary>
+    public sealed class BackOfficeJobsTests : IDisposable
+    {
+        private readonly ProgramDatabase database = new ProgramDatabase();
+
+        /// <summary>FUserAccess saves a right taken from a user; the saved right holds for that user and shows again on reopening.</summary>
+        [Fact]
+        public void UserAccessSavesRightAndShowsItAgain()
+        {
+            var user = new User_v3 { DisplayName = "Кассир Иванова", RoleID = 1, Status = 1, PasswordDecrypt = "2468" };
+            Assert.True(user.Add());
+
+            using (var form = new FUserAccess())
+            {
+                CheckBox right = UserRight(form, user, "MinQuantityChanged");
+                Assert.True(right.Checked);
+                Dialogs.Click(right);
+                Dialogs.Invoke(form, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.False(Configuration_v2.GetBool("MinQuantityChanged", true, user.ID));
+            using (var form = new FUserAccess())
+                Assert.False(UserRight(form, user, "MinQuantityChanged").Checked);
+        }
+
+        /// <summary>FMinQuantityChanged sets a store's minimum for a good; FAutoRequest then orders the shortfall from the supplier.</summary>
+        [Fact]
+        public void MinimumQuantitySetAndAutoRequestOrdersUpToIt()
+        {
+            var store = new Object_v3 { DisplayName = "Склад на Луговой", Status = 1 };
+            var supplier = new Partner_v3 { DisplayName = "ООО Молочник", PrintName = "ООО Молочник" };
+            var good = new Good_v3 { DisplayName = "Кефир 1 л" };
+            Assert.True(store.Add() && supplier.Add() && good.Add());
+            Book(ECodeOperationType.Purchase, store, supplier, good, 3m);
+
+            // The task dialogs (the save question, then its report) have no name: each is answered with its first button.
+            using (var dialogs = new Dialogs().On("", task => Dialogs.All(task).OfType<Button>().First().PerformClick()))
+            using (var form = new FMinQuantityChanged())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<ComboBox>(form, "cbObjects").SelectedValue = store.ID;
+                Dialogs.Invoke(form, "btnApply_Click", null, EventArgs.Empty);
+                var grid = Dialogs.Field<DataGridView>(form, "dgvMain");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((MinQuantity)r.DataBoundItem).GoodID == good.ID);
+                Type(row.Cells["colMinQuantity"], "10");
+                Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            ControlQuantity.GetAllQuantityControl(store.ID, out List<ControlQuantity> minimums);
+            Assert.Equal(10m, minimums.Single(m => m.GoodID == good.ID).Quantity);
+
+            using (var dialogs = new Dialogs())
+            using (var form = new FAutoRequest())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<ComboBox>(form, "cbObjects").SelectedValue = store.ID;
+                var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
+                partnerBox.Text = supplier.DisplayName;
+                Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+                Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Contains(dialogs.Messages, m => m.Contains("Создан автоматический заказ поставщику"));
+            }
+            using (var con = new Npgsql.NpgsqlConnection(database.ConnectionString))
+            using (var cmd = new Npgsql.NpgsqlCommand("SELECT SUM(quantity) FROM operations WHERE opertype = @type AND objectid = @store AND partnerid = @partner AND goodid = @good", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("type", (int)ECodeOperationType.RequestSupplier);
+                cmd.Parameters.AddWithValue("store", store.ID);
+                cmd.Parameters.AddWithValue("partner", supplier.ID);
+                cmd.Parameters.AddWithValue("good", good.ID);
+                Assert.Equal(7m, Convert.ToDecimal(cmd.ExecuteScalar()));
+            }
+        }
+
+        /// <summary>FGlobalProduction produces a recipe sold below zero: its stock comes back to zero and its component is written off.</summary>
+        [Fact]
+        public void GlobalProductionCoversNegativeRecipeStock()
+        {
+            var store = new Object_v3 { DisplayName = "Пекарня", Status = 1 };
+            var flour = new Good_v3 { DisplayName = "Мука" };
+            Assert.True(store.Add() && flour.Add());
+            var pie = new Good_v3 { DisplayName = "Пирог", TypeID = (int)EGoodType.Recipe, Components = new List<Recipe> { new Recipe { ComponentID = flour.ID, Quantity = 0.5m } } };
+            Assert.True(pie.Add());
+            Book(ECodeOperationType.Purchase, store, null, flour, 5m);
+            Book(ECodeOperationType.Sale, store, null, pie, 2m);
+
+            using (var dialogs = new Dialogs())
+            using (var form = new FGlobalProduction())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<ComboBox>(form, "cbData").SelectedValue = store.ID;
+                Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.Equal(0m, GoodStore.Get(pie.ID, 0, store.ID));
+            Assert.Equal(4m, GoodStore.Get(flour.ID, 0, store.ID));
+        }
+
+        /// <summary>Selects the user in the access form's tree and returns the check box of the right on the settings page.</summary>
+        private static CheckBox UserRight(FUserAccess form, User_v3 user, string key)
+        {
+            form.Show();
+            Application.DoEvents();
+            var users = Dialogs.Field<TreeView>(form, "tvUsers");
+            users.SelectedNode = Nodes(users.Nodes).Single(n => (n.Tag as User_v3)?.ID == user.ID);
+            Application.DoEvents();
+            return Dialogs.Find<CheckBox>(form, key);
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
+            nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+
+        /// <summary>Posts a one-line document on the store, as the documents form saves it.</summary>
+        private static void Book(ECodeOperationType type, Object_v3 store, Partner_v3 partner, Good_v3 good, decimal quantity)
+        {
+            var helper = new OperationHelper().Init(type, new OperationData { TypeOperation = (int)type, Object = store, Partner = partner, CurrentDocDate = DateTime.Now.AddMinutes(-1) });
+            helper.AddRow(new Operation { Good = good, Quantity = quantity, PriceIn = 40 });
+            Assert.True(helper.Save());
+        }
+
+        /// <summary>Types a value into a grid cell: the cell's editor opens, takes the text and commits it.</summary>
+        private static void Type(DataGridViewCell cell, string text)
+        {
+            DataGridView grid = cell.DataGridView;
+            grid.CurrentCell = cell;
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        public void Dispose() => database.Dispose();
+    }
+}
