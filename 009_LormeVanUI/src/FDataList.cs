@@ -35,6 +35,8 @@ namespace LormeVan.UI
             else
             {
                 Text = "Типы свойств товаров";
+                // Список типов при старте не загружается
+                PropertyType.GetAll();
                 bsData.DataSource = new BindingList<PropertyType>(propertyTypes.BeginEdit());
             }
         }

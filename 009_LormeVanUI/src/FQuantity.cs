@@ -17,9 +17,10 @@ namespace LormeVan.UI
         public FQuantity(Good_v3 good, int attributeId)
         {
             InitializeComponent();
-            dgvQuantity.DataSource = GoodStore.Get(good.ID)
-                .Where(s => s.AttributeID == attributeId)
-                .Select(s => new { ObjectName = s.Object?.DisplayName, s.Quantity })
+            // GoodStore.Get(goodId) adds the attributes together, so the stock of this attribute is read per object
+            dgvQuantity.DataSource = TeltaRexData.Objects
+                .Where(o => o.Status > 0)
+                .Select(o => new { ObjectName = o.DisplayName, Quantity = GoodStore.Get(good.ID, attributeId, o.ID) })
                 .ToList();
         }
     }

@@ -33,8 +33,8 @@ namespace LormeVan.UI
             {
                 return;
             }
-            // Выбранное свойство записывается в номер входящего документа операции
-            opData.DocInNote = (property.View + " " + property.Code).Trim();
+            // Номер (ID) выбранного свойства записывается в номер входящего документа операции: по нему печать находит свойство
+            opData.DocInNote = property.ID.ToString();
             DialogResult = DialogResult.OK;
         }
 

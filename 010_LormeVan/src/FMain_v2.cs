@@ -57,7 +57,7 @@ namespace LormeVan
             AddDialog(dictionaries, "tsmiMeasures", "Единицы измерения", () => new FDictionarySpecial { TypeData = ECodeDataType.Measure });
             AddDialog(dictionaries, "tsmiVatGroups", "Группы НДС", () => new FDictionarySpecial { TypeData = ECodeDataType.VATGroup });
             AddDialog(dictionaries, "tsmiCurrencies", "Валюты", () => new FDictionarySpecial { TypeData = ECodeDataType.Currency });
-            AddPage(dictionaries, "tsmiRates", "Курсы валют", () => new FRates());
+            AddDialog(dictionaries, "tsmiRates", "Тарифы", () => new FRates());
 
             var documents = AddGroup("tsmiDocuments", "Документы");
             AddPage(documents, "tsmiPurchase", "Поступление", () => new FOperations((int)ECodeOperationType.Purchase, null, this));

@@ -48,7 +48,7 @@ namespace FastColoredTextBoxNS
     }
 
     /// <summary>Editor over RichTextBox: text, selection and change events work; colouring options are kept only.</summary>
-    public class FastColoredTextBox : RichTextBox
+    public class FastColoredTextBox : RichTextBox, ISupportInitialize
     {
         public FastColoredTextBox()
         {
@@ -56,6 +56,16 @@ namespace FastColoredTextBoxNS
             DetectUrls = false;
             HideSelection = false;
             Font = new Font(FontFamily.GenericMonospace, 9.75f);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>A transparent colour (allowed by the editor, refused by RichTextBox) is kept as the current one.</summary>
+        public override Color BackColor
+        {
+            get => base.BackColor;
+            set { if (value.A == 255) base.BackColor = value; }
         }
 
         public Language Language { get; set; }

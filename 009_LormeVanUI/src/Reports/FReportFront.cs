@@ -79,6 +79,8 @@ namespace LormeVan.UI.Reports
         public FReportFront(string reportPath, int partnerID)
         {
             InitializeComponent();
+            dtVariables = new DataTable();
+            bsVariables = new BindingSource();
             ReportPath = reportPath;
             this.partnerID = partnerID;
             LoadFrontReports();
@@ -475,10 +477,12 @@ namespace LormeVan.UI.Reports
             IsNoFilters = templateReport.Template[queryIndex].NoFilters;
             foreach (var filter in filters)
             {
-                bsVariables.AddNew();
-                ((DataRowView) bsVariables.Current)[@"Name"] = filter.Name;
-                ((DataRowView) bsVariables.Current)[@"Index"] = filters.IndexOf(filter);
-                bsVariables.EndEdit();
+                // The new row is filled through the view AddNew returns: Mono's BindingSource does
+                // not move Current to it.
+                var variable = (DataRowView) bsVariables.AddNew();
+                variable[@"Name"] = filter.Name;
+                variable[@"Index"] = filters.IndexOf(filter);
+                variable.EndEdit();
 
                 switch ((EFilterType) filter.Type)
                 {

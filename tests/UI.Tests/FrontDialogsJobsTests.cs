@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceStandIns;
+using LormeVan.BusinesLogic;
+using LormeVan.DeviceManager.Models.Devices_v3;
+using LormeVan.UI;
+using LormeVan.UI.Reports;
+using Newtonsoft.Json;
+using TeltaRexShop.Tests;
+using Xunit;
+
+namespace UI.Tests
+{
+    /// <summary>
+    /// The front dialogs of the back office: fiscal receipt correction and front reports,
+    /// each on a database of its own, driven through the forms' own handlers.
+    /// </summary>
+    public sealed class FrontDialogsJobsTests : IDisposable
+    {
+        private readonly ProgramDatabase database = new ProgramDatabase();
+
+        /// <summary>FReceiptCorrection takes a posted sale through its steps and prints the correction receipt on the register.</summary>
+        [Fact]
+        public void ReceiptCorrectionPrintsOnTheRegister()
+        {
+            var good = new Good_v3 { DisplayName = "Кофе зерновой", PrintName = "Кофе зерновой", PriceOut = 450 };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+            int docNumber = PostSale(good, 2, 450);
+            var printer = new PrinterDevice { TaxSystem = (int)ETaxSystem.Patent, Name = "KKT-" + Guid.NewGuid().ToString("N").Substring(0, 8), Driver = (int)EModelDevice.FakeDevice };
+            DevicesRegistry.Upsert(printer);
+            Assert.True(DevicesRegistry.Save());
+            try
+            {
+                // The documents journal lists the posted sale.
+                Document.GetDocuments(out var documents, DateTime.Today, DateTime.Today.AddDays(1), TeltaRexData.Objects.First().ID, (int)ECodeOperationType.Sale);
+                using (var dialogs = new Dialogs())
+                using (var form = new FReceiptCorrection(documents.Single(d => d.DocNumber == docNumber)))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // "Чек не печатался": data, then "Как будет", then payment, then print.
+                    for (int step = 0; step < 3; step++)
+                        Dialogs.Invoke(form, "kbCashPay_Click", null, EventArgs.Empty);
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Equal(new[] { "Чек коррекции напечатан." }, dialogs.Messages);
+                }
+
+                string printed = File.ReadAllText(StandInOutput.FileFor(printer.Name));
+                Assert.Contains("КАССОВЫЙ ЧЕК / ПРИХОД / КОРРЕКЦИЯ САМОСТОЯТЕЛЬНО", printed);
+                Assert.Contains("Кофе зерновой", printed);
+                Assert.Contains("ИТОГ: 900.00", printed);
+            }
+            finally
+            {
+                File.Delete(DevicesRegistry.FilePath);
+                DevicesRegistry.Load();
+            }
+        }
+
+        /// <summary>FReportFront runs a front report, its filter FReportFrontFilter picks today, and the report is built again with today's sales.</summary>
+        [Fact]
+        public void FrontReportIsBuiltForThePickedPeriod()
+        {
+            var good = new Good_v3 { DisplayName = "Пирожок с капустой", PriceOut = 60 };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+            PostSale(good, 3, 60);
+
+            // A report folder beside the program, as FReports lists them.
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory + "FrontReports\\", "uitest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "sales.json"), JsonConvert.SerializeObject(new
+            {
+                Name = "Продажи за период",
+                Type = 1,
+                Template = new[]
+                {
+                    new
+                    {
+                        Postgres = "SELECT g.displayname AS good, SUM(o.quantity) AS quantity FROM operations o JOIN goods g ON g.id = o.goodid WHERE o.opertype = 2 @DateStart @DateEnd GROUP BY g.displayname",
+                        Filters = new[]
+                        {
+                            new { Name = "DateStart", Caption = "С", Type = (int)EFilterType.DateStart, Value = "AND o.createddatetime >= '@DateStart'" },
+                            new { Name = "DateEnd", Caption = "По", Type = (int)EFilterType.DateEnd, Value = "AND o.createddatetime <= '@DateEnd'" },
+                        }
+                    }
+                }
+            }));
+            File.WriteAllText(Path.Combine(folder, "sales.frx"), "<Report Name=\"Продажи за период\"><ReportPage Name=\"Page1\"/></Report>");
+            try
+            {
+                using (var dialogs = new Dialogs().On("FReportFrontFilter", filter =>
+                {
+                    Dialogs.Find<CheckBox>(filter, "chbTodayStart").Checked = true;
+                    Dialogs.Find<CheckBox>(filter, "chbTodayEnd").Checked = true;
+                    Dialogs.Click(Dialogs.Find<Control>(filter, "btnPrint"));
+                }))
+                using (var form = new FReportFront(folder, 0))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    TextBox preview = Dialogs.All(Dialogs.Field<Control>(form, "pvcControl")).OfType<TextBox>().Single();
+
+                    Dialogs.Click(Dialogs.All(Dialogs.Field<Control>(form, "flpReports")).OfType<Button>().Single(b => b.Text == "Продажи за период"));
+                    Assert.DoesNotContain("Пирожок с капустой", preview.Text);
+
+                    Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Contains("Пирожок с капустой | 3", preview.Text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>A posted sale of the first store paid in cash, as the document form saves it; returns its number.</summary>
+        private static int PostSale(Good_v3 good, decimal quantity, decimal price)
+        {
+            var opData = new OperationData
+            {
+                TypeOperation = (int)ECodeOperationType.Sale,
+                Object = TeltaRexData.Objects.First(),
+                Partner = new Partner_v3(),
+                Organization = TeltaRexData.Organizations.First(),
+                CurrentDocDate = DateTime.Now
+            };
+            var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData, 0, EDocStatusType.dtActivated);
+            decimal round = 0;
+            helper.AddRowSale(new Operation { Good = good, Quantity = quantity, PriceOut = price, PriceOutNotEdit = price, Measure = "шт" }, ref round);
+            Assert.True(helper.Save());
+            Assert.True(Payments.Add(opData, helper.DocNumber, quantity * price, (int)ECodeTypePay.Cash));
+            return helper.DocNumber;
+        }
+
+        public void Dispose() => database.Dispose();
+    }
+}
