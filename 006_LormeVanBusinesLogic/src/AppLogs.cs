@@ -34,8 +34,9 @@ namespace LormeVan.BusinesLogic
         {
 
             // Sets the PathApp layout variable on every call, so the log targets resolve under the
-            // common application data folder. Configuration must be loaded, or this line throws.
-            string pathApp = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\";
+            // program's data folder, where FLogViewer and FSendHelp read the log. Configuration
+            // must be loaded, or this line throws.
+            string pathApp = Paths.PathDataApp;
             LogManager.Configuration.Variables["PathApp"] = pathApp;
             // When an exception is given, logStatus is ignored and the entry is always written at
             // Error level. TargetSite can be null for some exceptions, which would throw here.
@@ -152,7 +153,7 @@ namespace LormeVan.BusinesLogic
                 return message;
             }
 
-            string pathApp = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\";
+            string pathApp = Paths.PathDataApp;
             LogManager.Configuration.Variables["PathApp"] = pathApp;
 
             switch (logStatus)

@@ -631,7 +631,7 @@ namespace LormeVan.BusinesLogic
                                 ConnectDate = rdr.GetDateTime(iStartDate),
                                 ExpirationDate = rdr.GetDateTime(iWarrantyDate),
                                 GroupID = rdr.GetInt32(iGroupID),
-                                Status = rdr.GetBoolean(iStatus) == true ? 1 : 0
+                                Status = Convert.ToBoolean(rdr.GetValue(iStatus)) ? 1 : 0
                             });
                         }
                         while (rdr.Read());

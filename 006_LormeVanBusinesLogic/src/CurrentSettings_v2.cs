@@ -189,7 +189,7 @@ namespace LormeVan.BusinesLogic
         }
         public static string UrlPluginsCatalog
         {
-            get { return @"https://storage.yandexcloud.net/teltarex-app-archive/UNO/Plugins/catalog.json"; }
+            get { return HostUpdates + "/teltarex-app-archive/UNO/Plugins/catalog.json"; }
         }
         public static string AppConfigName { get; set; } = String.Empty;
         public static string ConnectionString { get; set; }

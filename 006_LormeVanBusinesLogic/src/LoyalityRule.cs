@@ -22,7 +22,6 @@ namespace LormeVan.BusinesLogic
 @"using System;
 using System.Data;
 using System.Windows.Forms;
-using LormeVan.TeltaRex;
 using LormeVan.UI;
 using LormeVan.BusinesLogic;
 using System.Linq;
@@ -570,7 +569,7 @@ using System.Linq;
                     break;
                 case ERuleTypes.ChangeVatGroup:
                     {
-                        sbCondition.AppendLine($"vat selectedVatGroup = TeltaRexData.VATs.FirstOrDefault(v => v.ID == {node.ValueInt});");
+                        sbCondition.AppendLine($"VAT selectedVatGroup = TeltaRexData.VATs.FirstOrDefault(v => v.ID == {node.ValueInt});");
                         sbCondition.AppendLine($"position.VatValue = selectedVatGroup.VatValue;");
                         sbCondition.AppendLine($"position.VatCode = selectedVatGroup.Code;");
                         sbCondition.AppendLine($"position.VatIn = GlobalCommon.CalcVat(position.PriceIn, position.VatValue);");

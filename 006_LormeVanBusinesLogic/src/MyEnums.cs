@@ -545,7 +545,7 @@ namespace LormeVan.BusinesLogic
         Applied = NotDefined,
         Exec = NotDefined,
         Processed = NotDefined,
-        dtActivated = NotDefined,
+        dtActivated = Draft,
         Nullified = Revoked,
         Current = NotDefined, // название в LormeVan.Modules.TelraTix
         Executed = NotDefined, // названия в LormeVan.Modules.FrontOffice

@@ -34,7 +34,7 @@ namespace LormeVan.UI
 
                 switch ((ECodeDataType)TypeData)
                 {
-                    case ECodeDataType.Group:
+                    case ECodeDataType.Users:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
                                
                         if (TypeChange == 5)

@@ -323,7 +323,7 @@ namespace LormeVan.UI
             bshgOpTotalMargin.Text = $@"Маржа: {totalPriceOut - totalPriceIn:F2}";
 
             // For Inventory, the InventoryPrice setting chooses the price basis: 0 means purchase
-            // prices, anything else means sale prices. The listed sale-type documents total by
+            // prices, anything else means sale prices. The listed supplier-side documents total by
             // purchase columns, and all other types total by sale columns. Whichever basis is
             // chosen is also passed to opData.Total.
             switch (opData.TypeOperation)
@@ -350,7 +350,7 @@ namespace LormeVan.UI
                     break;
                 }
 
-                case (int) ECodeOperationType.Sale:
+                case (int) ECodeOperationType.Purchase:
                 case (int) ECodeOperationType.Accounting:
                 case (int) ECodeOperationType.Payment:
                 case (int) ECodeOperationType.SaleInvoice:

@@ -312,7 +312,7 @@ namespace LormeVan.UI
         }
 
         /// <summary>
-        /// Builds the table rows from the lines, saves them as activated, then removes earlier
+        /// Builds the table rows from the lines, saves them as a draft, then removes earlier
         /// drafts. Returns false if the drafts cannot be read or the save fails.
         /// </summary>
         private bool SaveOperation()

@@ -94,12 +94,12 @@ namespace LormeVan
             AddDialog(marketing, "tsmiAlcoholSaleBan", "Запрет продажи алкоголя", () => new FAlcoholSaleBan());
 
             var devices = AddGroup("tsmiDevices", "Оборудование");
-            AddDevice<PrinterDevice>(devices, "tsmiDevicePrinter", "Фискальный регистратор / принтер", d => new FDevicesEdit_v3(d));
+            AddDevice<PrinterDevice>(devices, "tsmiDevicePrinter", "Фискальный регистратор / принтер", d => new FDevicesEdit_v3(d), (int)EModelDevice.ATOLDTO8);
             AddDevice<ScaleDevice>(devices, "tsmiDeviceScales", "Весы", d => new FScalesEdit_v2(d));
             AddDevice<ScannerDevice>(devices, "tsmiDeviceScanner", "Сканер штрихкодов", d => new FBarcodeScannerEdit(d));
-            AddDevice<DisplayClientDevice>(devices, "tsmiDeviceDisplay", "Дисплей покупателя", d => new FDisplayClientEdit(d));
-            AddDevice<PosDevice>(devices, "tsmiDevicePos", "Банковский терминал", d => new FPOSEdit(d));
-            AddDevice<ControllerDevice>(devices, "tsmiDeviceController", "Контроллер", d => new FControllerEdit(d));
+            AddDevice<DisplayClientDevice>(devices, "tsmiDeviceDisplay", "Дисплей покупателя", d => new FDisplayClientEdit(d), (int)EModelDisplayClient.ATOL_PD2800);
+            AddDevice<PosDevice>(devices, "tsmiDevicePos", "Банковский терминал", d => new FPOSEdit(d), (int)LormeVan.DeviceManager.EPosModel.SberbankRF);
+            AddDevice<ControllerDevice>(devices, "tsmiDeviceController", "Контроллер", d => new FControllerEdit(d), (int)EModelController.Microinvest);
             AddDevice<DmdkDevice>(devices, "tsmiDeviceDmdk", "ДМДК", d => new FDMDKEdit(d));
             AddDevice<EdoDevice>(devices, "tsmiDeviceEdo", "ЭДО", d => new FEDOEdit(d));
             AddDevice<UtmDevice>(devices, "tsmiDeviceUtm", "УТМ", d => new FUTMEdit(d));
@@ -154,15 +154,16 @@ namespace LormeVan
         }
 
         /// <summary>
-        /// Пункт меню настройки устройства: редактор правит первое устройство вида T (или новое),
-        /// по OK устройство сохраняется в файле устройств
+        /// Пункт меню настройки устройства: редактор правит первое устройство вида T (или новое с первой
+        /// моделью списка редактора: редакторы открываются только с выбранной моделью), по OK устройство
+        /// сохраняется в файле устройств
         /// </summary>
-        private void AddDevice<T>(ToolStripMenuItem group, string name, string text, Func<T, Form> create) where T : DeviceBase, new()
+        private void AddDevice<T>(ToolStripMenuItem group, string name, string text, Func<T, Form> create, int firstModel = 0) where T : DeviceBase, new()
         {
             var item = new ToolStripMenuItem(text) { Name = name };
             item.Click += (s, e) =>
             {
-                T device = DevicesRegistry.OfType<T>().FirstOrDefault() ?? new T();
+                T device = DevicesRegistry.OfType<T>().FirstOrDefault() ?? new T { Driver = firstModel };
                 using (Form form = create(device))
                 {
                     if (form.ShowDialog(this) != DialogResult.OK)

@@ -290,6 +290,14 @@ namespace LormeVan
             if (isAddRow)
                 op = NewOperation(item.Good, item.PriceOut == 0 ? item.Good.PriceOut : item.PriceOut, opData.Partner?.Discount ?? 0);
 
+            // Запрет продажи алкоголя по датам (FAlcoholSaleBan)
+            if (!methodsOperations.CheckAlcoholSaleDates(op, out string banMessage))
+            {
+                PlaySound.GetErrorSound();
+                MessageFront.Show(banMessage, Lang.ТоварНельзяДобавить, "", "Понятно");
+                return false;
+            }
+
             op.Quantity += item.Quantity > 0 ? item.Quantity : 1;
             if (item.Mark != null)
             {

@@ -90,6 +90,7 @@ namespace LormeVan
             Configuration_v2.GetAll();
             Setting.PreparingGlobalOptions();
             GlobalCommon.PreparingHangfire();
+            UserScript.CheckScripts();
             Paths.CheckFilePrintManager();
 
             User_v3.GetUsers();

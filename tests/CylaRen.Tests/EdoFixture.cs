@@ -1,17 +1,12 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
-using System.Text;
-using System.Threading;
 using LormeVan.BusinesLogic;
 using LormeVan.Database;
 using Npgsql;
+using StandIns.Tests;
 using Xunit;
 
 // The EDO module works on the program's static settings, so the tests run one at a time.
@@ -31,13 +26,12 @@ namespace CylaRen.Tests
 
         private readonly string configFile = AppSettings.configFile_v2;
         private readonly DatabaseManagerModel model;
-        private readonly Process server;
-        private readonly List<string> output = new List<string>();
-        private readonly string workDir = Path.Combine(Path.GetTempPath(), "edotest_" + Guid.NewGuid().ToString("N"));
+        private readonly StandInServer server;
+        private readonly TestCertificate certificate;
 
-        public string BaseUrl { get; }
-        public HttpClient Http { get; }
-        public X509Certificate2 Certificate { get; }
+        public string BaseUrl => server.BaseUrl;
+        public HttpClient Http => server.Http;
+        public X509Certificate2 Certificate => certificate.Certificate;
 
         /// <summary>Our organisation's id at the operator.</summary>
         public string OurGid { get; }
@@ -64,21 +58,7 @@ namespace CylaRen.Tests
             TeltaRexData.LoadGoods();
             CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First(u => u.ID == 1);
 
-            BaseUrl = "http://127.0.0.1:" + FreePort();
-            string dll = Path.Combine(RepositoryRoot(), "stubs", "ServiceStandIns", "bin", "Debug", "net10.0", "ServiceStandIns.dll");
-            server = Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet", $"\"{dll}\" --urls {BaseUrl}")
-            {
-                WorkingDirectory = Path.GetDirectoryName(dll),
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false
-            });
-            server.OutputDataReceived += (_, e) => { lock (output) output.Add(e.Data); };
-            server.ErrorDataReceived += (_, e) => { lock (output) output.Add(e.Data); };
-            server.BeginOutputReadLine();
-            server.BeginErrorReadLine();
-            Http = new HttpClient { BaseAddress = new Uri(BaseUrl), Timeout = TimeSpan.FromSeconds(30) };
-            WaitUntilStarted();
+            server = new StandInServer();
 
             // The operator's test contour and the marking service are the stand-in.
             CurrentSettings_v2.EDOIsTestContur = true;
@@ -86,7 +66,7 @@ namespace CylaRen.Tests
             CurrentSettings_v2.HostChz = BaseUrl + "/chz";
             CurrentSettings_v2.HostChzTest = BaseUrl + "/chz";
 
-            Certificate = InstallCertificate();
+            certificate = new TestCertificate("CN = Иванов Иван\nGN = Иван Иванович\ntitle = Директор", OurInn);
             OurGid = (string)Newtonsoft.Json.Linq.JObject.Parse(Post("/platforma/subscribers", $"{{\"inn\":\"{OurInn}\",\"kpp\":\"770701001\",\"name\":\"ООО Покупатель\"}}"))["gid"];
             Post("/platforma/subscribers", $"{{\"inn\":\"{SupplierInn}\",\"kpp\":\"773601001\",\"name\":\"ООО Поставщик\"}}");
 
@@ -96,13 +76,7 @@ namespace CylaRen.Tests
             CurrentSettings_v2.EDOObject = TeltaRexData.Objects.First(o => o.ID == 1);
         }
 
-        public string Post(string path, string json)
-        {
-            var response = Http.PostAsync(path, new StringContent(json, Encoding.UTF8, "application/json")).Result;
-            string text = response.Content.ReadAsStringAsync().Result;
-            Assert.True(response.IsSuccessStatusCode, path + ": " + text);
-            return text;
-        }
+        public string Post(string path, string json) => server.Post(path, json);
 
         public string Scalar(string sql, params (string, object)[] parameters)
         {
@@ -118,52 +92,6 @@ namespace CylaRen.Tests
             }
         }
 
-        /// <summary>
-        /// A qualified certificate of our organisation (INN in OID 1.2.643.100.4) with its key, put into the
-        /// user's store by Mono's certmgr; the PKCS#12 uses the legacy encryption Mono reads.
-        /// </summary>
-        private X509Certificate2 InstallCertificate()
-        {
-            Directory.CreateDirectory(workDir);
-            File.WriteAllText(Path.Combine(workDir, "req.cnf"),
-                "oid_section = oids\n[oids]\ninnle = 1.2.643.100.4\n[req]\ndistinguished_name = dn\nprompt = no\nstring_mask = utf8only\nutf8 = yes\n" +
-                "[dn]\nCN = Иванов Иван\nGN = Иван Иванович\ntitle = Директор\ninnle = " + OurInn + "\n");
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -config req.cnf -days 30");
-            Run("openssl", "pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -in cert.pem -inkey key.pem -out cert.pfx -passout pass:edo");
-            Run("certmgr", "-add -c -p edo My cert.pfx");
-            return new X509Certificate2(Path.Combine(workDir, "cert.pem"));
-        }
-
-        private void Run(string file, string arguments)
-        {
-            var psi = new ProcessStartInfo(file, arguments) { WorkingDirectory = workDir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (var process = Process.Start(psi))
-            {
-                string text = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
-                process.WaitForExit();
-                Assert.True(process.ExitCode == 0, file + " " + arguments + "\n" + text);
-            }
-        }
-
-        private void WaitUntilStarted()
-        {
-            DateTime until = DateTime.UtcNow.AddSeconds(60);
-            while (DateTime.UtcNow < until && !server.HasExited)
-            {
-                try
-                {
-                    Http.GetAsync("/").Wait();
-                    return;
-                }
-                catch
-                {
-                    Thread.Sleep(250);
-                }
-            }
-            lock (output)
-                throw new InvalidOperationException("The stand-in server did not start:\n" + string.Join("\n", output));
-        }
-
         private static DatabaseManagerModel ServerModel()
         {
             var server = new DatabaseManagerModel(2)
@@ -176,35 +104,9 @@ namespace CylaRen.Tests
             return server;
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static string RepositoryRoot()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "Program.sln")))
-                dir = dir.Parent;
-            return dir?.FullName ?? throw new DirectoryNotFoundException("Program.sln not found above " + AppDomain.CurrentDomain.BaseDirectory);
-        }
-
         public void Dispose()
         {
-            using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
-            {
-                store.Open(OpenFlags.ReadWrite);
-                foreach (var installed in store.Certificates.Find(X509FindType.FindByThumbprint, Certificate.Thumbprint, false))
-                    store.Remove(installed);
-            }
-            Directory.Delete(workDir, true);
-            Http.Dispose();
-            if (!server.HasExited)
-                server.Kill();
+            certificate.Dispose();
             server.Dispose();
             File.Delete(Paths.PathDataApp + AppSettings.configFile_v2);
             AppSettings.configFile_v2 = configFile;

@@ -173,9 +173,7 @@ namespace CylaRen.Tests
             upd.LoadXml(Encoding.GetEncoding(1251).GetString(stored));
             Assert.Equal("Квас хлебный", upd.SelectSingleNode("//СведТов/@НаимТов").Value);
             Assert.Equal(EdoFixture.SupplierInn, upd.SelectSingleNode("//СвПокуп//@ИННЮЛ").Value);
-            // The form writes to GetPathEdo + @"OutDocs\" + name; where '\' is no separator that is a name in its parent folder.
-            string outDocs = Paths.GetPathEdo + @"OutDocs\";
-            string file = Directory.GetFiles(Path.GetDirectoryName(outDocs + "x"), Path.GetFileName(outDocs) + "*.xml").OrderBy(File.GetLastWriteTime).Last();
+            string file = Directory.GetFiles(Paths.GetPathEdo + "OutDocs").OrderBy(File.GetLastWriteTime).Last();
             Assert.Contains("Квас хлебный", File.ReadAllText(file, Encoding.GetEncoding(1251)));
         }
 

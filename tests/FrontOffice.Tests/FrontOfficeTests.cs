@@ -117,7 +117,16 @@ namespace FrontOffice.Tests
         }
     }
 
-    public class FrontOfficeTests : IClassFixture<FrontFixture>, IDisposable
+    /// <summary>
+    /// The test classes of the cash desk share one front fixture.
+    /// </summary>
+    [CollectionDefinition("Front")]
+    public class FrontCollection : ICollectionFixture<FrontFixture>
+    {
+    }
+
+    [Collection("Front")]
+    public class FrontOfficeTests : IDisposable
     {
         private readonly FrontFixture front;
         private readonly System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer { Interval = 100 };

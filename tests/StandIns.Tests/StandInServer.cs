@@ -21,6 +21,7 @@ namespace StandIns.Tests
         private readonly List<string> output = new List<string>();
 
         public string BaseUrl { get; }
+        public string SecureUrl { get; }
         public HttpClient Http { get; }
 
         public StandInServer()
@@ -28,8 +29,9 @@ namespace StandIns.Tests
             // The program's start configures the log; AppLogs needs a configuration to write to.
             NLog.LogManager.Configuration = new NLog.Config.LoggingConfiguration();
             BaseUrl = "http://127.0.0.1:" + FreePort();
+            SecureUrl = "https://127.0.0.1:" + FreePort();
             string dll = Path.Combine(RepositoryRoot(), "stubs", "ServiceStandIns", "bin", "Debug", "net10.0", "ServiceStandIns.dll");
-            var psi = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet", $"\"{dll}\" --urls \"{BaseUrl}\"")
+            var psi = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet", $"\"{dll}\" --urls \"{BaseUrl};{SecureUrl}\"")
             {
                 WorkingDirectory = Path.GetDirectoryName(dll),
                 RedirectStandardOutput = true,
@@ -48,12 +50,12 @@ namespace StandIns.Tests
 
         public void Put(string path, string body) => Send(HttpMethod.Put, path, body);
 
-        public void Post(string path, string body, string apiKey = null)
+        public string Post(string path, string body, string apiKey = null)
         {
             var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new StringContent(body, Encoding.UTF8, "application/json") };
             if (apiKey != null)
                 request.Headers.Add("X-Api-Key", apiKey);
-            Http.SendAsync(request).Result.EnsureSuccessStatusCode();
+            return Answer(Http.SendAsync(request).Result, path);
         }
 
         public string Get(string path)
@@ -63,10 +65,15 @@ namespace StandIns.Tests
             return response.Content.ReadAsStringAsync().Result;
         }
 
-        private void Send(HttpMethod method, string path, string body)
+        public string Send(HttpMethod method, string path, string body, string mediaType = "application/json") =>
+            Answer(Http.SendAsync(new HttpRequestMessage(method, path) { Content = new StringContent(body, Encoding.UTF8, mediaType) }).Result, path);
+
+        private static string Answer(HttpResponseMessage response, string path)
         {
-            var response = Http.SendAsync(new HttpRequestMessage(method, path) { Content = new StringContent(body, Encoding.UTF8, "application/json") }).Result;
-            response.EnsureSuccessStatusCode();
+            string text = response.Content.ReadAsStringAsync().Result;
+            if (!response.IsSuccessStatusCode)
+                throw new HttpRequestException(path + ": " + (int)response.StatusCode + " " + text);
+            return text;
         }
 
         private void WaitUntilStarted()

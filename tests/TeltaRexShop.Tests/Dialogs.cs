@@ -102,6 +102,16 @@ namespace TeltaRexShop.Tests
             return (Form)pages.SelectedTab.Controls[0];
         }
 
+        /// <summary>Types a value into a grid cell: the cell's editor opens, takes the text and commits it.</summary>
+        public static void Type(DataGridViewCell cell, string text)
+        {
+            DataGridView grid = cell.DataGridView;
+            grid.CurrentCell = cell;
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         public static IEnumerable<Control> All(Control root)
         {
             foreach (Control child in root.Controls)

@@ -93,7 +93,16 @@ namespace TeltaRexShop.Tests
         }
     }
 
-    public class StartTests : IClassFixture<FirstStart>
+    /// <summary>
+    /// The start holds the program's mutex for the rest of the process, so all the tests share one first start.
+    /// </summary>
+    [CollectionDefinition(nameof(FirstStart))]
+    public sealed class FirstStartCollection : ICollectionFixture<FirstStart>
+    {
+    }
+
+    [Collection(nameof(FirstStart))]
+    public class StartTests
     {
         private readonly FirstStart start;
 
@@ -176,11 +185,21 @@ namespace TeltaRexShop.Tests
                     Dialogs.Field<TextBox>(f, "tbDisplayName").Text = "Весы склада";
                     Dialogs.Click(Dialogs.Field<Control>(f, "kbSave"));
                 })
+                .On("FDevicesEdit_v3", f =>
+                {
+                    // A new register opens with a model chosen, so its settings can be laid out.
+                    Dialogs.Field<ComboBox>(f, "kcbTypeDevice").SelectedValue = (int)EModelDevice.FakeDevice;
+                    Dialogs.Field<ComboBox>(f, "cbTaxSystem").SelectedValue = (int)ETaxSystem.SimplifiedTaxation;
+                    Dialogs.Field<TextBox>(f, "ktbDisplayName").Text = "Касса зала";
+                    Dialogs.Click(Dialogs.Field<Control>(f, "kbSave"));
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                })
                 .On("FMain_v2", main =>
                 {
                     MenuStrip menuStrip = Dialogs.All(main).OfType<MenuStrip>().Single();
                     ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDevices");
                     menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDeviceScales").PerformClick();
+                    menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDevicePrinter").PerformClick();
                     main.Close();
                 }))
             {
@@ -192,6 +211,9 @@ namespace TeltaRexShop.Tests
             var scale = LormeVan.DeviceManager.Models.Devices_v3.DevicesRegistry.OfType<LormeVan.DeviceManager.Models.Devices_v3.ScaleDevice>().Single();
             Assert.Equal("Весы склада", scale.Name);
             Assert.Equal((int)EModelScale.Virtual, scale.Driver);
+            var printer = LormeVan.DeviceManager.Models.Devices_v3.DevicesRegistry.OfType<LormeVan.DeviceManager.Models.Devices_v3.PrinterDevice>().Single();
+            Assert.Equal("Касса зала", printer.Name);
+            Assert.Equal((int)EModelDevice.FakeDevice, printer.Driver);
             File.Delete(LormeVan.DeviceManager.Models.Devices_v3.DevicesRegistry.FilePath);
         }
     }

@@ -59,7 +59,7 @@ namespace UI.Tests
                 Dialogs.Invoke(form, "btnApply_Click", null, EventArgs.Empty);
                 var grid = Dialogs.Field<DataGridView>(form, "dgvMain");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((MinQuantity)r.DataBoundItem).GoodID == good.ID);
-                Type(row.Cells["colMinQuantity"], "10");
+                Dialogs.Type(row.Cells["colMinQuantity"], "10");
                 Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -139,16 +139,6 @@ namespace UI.Tests
             var helper = new OperationHelper().Init(type, new OperationData { TypeOperation = (int)type, Object = store, Partner = partner, CurrentDocDate = DateTime.Now.AddMinutes(-1) });
             helper.AddRow(new Operation { Good = good, Quantity = quantity, PriceIn = 40 });
             Assert.True(helper.Save());
-        }
-
-        /// <summary>Types a value into a grid cell: the cell's editor opens, takes the text and commits it.</summary>
-        private static void Type(DataGridViewCell cell, string text)
-        {
-            DataGridView grid = cell.DataGridView;
-            grid.CurrentCell = cell;
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
         }
 
         public void Dispose() => database.Dispose();

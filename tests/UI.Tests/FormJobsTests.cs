@@ -60,7 +60,7 @@ namespace UI.Tests
                 Field<Control>(form, "ktbDisplayName").Text = "Сок яблочный";
                 Field<Control>(form, "ktbBarcodeMain").Text = "4600000000017";
                 Open(form, "knCommon", "kpPrices");
-                Type(PriceCell(form), 125.50m.ToString());
+                Dialogs.Type(PriceCell(form), 125.50m.ToString());
                 Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.True(good.ID > 0);
@@ -137,8 +137,8 @@ namespace UI.Tests
 
                 var rows = Field<DataGridView>(form, "dgvOperation");
                 Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
-                Type(rows.Rows[0].Cells["Quantity"], "12");
-                Type(rows.Rows[0].Cells["PriceIn"], "40");
+                Dialogs.Type(rows.Rows[0].Cells["Quantity"], "12");
+                Dialogs.Type(rows.Rows[0].Cells["PriceIn"], "40");
                 Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
 
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
@@ -174,16 +174,6 @@ namespace UI.Tests
         {
             Field<Krypton.Navigator.KryptonNavigator>(form, navigator).SelectedPage = Field<Krypton.Navigator.KryptonPage>(form, page);
             Application.DoEvents();
-        }
-
-        /// <summary>Types a value into a grid cell: the cell's editor opens, takes the text and commits it.</summary>
-        private static void Type(DataGridViewCell cell, string text)
-        {
-            DataGridView grid = cell.DataGridView;
-            grid.CurrentCell = cell;
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
         }
 
         private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);

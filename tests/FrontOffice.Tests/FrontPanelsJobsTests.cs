@@ -1,0 +1,219 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using LormeVan;
+using LormeVan.BusinesLogic;
+using LormeVan.Modules.FrontOffice;
+using LormeVan.Modules.FrontOffice.Models;
+using TeltaRexShop.Tests;
+using Xunit;
+
+namespace FrontOffice.Tests
+{
+    /// <summary>
+    /// The cash desk's panels: extra actions, customer display, hall layout, notes and front reports,
+    /// driven through the front window FShopStatic and the main window's menu.
+    /// </summary>
+    [Collection("Front")]
+    public sealed class FrontPanelsJobsTests : IDisposable
+    {
+        private readonly FrontFixture front;
+        private FShopStatic shop;
+
+        public FrontPanelsJobsTests(FrontFixture front)
+        {
+            this.front = front;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        public void Dispose()
+        {
+            shop?.Close();
+            shop?.Dispose();
+        }
+
+        /// <summary>F4: «Очистка операции» chosen in FPanelAdv empties the receipt and moves its deferred file to the removed ones.</summary>
+        [Fact]
+        public void PanelClearOperationEmptiesTheReceipt()
+        {
+            Good_v3 juice = front.NewGood("Сок яблочный", 90m);
+            OpenShop();
+            Scan(juice.Barcode);
+            string deferred = DeferReceipt.Current.Path;
+            Assert.True(File.Exists(deferred));
+
+            using (var dialogs = new Dialogs().On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Button>(f, "btnClearOperation"))))
+            {
+                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                Assert.Null(dialogs.Error);
+            }
+
+            Assert.Empty(Receipt());
+            Assert.Equal("0.00", Dialogs.Field<Label>(shop, "lblTotal").Text);
+            Assert.False(File.Exists(deferred));
+            string name = deferred.Substring(deferred.LastIndexOf('\\') + 1);
+            Assert.Contains(Directory.GetFiles(Paths.GetPathRemovedDeferReceipt), f => f.EndsWith(name));
+        }
+
+        /// <summary>F6: with a second monitor the cash desk opens FDisplayClient, which shows the receipt's lines and total.</summary>
+        [Fact]
+        public void CustomerDisplayShowsTheReceipt()
+        {
+            Good_v3 cake = front.NewGood("Торт медовый", 350m);
+            CurrentSettings_v2.SecondMonitor = true;
+            try
+            {
+                OpenShop();
+            }
+            finally
+            {
+                CurrentSettings_v2.SecondMonitor = false;
+            }
+            var display = Dialogs.Field<FDisplayClient>(shop, "fDisplayClient");
+            Scan(cake.Barcode);
+            Scan(cake.Barcode);
+            Application.DoEvents();
+
+            Assert.True(display.Visible);
+            var row = (Operation)Dialogs.Field<DataGridView>(display, "dgvCurrentOperation").Rows.Cast<DataGridViewRow>().Single().DataBoundItem;
+            Assert.Equal("Торт медовый", row.DisplayName);
+            Assert.Equal(2m, row.Quantity);
+            Assert.Equal("700.00", Dialogs.Field<Label>(display, "lblTotal").Text);
+        }
+
+        /// <summary>F7: a table placed in the hall layout editor opened from FMain_v2's menu and saved is there when the editor opens again.</summary>
+        [Fact]
+        public void HallLayoutKeepsAPlacedTable()
+        {
+            var table = new Table { DisplayName = "Стол у окна", Location = Table.GetTableLocations()?.FirstOrDefault() ?? "Зал" };
+            Assert.True(table.Add());
+            Point placed = Point.Empty;
+
+            using (var main = new FMain_v2())
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.On("FDictionary", picker => PickTable(picker, table.ID)).On("FMaketEditor", editor =>
+                {
+                    Dialogs.Invoke(editor, "btnTables_Click", editor, EventArgs.Empty);
+                    Dialogs.Find<Button>(editor, "btnTable" + table.ID).Location = new Point(120, 80);
+                    Dialogs.Invoke(editor, "btnSave_Click", editor, EventArgs.Empty);
+                });
+                MenuItem(main, "tsmiMaketEditor").PerformClick();
+
+                dialogs.On("FMaketEditor", editor =>
+                {
+                    placed = Dialogs.Find<Button>(editor, "btnTable" + table.ID).Location;
+                    editor.Close();
+                });
+                MenuItem(main, "tsmiMaketEditor").PerformClick();
+                Assert.Null(dialogs.Error);
+            }
+
+            Assert.Equal(new Point(120, 80), placed);
+        }
+
+        /// <summary>F8: a note typed in FNote, opened from the panel's «Примечание», is saved with the paid sale.</summary>
+        [Fact]
+        public void NoteFromThePanelIsSavedWithTheSale()
+        {
+            Good_v3 pie = front.NewGood("Пирог", 150m);
+            string note = "Самовывоз " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            OpenShop();
+            Scan(pie.Barcode);
+
+            using (var dialogs = new Dialogs()
+                .On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Button>(f, "btnNote")))
+                .On("FNote", f =>
+                {
+                    Dialogs.Field<TextBox>(f, "tbNote").Text = note;
+                    Dialogs.Invoke(f, "btnOK_Click", f, EventArgs.Empty);
+                }))
+            {
+                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                Assert.True(shop.Pay());
+                Assert.Null(dialogs.Error);
+            }
+
+            OperationData sale = Dialogs.Field<OperationData>(shop, "opData");
+            int docNumber = Operations.MaxDocNumber(sale.Object.ID, (int)ECodeOperationType.Sale) - 1;
+            Assert.Equal(note, Document.GetDocument(sale.Object.DocPrefix, docNumber, sale.Object.ID, (int)ECodeOperationType.Sale, Environment.MachineName).Note);
+        }
+
+        /// <summary>F8: FReports opened from the panel's «Отчёты» lists the front report folders; a report there runs its query into the preview.</summary>
+        [Fact]
+        public void FrontReportIsBuiltFromTheDatabase()
+        {
+            Good_v3 honey = front.NewGood("Мёд липовый", 500m);
+            string reports = AppDomain.CurrentDomain.BaseDirectory + "FrontReports\\";
+            Directory.CreateDirectory(reports + "Товары\\");
+            File.WriteAllText(reports + "Товары\\goods.json",
+                "{\"name\":\"Список товаров\",\"Type\":1,\"Template\":[{\"Postgres\":\"SELECT displayname FROM goods ORDER BY id\"}]}");
+            File.WriteAllText(reports + "Товары\\goods.frx", "<Report><ReportPage Name=\"Page1\"/></Report>");
+            string preview = null;
+            OpenShop();
+
+            try
+            {
+                using (var dialogs = new Dialogs()
+                    .On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Button>(f, "btnReports")))
+                    .On("FReports", f =>
+                    {
+                        Dialogs.Click(Dialogs.Field<FlowLayoutPanel>(f, "flpReports").Controls.OfType<Button>().Single(b => b.Text == "Товары"));
+                        f.Close();
+                    })
+                    .On("FReportFront", f =>
+                    {
+                        Dialogs.Click(Dialogs.Field<FlowLayoutPanel>(f, "flpReports").Controls.OfType<Button>().Single(b => b.Text == "Список товаров"));
+                        preview = Dialogs.Field<TextBox>(Dialogs.Field<Control>(f, "pvcControl"), "textBox").Text;
+                        f.Close();
+                    }))
+                {
+                    Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                    Assert.Null(dialogs.Error);
+                }
+            }
+            finally
+            {
+                Directory.Delete(reports, true);
+            }
+
+            Assert.Contains("Мёд липовый", preview);
+        }
+
+        private void OpenShop()
+        {
+            shop = new FShopStatic();
+            shop.Show();
+            Application.DoEvents();
+        }
+
+        private void Scan(string barcode)
+        {
+            var tbSearch = Dialogs.Field<TextBox>(shop, "tbSearch");
+            tbSearch.Text = barcode;
+            Dialogs.Invoke(shop, "tbSearch_KeyDown", tbSearch, new KeyEventArgs(Keys.Enter));
+        }
+
+        private BindingList<Operation> Receipt() =>
+            (BindingList<Operation>)Dialogs.Field<BindingSource>(shop, "bsCurrentOperation").DataSource;
+
+        private static ToolStripMenuItem MenuItem(Form main, string name) =>
+            Dialogs.All(main).OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiService")
+                .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == name);
+
+        /// <summary>The table's row double-clicked in the tables picker.</summary>
+        private static void PickTable(Form picker, int tableId)
+        {
+            var grid = Dialogs.Field<DataGridView>(picker, "dgwDictionary");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Table)r.DataBoundItem).ID == tableId);
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            row.Selected = true;
+            Dialogs.Invoke(picker, "dgwDictionary_CellMouseDoubleClick", grid,
+                new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+        }
+    }
+}

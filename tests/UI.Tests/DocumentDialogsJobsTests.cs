@@ -1,0 +1,168 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.Database;
+using LormeVan.DeviceManager.Models.Devices_v3;
+using LormeVan.UI;
+using Npgsql;
+using TeltaRexShop.Tests;
+using Xunit;
+
+namespace UI.Tests
+{
+    /// <summary>
+    /// The dialogs the documents open: prepayment change, expense receipt and database choice,
+    /// each on a database of its own, driven through the forms' own handlers.
+    /// </summary>
+    public sealed class DocumentDialogsJobsTests : IDisposable
+    {
+        private readonly ProgramDatabase database = new ProgramDatabase();
+
+        /// <summary>FChangePrepayment, opened from the partners dictionary's menu, credits the partner's prepayment balance.</summary>
+        [Fact]
+        public void PrepaymentChangeCreditsThePartner()
+        {
+            var partner = new Partner_v3 { DisplayName = "ООО Аванс", PrintName = "ООО Аванс" };
+            Assert.True(partner.Add());
+            Partner_v3.GetAll();
+
+            using (var dialogs = new Dialogs().On("FChangePrepayment", f =>
+            {
+                Dialogs.Find<TextBox>(f, "tbSum").Text = "1500";
+                Dialogs.Find<TextBox>(f, "tbNote").Text = "Внесено в кассу";
+                Dialogs.Click(Dialogs.Find<Control>(f, "kbSave"));
+            }))
+            using (var form = new FDictionary { TypeData = (int)ECodeDataType.Partners })
+            {
+                form.Show();
+                Application.DoEvents();
+                var partners = Dialogs.Field<BindingSource>(form, "bsDictionary");
+                partners.Position = partners.Cast<Partner_v3>().ToList().FindIndex(p => p.ID == partner.ID);
+                Dialogs.Invoke(form, "tsmiPrepayment_Click", null, EventArgs.Empty);
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+            }
+
+            Assert.Equal(1500m, Prepayment.GetSum(partner.ID, 0));
+        }
+
+        /// <summary>FReceiptExpense takes the sale picked in FDocuments as its basis and fills the front's receipt with one cash line.</summary>
+        [Fact]
+        public void ExpenseReceiptIsMadeFromThePickedSale()
+        {
+            var buyer = new Partner_v3 { DisplayName = "Иванов И.И.", PrintName = "Иванов И.И." };
+            Assert.True(buyer.Add());
+            Partner_v3.GetAll();
+            var good = new Good_v3 { DisplayName = "Чайник", PrintName = "Чайник", PriceOut = 1200 };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+            int docNumber = PostSale(good, buyer);
+            var printer = new PrinterDevice { Name = "KKT-" + Guid.NewGuid().ToString("N").Substring(0, 8), Driver = (int)EModelDevice.FakeDevice };
+            DevicesRegistry.Upsert(printer);
+            Assert.True(DevicesRegistry.Save());
+            // The front's receipt, as the cash desk holds it.
+            var opData = new OperationData { TypeOperation = (int)ECodeOperationType.Sale, Object = TeltaRexData.Objects.First(), Organization = TeltaRexData.Organizations.First() };
+            try
+            {
+                using (var dialogs = new Dialogs().On("FDocuments", f =>
+                {
+                    var documents = Dialogs.Field<BindingSource>(f, "bsDocuments");
+                    documents.Position = documents.Cast<Document>().ToList().FindIndex(d => d.DocNumber == docNumber);
+                    Dialogs.Invoke(f, "btnOK_Click", f, EventArgs.Empty);
+                }))
+                using (var form = new FReceiptExpense(opData))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Dialogs.Invoke(form, "kbSelectDoc_Click", null, EventArgs.Empty);
+                    Dialogs.Find<Control>(form, "ktbTotal").Text = "1200";
+                    Dialogs.Find<ComboBox>(form, "kcbPrintDevice").SelectedValue = printer.GUID;
+                    Control cash = Dialogs.Find<Control>(form, "kbCashPay");
+                    Dialogs.Invoke(form, "kbSave_Click", cash, EventArgs.Empty);
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+
+                Assert.Equal(docNumber, opData.CurrentDoc);
+                Assert.Equal(buyer.ID, opData.Partner.ID);
+                ReceiptPrintItem line = Assert.Single(opData.PrintItems);
+                Assert.StartsWith($"На основании документа №{docNumber} (", line.PrintName);
+                Assert.Equal(1200m, line.Total);
+                Payment_v2 payment = Assert.Single(opData.Payments);
+                Assert.Equal((int)ECodeTypePay.Cash, payment.PayType);
+                Assert.Equal(1200m, payment.PaySum);
+            }
+            finally
+            {
+                System.IO.File.Delete(DevicesRegistry.FilePath);
+                DevicesRegistry.Load();
+            }
+        }
+
+        /// <summary>FSelectObject opened on the active database lists the server's databases and makes the picked one the program's database.</summary>
+        [Fact]
+        public void DatabaseChoiceSwitchesTheProgramsDatabase()
+        {
+            // The program's settings name its database, as the database wizard saves them.
+            var connection = new NpgsqlConnectionStringBuilder(database.ConnectionString);
+            Assert.True(DatabaseManager.Save(new DatabaseManagerModel(2) { ServerName = connection.Host, DatabaseName = connection.Database, DatabaseLogin = connection.Username, DatabasePassword = connection.Password }));
+            string active = connection.Database;
+            string other = "uitest_other_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Execute($"CREATE DATABASE \"{other}\"");
+            try
+            {
+                using (var form = new FSelectObject(active))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var databases = Dialogs.Find<ComboBox>(form, "cbData");
+                    Assert.Contains(active, databases.Items.Cast<string>());
+                    databases.SelectedItem = other;
+                    Dialogs.Invoke(form, "cbData_SelectionChangeCommitted", databases, EventArgs.Empty);
+                    Dialogs.Click(Dialogs.Find<Control>(form, "kbSave"));
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+
+                Assert.Equal(other, CurrentSettings_v2.ToSetting("DatabaseName"));
+            }
+            finally
+            {
+                Execute($"DROP DATABASE IF EXISTS \"{other}\" WITH (FORCE)");
+            }
+        }
+
+        /// <summary>A posted sale of the first store to the buyer, paid in cash, as the document form saves it; returns its number.</summary>
+        private static int PostSale(Good_v3 good, Partner_v3 buyer)
+        {
+            var opData = new OperationData
+            {
+                TypeOperation = (int)ECodeOperationType.Sale,
+                Object = TeltaRexData.Objects.First(),
+                Partner = buyer,
+                Organization = TeltaRexData.Organizations.First(),
+                CurrentDocDate = DateTime.Now
+            };
+            var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData, 0, EDocStatusType.dtActivated);
+            decimal round = 0;
+            helper.AddRowSale(new Operation { Good = good, Quantity = 1, PriceOut = good.PriceOut, PriceOutNotEdit = good.PriceOut, Measure = "шт" }, ref round);
+            Assert.True(helper.Save());
+            Assert.True(Payments.Add(opData, helper.DocNumber, good.PriceOut, (int)ECodeTypePay.Cash));
+            return helper.DocNumber;
+        }
+
+        private void Execute(string sql)
+        {
+            using (var con = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(database.ConnectionString) { Database = "postgres", Pooling = false }.ConnectionString))
+            using (var cmd = new NpgsqlCommand(sql, con))
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public void Dispose() => database.Dispose();
+    }
+}

@@ -1,0 +1,168 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using LormeVan;
+using LormeVan.BusinesLogic;
+using LormeVan.UI;
+using TeltaRexShop.Tests;
+using Xunit;
+
+namespace UI.Tests
+{
+    /// <summary>
+    /// The beer taps, loyalty rules and promotions of the back office, each on a database of its own,
+    /// driven through the forms' own handlers.
+    /// </summary>
+    public sealed class MarketingJobsTests : IDisposable
+    {
+        private readonly ProgramDatabase database = new ProgramDatabase();
+
+        /// <summary>FBeerTapControl connects a scanned keg mark to the tap of its good; the tap keeps the mark.</summary>
+        [Fact]
+        public void BeerTapConnectsScannedKeg()
+        {
+            var beer = new Good_v3 { DisplayName = "Пиво светлое разливное", Barcode = "4600000000017" };
+            Assert.True(beer.Add());
+            var bar = TeltaRexData.Objects.FirstOrDefault(o => o.Status == 1) ?? new Object_v3 { DisplayName = "Бар", Status = 1 };
+            Assert.True(bar.ID > 0 || bar.Add());
+            var tap = new BeerTap { DisplayName = "Кран 1", GoodID = beer.ID, ObjectID = bar.ID };
+            Assert.True(tap.Add());
+            string mark = "0104600000000017215Abc1De\u001d93XyZ1";
+
+            using (var dialogs = new Dialogs().On("FBeerTapOpenClose", keg => Dialogs.Invoke(keg, "btnApply_Click", null, EventArgs.Empty)))
+            using (var form = new FBeerTapControl())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<Control>(form, "ktbSearch").Text = mark;
+                Dialogs.Invoke(form, "btnSearch_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            BeerTap.GetAll();
+            Assert.Equal(mark, TeltaRexData.BeerTaps.Single(b => b.ID == tap.ID).Mark);
+        }
+
+        /// <summary>FLoyalityRuleEdit saves a wizard rule "discount 15%"; its script compiles at run time and
+        /// gives a sale's row the discount.</summary>
+        [Fact]
+        public void LoyaltyRuleDiscountAppliesToSaleDocument()
+        {
+            var good = new Good_v3 { DisplayName = "Шоколад" };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+
+            using (var dialogs = new Dialogs().On("FCheckPrice", value =>
+            {
+                Dialogs.Field<Control>(value, "tbValue").Text = "15";
+                Dialogs.Invoke(value, "btnOK_Click", null, EventArgs.Empty);
+            }))
+            using (var form = new FLoyalityRuleEdit())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<Control>(form, "ktbName").Text = "Скидка 15%";
+                var tree = Dialogs.Field<TreeView>(form, "tvMain");
+                tree.SelectedNode = tree.Nodes["tnItemAction"];
+                var menu = Dialogs.Field<ContextMenuStrip>(form, "cmsAddNode");
+                ToolStripItem discount = menu.Items.Cast<ToolStripItem>().Single(i => ((ItemSimple)i.Tag).ID == (int)ERuleTypes.ChangeDiscount);
+                Dialogs.Invoke(form, "cmsAddNode_ItemClicked", menu, new ToolStripItemClickedEventArgs(discount));
+                Dialogs.Click(Dialogs.Field<Control>(form, "kbSave"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            // The sale's rows as FOperations' "apply rules" preview hands them to the rules (its grid
+            // drops its columns when rebound under Mono, so the rows are checked here).
+            var rows = new BindingSource();
+            rows.Add(new Operation { Good = good, Quantity = 1, PriceOut = 200 });
+            var opData = new OperationData { TypeOperation = (int)ECodeOperationType.Sale, Object = TeltaRexData.Objects.First() };
+            Assert.True(LoyalityRule.ActivateRules(rows, opData, ELoyaltyTypeStart.Preview));
+            Assert.Equal(15m, ((Operation)rows[0]).Discount);
+        }
+
+        /// <summary>FMaxBenefit saves a row "pensioners 20% all day"; the saved rules give a confirmed pensioner 20%.</summary>
+        [Fact]
+        public void MaxBenefitRowIsSavedAndMatched()
+        {
+            using (var dialogs = new Dialogs().On("FMaxBenefitRow", row =>
+            {
+                var edited = Dialogs.Field<FMaxBenefit.BenefitGridRow>(row, "row");
+                edited.Percent = 20m;
+                edited.FromTime = DateTime.Today;
+                edited.ToTime = DateTime.Today.AddHours(23).AddMinutes(59);
+                row.DialogResult = DialogResult.OK;
+            }))
+            using (var form = new FMaxBenefit())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Click(Dialogs.Field<Control>(form, "kbAddRow"));
+                Dialogs.Click(Dialogs.Field<Control>(form, "kbSave"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            MaxBenefitSettings saved = MaxBenefitSettings.Load(true);
+            var noon = DateTime.Today.AddHours(12);
+            Assert.Equal(20m, saved.MatchPercent(noon, new MaxBenefitFlags { Pensioner = true }, 1));
+            Assert.Equal(0m, saved.MatchPercent(noon, new MaxBenefitFlags { Student = true }, 1));
+        }
+
+        /// <summary>FAlcoholSaleBan saves a ban for today; the cash desk then refuses a scanned bottle of alcohol.</summary>
+        [Fact]
+        public void AlcoholSaleBanRefusesSaleAtCashDesk()
+        {
+            var wine = new Good_v3 { DisplayName = "Вино красное", Barcode = "4600000000024", GroupID = 1 };
+            Assert.True(wine.Add());
+            // The kind of good as the goods card stores it.
+            GoodProperty_v3.AddUpdate(wine.ID, ((int)EGoodSubType.Alсohol).ToString(), (int)EPropertyType.GoodType);
+            TeltaRexData.LoadGoods();
+
+            using (var form = new FAlcoholSaleBan())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<CheckBox>(form, "chbEnabled").Checked = true;
+                Dialogs.Field<CheckBox>(form, "chbBlockAlcohol").Checked = true;
+                Dialogs.Click(Dialogs.Field<Control>(form, "kbSave"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            string refusal = null;
+            // The cash desk's message box has no name.
+            using (var dialogs = new Dialogs().On("", box =>
+            {
+                if (!(box is FMessageBox message)) return;
+                refusal = message.message;
+                Dialogs.All(box).OfType<Button>().First().PerformClick();
+            }))
+            using (var shop = new FShopStatic())
+            {
+                shop.Show();
+                Application.DoEvents();
+                var search = Dialogs.Field<TextBox>(shop, "tbSearch");
+                search.Text = "0104600000000024215Abc1De\u001d93XyZ1";
+                Dialogs.Invoke(shop, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Enter));
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty((BindingList<Operation>)Dialogs.Field<BindingSource>(shop, "bsCurrentOperation").DataSource);
+                Assert.StartsWith("Запрещена продажа алкогольной продукции", refusal);
+            }
+        }
+
+        /// <summary>Double-clicks the row of a good in the dictionary's grid.</summary>
+        private static void Pick(Form dictionary, int goodId)
+        {
+            var grid = Dialogs.Field<DataGridView>(dictionary, "dgwDictionary");
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Good_v3)r.DataBoundItem).ID == goodId).Index;
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Dialogs.Invoke(dictionary, "dgwDictionary_CellMouseDoubleClick", grid,
+                new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+        }
+
+        public void Dispose() => database.Dispose();
+    }
+}
