@@ -145,7 +145,7 @@ namespace UI.Tests
                 Organization = TeltaRexData.Organizations.First(),
                 CurrentDocDate = DateTime.Now
             };
-            var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData, 0, EDocStatusType.dtActivated);
+            var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData);
             decimal round = 0;
             helper.AddRowSale(new Operation { Good = good, Quantity = 1, PriceOut = good.PriceOut, PriceOutNotEdit = good.PriceOut, Measure = "шт" }, ref round);
             Assert.True(helper.Save());

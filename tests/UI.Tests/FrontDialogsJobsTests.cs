@@ -131,7 +131,7 @@ namespace UI.Tests
                 Organization = TeltaRexData.Organizations.First(),
                 CurrentDocDate = DateTime.Now
             };
-            var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData, 0, EDocStatusType.dtActivated);
+            var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData);
             decimal round = 0;
             helper.AddRowSale(new Operation { Good = good, Quantity = quantity, PriceOut = price, PriceOutNotEdit = price, Measure = "шт" }, ref round);
             Assert.True(helper.Save());
