@@ -20,14 +20,12 @@ namespace LormeVan.UI
         /// </summary>
         public EDialogResult eDialogResult = EDialogResult.Cancel;
 
-        private readonly OperationData opData;
         private readonly Label lblCaption = new Label();
         private readonly Label lblMessage = new Label();
         private readonly FlowLayoutPanel flpButtons = new FlowLayoutPanel();
 
         public FMessageBox(OperationData opData)
         {
-            this.opData = opData;
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;

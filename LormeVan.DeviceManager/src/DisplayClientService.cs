@@ -63,7 +63,7 @@ namespace LormeVan.DeviceManager
     public static class DisplayClientService
     {
         public static List<DeviceItem> ModelDisplayClient => Enum.GetValues(typeof(EModelDisplayClient)).Cast<EModelDisplayClient>()
-            .Select(m => new DeviceItem((int)m, ScaleService.Description(m))).ToList();
+            .Select(m => new DeviceItem((int)m, m.GetDescription())).ToList();
 
         /// <summary>
         /// Вывести текст (QR-код) на дисплеи до отмены
@@ -134,7 +134,7 @@ namespace LormeVan.DeviceManager
     public static class ControllerService
     {
         public static List<DeviceItem> Controllers => Enum.GetValues(typeof(EModelController)).Cast<EModelController>()
-            .Select(m => new DeviceItem((int)m, ScaleService.Description(m))).ToList();
+            .Select(m => new DeviceItem((int)m, m.GetDescription())).ToList();
 
         /// <summary>
         /// Включить (выключить) выход контроллера

@@ -3,11 +3,9 @@ using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager.Models.Devices_v3;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 
 namespace LormeVan.DeviceManager
@@ -23,13 +21,7 @@ namespace LormeVan.DeviceManager
         /// Модели весов
         /// </summary>
         public static List<DeviceItem> ModelScales => Enum.GetValues(typeof(EModelScale)).Cast<EModelScale>()
-            .Select(m => new DeviceItem((int)m, Description(m))).ToList();
-
-        internal static string Description(Enum value)
-        {
-            var attribute = value.GetType().GetField(value.ToString())?.GetCustomAttribute<DescriptionAttribute>();
-            return attribute?.Description ?? value.ToString();
-        }
+            .Select(m => new DeviceItem((int)m, m.GetDescription())).ToList();
 
         /// <summary>
         /// Вес на весах с номером index среди используемых, кг

@@ -85,7 +85,16 @@ public static partial class Platforma
         {
             string gids = request.Query["gids"];
             lock (Subscribers)
-                return Results.Json(Subscribers.Where(s => s.Gid == gids).Select(s => new { gid = s.Gid, active = true, remaining = 100 }));
+            lock (Balances)
+                return Results.Json(Subscribers.Where(s => s.Gid == gids).Select(s =>
+                {
+                    int balance = Balances.GetValueOrDefault(s.Id);
+                    return new
+                    {
+                        gid = s.Gid, product = "EPD", status = balance > 0 ? "ACTIVE" : "EXHAUSTED", documentBalance = balance,
+                        deactivationInstant = DateTime.Today.AddYears(1), type = new { name = "ЭПД", documentLimit = balance }
+                    };
+                }).ToList());
         }));
 
         var etrns = app.MapGroup("/transedm/public/api/v1");
@@ -157,7 +166,7 @@ public static partial class Platforma
             var signer = VerifyDetached(body.ToArray(), title.Xml);
             if (signer == null)
                 return Results.Json(new { message = "Invalid signature: подпись не соответствует титулу" }, statusCode: 400);
-            if (ByInn(InnOf(signer))?.Id != me.Id)
+            if (ByInn(ChestnyZnak.InnOf(signer))?.Id != me.Id)
                 return Results.Json(new { message = "Сертификат подписи не принадлежит абоненту" }, statusCode: 403);
             lock (e)
             {
@@ -189,7 +198,7 @@ public static partial class Platforma
             return Results.Json(new { error = "invalid_grant", error_description = "Nonce timestamp is out of range" }, statusCode: 400);
         if (!UsedNonces.TryAdd((string)nonce["nonce"] ?? string.Empty, true))
             return Results.Json(new { error = "invalid_grant", error_description = "Nonce has been already utilized" }, statusCode: 400);
-        var subscriber = ByInn(InnOf(cms.SignerInfos[0].Certificate));
+        var subscriber = ByInn(ChestnyZnak.InnOf(cms.SignerInfos[0].Certificate));
         if (subscriber == null)
             return Results.Json(new { error = "invalid_grant", error_description = "Certificate owner is not a subscriber" }, statusCode: 401);
         var token = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32));
@@ -210,17 +219,6 @@ public static partial class Platforma
         {
             return null;
         }
-    }
-
-    static string InnOf(X509Certificate2 certificate)
-    {
-        foreach (var part in certificate?.Subject.Split(',') ?? Array.Empty<string>())
-        {
-            var kv = part.Trim().Split('=', 2);
-            if (kv.Length == 2 && (kv[0] is "INN" or "ИНН" or "OID.1.2.643.3.131.1.1" or "OID.1.2.643.100.4"))
-                return kv[1].Trim();
-        }
-        return null;
     }
 
     static string FindInn(JsonNode node) => node switch

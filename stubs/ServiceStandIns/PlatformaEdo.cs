@@ -194,7 +194,7 @@ public static partial class Platforma
     static bool SignedBy(byte[] signature, byte[] content, Subscriber me)
     {
         var signer = VerifyDetached(signature, content);
-        return signer != null && ByInn(InnOf(signer))?.Id == me.Id;
+        return signer != null && ByInn(ChestnyZnak.InnOf(signer))?.Id == me.Id;
     }
 
     static bool TakeDocument(Subscriber me)

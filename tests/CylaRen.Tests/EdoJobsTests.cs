@@ -83,8 +83,8 @@ namespace CylaRen.Tests
             {
                 Assert.True(open.SerializeDoc());
                 // The unknown good gets the supplier's barcode (menu "ШК поставщика в штрихкод").
-                typeof(fOpenDoc).GetMethod("kcmiEANtoEAN_Click", Any).Invoke(open, new object[] { open, EventArgs.Empty });
-                typeof(fOpenDoc).GetMethod("btnApprove_Click", Any).Invoke(open, new object[] { open, EventArgs.Empty });
+                Dialogs.Invoke(open, "kcmiEANtoEAN_Click", open, EventArgs.Empty);
+                Dialogs.Invoke(open, "btnApprove_Click", open, EventArgs.Empty);
                 Assert.True(open.DialogResult == DialogResult.OK, string.Join("\n", dialogs.Messages));
                 Assert.NotEqual(0, open.docNumberNew);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
@@ -151,7 +151,7 @@ namespace CylaRen.Tests
                 form.Show();
                 Dialogs.Invoke(form, "bsaSelectOperation_Click", form, EventArgs.Empty);
                 // The consignee is the buyer, as the partner picker returns it (bsaConsigneSelect_Click).
-                form.GetType().GetField("ConsigneOrg", Any).SetValue(form, TeltaRexData.Partners.First(p => p.ID == buyer.ID));
+                Dialogs.SetField(form, "ConsigneOrg", TeltaRexData.Partners.First(p => p.ID == buyer.ID));
                 form.GetType().GetMethod("SelectConsigne", Any).Invoke(form, null);
 
                 // What the user types: the buyer's EDO id, the signer and the shipment date.

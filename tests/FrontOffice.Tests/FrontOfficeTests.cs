@@ -16,6 +16,7 @@ using LormeVan.Modules.FrontOffice.Models;
 using LormeVan.UI;
 using Npgsql;
 using Xunit;
+using static TeltaRexShop.Tests.Dialogs;
 
 // The settings, the caches and the device layer are static, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -170,9 +171,6 @@ namespace FrontOffice.Tests
                 Thread.Sleep(10);
             }
         }
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         private static object Call(object form, string method, params object[] args) =>
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
@@ -368,8 +366,7 @@ namespace FrontOffice.Tests
             {
                 kiosk.Show();
                 Application.DoEvents();
-                int objectId = kiosk.GetType().GetField("selfService", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .GetValue(kiosk) is SelfServiceBase sale ? sale.opData.Object.ID : 0;
+                int objectId = Field<object>(kiosk, "selfService") is SelfServiceBase sale ? sale.opData.Object.ID : 0;
 
                 Assert.True(kiosk.Scan(water.Barcode));
                 Call(kiosk, "btnPay_Click", kiosk, EventArgs.Empty);

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.UI;
 using TeltaRexShop.Tests;
 using Xunit;
+using static TeltaRexShop.Tests.Dialogs;
 
 namespace UI.Tests
 {
@@ -15,7 +15,6 @@ namespace UI.Tests
     /// </summary>
     public sealed class FormJobsTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly ProgramDatabase database = new ProgramDatabase();
 
         /// <summary>FDictionary opened as a goods picker lists the database's goods and returns the picked one.</summary>
@@ -175,11 +174,6 @@ namespace UI.Tests
             Field<Krypton.Navigator.KryptonNavigator>(form, navigator).SelectedPage = Field<Krypton.Navigator.KryptonPage>(form, page);
             Application.DoEvents();
         }
-
-        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
-
-        private static void Invoke(object owner, string handler, object sender, EventArgs e) =>
-            owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender, e });
 
         public void Dispose() => database.Dispose();
     }

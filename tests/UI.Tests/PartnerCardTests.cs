@@ -1,11 +1,9 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
-using LormeVan.Database;
 using LormeVan.UI;
-using Npgsql;
 using StandIns.Tests;
+using TeltaRexShop.Tests;
 using Xunit;
 
 namespace UI.Tests
@@ -18,17 +16,11 @@ namespace UI.Tests
     public sealed class PartnerCardTests : IDisposable
     {
         private readonly StandInServer server;
-        private readonly string configFile = AppSettings.configFile_v2;
-        private readonly DatabaseManagerModel model;
+        private readonly ProgramDatabase database = new ProgramDatabase();
 
         public PartnerCardTests(StandInServer server)
         {
             this.server = server;
-            AppSettings.configFile_v2 = "app_uitest_" + Guid.NewGuid().ToString("N") + ".json";
-            System.IO.Directory.CreateDirectory(Paths.PathDataApp);
-            model = ServerModel();
-            Assert.True(DatabaseManager.Get(model).Create("uitest_" + Guid.NewGuid().ToString("N").Substring(0, 12)));
-            DatabaseManager.Init(model);
             CurrentSettings_v2.ApiUrlDadata = server.BaseUrl + "/dadata";
         }
 
@@ -46,8 +38,7 @@ namespace UI.Tests
                 form.Show();
                 Application.DoEvents();
                 form.Controls.Find("ktbIdentityNumber", true)[0].Text = "7707083893";
-                typeof(FPartnersEdit).GetMethod("btnGetData_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Dialogs.Invoke(form, "btnGetData_Click", null, EventArgs.Empty);
             }
 
             Assert.Equal("ООО \"РОМАШКА\"", partner.DisplayName);
@@ -56,28 +47,6 @@ namespace UI.Tests
             Assert.Equal("1027700132195", partner.RegistrationNumber);
         }
 
-        private static DatabaseManagerModel ServerModel()
-        {
-            var server = new DatabaseManagerModel(2)
-            {
-                ServerName = "127.0.0.1",
-                DatabaseLogin = "postgres",
-                DatabasePassword = Environment.GetEnvironmentVariable("PGPASSWORD") ?? "postgres",
-            };
-            server.PreparingConnectionString();
-            return server;
-        }
-
-        public void Dispose()
-        {
-            AppSettings.configFile_v2 = configFile;
-            NpgsqlConnection.ClearAllPools();
-            using (var con = new NpgsqlConnection(ServerModel().ConnectionString))
-            {
-                con.Open();
-                using (var cmd = new NpgsqlCommand($"DROP DATABASE IF EXISTS \"{model.DatabaseName}\" WITH (FORCE)", con))
-                    cmd.ExecuteNonQuery();
-            }
-        }
+        public void Dispose() => database.Dispose();
     }
 }

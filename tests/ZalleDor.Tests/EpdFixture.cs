@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
 using LormeVan.BusinesLogic;
 using LormeVan.Database;
@@ -32,7 +31,6 @@ namespace ZalleDor.Tests
         private readonly TestCertificate certificate;
 
         public string BaseUrl => server.BaseUrl;
-        public HttpClient Http => server.Http;
         public X509Certificate2 Certificate => certificate.Certificate;
 
         public EpdFixture()

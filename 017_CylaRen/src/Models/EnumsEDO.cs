@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Linq;
 using LormeVan.BusinesLogic;
 
 namespace CylaRen
@@ -43,12 +42,7 @@ namespace CylaRen
         /// <summary>
         /// Текст атрибута Description значения; без атрибута — имя значения
         /// </summary>
-        public static string GetDescription(Enum value)
-        {
-            var field = value.GetType().GetField(value.ToString());
-            var attribute = field?.GetCustomAttributes(typeof(DescriptionAttribute), false).OfType<DescriptionAttribute>().FirstOrDefault();
-            return attribute?.Description ?? value.ToString();
-        }
+        public static string GetDescription(Enum value) => value.GetDescription();
     }
 
     /// <summary>

@@ -200,22 +200,6 @@ namespace DeviceStandIns
         }
 
         /// <summary>
-        /// Opens a shift; an open shift is left as it is.
-        /// </summary>
-        public FiscalResult OpenShift(string cashier)
-        {
-            lock (sync)
-            {
-                if (!Shift.IsOpen)
-                {
-                    StandInOutput.Write(Name, OpenShiftBase(cashier));
-                    SaveState();
-                }
-                return new FiscalResult { Success = true, DocumentNumber = DocumentNumber, ShiftNumber = Shift.Number, Shift = Shift.Copy() };
-            }
-        }
-
-        /// <summary>
         /// Prints a fiscal receipt. The shift is opened first when it is closed; a receipt whose payments do
         /// not cover the total, or with no lines, is refused.
         /// </summary>
