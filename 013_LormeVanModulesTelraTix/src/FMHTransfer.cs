@@ -65,8 +65,10 @@ namespace LormeVan.Modules.TelraTix
                 {
                     var wsMain = wb.Worksheets.Add("Main");
                     // InsertData writes the TelraTixGood properties as columns starting at A1. The
-                    // import depends on this column order.
-                    wsMain.Cell(1, 1).InsertData(goods);
+                    // import depends on this column order. The write-off query reads no expiry date,
+                    // and ClosedXML refuses DateTime.MinValue, so column H stays empty for it.
+                    wsMain.Cell(1, 1).InsertData(goods.Select(g => new { g.Displayname, g.Weight, g.Barcode, g.Price, g.TypeID, g.Grouping, g.GroupName,
+                        ExpirationDate = g.ExpirationDate == DateTime.MinValue ? (DateTime?)null : g.ExpirationDate }));
                     // The file goes to the desktop with a time stamp in its name. "hh" is the
                     // 12-hour clock, so exports made twelve hours apart in the same day get the
                     // same name.
@@ -373,7 +375,7 @@ namespace LormeVan.Modules.TelraTix
                     return;
                 }
 
-                var finishMsg = $"Выполнено перемещение товаров из [{tbTransferCity.Text}]. Приход № [{opData.BaseDocNumber}] создан.";
+                var finishMsg = $"Выполнено перемещение товаров из [{tbTransferCity.Text}]. Приход № [{OHelper.DocNumber}] создан.";
 
                 ApplicationLog.Add(finishMsg);
                 AppLogs.MessageLog(finishMsg, ELogStatus.Warning, true);
