@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
+using LormeVan.BusinesLogic.API.ChestnyZnak;
 using LormeVan.DeviceManager;
 using LormeVan.Modules.FrontOffice;
 using LormeVan.Modules.FrontOffice.Models;
@@ -15,7 +17,7 @@ using LormeVan.UI;
 namespace LormeVan
 {
     /// <summary>
-    /// Окно кассира (фронт): текущий чек, поиск товара по штрихкоду или коду, оплата наличными,
+    /// Окно кассира (фронт): текущий чек, поиск товара по штрихкоду или коду, оплата наличными или картой,
     /// панель дополнительных действий, экран покупателя
     /// </summary>
     public class FShopStatic : Form
@@ -32,6 +34,7 @@ namespace LormeVan
         private readonly DataGridView dgvCurrentOperation = new DataGridView();
         private readonly Label lblTotal = new Label();
         private readonly Button btnPay = new Button();
+        private readonly Button btnPayCard = new Button();
         private readonly Button btnPanelAdv = new Button();
         private readonly Button btnDeleteRow = new Button();
 
@@ -99,6 +102,11 @@ namespace LormeVan
             btnPay.BackColor = Color.YellowGreen;
             btnPay.Click += btnPay_Click;
 
+            btnPayCard.Dock = DockStyle.Top;
+            btnPayCard.Height = 60;
+            btnPayCard.Text = "Оплата картой";
+            btnPayCard.Click += btnPayCard_Click;
+
             btnDeleteRow.Dock = DockStyle.Top;
             btnDeleteRow.Height = 60;
             btnDeleteRow.Text = "Удалить позицию";
@@ -110,7 +118,7 @@ namespace LormeVan
             btnPanelAdv.Click += btnPanelAdv_Click;
 
             var pRight = new Panel { Dock = DockStyle.Right, Width = 300, Padding = new Padding(8) };
-            pRight.Controls.AddRange(new Control[] { btnPanelAdv, btnDeleteRow, btnPay, tbCash, lblCash, lblTotal });
+            pRight.Controls.AddRange(new Control[] { btnPanelAdv, btnDeleteRow, btnPayCard, btnPay, tbCash, lblCash, lblTotal });
 
             Controls.Add(dgvCurrentOperation);
             Controls.Add(pRight);
@@ -161,6 +169,11 @@ namespace LormeVan
         private void btnPay_Click(object sender, EventArgs e)
         {
             Pay();
+        }
+
+        private void btnPayCard_Click(object sender, EventArgs e)
+        {
+            Pay(ECodeTypePay.CreditCard);
         }
 
         private void btnDeleteRow_Click(object sender, EventArgs e)
@@ -224,7 +237,133 @@ namespace LormeVan
                     using (var f = new FSettlement(opData))
                         f.ShowDialog(this);
                     break;
+                case EAdvPanelAction.BonusesInOut:
+                    using (var f = new FBonusesService(opData))
+                        f.ShowDialog(this);
+                    break;
+                case EAdvPanelAction.ReceiptExpense:
+                    PrintReceiptExpense();
+                    break;
+                case EAdvPanelAction.OpenBeerTapControl:
+                    using (var f = new FBeerTapControl(true, opData.Object))
+                        f.ShowDialog(this);
+                    break;
+                case EAdvPanelAction.OpenDocuments:
+                    using (var f = new FDocuments(EDocOpen.Shop, this) { objectId = opData.Object.ID })
+                        f.ShowDialog(this);
+                    break;
+                case EAdvPanelAction.RefundClient:
+                    RefundReceipt();
+                    break;
+                case EAdvPanelAction.PrintGoodReceipt:
+                    PrintGoodReceipt();
+                    break;
+                case EAdvPanelAction.ChangeUser:
+                    using (var f = new FAuthorization(false))
+                        if (f.ShowDialog(this) == DialogResult.OK)
+                            CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First(u => u.ID == f.AccessUserID);
+                    break;
+                case EAdvPanelAction.RefreshData:
+                    Partner_v3.GetAll();
+                    TeltaRexData.LoadGoods();
+                    opData.store = GoodStore.GetQuantities(opData.Object.ID);
+                    break;
+                case EAdvPanelAction.ApplyLoyalitySystem:
+                    LoyalityRule.ActivateRules(bsCurrentOperation, opData, ELoyaltyTypeStart.FrontOffice);
+                    foreach (Operation op in bsCurrentOperation)
+                        op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity);
+                    bsCurrentOperation.ResetBindings(false);
+                    CalcTotal();
+                    break;
+                case EAdvPanelAction.OpenDrawer:
+                    if (!PrinterService.OpenDrawer(PrinterService.ActiveFiscalPrinters().FirstOrDefault()))
+                        AppLogs.ShowWarning(Lang.НетСвязиСУстройством);
+                    break;
+                case EAdvPanelAction.OpenInformation:
+                    ShowDeviceInformation();
+                    break;
+                case EAdvPanelAction.ExitInBackOffice:
+                    Hide();
+                    using (var f = new FMain_v2())
+                        f.ShowDialog();
+                    Show();
+                    break;
+                case EAdvPanelAction.ShutdownPC:
+                    if (MessageFront.ShowBool(Lang.ShutdownPC + "?", "", Lang.ShutdownPC))
+                        Process.Start(new ProcessStartInfo("shutdown", "/s /t 0") { CreateNoWindow = true, UseShellExecute = false });
+                    break;
             }
+        }
+
+        /// <summary>
+        /// Чек расхода: окно чека заполняет свои данные операции, чек пробивается на выбранном в нём регистраторе
+        /// </summary>
+        private void PrintReceiptExpense()
+        {
+            var expense = new OperationData { TypeOperation = opData.TypeOperation, Object = opData.Object, Organization = opData.Organization, Partner = opData.Partner };
+            using (var f = new FReceiptExpense(expense))
+            {
+                if (f.ShowDialog(this) != DialogResult.OK) return;
+                var data = new DataTemplate { SelectedDevicePrint = f.device };
+                data.ReceiptDataCollection(expense, expense.CurrentDoc, expense.TotalSum);
+                using (var pay = new FClientPay(new DeviceResponseHost(), expense, data))
+                    pay.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Возврат проданного чека: строки выбранной продажи - в чек возврата, оплата тем же видом, что и продажа
+        /// </summary>
+        private void RefundReceipt()
+        {
+            using (var f = new FDocuments(EDocOpen.ReceiptReturn, this) { objectId = opData.Object.ID, typeOperation = (int)ECodeOperationType.Sale })
+            {
+                if (f.ShowDialog(this) != DialogResult.OK) return;
+                ClearReceipt();
+                foreach (Operation sold in f.selectedDocument.Items.Where(o => o.Good != null))
+                    bsCurrentOperation.Add(NewOperation(sold.Good, sold.PriceOut, sold.Discount, sold.Quantity));
+                Payment_v2 paid = Payments.Get((int)ECodeOperationType.Sale, opData.Object.ID, f.selectedDocument.DocNumber)?.FirstOrDefault();
+                opData.TypeOperation = (int)ECodeOperationType.RefundClient;
+                try
+                {
+                    if (!Pay(paid == null ? ECodeTypePay.Cash : (ECodeTypePay)paid.PayType))
+                        ClearReceipt();
+                }
+                finally
+                {
+                    opData.TypeOperation = (int)ECodeOperationType.Sale;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Товарный чек текущего чека по шаблону товарного чека регистратора
+        /// </summary>
+        private void PrintGoodReceipt()
+        {
+            decimal total = CalcTotal();
+            opData.PrintItems.Clear();
+            foreach (Operation op in bsCurrentOperation)
+                ReceiptPrintItem.Add(opData, op, ref opData.IsNotPrintGood);
+            var data = new DataTemplate();
+            data.ReceiptDataCollection(opData, opData.CurrentDoc, total);
+            if (!PrinterService.PrintServiceDocAsync(PrinterService.ActiveFiscalPrinters().FirstOrDefault(), data, EReceiptTemplateType.GoodReceipt).Result)
+                AppLogs.ShowWarning(data.Response);
+        }
+
+        /// <summary>
+        /// Сведения о регистраторе: модель, прошивка, ФФД, заводской номер и смена
+        /// </summary>
+        private void ShowDeviceInformation()
+        {
+            FiscalInfo info = PrinterService.GetInfo(PrinterService.ActiveFiscalPrinters().FirstOrDefault(), new DataTemplate());
+            if (info == null)
+            {
+                AppLogs.ShowWarning(Lang.НетСвязиСУстройством);
+                return;
+            }
+            AppLogs.ShowInfo($"Модель: {info.ModelName}\nПрошивка: {info.VersionFirmware}\nФФД: {info.VersionFfd}\nЗаводской номер: {info.SerialNumber}" +
+                             $"\nСмена: {info.ShiftNumber} ({(info.IsShiftOpen ? "открыта" : "закрыта")})");
         }
 
         /// <summary>
@@ -245,10 +384,8 @@ namespace LormeVan
                 {
                     Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == detail.GoodID);
                     if (good == null) continue;
-                    Operation op = NewOperation(good, detail.PriceOut, detail.Discount);
-                    op.Quantity = detail.Quantity;
+                    Operation op = NewOperation(good, detail.PriceOut, detail.Discount, detail.Quantity);
                     op.Marks = detail.Marks;
-                    op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity);
                     bsCurrentOperation.Add(op);
                 }
                 CalcTotal();
@@ -285,6 +422,24 @@ namespace LormeVan
                     if (f.ShowDialog(this) != DialogResult.OK) return false;
             }
 
+            // Онлайн-проверка марки в Честном знаке: ответ по отказанной марке - в окне проверки марки,
+            // где кассир без запрета продажи непроверенных марок может всё равно добавить товар
+            if (CurrentSettings_v2.TypeCheckMarkChZ > 0)
+            {
+                UniversalResponse markCheck = new ChzCommonHelper(opData).Check(item);
+                if (!markCheck.IsResult)
+                {
+                    PlaySound.GetErrorSound();
+                    if (!(markCheck.Data is Code code))
+                    {
+                        MessageFront.Show(markCheck.Note, markCheck.Description, "", "Понятно");
+                        return false;
+                    }
+                    using (var f = new FCheckMarkRR(code, item.Good.DisplayName, markCheck.Description))
+                        if (f.ShowDialog(this) != DialogResult.OK) return false;
+                }
+            }
+
             Operation op = MethodsOperations.FindGroupedOperation(bsCurrentOperation, item);
             bool isAddRow = op == null;
             if (isAddRow)
@@ -317,7 +472,7 @@ namespace LormeVan
             return true;
         }
 
-        private Operation NewOperation(Good_v3 good, decimal priceOut, decimal discount)
+        private Operation NewOperation(Good_v3 good, decimal priceOut, decimal discount, decimal quantity = 0)
         {
             var op = new Operation
             {
@@ -330,6 +485,8 @@ namespace LormeVan
                 PriceOutNotEdit = priceOut,
                 PriceIn = good.PriceIn,
                 Discount = discount,
+                Quantity = quantity,
+                GoodTotal = GlobalCommon.GetTotalWithDiscount(priceOut, discount, quantity),
                 VatInGroup = good.VAT,
                 VatOutGroup = good.VAT
             };
@@ -355,33 +512,38 @@ namespace LormeVan
         }
 
         /// <summary>
-        /// Оплата наличными: фискальный чек через окно оплаты, затем запись продажи и оплаты
+        /// Оплата наличными или картой (через банковский терминал): фискальный чек через окно оплаты,
+        /// затем запись продажи (возврата) и оплаты с её видом
         /// </summary>
-        public bool Pay()
+        public bool Pay(ECodeTypePay payType = ECodeTypePay.Cash)
         {
             decimal total = CalcTotal();
             if (total <= 0) return false;
 
-            // Пустое поле - без сдачи
-            decimal cash = string.IsNullOrWhiteSpace(tbCash.Text) ? total : ConvertString.ToDecimal(tbCash.Text);
+            // Пустое поле или оплата картой - без сдачи
+            decimal cash = payType != ECodeTypePay.Cash || string.IsNullOrWhiteSpace(tbCash.Text) ? total : ConvertString.ToDecimal(tbCash.Text);
 
             dtOperations.Rows.Clear();
             opData.PrintItems.Clear();
             opData.Payments = new List<Payment_v2>
             {
-                new Payment_v2((int)ECodeTypePay.Cash) { PaySum = cash, SumDefault = total, SumGroupPay = total }
+                new Payment_v2((int)payType) { PaySum = cash, SumDefault = total, SumGroupPay = total }
             };
             opData.IsNotPrintGood = false;
             opData.CurrentDocDate = DateTime.Now;
 
-            OperationHelper operHelper = new OperationHelper(dtOperations).Init(ECodeOperationType.Sale, opData);
+            bool isRefund = opData.OperType == ECodeOperationType.RefundClient;
+            OperationHelper operHelper = new OperationHelper(dtOperations).Init(opData.OperType, opData);
             int docNumber = operHelper.DocNumber;
             opData.CurrentDoc = docNumber;
             decimal roundSum = 0M;
             foreach (Operation op in bsCurrentOperation)
             {
                 ReceiptPrintItem.Add(opData, op, ref opData.IsNotPrintGood);
-                operHelper.AddRowSale(op, ref roundSum, opData.Note);
+                if (isRefund)
+                    operHelper.AddRowRefundClient(op, ref roundSum, opData.Note);
+                else
+                    operHelper.AddRowSale(op, ref roundSum, opData.Note);
             }
 
             var data = new DataTemplate();
@@ -392,7 +554,7 @@ namespace LormeVan
             }
 
             opData.Rest(cash - total);
-            if (operHelper.Save() && Payments.AddPayment(opData, docNumber, total, (int)ECodeTypePay.Cash))
+            if (operHelper.Save() && Payments.AddPayment(opData, docNumber, total, (int)payType))
                 ApplicationLog.Add(AppLogs.MessageLog(string.Format(Lang.ОперацияЗавершенаУспешно, docNumber)));
             else
                 AppLogs.Warning(Lang.ВозниклаПроблемаССохранениемОперацииВБазуДанных);

@@ -69,12 +69,12 @@ namespace LormeVan.Modules.FrontOffice.Models
                     Note = "Нет ответа сервиса проверки марок"
                 };
 
-            // Марка, о которой сервис ничего не сообщил, не запрещает продажу.
+            // Марка, о которой сервис ничего не сообщил, не запрещает продажу. Ответ по отказанной марке - в Data.
             foreach (Code code in codes)
             {
                 string reason = Refusal(code);
                 if (reason != null)
-                    return new UniversalResponse { IsResult = false, Description = reason, Note = code.Cis };
+                    return new UniversalResponse { IsResult = false, Description = reason, Note = code.Cis, Data = code };
             }
             return new UniversalResponse { IsResult = true };
         }
