@@ -124,6 +124,7 @@ namespace FrontOffice.Tests
                     dialogs.On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Button>(f, button)));
                     Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
                 }
+                File.Delete(Paths.GetPathTemplateReceipt + guid + ".json");
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Contains("Заводской номер", Assert.Single(dialogs.Messages));
             }
