@@ -193,7 +193,7 @@ namespace LormeVan.UI.Reports
                                     else
                                     {
                                         valueFilter = dtp.Checked ? dtp.Value.ToString("yyyy-MM-ddT23:59:59") : string.Empty;
-                                        BaseSQLQuery = MethodsReports.ReplaceWholeWord(BaseSQLQuery, sqlParam + "_End", fieldValue);
+                                        BaseSQLQuery = MethodsReports.ReplaceWholeWord(BaseSQLQuery, sqlParam + "_End", valueFilter);
                                     }
                                 }
                             }
