@@ -138,6 +138,8 @@ namespace LormeVan.UI
 
                 int idx = bsTemplatesMenu.Add(item);
                 bsTemplatesMenu.Position = idx;
+                // Under Mono the first item of an empty list raises no CurrentItemChanged.
+                if (idx == 0) LoadGroups();
             }
 
 
@@ -349,6 +351,8 @@ namespace LormeVan.UI
             // empty tree.
             int idx = bsTemplatesMenu.Add(item);
             bsTemplatesMenu.Position = idx;
+            // Under Mono the first item of an empty list raises no CurrentItemChanged.
+            if (idx == 0) LoadGroups();
         }
 
         private void btnEditTemplate_Click(object sender, EventArgs e)
@@ -663,7 +667,7 @@ namespace LormeVan.UI
             foreach (var doc in listPrintDocuments)
             {
 
-                documentFilePath = doc.DocFilePath;
+                documentFilePath = doc.DocFilePath.Replace(@".\Documents\", AppDomain.CurrentDomain.BaseDirectory + "Documents\\");
 
                 // A single missing layout file stops the whole run and leaves rpt null.
                 // btnSave_Click then saves nothing.

@@ -105,7 +105,8 @@ namespace FastReport.Data
                 return type.GetElementType();
             Type enumerable = type.GetInterfaces().Concat(new[] { type })
                 .FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>));
-            if (enumerable != null)
+            // A list of object is described by its first item, as the engine's binding does.
+            if (enumerable != null && enumerable.GetGenericArguments()[0] != typeof(object))
                 return enumerable.GetGenericArguments()[0];
             return data.Cast<object>().FirstOrDefault(x => x != null)?.GetType();
         }
