@@ -72,6 +72,8 @@ namespace LormeVan
             AddPage(documents, "tsmiPriceChange", "Изменение цен", () => new FOperations((int)ECodeOperationType.PriceChange, null, this));
             AddDialog(documents, "tsmiAutoRequest", "Автозаказ", () => new FAutoRequest());
             AddDialog(documents, "tsmiGlobalProduction", "Производство", () => new FGlobalProduction());
+            AddDialog(documents, "tsmiChangeDataOperation", "Изменение данных документа", () => PickDocument() is Document d ? new LormeVan.UI.DialogForms.FChangeDataOperation(d) : null);
+            AddDialog(documents, "tsmiReceiptCorrection", "Чек коррекции", () => PickDocument() is Document d ? new FReceiptCorrection(d) : null);
 
             AddPage(documents, "tsmiContracts", "Договоры", () => new LormeVan.Modules.ObleVia.FContracts(this, null));
             AddPage(documents, "tsmiEpd", "Электронные перевозочные документы", CreateEpdMain);
@@ -147,10 +149,21 @@ namespace LormeVan
             {
                 using (Form form = create())
                 {
-                    form.ShowDialog(this);
+                    form?.ShowDialog(this);
                 }
             };
             group.DropDownItems.Add(item);
+        }
+
+        /// <summary>
+        /// Сохранённый документ, выбранный в списке документов (null, если выбор отменён)
+        /// </summary>
+        private Document PickDocument()
+        {
+            using (var list = new FDocuments(EDocOpen.OnlyForSelect))
+            {
+                return list.ShowDialog(this) == DialogResult.OK ? list.selectedDocument : null;
+            }
         }
 
         /// <summary>
