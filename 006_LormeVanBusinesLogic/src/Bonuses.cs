@@ -13,8 +13,8 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public static IBonusService Get(OperationData opData = null)
         {
-            // The stored setting is cast straight to the enum; any value not listed here, Maxbonus
-            // and TelraTix included, makes this return null.
+            // The stored setting is cast straight to the enum; any value not listed here, TelraTix
+            // included, makes this return null.
             switch ((EBonusesService)CurrentSettings_v2.BonusesService)
             {
                 case EBonusesService.SamoSale:
@@ -23,6 +23,8 @@ namespace LormeVan.BusinesLogic
                     return new UDSGame_api(opData);
                 case EBonusesService.RxLoyalty:
                     return new RxLoyalty(opData);
+                case EBonusesService.Maxbonus:
+                    return new Maxbonus(opData);
             }
 
             return null;

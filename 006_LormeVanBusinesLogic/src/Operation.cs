@@ -542,6 +542,12 @@ namespace LormeVan.BusinesLogic
         [Display(Name = "Ставка НДС")]
         public decimal VatValue { get; set; }
 
+        /// <summary>
+        /// Код группы НДС, заданный строке правилом лояльности (0 - код группы НДС строки)
+        /// </summary>
+        [Display(Name = "Код группы НДС")]
+        public int VatCode { get; set; }
+
         [Display(Name = "Признак предмета расчёта (ID)")]
         public int TypeGoodFPID { get; set; }
 

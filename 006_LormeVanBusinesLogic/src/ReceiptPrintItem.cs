@@ -72,7 +72,7 @@ namespace LormeVan.BusinesLogic
         {
             get
             {
-                return Operation.VatOutGroup.Code;
+                return Operation.VatCode != 0 ? Operation.VatCode : Operation.VatOutGroup.Code;
             }
         }
         public Good_v3 Good

@@ -100,7 +100,7 @@ namespace LormeVan.UI
             if (bonusServiceId != BusinesLogic.EBonusesService.SamoSale)
                 return;
 
-            var samoSaleResponse = bonusService.GetPartner(tbCodePayPhone.Text, out var clientCommon);
+            var samoSaleResponse = bonusService.GetPartner(tbCodePayPhone.Text, out clientCommon);
             if (!samoSaleResponse.IsResult)
             {
                 if (samoSaleResponse.StatusCode == BusinesLogic.EStatusCode.NotFound404)
