@@ -50,8 +50,7 @@ namespace UI.Tests
                 var form = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiTransfer");
                 Application.DoEvents();
                 Type(form, "ktbObject", store.DisplayName);
-                var target = Dialogs.Field<Control>(form, "ktbTransferObject");
-                Assert.True(target.Visible);
+                Assert.True(Dialogs.Field<Control>(form, "ktbTransferObject").Visible);
                 Type(form, "ktbTransferObject", shop.DisplayName);
                 var rows = Dialogs.Field<DataGridView>(form, "dgvOperation");
                 foreach (var (good, quantity, row) in new[] { (bread, "4", 0), (milk, "3", 1) })
