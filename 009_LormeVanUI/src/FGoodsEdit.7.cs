@@ -130,7 +130,7 @@ namespace LormeVan.UI
                     // makes the added row current.
                     if (!isFirstComponent)
                     {
-                        bsRecipe.AddNew();
+                        bsRecipe.Position = bsRecipe.IndexOf(bsRecipe.AddNew());
                     }
 
                     Good_v3 goodComponent = Good_v3.Get(component.ComponentID);
@@ -200,7 +200,7 @@ namespace LormeVan.UI
                     // AddNew, because AddComponent fills only the current row.
                     if (!isFirstComponent)
                     {
-                        bsRecipe.AddNew();
+                        bsRecipe.Position = bsRecipe.IndexOf(bsRecipe.AddNew());
                     }
 
                     AddComponent((Good_v3)component, 1, false);

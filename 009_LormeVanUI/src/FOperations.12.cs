@@ -185,7 +185,7 @@ namespace LormeVan.UI
                             // otherwise a new row is added for SearchGood_v2 to fill.
                             if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
                             {
-                                bsCurrentOperation.AddNew();
+                                bsCurrentOperation.Position = bsCurrentOperation.IndexOf(bsCurrentOperation.AddNew());
                             }
                             
                             if (!SearchGood_v2(newBarcode.Barcode))
@@ -209,7 +209,7 @@ namespace LormeVan.UI
                         {
                             if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
                             {
-                                bsCurrentOperation.AddNew();
+                                bsCurrentOperation.Position = bsCurrentOperation.IndexOf(bsCurrentOperation.AddNew());
                             }
                             
                             if (!SearchGood_v2(newBarcode.Barcode))
@@ -230,7 +230,7 @@ namespace LormeVan.UI
                         {
                             if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
                             {
-                                bsCurrentOperation.AddNew();
+                                bsCurrentOperation.Position = bsCurrentOperation.IndexOf(bsCurrentOperation.AddNew());
                             }
                             
                             // Unknown goods codes are only logged; they are never passed to quick
@@ -442,7 +442,7 @@ namespace LormeVan.UI
             }
 
             dgvOperation.AutoGenerateColumns = false;
-            dgvOperation.DataSource = bsOpWithRules;
+            BindOperationGrid(bsOpWithRules);
             chbViewPricesRules.Checked = true;
             CheckRow(bsOpWithRules);
             // The preview is read-only and the bottom panel is locked until CancelPricesRules
@@ -454,7 +454,7 @@ namespace LormeVan.UI
 
         private void CancelPricesRules()
         {
-            dgvOperation.DataSource = bsCurrentOperation;
+            BindOperationGrid(bsCurrentOperation);
             chbViewPricesRules.Checked = false;
             CheckRow();
             dgvOperation.ReadOnly = false;
@@ -464,6 +464,19 @@ namespace LormeVan.UI
             // column's Tag are applied again to a grid that is editable as a whole.
             CheckLockColumns();
             ApplyOperationSearchFilter();
+        }
+
+        /// <summary>
+        /// Привязывает таблицу операции к источнику. Under Mono a new DataSource drops the grid's generated
+        /// columns even with AutoGenerateColumns off, so they are added back in their order.
+        /// </summary>
+        private void BindOperationGrid(BindingSource source)
+        {
+            var columns = dgvOperation.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+            dgvOperation.DataSource = source;
+            foreach (DataGridViewColumn column in columns.Where(c => !dgvOperation.Columns.Contains(c)))
+                dgvOperation.Columns.Add(column);
+            columns.ForEach(c => c.DisplayIndex = columns.IndexOf(c));
         }
 
         /// <summary>
@@ -592,7 +605,7 @@ namespace LormeVan.UI
             // One empty input row is always kept after a removal.
             if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
             {
-                bsCurrentOperation.AddNew();
+                bsCurrentOperation.Position = bsCurrentOperation.IndexOf(bsCurrentOperation.AddNew());
             }
 
             bsCurrentOperation.EndEdit();

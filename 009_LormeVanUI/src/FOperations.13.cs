@@ -205,7 +205,7 @@ namespace LormeVan.UI
                 {
                     // An existing empty row is reused before a new row is added.
                     if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
-                        bsCurrentOperation.AddNew();
+                        bsCurrentOperation.Position = bsCurrentOperation.IndexOf(bsCurrentOperation.AddNew());
 
                     SelectGood_v2(bsCurrentOperation, new Item(good) { Quantity = def, IsManualQuantity = manual }, string.Empty, false, false, true);
                     CalcTotalRow();
@@ -427,7 +427,7 @@ namespace LormeVan.UI
                     };
 
                     if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
-                        bsCurrentOperation.AddNew();
+                        bsCurrentOperation.Position = bsCurrentOperation.IndexOf(bsCurrentOperation.AddNew());
 
                     SelectGood_v2(bsCurrentOperation, item, "", true, true, true);
                     counter++;

@@ -265,7 +265,8 @@ namespace LormeVan.UI
             if (tempDoc != null)
             {
                 var partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == tempDoc.PartnerID);
-                opData.Partner = partner == null ? new Partner_v3() : partner;
+                // A partner given by the caller (a contract, a report selection) stays.
+                opData.Partner = opData.Partner ?? partner ?? new Partner_v3();
                 opData.CreatedUserID = tempDoc.UserID;
             }
 
@@ -467,7 +468,7 @@ namespace LormeVan.UI
             // new row first. Callers pass false for the first item and true after it.
             if (IsAddRow)
             {
-                bsCurrent.AddNew();
+                bsCurrent.Position = bsCurrent.IndexOf(bsCurrent.AddNew());
             }
 
             if (!Good_v3.Get(opItem.GoodID, out var good))

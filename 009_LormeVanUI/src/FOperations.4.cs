@@ -26,7 +26,7 @@ namespace LormeVan.UI
             // The new row must exist before SelectGood_v2 runs, so that Current points at it and
             // the rest of this method fills that row rather than the one under the cursor.
             if (IsAddRow)
-                bsCurrent.AddNew();
+                bsCurrent.Position = bsCurrent.IndexOf(bsCurrent.AddNew());
             Good_v3 good = Good_v3.Get(receiptDetail.GoodID);
             Item item = new Item(good);
             int attributeId = receiptDetail.AttributeID;

@@ -72,7 +72,7 @@ namespace LormeVan.UI
                         // A blank row is reused before a new one is added, so N selected goods add
                         // at most N rows.
                         if (methodsOperations.FindEmptyRow(bsOperation) == false)
-                            bsOperation.AddNew();
+                            bsOperation.Position = bsOperation.IndexOf(bsOperation.AddNew());
 
                         SelectGood_v2(bsOperation, item, filter, isOpenAnalogs);
 
@@ -109,7 +109,7 @@ namespace LormeVan.UI
                         }
 
                         if (methodsOperations.FindEmptyRow(bsOperation) == false)
-                            bsOperation.AddNew();
+                            bsOperation.Position = bsOperation.IndexOf(bsOperation.AddNew());
                         lastSelectedGoodId = good.ID;
                         Item item = new Item(good);
                         if (good.IsMeasureWeight is true)
@@ -667,7 +667,7 @@ namespace LormeVan.UI
             foreach (GoodAttribute_v3 goodAttribute in goodAttributesList)
             {
                 if (methodsOperations.FindEmptyRow(bsCurrentOperation) == false)
-                    bsCurrentOperation.AddNew();
+                    bsCurrentOperation.Position = bsCurrentOperation.IndexOf(bsCurrentOperation.AddNew());
 
                 // As with FIFO, a batch PriceIn of 0 leaves the good's price unchanged.
                 item.Good.PriceIn = goodAttribute.PriceIn == 0 ? item.Good.PriceIn : goodAttribute.PriceIn;

@@ -674,7 +674,7 @@ namespace LormeVan.UI
                                 {
                                     Item itemMod = new Item(mGood) { Quantity = mod.Quantity };
                                     if (!methodsOperations.FindEmptyRow(bsOperation))
-                                        bsOperation.AddNew();
+                                        bsOperation.Position = bsOperation.IndexOf(bsOperation.AddNew());
 
                                     // Add-on goods are added without opening analogs and without
                                     // their own add-ons, so only one level is expanded. An empty

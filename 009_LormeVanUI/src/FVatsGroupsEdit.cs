@@ -88,7 +88,7 @@ namespace LormeVan.UI
                     if (!vatGood.AddVAT()) return;
 
                     // The new row takes the ID that vatGood holds once AddVAT has run.
-                    bsDSpecial.AddNew();
+                    bsDSpecial.Position = bsDSpecial.IndexOf(bsDSpecial.AddNew());
                     ((DataRowView)bsDSpecial.Current)["ID"] = vatGood.ID;
                     ((DataRowView)bsDSpecial.Current)["Code"] = vatGood.Code;
                     ((DataRowView)bsDSpecial.Current)["DisplayName"] = vatGood.DisplayName;

@@ -86,7 +86,9 @@ namespace LormeVan
             // into it.
             GlobalEvent.ProgressTextChanged -= OnProgressTextChanged;
 
-            this.Close();
+            // Under Mono another thread's modal card disables this form and makes itself the active
+            // modal form, and Close is then ignored; the dialog result ends this form's ShowDialog.
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void FProcessView_Load(object sender, EventArgs e)

@@ -28,6 +28,7 @@ namespace Modules.Tests
             var partner = new Partner_v3 { DisplayName = "ООО Покупатель", TypeID = 1, PriceGroupID = 2, GroupID = 1, Birthday = new DateTime(1990, 1, 2) };
             Assert.True(partner.Add());
             Good_v3 good = ModulesDatabase.NewGood("Товар по договору", "4600000000031", 120m);
+            Good_v3 second = ModulesDatabase.NewGood("Второй товар по договору", "4600000000048", 80m);
 
             using (var main = new Form())
             // The plain good has no batches: the batch choice of the sales document is closed.
@@ -43,7 +44,7 @@ namespace Modules.Tests
                     main.Controls.Add(f);
                 };
 
-                // A new contract of the type, one good found by its barcode, an organization from the dictionary.
+                // A new contract of the type, two goods found by their barcodes, an organization from the dictionary.
                 using (var contracts = new FContracts(main, partner))
                 {
                     contracts.Show();
@@ -51,8 +52,11 @@ namespace Modules.Tests
                     var item = Dialogs.Field<KryptonContextMenuItems>(contracts, "kcmiCreateOptions").Items
                         .OfType<KryptonContextMenuItem>().Single(i => Convert.ToInt32(i.Tag) == typeId);
                     Dialogs.Invoke(contracts, "Tsmi_Click", item, EventArgs.Empty);
-                    Dialogs.Field<KryptonTextBox>(contracts, "ktbSearch").Text = good.Barcode;
-                    Dialogs.Invoke(contracts, "btnSearch_Click", null, EventArgs.Empty);
+                    foreach (Good_v3 g in new[] { good, second })
+                    {
+                        Dialogs.Field<KryptonTextBox>(contracts, "ktbSearch").Text = g.Barcode;
+                        Dialogs.Invoke(contracts, "btnSearch_Click", null, EventArgs.Empty);
+                    }
                     Dialogs.Field<KryptonTextBox>(contracts, "ktbDocNumber").Text = "Д-17";
                     Dialogs.Invoke(contracts, "btnSave_Click", null, EventArgs.Empty);
                     contracts.Close();
@@ -66,9 +70,8 @@ namespace Modules.Tests
                     Documents doc = Assert.Single(((IList)Dialogs.Field<BindingSource>(contracts, "bsDoc").List).Cast<Documents>());
                     Assert.Equal("Д-17", doc.DocNumber);
                     Assert.Equal(1, doc.OrganizationID);
-                    DocumentsDetails row = Assert.Single(doc.DocumentsDetails);
-                    Assert.Equal(good.ID, row.GoodID);
-                    Assert.Equal(120m, row.PriceOut);
+                    Assert.Equal(new[] { good.ID, second.ID }, doc.DocumentsDetails.Select(d => d.GoodID).ToArray());
+                    Assert.Equal(120m, doc.DocumentsDetails[0].PriceOut);
 
                     Dialogs.Invoke(contracts, "tsmiCreateOffer_Click", null, EventArgs.Empty);
                     Application.DoEvents();
@@ -79,10 +82,11 @@ namespace Modules.Tests
                 var operations = Assert.IsType<FOperations>(sales);
                 Assert.Equal(ECodeOperationType.Sale, operations.opData.OperType);
                 var lines = ((IList)Dialogs.Field<BindingSource>(operations, "bsCurrentOperation").List).Cast<Operation>().Where(o => o.Good != null && o.Good.ID != 0).ToList();
-                Operation line = Assert.Single(lines);
-                Assert.Equal(good.ID, line.Good.ID);
-                Assert.Equal(1m, line.Quantity);
-                Assert.Equal(120m, line.PriceOut);
+                // Both lines and the contract's partner.
+                Assert.Equal(new[] { good.ID, second.ID }, lines.Select(o => o.Good.ID).ToArray());
+                Assert.Equal(1m, lines[0].Quantity);
+                Assert.Equal(120m, lines[0].PriceOut);
+                Assert.Equal(partner.ID, operations.opData.Partner.ID);
                 operations.Close();
             }
         }

@@ -44,8 +44,8 @@ namespace UI.Tests
             Assert.Equal(mark, TeltaRexData.BeerTaps.Single(b => b.ID == tap.ID).Mark);
         }
 
-        /// <summary>FLoyalityRuleEdit saves a wizard rule "discount 15%"; its script compiles at run time and
-        /// gives a sale's row the discount.</summary>
+        /// <summary>FLoyalityRuleEdit saves a wizard rule "discount 15%"; with the rules on, FOperations' preview of a
+        /// two-line sale shows the discount on both rows and the posted sale keeps it.</summary>
         [Fact]
         public void LoyaltyRuleDiscountAppliesToSaleDocument()
         {
@@ -74,13 +74,52 @@ namespace UI.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
-            // The sale's rows as FOperations' "apply rules" preview hands them to the rules (its grid
-            // drops its columns when rebound under Mono, so the rows are checked here).
-            var rows = new BindingSource();
-            rows.Add(new Operation { Good = good, Quantity = 1, PriceOut = 200 });
-            var opData = new OperationData { TypeOperation = (int)ECodeOperationType.Sale, Object = TeltaRexData.Objects.First() };
-            Assert.True(LoyalityRule.ActivateRules(rows, opData, ELoyaltyTypeStart.Preview));
-            Assert.Equal(15m, ((Operation)rows[0]).Discount);
+            // A sale of two goods with the rules on: the preview shows the discount on both rows, posting stores it.
+            var biscuits = new Good_v3 { DisplayName = "Печенье" };
+            Assert.True(biscuits.Add());
+            var store = new Object_v3 { DisplayName = "Магазин", Status = 1 };
+            var buyer = new Partner_v3 { DisplayName = "ООО Покупатель", PrintName = "ООО Покупатель" };
+            Assert.True(store.Add() && buyer.Add());
+            var purchase = new OperationHelper().Init(ECodeOperationType.Purchase, new OperationData { TypeOperation = (int)ECodeOperationType.Purchase, Object = store, CurrentDocDate = DateTime.Now.AddMinutes(-1) });
+            purchase.AddRow(new Operation { Good = good, Quantity = 5, PriceIn = 100 });
+            purchase.AddRow(new Operation { Good = biscuits, Quantity = 5, PriceIn = 50 });
+            Assert.True(purchase.Save());
+            TeltaRexData.LoadGoods();
+            Object_v3.GetObjects();
+            Partner_v3.GetAll();
+            CurrentSettings_v2.UsePricesRules = true;
+
+            int picked = 0;
+            using (var dialogs = new Dialogs()
+                .On("FDictionary", picker => Pick(picker, picked++ == 0 ? good.ID : biscuits.ID))
+                .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
+                .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK"))))
+            using (var form = new FOperations((int)ECodeOperationType.Sale))
+            {
+                form.Show();
+                Application.DoEvents();
+                var objectBox = Dialogs.Field<Control>(form, "ktbObject");
+                objectBox.Text = store.DisplayName;
+                Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
+                var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
+                partnerBox.Text = buyer.DisplayName;
+                Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+                var grid = Dialogs.Field<DataGridView>(form, "dgvOperation");
+                for (int row = 0; row < 2; row++)
+                {
+                    Dialogs.Invoke(form, "dgv_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["colOpen"].Index, row));
+                    Dialogs.Type(grid.Rows[row].Cells["PriceOut"], "200");
+                }
+                Dialogs.Invoke(form, "tsbViewPricesRules_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(new[] { "15", "15" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["DisplayName"].Value?.ToString() != "").Select(r => Convert.ToDecimal(r.Cells["Discount"].Value).ToString("0")).ToArray());
+                Dialogs.Invoke(form, "tsbViewPricesRules_Click", null, EventArgs.Empty);
+                Dialogs.Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+            }
+            Document sale = Document.GetDocument(store.DocPrefix, 1, store.ID, (int)ECodeOperationType.Sale, Environment.MachineName);
+            Assert.Equal(new[] { 15m, 15m }, sale.Items.Select(i => i.Discount).ToArray());
         }
 
         /// <summary>FMaxBenefit saves a row "pensioners 20% all day"; the saved rules give a confirmed pensioner 20%.</summary>

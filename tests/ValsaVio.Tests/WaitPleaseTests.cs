@@ -36,5 +36,28 @@ namespace ValsaVio.Tests
             Assert.True(WaitFor(() => OpenForm() == null), "close");
             Assert.True(form.IsDisposed || !form.Visible);
         }
+
+        /// <summary>As a goods or partner card opens: the wait window comes up, the card shows as a dialog of the
+        /// main window and closes the wait window once shown; the wait window goes and the main window takes clicks.</summary>
+        [Fact]
+        public void WaitWindowClosesUnderModalCard()
+        {
+            using (var main = new Form())
+            using (var card = new Form())
+            {
+                main.Show();
+                WaitPlease.ShowWithDataAsync("Загрузка данных");
+                Assert.True(WaitFor(() => OpenForm() != null && OpenForm().IsHandleCreated && OpenForm().Visible), "open");
+                card.Shown += (s, e) =>
+                {
+                    WaitPlease.Close();
+                    for (int i = 0; i < 40 && OpenForm() != null; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    card.Close();
+                };
+                card.ShowDialog(main);
+                Assert.True(WaitFor(() => { Application.DoEvents(); return OpenForm() == null; }), "the wait window is still open");
+                Assert.True(main.Enabled);
+            }
+        }
     }
 }

@@ -461,7 +461,7 @@ namespace LormeVan.UI.Reports
             // value or lookup.
             if (Index == -1) return;
             var name = chbFilterName.Name;
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -486,7 +486,7 @@ namespace LormeVan.UI.Reports
 
             tlp.Controls.Add(tbFilterValue, 1, row);
 
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             var t = bsVariables.Current.GetType();
             var fullName = t.FullName;
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;

@@ -35,7 +35,7 @@ namespace LormeVan.UI.Reports
             }
             // AddNew makes the new row Current, so Name and Index are written to it. EndEdit then
             // commits the row before the next filter adds its own.
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -58,7 +58,7 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(nudFilterValue, 1, row);
             }
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -81,7 +81,7 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(dtpFilterValue, 1, row);
             }
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -191,7 +191,7 @@ namespace LormeVan.UI.Reports
             tlp3.Controls.Add(dtpFilterValue, 1, 2);
             tlp3.SetColumnSpan(dtpFilterValue, 3);
 
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = "StartDate_" + filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -214,7 +214,7 @@ namespace LormeVan.UI.Reports
             tlp3.RowStyles[2].Height = 30;
             tlp3.RowStyles[3].Height = 30;
 
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = "EndDate_" + filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -373,7 +373,7 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(dtpFilterValue, 1, row);
             }
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -407,7 +407,7 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(cbFilterValue, 1, row);
             }
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -440,7 +440,7 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(dtpFilterValue, 1, row);
             }
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -501,7 +501,7 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(cbFilterValue, 1, row);
             }
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
@@ -562,7 +562,7 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(cbFilterValue, 1, row);
             }
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();

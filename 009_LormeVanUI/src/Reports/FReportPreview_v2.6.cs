@@ -75,7 +75,7 @@ namespace LormeVan.UI.Reports
             tablle.Controls.Add(tbFilterValue, 1, row);
             // The bsVariables row ties the editor's Name to the filter's Index. EndEdit commits
             // it.
-            bsVariables.AddNew();
+            bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
             bsVariables.EndEdit();
