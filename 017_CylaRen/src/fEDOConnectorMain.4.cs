@@ -380,6 +380,7 @@ namespace CylaRen
                     AppLogs.MessageLog("Отправка документа прошла с ошибкой.", ELogStatus.Warning, true);
                     return;
                 }
+                dgvOutDocs.Refresh();
             }
         }
         /// <summary>

@@ -29,7 +29,7 @@ namespace CylaRen.Tests
             this.fixture = fixture;
         }
 
-        private static string Upd(string number, params (string name, string barcode, decimal qty, decimal price)[] lines)
+        internal static string Upd(string number, params (string name, string barcode, decimal qty, decimal price)[] lines)
         {
             string rows = string.Concat(lines.Select((l, i) =>
                 $"<СведТов НомСтр=\"{i + 1}\" НаимТов=\"{l.name}\" ОКЕИ_Тов=\"796\" НаимЕдИзм=\"шт\" КолТов=\"{l.qty}\" ЦенаТов=\"{l.price}\" СтТовБезНДС=\"{l.qty * l.price}\" НалСт=\"без НДС\" СтТовУчНал=\"{l.qty * l.price}\">" +

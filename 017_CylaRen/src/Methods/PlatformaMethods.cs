@@ -245,7 +245,8 @@ namespace CylaRen.Methods
         }
 
         /// <summary>
-        /// Отправка исходящего УПД: XML документа с открепленной подписью получателю EdoID_Buyer
+        /// Отправка исходящего УПД: XML документа с открепленной подписью получателю EdoID_Buyer;
+        /// документ сохраняется отправленным
         /// </summary>
         public bool SignOutDoc(BaseOutDoc baseOutDoc)
         {
@@ -269,8 +270,10 @@ namespace CylaRen.Methods
                     AppLogs.MessageLog($"Документ не отправлен: {(int)response.StatusCode} {response.Content}", ELogStatus.Error, true);
                     return false;
                 }
-                baseOutDoc.Response = response.Content;
-                return true;
+                // Номер документа у оператора (по нему «Обновить статус») сохраняется с новым статусом
+                baseOutDoc.Response = JsonConvert.DeserializeObject<ItemDocumentsPlatforma>(response.Content).id.ToString();
+                baseOutDoc.Status = (int)StatusOutDoc.Отправлен;
+                return baseOutDoc.UpdateBase();
             }
             catch (Exception ex)
             {

@@ -98,6 +98,7 @@ namespace CylaRen
     public enum StatusOutDoc
     {
         Удален = -1,
-        Создан = 1
+        Создан = 1,
+        Отправлен = 2
     }
 }
