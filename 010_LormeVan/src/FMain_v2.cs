@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager.Models.Devices_v3;
@@ -79,6 +80,9 @@ namespace LormeVan
             AddPage(documents, "tsmiEpd", "Электронные перевозочные документы", CreateEpdMain);
             AddPage(documents, "tsmiEdo", "ЭДО", () => { var edo = new CylaRen.fEDOConnectorMain(this); return edo.CheckConfiguration() ? edo : null; });
             AddPage(documents, "tsmiChestnyZnak", "Честный знак", () => new CylaRen.fChestnyZnak(this));
+            var vetis = new ToolStripMenuItem("Ветеринарные сертификаты (ВетИС)") { Name = "tsmiVetis" };
+            vetis.Click += (s, e) => AcceptVetisCertificate();
+            documents.DropDownItems.Add(vetis);
 
             var reports = AddGroup("tsmiReports", "Отчёты");
             AddPage(reports, "tsmiReportManager", "Менеджер отчётов", () => new FReportManager_v2(this));
@@ -239,6 +243,50 @@ namespace LormeVan
             }
             CurrentSettings_v2.UsedEPD = device.GUID;
             return ZalleDor.EpdModule.CreateMain(prepared.Data);
+        }
+
+        /// <summary>
+        /// ВетИС (011) по выбранному устройству ВетИС: входящие сертификаты (не больше числа из настроек окна ВетИС);
+        /// выбранный гасится приёмкой поставки, выбор повторяется до отмены
+        /// </summary>
+        private void AcceptVetisCertificate()
+        {
+            VetisDevice device;
+            using (var devices = new FDictionaryDevices(EDeviceType.VETIS))
+            {
+                if (devices.ShowDialog(this) != DialogResult.OK)
+                    return;
+                device = (VetisDevice)devices.selectedDevice;
+            }
+            Serializing_v2.Load("FVetis", out SerializationData serData);
+            var vetis = new TaldaVio.VetisCommon(device, new LormeVan.DeviceManager.DeviceResponseHost());
+            var open = new DateTime(1900, 1, 1);
+            TaldaVio.VetisAPI.VetDocumentList documents = null;
+            // Вызовы служб ВетИС идут вне потока окна: под Mono ответ WCF ждёт контекст синхронизации окна
+            if (!Task.Run(() => vetis.GetDocuments(out documents, open, open, serData.FormVetis?.CountLoadDocs > 0 ? serData.FormVetis.CountLoadDocs : 10)).Result)
+            {
+                AppLogs.ShowWarning(string.IsNullOrEmpty(vetis.LastResponse) ? "Входящих ветеринарных сертификатов нет" : vetis.LastResponse);
+                return;
+            }
+            var items = documents.vetDocument.Select((d, i) =>
+            {
+                var c = (TaldaVio.VetisAPI.CertifiedConsignment)d.Item;
+                return new ItemSimple(i, $"{d.issueDate:dd.MM.yyyy} {c.consignor.businessEntity.name}: {c.batch.volume} {c.batch.unit.name}");
+            }).ToList();
+            while (true)
+            {
+                int selected;
+                using (var select = new FSelectValue(items) { Text = "Входящие ветеринарные сертификаты" })
+                {
+                    if (select.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    selected = select.selectedItem;
+                }
+                if (Task.Run(() => vetis.ApplyDocument(new TaldaVio.Models.DocumentCommon { VetDocument = documents.vetDocument[selected] })).Result)
+                    AppLogs.ShowInfo("Поставка принята, сертификат погашен");
+                else
+                    AppLogs.ShowWarning(vetis.LastResponse);
+            }
         }
 
         /// <summary>
