@@ -2,7 +2,7 @@
 // with -detached; the certificate inside with -add) with the key of the thumbprint given by -my, written as Base64.
 // Its keys are test certificates it makes itself ("-mkcert -subject <name>", which also puts the certificate into the
 // user's certificate store) and keeps in its keys folder; "-install" records it as installed for the programs that
-// look for CryptoPro in the uninstall list of the registry.
+// look for CryptoPro in the uninstall list of the registry and makes their temp folder C:\Windows\Temp in the current folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -97,6 +97,14 @@ namespace CryptoProStandIn
                 uninstall.SetValue("DisplayName", "КриптоПро CSP");
                 uninstall.SetValue("InstallLocation", AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
             }
+            // The programs' "C:\Windows\Temp\x" is relative to their working directory on Linux: Mono (MONO_IOMAP=all) opens
+            // it as "C:/Windows/Temp/x" but File.Exists looks for a folder named "C:\Windows\Temp"; here, in the folder the
+            // programs start in, the first is made and the second links to it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Directory.CreateDirectory("C:/Windows/Temp");
+                symlink("C:/Windows/Temp", "C:\\Windows\\Temp");
+            }
             Console.WriteLine(AppDomain.CurrentDomain.BaseDirectory);
             return 0;
         }
@@ -120,6 +128,9 @@ namespace CryptoProStandIn
             string stat = File.ReadAllText($"/proc/{pid}/stat");
             return int.Parse(stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1]);
         }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int symlink(string target, string link);
 
         [DllImport("libc", EntryPoint = "readlink", SetLastError = true)]
         private static extern int readlink(string path, byte[] buffer, int size);
