@@ -175,8 +175,6 @@ namespace LormeVan.UI.Reports
             dtVariables.Columns.Add("Value");
             bsVariables.DataSource = dtVariables;
             bsVariables.Sort = "Name";
-            // Under Mono AddNew leaves Position where it was; the filters fill the new row through Current.
-            bsVariables.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) bsVariables.Position = e.NewIndex; };
             var json2 = File.ReadAllText(ReportFileResolved);
             templateReport = JsonConvert.DeserializeObject<TemplateReport>(json2);
             Text = Lang.Отчёт + ": " + templateReport.NameValue;
