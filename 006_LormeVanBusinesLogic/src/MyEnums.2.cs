@@ -638,7 +638,10 @@ namespace LormeVan.BusinesLogic
         multiply = 5,
         ReadyOnly = 6,
         Special = 7,
-        WithoutControl = 8,
+        /// <summary>
+        /// Изменение записи мастером базы данных: карточки сохраняют его как изменение
+        /// </summary>
+        WithoutControl = Change,
         GenerateFromCash = 9,
         Pars = 10,
         AddForNew = 11,

@@ -58,6 +58,13 @@ namespace LormeVan.UI
 
                 var config = new ParsingConfig { AllowEqualsAndToStringMethodsOnObject = true };
 
+                // Mono's CurrencyManager keeps its position when the list is replaced by a shorter
+                // one, and then throws on drawing and on every move: the position waits on the first
+                // row and comes back within the new list.
+                int position = bsDictionary.Position;
+                if (position > 0)
+                    bsDictionary.Position = 0;
+
                 // 4) ПРИМЕНЕНИЕ ФИЛЬТРА + ДОП фильтрация под конкретные справочники
                 switch ((ECodeDataType)TypeData)
                 {
@@ -195,6 +202,8 @@ namespace LormeVan.UI
                     default:
                         return false;
                 }
+                if (position > 0 && bsDictionary.Count > 0)
+                    bsDictionary.Position = position;
 
                 // 5) СОРТИРОВКА
                 if (tempPropertyDescriptor != null)

@@ -79,7 +79,12 @@ namespace LormeVan.UI
 
                         // Remove and picker code cast Current to DataRowView and read the "ID" and
                         // "DisplayName" columns, so this source must supply rows of that shape.
-                        bsDSpecial.DataSource = VATGood.GetVATGroups();
+                        // The grid's columns take the table's names, which PostgreSQL gives in lower
+                        // case, and Mono finds a column only by its exact name.
+                        DataTable vatGroups = VATGood.GetVATGroups();
+                        foreach (string name in new[] { "ID", "Code", "DisplayName", "VatValue" })
+                            vatGroups.Columns[name].ColumnName = name;
+                        bsDSpecial.DataSource = vatGroups;
 
                         dgvDictionarySpecial.DataSource = bsDSpecial;
                         dgvDictionarySpecial.Columns["Code"].HeaderText = Lang.Code;

@@ -152,6 +152,8 @@ namespace LormeVan.UI
             Partner_v3.GetAll();
             Organization_v3.GetOrganizations();
             Object_v3.GetObjects();
+            // The cards opened below work as the first user, as after the step master.
+            CurrentSettings_v2.ActiveUser = TeltaRexData.Users.FirstOrDefault();
 
             // FirstOrDefault returns null when a list has no record with ID 1, so reading
             // DisplayName would then throw.

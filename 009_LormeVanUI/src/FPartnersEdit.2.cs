@@ -689,11 +689,11 @@ namespace LormeVan.UI
                 // The saved position is restored as it is.
                 this.Location = new Point(settings.FormEdit.LocationX, settings.FormEdit.LocationY);
 
-                // Edit and Copy are never a first start. Pars counts as a first start only when a
-                // code is already filled in. Every other type counts as a first start.
+                // Copy is never a first start. Pars counts as a first start only when a code is
+                // already filled in. Every other type, editing too, counts as a first start, so the
+                // restored toggle leaves an edited partner's code as it is.
                 switch (typeChange)
                 {
-                    case TypesChanges.Edit: IsFirstStart = false; break;
                     case TypesChanges.Copy: IsFirstStart = false; break;
                     case TypesChanges.Pars: IsFirstStart = !string.IsNullOrWhiteSpace(ktbCode.Text); break;
                     default: IsFirstStart = true; break;

@@ -164,7 +164,7 @@ namespace UI.Tests
         }
 
         /// <summary>Opens the dictionary as FMain_v2's menu does and shows it.</summary>
-        private static FDictionary Open(ECodeDataType type)
+        internal static FDictionary Open(ECodeDataType type)
         {
             var form = new FDictionary { TypeData = (int)type };
             form.Show();
@@ -172,12 +172,12 @@ namespace UI.Tests
             return form;
         }
 
-        private static int[] Listed(FDictionary form) =>
+        internal static int[] Listed(FDictionary form) =>
             Dialogs.Field<DataGridView>(form, "dgwDictionary").Rows.Cast<DataGridViewRow>()
                 .Select(r => ((IDictionary_v2)r.DataBoundItem).ID).ToArray();
 
         /// <summary>Clicks the row of a record in the dictionary's grid.</summary>
-        private static void Select(FDictionary form, int id)
+        internal static void Select(FDictionary form, int id)
         {
             var grid = Dialogs.Field<DataGridView>(form, "dgwDictionary");
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((IDictionary_v2)r.DataBoundItem).ID == id);

@@ -129,6 +129,9 @@ namespace Krypton.Toolkit
         public PaletteState StateActive { get; } = new PaletteState();
         public PaletteState StateDisabled { get; } = new PaletteState();
 
+        /// <summary>The box's text, as the search handlers compare it with what was typed.</summary>
+        public override string ToString() => Text;
+
         protected override void OnCreateControl()
         {
             StateCommon.ApplyTo(this);

@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Krypton.Toolkit;
+using LormeVan.BusinesLogic;
+using LormeVan.UI;
+using Npgsql;
+using TeltaRexShop.Tests;
+using Xunit;
+using static UI.Tests.DictionaryJobsTests;
+
+namespace UI.Tests
+{
+    /// <summary>
+    /// Dictionary jobs with more than one record (typed search, the last row hidden and deleted, VAT groups)
+    /// and the first records edited from the database wizard, each on a database of its own.
+    /// </summary>
+    public sealed class DictionaryRecordsJobsTests : IDisposable
+    {
+        private readonly ProgramDatabase database = new ProgramDatabase();
+        private Exception thrown;
+
+        public DictionaryRecordsJobsTests()
+        {
+            CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First(u => u.ID == 1);
+            // What the message loop catches (painting, loading a window) would end the program.
+            Application.ThreadException += Caught;
+        }
+
+        private void Caught(object sender, ThreadExceptionEventArgs e) => thrown = thrown ?? e.Exception;
+
+        /// <summary>Text typed into the goods dictionary's search box narrows the list once typing pauses.</summary>
+        [Fact]
+        public void TypedSearchNarrowsGoodsList()
+        {
+            var tea = new Good_v3 { DisplayName = "Чай зелёный" };
+            var coffee = new Good_v3 { DisplayName = "Кофе в зёрнах" };
+            Assert.True(tea.Add() && coffee.Add());
+            CurrentSettings_v2.AutoSearchDictionary = true;
+
+            using (var form = Open(ECodeDataType.Goods))
+            {
+                Dialogs.Field<Control>(form, "ktbSearch").Text = "чай";
+                for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end && Listed(form).Length > 1;)
+                    Application.DoEvents();
+                Assert.Equal(new[] { tea.ID }, Listed(form));
+            }
+        }
+
+        /// <summary>The goods dictionary hides its last good, then deletes the good that is last after it, and goes on drawing.</summary>
+        [Fact]
+        public void LastGoodsHiddenAndDeleted()
+        {
+            var tea = new Good_v3 { DisplayName = "Чай" };
+            var coffee = new Good_v3 { DisplayName = "Кофе" };
+            Assert.True(tea.Add() && coffee.Add());
+
+            using (var dialogs = new Dialogs())
+            using (var form = Open(ECodeDataType.Goods))
+            {
+                Select(form, coffee.ID);
+                Dialogs.Invoke(form, "ChangeStatusVisible_Click", Dialogs.Field<ToolStripMenuItem>(form, "tsmiStatusInvisible"), EventArgs.Empty);
+                Application.DoEvents();
+                Select(form, tea.ID);
+                Dialogs.Invoke(form, "tsbRemove_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Empty(Listed(form).Intersect(new[] { tea.ID, coffee.ID }));
+            }
+            Assert.True(thrown == null, thrown?.ToString());
+        }
+
+        /// <summary>«Группы НДС» opens with its groups, and FVatsGroupsEdit changes a group's name and rate.</summary>
+        [Fact]
+        public void VatGroupEdited()
+        {
+            using (var dialogs = new Dialogs().On("FVatsGroupsEdit", card =>
+            {
+                Dialogs.Find<Control>(card, "tbDisplayName").Text = "НДС 18%";
+                Dialogs.Find<Control>(card, "tbVatValue").Text = "18";
+                Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
+            }))
+            using (var form = new FDictionarySpecial { TypeData = ECodeDataType.VATGroup })
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Dialogs.Field<DataGridView>(form, "dgvDictionarySpecial");
+                Assert.Equal(12, grid.Rows.Count);
+                grid.CurrentCell = grid.Rows[1].Cells["Code"];
+                Dialogs.Invoke(form, "Edit_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Assert.True(thrown == null, thrown?.ToString());
+            DataRow group = VATGood.GetVATGroups().Rows[1];
+            Assert.Equal("НДС 18%", group["displayname"]);
+            Assert.Equal(18m, group["vatvalue"]);
+        }
+
+        /// <summary>
+        /// The wizard creates a database, then its «Объект», «Организация», «Партнёр» and «Пользователь» buttons
+        /// open the first records' cards, which save the new names that the buttons then show.
+        /// </summary>
+        [Fact]
+        public void WizardSavesFirstRecords()
+        {
+            string name = "uitest_wizard_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // As the program starts: nobody has signed in yet.
+            CurrentSettings_v2.ActiveUser = new User_v3 { ID = 1 };
+            var cards = new[] { ("krbObjects", "FObjectsEdit", "tbDisplayName", "Магазин на Садовой"), ("krbOrganization", "FOrganizationsEdit", "tbDisplayName", "ООО Садовая"),
+                ("krbPartners", "FPartnersEdit", "ktbDisplayName", "Розничный покупатель"), ("krbUser", "FUsersEdit", "tbDisplayName", "Администратор Петров") };
+            var dialogs = new Dialogs();
+            foreach (var (_, card, box, text) in cards)
+                dialogs.On(card, f =>
+                {
+                    Dialogs.Find<Control>(f, box).Text = text;
+                    Dialogs.Invoke(f, "btnSave_Click", null, EventArgs.Empty);
+                    if (f.DialogResult != DialogResult.OK) f.Close();
+                });
+
+            try
+            {
+                using (dialogs)
+                using (var wizard = new FMasterDatabase())
+                {
+                    wizard.Show();
+                    Dialogs.Click(Dialogs.Field<Control>(wizard, "kbCreateDatabase"));
+                    var databaseType = Dialogs.Field<ComboBox>(wizard, "kcbDatabaseType");
+                    databaseType.SelectedIndex = 2;
+                    Dialogs.Invoke(wizard, "kcbDatabaseType_SelectionChangeCommitted", databaseType, EventArgs.Empty);
+                    Dialogs.Field<Control>(wizard, "ktbServer").Text = "127.0.0.1";
+                    Dialogs.Field<Control>(wizard, "ktbPassword").Text = "postgres";
+                    Dialogs.Field<Control>(wizard, "ktbDatabaseName").Text = name;
+                    Dialogs.Click(Dialogs.Field<Control>(wizard, "kbCreate"));
+
+                    foreach (var (button, _, _, text) in cards)
+                    {
+                        Dialogs.Click(Dialogs.Field<Control>(wizard, button));
+                        Assert.Equal(text, Dialogs.Field<KryptonButton>(wizard, button).Values.ExtraText);
+                    }
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                }
+                Assert.True(thrown == null, thrown?.ToString());
+                Object_v3.GetObjects();
+                Organization_v3.GetOrganizations();
+                Partner_v3.GetAll();
+                User_v3.GetUsers();
+                Assert.Equal(cards.Select(c => c.Item4), new[] { TeltaRexData.Objects.Single(o => o.ID == 1).DisplayName, TeltaRexData.Organizations.Single(o => o.ID == 1).DisplayName,
+                    TeltaRexData.Partners.Single(p => p.ID == 1).DisplayName, TeltaRexData.Users.Single(u => u.ID == 1).DisplayName });
+            }
+            finally
+            {
+                NpgsqlConnection.ClearAllPools();
+                using (var con = new NpgsqlConnection("Host=127.0.0.1;Username=postgres;Password=postgres;Database=postgres"))
+                using (var cmd = new NpgsqlCommand($"DROP DATABASE IF EXISTS \"{name}\" WITH (FORCE)", con))
+                {
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Application.ThreadException -= Caught;
+            database.Dispose();
+        }
+    }
+}
