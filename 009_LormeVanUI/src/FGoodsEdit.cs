@@ -474,6 +474,10 @@ namespace LormeVan.UI
     /// </summary>
     private void ClearMainFieldBindings()
     {
+      // Mono leaves a removed binding listening to its control, so the previous good would go on
+      // taking what is typed for the next one: the form's bindings stop before they are removed.
+      StopBindings(this);
+
       // The order is: clear old bindings, refresh the lookup lists, bind again, then copy the
       // model values into the fields. Combo boxes need their lists before their selected value is
       // bound.
@@ -506,6 +510,16 @@ namespace LormeVan.UI
       knudMargin.DataBindings.Clear();
       chbAskAge.DataBindings.Clear();
       ktbHotKey.DataBindings.Clear();
+    }
+
+    private static void StopBindings(Control parent)
+    {
+      foreach (Control control in parent.Controls)
+      {
+        foreach (Binding binding in control.DataBindings)
+          binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+        StopBindings(control);
+      }
     }
   }
 }
