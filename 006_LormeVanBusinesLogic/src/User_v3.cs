@@ -797,7 +797,8 @@ namespace LormeVan.BusinesLogic
         }
 
         /// <summary>
-        /// Добавляет пользователя в таблицу Configurations в базе данных.
+        /// Добавляет пользователя в таблицу Configurations в базе данных: только недостающие ключи,
+        /// сохранённые значения не меняются.
         /// </summary>
         public void InsertConfigurationBase()
         {
@@ -807,124 +808,124 @@ namespace LormeVan.BusinesLogic
             }
 
             //Общие права
-            Configuration_v2.AddUpdate("DialogQuestionPartner", true.ToString(), ID);
-            Configuration_v2.AddUpdate("DialogQuestionCreatePartner", false.ToString(), ID);
-            Configuration_v2.AddUpdate("DialogQuestionGood", true.ToString(), ID);
-            Configuration_v2.AddUpdate("DialogQuestionCreateGood", false.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiDocuments", true.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiReportManager", true.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiGoods", true.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiPartners", true.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiObjects", true.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiOrganizations", true.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiUsers", true.ToString(), ID);
-            Configuration_v2.AddUpdate("tsmiOperations", true.ToString(), ID);
-            Configuration_v2.AddUpdate("ShutdownPC", true.ToString(), ID);
-            Configuration_v2.AddUpdate("MinQuantityChanged", true.ToString(), ID);
-            Configuration_v2.AddUpdate("FrontSearchPanel", false.ToString(), ID);
-            Configuration_v2.AddUpdate("EDOAccessSignNoPurchase", false.ToString(), ID);
-            Configuration_v2.AddUpdate("Prepayment100", false.ToString(), ID);
-            Configuration_v2.AddUpdate("ShippedWork", true.ToString(), ID);
-            Configuration_v2.AddUpdate("DeliveryWork", true.ToString(), ID);
-            Configuration_v2.AddUpdate("FullInventory", true.ToString(), ID);
-            Configuration_v2.AddUpdate("CreateDocCopyInOperation", false.ToString(), ID);
-            Configuration_v2.AddUpdate("CreateDocCopyInManager", true.ToString(), ID);
-            Configuration_v2.AddUpdate("OpenDeferReceipts", true.ToString(), ID);
-            Configuration_v2.AddUpdate("ImportExcelType", 0.ToString(), ID);
-            Configuration_v2.AddUpdate("SetsWork", true.ToString(), ID);
-            Configuration_v2.AddUpdate("PrintDraft", false.ToString(), ID);
-            Configuration_v2.AddUpdate("SaveDraftDocument", false.ToString(), ID);
-            Configuration_v2.AddUpdate("ReceiptExpense", false.ToString(), ID);
+            Configuration_v2.AddUpdate("DialogQuestionPartner", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("DialogQuestionCreatePartner", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("DialogQuestionGood", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("DialogQuestionCreateGood", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiDocuments", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiReportManager", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiGoods", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiPartners", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiObjects", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiOrganizations", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiUsers", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("tsmiOperations", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ShutdownPC", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("MinQuantityChanged", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("FrontSearchPanel", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("EDOAccessSignNoPurchase", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("Prepayment100", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ShippedWork", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("DeliveryWork", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("FullInventory", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("CreateDocCopyInOperation", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("CreateDocCopyInManager", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("OpenDeferReceipts", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ImportExcelType", 0.ToString(), ID, true);
+            Configuration_v2.AddUpdate("SetsWork", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("PrintDraft", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("SaveDraftDocument", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ReceiptExpense", false.ToString(), ID, true);
 
             // Общие права Управляющий и Руководитель
             if (RoleID == 4)
             {
-                Configuration_v2.AddUpdate("tsmiChangeDatabase", false.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangePrice", false.ToString(), ID);
-                Configuration_v2.AddUpdate("HideRealQuantity", true.ToString(), ID);
-                Configuration_v2.AddUpdate("HideGoodPriceIn", true.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangeGood", false.ToString(), ID);
-                Configuration_v2.AddUpdate("AccessReportX", false.ToString(), ID);
-                Configuration_v2.AddUpdate("RefundClient", false.ToString(), ID);
-                Configuration_v2.AddUpdate("NotPay", false.ToString(), ID);
-                Configuration_v2.AddUpdate("NotFiscalPrint", false.ToString(), ID);
-                Configuration_v2.AddUpdate("OfflinePOS", false.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangeObject", false.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangeGroupPositionInShop", false.ToString(), ID);
-                Configuration_v2.AddUpdate("DisplayOrders", true.ToString(), ID);
-                Configuration_v2.AddUpdate("GoodsStopList", false.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangeDateDoc", false.ToString(), ID);
-                Configuration_v2.AddUpdate("CalcPrice", false.ToString(), ID);
-                Configuration_v2.AddUpdate("AccessStartScreen", false.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangePrepayment", false.ToString(), ID);
-                Configuration_v2.AddUpdate("MassChangeDictionaries", false.ToString(), ID);
-                Configuration_v2.AddUpdate("WriteOffCertificateBalance", false.ToString(), ID);
+                Configuration_v2.AddUpdate("tsmiChangeDatabase", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangePrice", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("HideRealQuantity", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("HideGoodPriceIn", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangeGood", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("AccessReportX", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("RefundClient", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("NotPay", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("NotFiscalPrint", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("OfflinePOS", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangeObject", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangeGroupPositionInShop", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("DisplayOrders", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("GoodsStopList", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangeDateDoc", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("CalcPrice", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("AccessStartScreen", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangePrepayment", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("MassChangeDictionaries", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("WriteOffCertificateBalance", false.ToString(), ID, true);
             }
             else
             {
                 if (RoleID == 1 || RoleID == 2)
                 {
-                    Configuration_v2.AddUpdate("ChangeGroupPositionInShop", true.ToString(), ID);
-                    Configuration_v2.AddUpdate("MassChangeDictionaries", true.ToString(), ID);
+                    Configuration_v2.AddUpdate("ChangeGroupPositionInShop", true.ToString(), ID, true);
+                    Configuration_v2.AddUpdate("MassChangeDictionaries", true.ToString(), ID, true);
                 }
                 else
                 {
-                    Configuration_v2.AddUpdate("ChangeGroupPositionInShop", false.ToString(), ID);
-                    Configuration_v2.AddUpdate("MassChangeDictionaries", false.ToString(), ID);
+                    Configuration_v2.AddUpdate("ChangeGroupPositionInShop", false.ToString(), ID, true);
+                    Configuration_v2.AddUpdate("MassChangeDictionaries", false.ToString(), ID, true);
                 }
 
-                Configuration_v2.AddUpdate("tsmiChangeDatabase", true.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangePrice", true.ToString(), ID);
-                Configuration_v2.AddUpdate("HideRealQuantity", false.ToString(), ID);
-                Configuration_v2.AddUpdate("HideGoodPriceIn", false.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangeGood", true.ToString(), ID);
-                Configuration_v2.AddUpdate("AccessReportX", true.ToString(), ID);
-                Configuration_v2.AddUpdate("RefundClient", true.ToString(), ID);
-                Configuration_v2.AddUpdate("NotPay", true.ToString(), ID);
-                Configuration_v2.AddUpdate("NotFiscalPrint", true.ToString(), ID);
-                Configuration_v2.AddUpdate("OfflinePOS", true.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangeObject", true.ToString(), ID);
-                Configuration_v2.AddUpdate("DisplayOrders", false.ToString(), ID);
-                Configuration_v2.AddUpdate("GoodsStopList", true.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangeDateDoc", true.ToString(), ID);
-                Configuration_v2.AddUpdate("CalcPrice", true.ToString(), ID);
-                Configuration_v2.AddUpdate("AccessStartScreen", true.ToString(), ID);
-                Configuration_v2.AddUpdate("ChangePrepayment", true.ToString(), ID);
-                Configuration_v2.AddUpdate("WriteOffCertificateBalance", true.ToString(), ID);
+                Configuration_v2.AddUpdate("tsmiChangeDatabase", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangePrice", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("HideRealQuantity", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("HideGoodPriceIn", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangeGood", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("AccessReportX", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("RefundClient", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("NotPay", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("NotFiscalPrint", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("OfflinePOS", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangeObject", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("DisplayOrders", false.ToString(), ID, true);
+                Configuration_v2.AddUpdate("GoodsStopList", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangeDateDoc", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("CalcPrice", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("AccessStartScreen", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("ChangePrepayment", true.ToString(), ID, true);
+                Configuration_v2.AddUpdate("WriteOffCertificateBalance", true.ToString(), ID, true);
             }
 
             //Настройки для пользователя
-            Configuration_v2.AddUpdate("NotClose", "0", ID);
-            Configuration_v2.AddUpdate("SaveChangePriceInBase", "0", ID);
-            Configuration_v2.AddUpdate("ClearOperation", true.ToString(), ID);
-            Configuration_v2.AddUpdate("DeleteRow", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("ChangePartner", true.ToString(), ID);
-            Configuration_v2.AddUpdate("ChangePartnerFront", true.ToString(), ID);
-            Configuration_v2.AddUpdate("AccessDeviceManager", true.ToString(), ID);
-            Configuration_v2.AddUpdate("AccessReportZ", true.ToString(), ID);
-            Configuration_v2.AddUpdate("UserMaxDiscount", "100", ID);
-            Configuration_v2.AddUpdate("EnterWithPC", "", ID);
-            Configuration_v2.AddUpdate("PayBank", true.ToString(), ID);
-            Configuration_v2.AddUpdate("PayCard", true.ToString(), ID);
-            Configuration_v2.AddUpdate("PayCredit", true.ToString(), ID);
-            Configuration_v2.AddUpdate("PayAvans", true.ToString(), ID);
-            Configuration_v2.AddUpdate("PayCert", true.ToString(), ID);
-            Configuration_v2.AddUpdate("Prepay", true.ToString(), ID);
-            Configuration_v2.AddUpdate("PrintFP", true.ToString(), ID);
-            Configuration_v2.AddUpdate("OpenBottle", false.ToString(), ID);
-            Configuration_v2.AddUpdate("DiscountReceipt", true.ToString(), ID);
-            Configuration_v2.AddUpdate("ChangeBonuses", true.ToString(), ID);
-            Configuration_v2.AddUpdate("ServicePrintRestaurant", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("DocumentManagerFront", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("GoodReceiptFront", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("ReportsFront", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("EmployeeFront", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("StatusPreReceipt", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("StatusCancelOrder", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("ChangeQuantity", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("AddUsedMark", 1.ToString(), ID);
-            Configuration_v2.AddUpdate("ManualEditNoteDeletePosition", false.ToString(), ID);
-            Configuration_v2.AddUpdate("MultiCardPay", false.ToString(), ID);
+            Configuration_v2.AddUpdate("NotClose", "0", ID, true);
+            Configuration_v2.AddUpdate("SaveChangePriceInBase", "0", ID, true);
+            Configuration_v2.AddUpdate("ClearOperation", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("DeleteRow", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ChangePartner", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ChangePartnerFront", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("AccessDeviceManager", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("AccessReportZ", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("UserMaxDiscount", "100", ID, true);
+            Configuration_v2.AddUpdate("EnterWithPC", "", ID, true);
+            Configuration_v2.AddUpdate("PayBank", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("PayCard", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("PayCredit", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("PayAvans", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("PayCert", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("Prepay", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("PrintFP", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("OpenBottle", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("DiscountReceipt", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ChangeBonuses", true.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ServicePrintRestaurant", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("DocumentManagerFront", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("GoodReceiptFront", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ReportsFront", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("EmployeeFront", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("StatusPreReceipt", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("StatusCancelOrder", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ChangeQuantity", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("AddUsedMark", 1.ToString(), ID, true);
+            Configuration_v2.AddUpdate("ManualEditNoteDeletePosition", false.ToString(), ID, true);
+            Configuration_v2.AddUpdate("MultiCardPay", false.ToString(), ID, true);
         }
 
         /// <summary>
