@@ -103,12 +103,12 @@ namespace LormeVan
             AddDevice<PrinterDevice>(devices, "tsmiDevicePrinter", "Фискальный регистратор / принтер", d => new FDevicesEdit_v3(d), (int)EModelDevice.ATOLDTO8);
             AddDevice<ScaleDevice>(devices, "tsmiDeviceScales", "Весы", d => new FScalesEdit_v2(d));
             AddDevice<ScannerDevice>(devices, "tsmiDeviceScanner", "Сканер штрихкодов", d => new FBarcodeScannerEdit(d));
-            AddDevice<DisplayClientDevice>(devices, "tsmiDeviceDisplay", "Дисплей покупателя", d => new FDisplayClientEdit(d), (int)EModelDisplayClient.ATOL_PD2800);
+            AddDevice<DisplayClientDevice>(devices, "tsmiDeviceDisplay", "Дисплей покупателя", d => new FDisplayClientEdit(d), (int)EModelDisplayClient.ATOL_PD2800, d => d.Brightness = 4);
             AddDevice<PosDevice>(devices, "tsmiDevicePos", "Банковский терминал", d => new FPOSEdit(d), (int)LormeVan.DeviceManager.EPosModel.SberbankRF);
             AddDevice<ControllerDevice>(devices, "tsmiDeviceController", "Контроллер", d => new FControllerEdit(d), (int)EModelController.Microinvest);
             AddDevice<DmdkDevice>(devices, "tsmiDeviceDmdk", "ДМДК", d => new FDMDKEdit(d));
-            AddDevice<EdoDevice>(devices, "tsmiDeviceEdo", "ЭДО", d => new FEDOEdit(d));
-            AddDevice<UtmDevice>(devices, "tsmiDeviceUtm", "УТМ", d => new FUTMEdit(d));
+            AddDevice<EdoDevice>(devices, "tsmiDeviceEdo", "ЭДО", d => new FEDOEdit(d), 0, d => { d.VatGroupID = TeltaRexData.VATs.First().ID; d.TaxSystem = (int)ETaxSystem.GeneralTaxation; });
+            AddDevice<UtmDevice>(devices, "tsmiDeviceUtm", "УТМ", d => new FUTMEdit(d), 0, d => { d.VatGroupID = TeltaRexData.VATs.First().ID; d.TaxSystem = (int)ETaxSystem.GeneralTaxation; });
             AddDevice<LocalChzDevice>(devices, "tsmiDeviceLocalChz", "Локальный модуль Честного знака", d => new FLocalChzEdit(d));
 
             var service = AddGroup("tsmiService", "Сервис");
@@ -172,15 +172,20 @@ namespace LormeVan
 
         /// <summary>
         /// Пункт меню настройки устройства: редактор правит первое устройство вида T (или новое с первой
-        /// моделью списка редактора: редакторы открываются только с выбранной моделью), по OK устройство
-        /// сохраняется в файле устройств
+        /// моделью списка редактора и значениями, которые редактор принимает: редакторы открываются только
+        /// с выбранной моделью), по OK устройство сохраняется в файле устройств
         /// </summary>
-        private void AddDevice<T>(ToolStripMenuItem group, string name, string text, Func<T, Form> create, int firstModel = 0) where T : DeviceBase, new()
+        private void AddDevice<T>(ToolStripMenuItem group, string name, string text, Func<T, Form> create, int firstModel = 0, Action<T> preset = null) where T : DeviceBase, new()
         {
             var item = new ToolStripMenuItem(text) { Name = name };
             item.Click += (s, e) =>
             {
-                T device = DevicesRegistry.OfType<T>().FirstOrDefault() ?? new T { Driver = firstModel };
+                T device = DevicesRegistry.OfType<T>().FirstOrDefault();
+                if (device == null)
+                {
+                    device = new T { Driver = firstModel };
+                    preset?.Invoke(device);
+                }
                 using (Form form = create(device))
                 {
                     if (form.ShowDialog(this) != DialogResult.OK)
