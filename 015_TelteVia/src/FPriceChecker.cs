@@ -130,7 +130,8 @@ namespace TelteVia
                 file.Extension.ToLower() == ".png" ||
                 file.Extension.ToLower() == ".jpeg")
             {
-                Bitmap img = new Bitmap(images[r], true);
+                // Mono's image library opens the path as given, without MONO_IOMAP's separator mapping.
+                Bitmap img = new Bitmap(images[r].Replace('\\', Path.DirectorySeparatorChar), true);
                 this.pbAdvertising.Image = img;
             }
         }

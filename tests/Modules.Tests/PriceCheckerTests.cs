@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.Modules.TelraTix;
@@ -31,6 +34,35 @@ namespace Modules.Tests
                 Assert.Equal(string.Format("{0:C2}", 89.90m), Dialogs.Field<Label>(checker, "lblPrice").Text);
                 Assert.Equal(string.Empty, search.Text);
                 checker.Close();
+            }
+        }
+
+        /// <summary>Between scans the price checker shows the pictures of the media folder as adverts.</summary>
+        [Fact]
+        public void AdvertFromMediaFolderIsShown()
+        {
+            string advert = Paths.GetPathMedia + "advert_" + Guid.NewGuid().ToString("N") + ".png";
+            using (var picture = new Bitmap(37, 23))
+            using (var file = File.Create(advert))
+                picture.Save(file, ImageFormat.Png);
+
+            try
+            {
+                using (var checker = new FPriceChecker())
+                {
+                    checker.Show();
+                    Application.DoEvents();
+                    // What the advertising timer does every few seconds; another picture may be picked first.
+                    var shown = Dialogs.Field<PictureBox>(checker, "pbAdvertising");
+                    for (int tick = 0; tick < 20 && shown.Image?.Width != 37; tick++)
+                        Dialogs.Invoke(checker, "tAdvertising_Tick", null, EventArgs.Empty);
+                    Assert.Equal(new Size(37, 23), shown.Image?.Size);
+                    checker.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(advert);
             }
         }
 
