@@ -28,7 +28,7 @@ namespace FastColoredTextBoxNS
             this.tb = tb;
             AutoClose = false;
             Padding = Padding.Empty;
-            Items = new AutocompleteListView { Size = new Size(220, 120), IntegralHeight = false };
+            Items = new AutocompleteListView { Size = new Size(220, 120), IntegralHeight = false, BindingContext = new BindingContext() };
             base.Items.Add(new ToolStripControlHost(Items) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, Size = Items.Size });
             Items.DoubleClick += (s, e) => Complete();
             tb.TextChanged += (s, e) => ShowMatches();
@@ -62,7 +62,9 @@ namespace FastColoredTextBoxNS
             }
             Items.DataSource = matches;
             Point caret = tb.GetPositionFromCharIndex(tb.SelectionStart);
-            Show(tb, new Point(caret.X, caret.Y + tb.Font.Height + 2));
+            // Shown through Visible: Mono's Show gives the keyboard to the drop-down, and the keys belong to the editor.
+            Location = tb.PointToScreen(new Point(caret.X, caret.Y + tb.Font.Height + 2));
+            Visible = true;
             tb.Focus();
         }
 
