@@ -367,7 +367,7 @@ public class OperationsDict
     public string MachineName { get; set; } = string.Empty;
     public int Status { get; set; } = 1;
     public string GUID { get; set; } = string.Empty;
-    public short IsShipped { get; set; } = 1;
+    public bool IsShipped { get; set; } = true;
 }
 public class PartnerSearchItem
 {
