@@ -113,11 +113,11 @@ namespace LormeVan
 
             var service = AddGroup("tsmiService", "Сервис");
             AddPage(service, "tsmiScheduler", "Планировщик", () => new FScheduler());
-            AddPage(service, "tsmiBeerTapControl", "Управление кранами", () => new FBeerTapControl());
+            AddDialog(service, "tsmiBeerTapControl", "Управление кранами", () => new FBeerTapControl());
             AddDialog(service, "tsmiMenuFront", "Шаблоны меню", () => new FMenuFront());
             AddDialog(service, "tsmiNotes", "Заметки", () => new FNotesEdit());
             AddDialog(service, "tsmiUserAccess", "Права доступа", () => new FUserAccess());
-            AddPage(service, "tsmiLogViewer", "Журнал событий", () => new FLogViewer());
+            AddDialog(service, "tsmiLogViewer", "Журнал событий", () => new FLogViewer());
             AddDialog(service, "tsmiPluginInstaller", "Плагины", () => new FPluginInstaller());
             AddDialog(service, "tsmiMasterDatabase", "Мастер настройки базы данных", () => new FMasterDatabase());
             AddDialog(service, "tsmiSendHelp", "Обращение в поддержку", () => new FSendHelp());
