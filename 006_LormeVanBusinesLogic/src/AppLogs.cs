@@ -207,7 +207,7 @@ namespace LormeVan.BusinesLogic
                 return;
             }
 
-
+            LogManager.Configuration.Variables["PathApp"] = Paths.PathDataApp;
             logger.Info(message);
         }
 
@@ -266,7 +266,7 @@ namespace LormeVan.BusinesLogic
                 return;
             }
 
-
+            LogManager.Configuration.Variables["PathApp"] = Paths.PathDataApp;
             logger.Warn(message);
         }
 
