@@ -3,6 +3,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+// Console windows on two test threads at once break Mono's WinForms: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Console.Tests
 {
     public class EditorTypingTests
