@@ -47,6 +47,9 @@ namespace UI.Tests
             Table.GetTables_v2();
             TeltaRexData.LoadConfiguration();
             TeltaRexData.LoadGoods();
+            // A new database has no loyalty rules; the list of an earlier test's database is not reloaded when empty.
+            TeltaRexData.LoyaltyRules.Clear();
+            TeltaRexData.LoyaltyRules.OriginalList.Clear();
         }
 
         public string ConnectionString => model.ConnectionString;
