@@ -544,7 +544,6 @@ namespace LormeVan.UI
                     current.Note = opItem.Note;
                     break;
                 case ECodeOperationType.Remains:
-                case ECodeOperationType.Movement:
                 case ECodeOperationType.TransferNext:
                 case ECodeOperationType.Cutting:
                 case ECodeOperationType.Revaluation:

@@ -73,6 +73,18 @@ namespace UI.Tests
             Assert.Equal(3m, GoodStore.Get(milk.ID, 0, shop.ID));
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 7 AND objectid = @id", store.ID));
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 8 AND objectid = @id", shop.ID));
+
+            // Reopened as the report preview opens a saved document, the transfer shows its target store.
+            var saved = new FOperations(0) { DocStatus = 1 };
+            saved.opData.CurrentDoc = Convert.ToInt32(Scalar("SELECT MAX(docnumber) FROM operations WHERE opertype = 7 AND objectid = @id", store.ID));
+            saved.opData.TypeOperation = (int)ECodeOperationType.Transfer;
+            saved.opData.Object = new Object_v3 { ID = store.ID, DocPrefix = store.DocPrefix };
+            saved.opData.MachineName = Environment.MachineName;
+            using (saved)
+            {
+                saved.Show();
+                Assert.Equal(shop.DisplayName, Dialogs.Field<Control>(saved, "ktbTransferObject").Text);
+            }
         }
 
         /// <summary>Документы → Изменение данных документа: the saved sale is picked in the documents list and its partner changed in FChangeDataOperation.</summary>
