@@ -45,7 +45,7 @@ namespace UI.Tests
             try
             {
                 using (var dialogs = new Dialogs()
-                    .On("FDictionary", picker => Pick(picker, picked++ == 0 ? bread.ID : milk.ID))
+                    .On("FDictionary", picker => DocumentMenuJobsTests.Pick(picker, picked++ == 0 ? bread.ID : milk.ID))
                     .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
                     .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK")))
                     // The question "create on the basis of this one?": its first button creates.
@@ -53,20 +53,7 @@ namespace UI.Tests
                     .On("FSelectObject", type => Dialogs.Click(Dialogs.Field<Control>(type, "kbSave"))))
                 using (var form = new FOperations((int)ECodeOperationType.Sale, null, main))
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    var objectBox = Dialogs.Field<Control>(form, "ktbObject");
-                    objectBox.Text = store.DisplayName;
-                    Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
-                    var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
-                    partnerBox.Text = buyer.DisplayName;
-                    Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
-                    var grid = Dialogs.Field<DataGridView>(form, "dgvOperation");
-                    for (int row = 0; row < 2; row++)
-                    {
-                        Dialogs.Invoke(form, "dgv_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["colOpen"].Index, row));
-                        Dialogs.Type(grid.Rows[row].Cells["PriceOut"], "90");
-                    }
+                    FillSale(form, store, buyer, "90");
                     Dialogs.Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 }
@@ -80,14 +67,23 @@ namespace UI.Tests
             }
         }
 
-        /// <summary>Double-clicks the row of a good in the dictionary's grid.</summary>
-        private static void Pick(Form dictionary, int goodId)
+        /// <summary>Types the store and the buyer into a new sale and picks two goods (the picker answers), each at the price given.</summary>
+        internal static void FillSale(FOperations form, Object_v3 store, Partner_v3 buyer, string price)
         {
-            var grid = Dialogs.Field<DataGridView>(dictionary, "dgwDictionary");
-            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Good_v3)r.DataBoundItem).ID == goodId).Index;
-            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-            Dialogs.Invoke(dictionary, "dgwDictionary_CellMouseDoubleClick", grid,
-                new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            form.Show();
+            Application.DoEvents();
+            var objectBox = Dialogs.Field<Control>(form, "ktbObject");
+            objectBox.Text = store.DisplayName;
+            Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
+            var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
+            partnerBox.Text = buyer.DisplayName;
+            Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+            var grid = Dialogs.Field<DataGridView>(form, "dgvOperation");
+            for (int row = 0; row < 2; row++)
+            {
+                Dialogs.Invoke(form, "dgv_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["colOpen"].Index, row));
+                Dialogs.Type(grid.Rows[row].Cells["PriceOut"], price);
+            }
         }
 
         private static int[] Lines(FOperations form) =>

@@ -211,7 +211,7 @@ namespace UI.Tests
             Dialogs.Invoke(form, "SelectedObject_KeyDown", control, new KeyEventArgs(Keys.Enter));
         }
 
-        private static void Pick(Form dictionary, int goodId)
+        internal static void Pick(Form dictionary, int goodId)
         {
             var grid = Dialogs.Field<DataGridView>(dictionary, "dgwDictionary");
             int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((IDictionary_v2)r.DataBoundItem).ID == goodId).Index;

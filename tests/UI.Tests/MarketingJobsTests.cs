@@ -96,20 +96,8 @@ namespace UI.Tests
                 .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK"))))
             using (var form = new FOperations((int)ECodeOperationType.Sale))
             {
-                form.Show();
-                Application.DoEvents();
-                var objectBox = Dialogs.Field<Control>(form, "ktbObject");
-                objectBox.Text = store.DisplayName;
-                Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
-                var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
-                partnerBox.Text = buyer.DisplayName;
-                Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+                DocumentCopyJobsTests.FillSale(form, store, buyer, "200");
                 var grid = Dialogs.Field<DataGridView>(form, "dgvOperation");
-                for (int row = 0; row < 2; row++)
-                {
-                    Dialogs.Invoke(form, "dgv_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["colOpen"].Index, row));
-                    Dialogs.Type(grid.Rows[row].Cells["PriceOut"], "200");
-                }
                 Dialogs.Invoke(form, "tsbViewPricesRules_Click", null, EventArgs.Empty);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Equal(new[] { "15", "15" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["DisplayName"].Value?.ToString() != "").Select(r => Convert.ToDecimal(r.Cells["Discount"].Value).ToString("0")).ToArray());
