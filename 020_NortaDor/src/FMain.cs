@@ -168,6 +168,17 @@ namespace NortaDor
             InitUiRuntime();
         }
 
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            // Mono's TableLayoutPanel keeps its absolute rows when the form is scaled, so the last row
+            // of a connection section («Создать новую базу», «Один сервер») fell below the section.
+            if (Type.GetType("Mono.Runtime") != null)
+                foreach (TableLayoutPanel tlp in new[] { tlpConnMic, tlpConnMid })
+                    foreach (RowStyle row in tlp.RowStyles)
+                        row.Height *= row.SizeType == SizeType.Absolute ? factor.Height : 1;
+        }
+
         private void InitConvertWorker()
         {
             tspProgress = new ToolStripProgressBar
