@@ -53,6 +53,7 @@ namespace Console
                     tbSrv.Text = "localhost";
                     tbUsr.Text = "sa";
                     tbPass.Text = "YOUR_PASSWORD";
+                    cbDataBaseType.SelectedIndex = 0;
                     kcmiReadConfig.Visible = false;
                     kryptonContextMenuHeading3.Visible = false;
                 }
