@@ -90,7 +90,7 @@ namespace Console
         private void btnSettApp_Click(object sender, EventArgs e)
         {
             var _file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                 @"\MiDays\LormeVan\" + ConsoleOptions.AppName;
+                                 @"\TeltaRex\LormeVan\" + ConsoleOptions.AppName;
             if (!File.Exists(_file)) { return; }
             LoadSetApp(_file);
         }
@@ -511,7 +511,7 @@ namespace Console
             // The key list returned here is discarded; the grid below is filled from GetConfg.
             GetAllKeys(
                     Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)
-                                    + @"\MiDays\LormeVan\" + ConsoleOptions.AppName);
+                                    + @"\TeltaRex\LormeVan\" + ConsoleOptions.AppName);
 
             if (kwMain.ActiveCell == kwcOptions)
                 kwMain.ActiveCell = kwcQuery;

@@ -9,7 +9,7 @@ namespace Console {
 
         //выбор настроек программы
         private DataTable GetConfg() {
-            string path = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\" + ConsoleOptions.AppName;
+            string path = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TeltaRex\LormeVan\" + ConsoleOptions.AppName;
             DataTable dt = new System.Data.DataTable();
             dt.Columns.Add("Имя параметра");
             dt.Columns.Add("Значение");

@@ -57,6 +57,33 @@ namespace Console.Tests
             }
         }
 
+        /// <summary>«Настройки из конфига TeltaRex» fills the «Подключение» page from the main program's settings file.</summary>
+        [Fact]
+        public void MainProgramSettingsFillTheConnectionPage()
+        {
+            ConsoleOptions.AppName = "app_" + Guid.NewGuid().ToString("N") + ".json";
+            var form = new fConsole_v2(new string[0]);
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\TeltaRex\\LormeVan\\" + ConsoleOptions.AppName;
+            try
+            {
+                form.Show();
+                Pump(() => false, 500);
+                System.IO.File.WriteAllText(file, "[{\"Name\":\"ServerName\",\"Value\":\"127.0.0.1\"},{\"Name\":\"DatabaseName\",\"Value\":\"shop\"},"
+                    + "{\"Name\":\"DataBaseLogin\",\"Value\":\"postgres\"},{\"Name\":\"DataBasePassword\",\"Value\":\"p\"},{\"Name\":\"DatabaseType\",\"Value\":\"1\"},{\"Name\":\"IsAuthWindowUser\",\"Value\":\"0\"}]");
+                typeof(fConsole_v2).GetMethod("btnSettApp_Click", Any).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Equal("127.0.0.1", ((Control)typeof(fConsole_v2).GetField("tbSrv", Any).GetValue(form)).Text);
+                Assert.Equal("shop", ((Control)typeof(fConsole_v2).GetField("cbDatabaseName", Any).GetValue(form)).Text);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+                ConsoleOptions.AppName = "App.json";
+                typeof(fConsole_v2).GetField("isClose", Any).SetValue(form, true);
+                form.Close();
+                form.Dispose();
+            }
+        }
+
         private static void Pump(Func<bool> done, int timeoutMs)
         {
             var until = DateTime.Now.AddMilliseconds(timeoutMs);
