@@ -467,11 +467,12 @@ namespace LormeVan.UI
         }
 
         /// <summary>
-        /// Привязывает таблицу операции к источнику. Under Mono a new DataSource drops the grid's generated
-        /// columns even with AutoGenerateColumns off, so they are added back in their order.
+        /// Привязывает таблицу операции к источнику
         /// </summary>
         private void BindOperationGrid(BindingSource source)
         {
+            // Under Mono a new DataSource drops the grid's generated columns even with
+            // AutoGenerateColumns off, so they are added back in their order.
             var columns = dgvOperation.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
             dgvOperation.DataSource = source;
             foreach (DataGridViewColumn column in columns.Where(c => !dgvOperation.Columns.Contains(c)))

@@ -209,15 +209,9 @@ namespace FrontOffice.Tests
             Assert.Equal(mark, Receipt().Single().Marks.Single().Value);
         }
 
-        private void Scan(string barcode)
-        {
-            var tbSearch = Dialogs.Field<TextBox>(shop, "tbSearch");
-            tbSearch.Text = barcode;
-            Dialogs.Invoke(shop, "tbSearch_KeyDown", tbSearch, new KeyEventArgs(Keys.Enter));
-        }
+        private void Scan(string barcode) => FrontOfficeTests.Scan(shop, barcode);
 
-        private BindingList<Operation> Receipt() =>
-            (BindingList<Operation>)Dialogs.Field<BindingSource>(shop, "bsCurrentOperation").DataSource;
+        private BindingList<Operation> Receipt() => FrontOfficeTests.Receipt(shop);
 
         private int ObjectId() => Dialogs.Field<OperationData>(shop, "opData").Object.ID;
 

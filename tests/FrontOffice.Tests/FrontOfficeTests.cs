@@ -183,14 +183,14 @@ namespace FrontOffice.Tests
             return shop;
         }
 
-        private static void Scan(FShopStatic form, string barcode)
+        internal static void Scan(FShopStatic form, string barcode)
         {
             var tbSearch = Field<TextBox>(form, "tbSearch");
             tbSearch.Text = barcode;
             Call(form, "tbSearch_KeyDown", tbSearch, new KeyEventArgs(Keys.Enter));
         }
 
-        private static BindingList<Operation> Receipt(FShopStatic form) =>
+        internal static BindingList<Operation> Receipt(FShopStatic form) =>
             (BindingList<Operation>)Field<BindingSource>(form, "bsCurrentOperation").DataSource;
 
         [Fact]

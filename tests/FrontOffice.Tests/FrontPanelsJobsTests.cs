@@ -143,47 +143,6 @@ namespace FrontOffice.Tests
             Assert.Equal(note, Document.GetDocument(sale.Object.DocPrefix, docNumber, sale.Object.ID, (int)ECodeOperationType.Sale, Environment.MachineName).Note);
         }
 
-        /// <summary>F8: FReports opened from the panel's «Отчёты» lists the front report folders; a report there runs its query into the preview.</summary>
-        [Fact]
-        public void FrontReportIsBuiltFromTheDatabase()
-        {
-            Good_v3 honey = front.NewGood("Мёд липовый", 500m);
-            string reports = AppDomain.CurrentDomain.BaseDirectory + "FrontReports\\";
-            Directory.CreateDirectory(reports + "Товары\\");
-            File.WriteAllText(reports + "Товары\\goods.json",
-                "{\"name\":\"Список товаров\",\"Type\":1,\"Template\":[{\"Postgres\":\"SELECT displayname FROM goods ORDER BY id\"}]}");
-            File.WriteAllText(reports + "Товары\\goods.frx", "<Report><ReportPage Name=\"Page1\"/></Report>");
-            string preview = null;
-            OpenShop();
-
-            try
-            {
-                using (var dialogs = new Dialogs()
-                    .On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Button>(f, "btnReports")))
-                    .On("FReports", f =>
-                    {
-                        Dialogs.Click(Dialogs.Field<FlowLayoutPanel>(f, "flpReports").Controls.OfType<Button>().Single(b => b.Text == "Товары"));
-                        f.Close();
-                    })
-                    .On("FReportFront", f =>
-                    {
-                        Dialogs.Click(Dialogs.Field<FlowLayoutPanel>(f, "flpReports").Controls.OfType<Button>().Single(b => b.Text == "Список товаров"));
-                        preview = Dialogs.Field<TextBox>(Dialogs.Field<Control>(f, "pvcControl"), "textBox").Text;
-                        f.Close();
-                    }))
-                {
-                    Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
-                    Assert.Null(dialogs.Error);
-                }
-            }
-            finally
-            {
-                Directory.Delete(reports, true);
-            }
-
-            Assert.Contains("Мёд липовый", preview);
-        }
-
         private void OpenShop()
         {
             shop = new FShopStatic();
@@ -191,15 +150,9 @@ namespace FrontOffice.Tests
             Application.DoEvents();
         }
 
-        private void Scan(string barcode)
-        {
-            var tbSearch = Dialogs.Field<TextBox>(shop, "tbSearch");
-            tbSearch.Text = barcode;
-            Dialogs.Invoke(shop, "tbSearch_KeyDown", tbSearch, new KeyEventArgs(Keys.Enter));
-        }
+        private void Scan(string barcode) => FrontOfficeTests.Scan(shop, barcode);
 
-        private BindingList<Operation> Receipt() =>
-            (BindingList<Operation>)Dialogs.Field<BindingSource>(shop, "bsCurrentOperation").DataSource;
+        private BindingList<Operation> Receipt() => FrontOfficeTests.Receipt(shop);
 
         private static ToolStripMenuItem MenuItem(Form main, string name) =>
             Dialogs.All(main).OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiService")

@@ -91,7 +91,7 @@ namespace UI.Tests
 
             int picked = 0;
             using (var dialogs = new Dialogs()
-                .On("FDictionary", picker => Pick(picker, picked++ == 0 ? good.ID : biscuits.ID))
+                .On("FDictionary", picker => DocumentMenuJobsTests.Pick(picker, picked++ == 0 ? good.ID : biscuits.ID))
                 .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
                 .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK"))))
             using (var form = new FOperations((int)ECodeOperationType.Sale))
@@ -178,16 +178,6 @@ namespace UI.Tests
                 Assert.Empty((BindingList<Operation>)Dialogs.Field<BindingSource>(shop, "bsCurrentOperation").DataSource);
                 Assert.StartsWith("Запрещена продажа алкогольной продукции", refusal);
             }
-        }
-
-        /// <summary>Double-clicks the row of a good in the dictionary's grid.</summary>
-        private static void Pick(Form dictionary, int goodId)
-        {
-            var grid = Dialogs.Field<DataGridView>(dictionary, "dgwDictionary");
-            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Good_v3)r.DataBoundItem).ID == goodId).Index;
-            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-            Dialogs.Invoke(dictionary, "dgwDictionary_CellMouseDoubleClick", grid,
-                new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
         }
 
         public void Dispose() => database.Dispose();

@@ -33,8 +33,9 @@ namespace LormeVan.UI.Reports
             {
                 tlpFilters.Controls.Add(tbFilterValue, 1, row);
             }
-            // AddNew makes the new row Current, so Name and Index are written to it. EndEdit then
-            // commits the row before the next filter adds its own.
+            // The row AddNew adds is made Current (Mono's AddNew leaves Position where it was), so
+            // Name and Index are written to it. EndEdit then commits the row before the next filter
+            // adds its own.
             bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
