@@ -56,6 +56,7 @@ namespace LormeVan
             opData.TypeOperation = (int)ECodeOperationType.Sale;
             opData.store = GoodStore.GetQuantities(opData.Object.ID);
             bsCurrentOperation.DataSource = new BindingList<Operation>();
+            opData.operations = bsCurrentOperation;
             methodsOperations.GetDataTableOperations(ref dtOperations);
 
             if (!Serializing_v2.Load(Name, out serData) || serData == null)

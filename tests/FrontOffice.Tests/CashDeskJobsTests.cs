@@ -167,6 +167,43 @@ namespace FrontOffice.Tests
             Assert.Contains("ИТОГ: 300.00", expense);
         }
 
+        /// <summary>M9: with Maxbonus, «Бонусы» finds the customer by card and shows the bonuses the receipt's goods allow.</summary>
+        [Fact]
+        public void PanelBonusesFindsMaxbonusCustomerOnTheReceipt()
+        {
+            server.Put("/maxbonus/keys/mb-front", "{\"name\":\"Касса\",\"accrualPercent\":5,\"maxPayPercent\":30}");
+            server.Put("/maxbonus/keys/mb-front/customers/9161110077", "{\"card_code\":\"770077\",\"first_name\":\"Павел\",\"last_name\":\"Орлов\",\"bonus\":500}");
+            CurrentSettings_v2.HostMaxbonus = server.BaseUrl + "/maxbonus";
+            CurrentSettings_v2.BonusesService = (int)EBonusesService.Maxbonus;
+            CurrentSettings_v2.BonusesServiceAPIKey = "mb-front";
+            Scan(front.NewGood("Плед шерстяной", 1000m).Barcode);
+            string shown = null;
+            using (var dialogs = new Dialogs()
+                .On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Button>(f, "btnBonusesInOut")))
+                .On("FBonusesService", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbCodePayPhone").Text = "770077";
+                    Dialogs.Invoke(f, "mdNumPad_ClickOK", null, EventArgs.Empty);
+                    shown = Dialogs.Find<Label>(f, "lblClientInfo").Text;
+                    f.DialogResult = DialogResult.Cancel;
+                }))
+            {
+                try
+                {
+                    Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                }
+                finally
+                {
+                    CurrentSettings_v2.BonusesService = 0;
+                }
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            // 30% of the receipt's 1000.
+            Assert.Contains("Орлов", shown);
+            Assert.Contains("Бонусов доступно: " + 300m.ToString("C2"), shown);
+        }
+
         /// <summary>F9, M12: a mark the Chestny Znak check refuses opens FCheckMarkRR with the code's answer; in permissive mode the cashier adds the good anyway.</summary>
         [Fact]
         public void RefusedMarkShowsTheCheckWindowAndMayBeAdded()
