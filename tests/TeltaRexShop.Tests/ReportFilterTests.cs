@@ -6,6 +6,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Krypton.Toolkit;
 using LormeVan;
 using LormeVan.BusinesLogic;
+using LormeVan.UI;
 using Xunit;
 
 namespace TeltaRexShop.Tests
@@ -37,7 +38,8 @@ namespace TeltaRexShop.Tests
             string listed = AppDomain.CurrentDomain.BaseDirectory + "Reports\\Sales.json";
             File.Copy(Paths.ResolveReportFile("Sales.json"), listed, true);
             string export = Path.Combine(Path.GetTempPath(), "report_" + tag + ".csv");
-            string[] goods = null, partners = null, bars = null;
+            string[] goods = null, partners = null, bars = null, lines = null;
+            FOperations sale = null;
             using (var dialogs = new Dialogs()
                 .On("FAuthorization", f =>
                 {
@@ -77,6 +79,11 @@ namespace TeltaRexShop.Tests
                     bars = Dialogs.Field<Chart>(preview, "chart1").Series[0].Points.Select(p => p.AxisLabel).ToArray();
                     Dialogs.Field<SaveFileDialog>(preview, "sfdExport").FileName = export;
                     Dialogs.Invoke(preview, "tsmiExportCSV_Click", null, EventArgs.Empty);
+                    // «Открыть документ» on the row opens the sale in FOperations with its line.
+                    Dialogs.Invoke(preview, "tsmiOpenOperation_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    sale = Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0] as FOperations;
+                    lines = Dialogs.Field<BindingSource>(sale, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0).Select(o => o.Good.DisplayName).ToArray();
                     main.Close();
                 }))
             {
@@ -90,6 +97,8 @@ namespace TeltaRexShop.Tests
             Assert.Equal(new[] { tea.DisplayName }, goods);
             Assert.Equal(new[] { buyer.DisplayName }, partners);
             Assert.Equal(new[] { tea.DisplayName }, bars);
+            Assert.Equal(ECodeOperationType.Sale, sale.opData.OperType);
+            Assert.Equal(new[] { tea.DisplayName }, lines);
             string csv = File.ReadAllText(export);
             File.Delete(export);
             Assert.Contains(tea.DisplayName, csv);
