@@ -72,7 +72,7 @@ namespace LormeVan.Modules.TelraTix
             item.Attribute = attribute;
             lblGood.Text = good.DisplayName;
             tbValue.Text = attribute.Value;
-            tbPrice.Text = attribute.PriceOut.ToString("0.00");
+            tbPrice.Text = (TeltaRexData.Prices.FirstOrDefault(p => p.AttributeID == attribute.ID && p.PriceGroupID == 2)?.Price ?? attribute.PriceOut).ToString("0.00");
             dtpPublicDate.Value = attribute.ExpirationDate < dtpPublicDate.MinDate ? DateTime.Today : attribute.ExpirationDate;
         }
 

@@ -79,6 +79,28 @@ namespace Modules.Tests
         }
 
         [Fact]
+        public void ItemEditShowsTheItemsPriceAndStoresTheNewOne()
+        {
+            // An item priced 450 as the intake window writes it: the price goes to price group 2.
+            Good_v3 good = ModulesDatabase.NewGood("Юбка жен", "4600000000055", 0m);
+            var item = new GoodAttribute_v3 { GoodID = good.ID, Value = "0,200", Barcode = GeneratedBarcode.GetBarcodeAttributePrefix(), ExpirationDate = DateTime.Today };
+            Assert.True(item.Add("МегаХенд"));
+            Price_v3.ChangePrice(good.ID, 450m, 2, -1, "Продажная цена", item.ID);
+
+            using (var edit = new FAttributeEdit(new Item(new Good_v3())))
+            {
+                TextBox price = Dialogs.Field<TextBox>(edit, "tbPrice");
+                Dialogs.Field<TextBox>(edit, "tbBarcode").Text = item.Barcode;
+                Dialogs.Invoke(edit, "tbBarcode_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(450m.ToString("0.00"), price.Text);
+                price.Text = "380";
+                Dialogs.Invoke(edit, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, edit.DialogResult);
+            }
+            Assert.Equal(380m, decimal.Parse(Dbs.Scalar("SELECT price FROM goodsprices WHERE attributeid = @a AND pricegroupid = 2", ("a", item.ID)), System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        [Fact]
         public void ReceivedTransferFindsOrCreatesItsGroupPathOnPostgreSQL()
         {
             // The receiving window resolves "Одежда\Женская" one segment at a time.
