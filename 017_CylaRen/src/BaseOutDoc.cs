@@ -263,6 +263,7 @@ namespace CylaRen
                             item.ShipperOrgID = baseOutDoc.ShipperOrgID;
                             item.ConsigneOrgID = baseOutDoc.ConsigneOrgID;
                             item.DocNumberBaseOp = baseOutDoc.DocNumberBaseOp;
+                            item.DocNumberXML = baseOutDoc.DocNumberXML;
                             // The response from the JSON replaces the response column value.
                             item.Response= baseOutDoc.Response;
                             item.EdoID_Buyer= baseOutDoc.EdoID_Buyer;

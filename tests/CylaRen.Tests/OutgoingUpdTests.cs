@@ -60,6 +60,7 @@ namespace CylaRen.Tests
                 edo = OpenOutgoing(main, upd.ID);
                 var sent = (BaseOutDoc)Dialogs.Field<DataGridView>(edo, "dgvOutDocs").SelectedRows[0].DataBoundItem;
                 Assert.Equal("Отправлен", sent.StatusText);
+                Assert.Equal("501", sent.DocNumberXML);
                 Dialogs.Invoke(edo, "tsmiRefreshDoc_Click", edo, EventArgs.Empty);
                 var atOperator = JsonConvert.DeserializeObject<List<ItemDocumentsPlatforma>>(Dialogs.Field<Methods.MethodsEDO>(edo, "methods").documentsJson).Single();
                 Assert.Equal(sent.Response, atOperator.id.ToString());
