@@ -18,6 +18,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             BackColor = Color.White;
+            Series.Changed += (s, e) => Invalidate();
+            Titles.Changed += (s, e) => Invalidate();
         }
 
         public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();

@@ -1,4 +1,4 @@
-// Stand-in for the elements of System.Windows.Forms.DataVisualization.Charting (series, points, areas, legends, titles): they keep what the callers set.
+// Stand-in for the elements of System.Windows.Forms.DataVisualization.Charting (series, points, areas, legends, titles): they keep what the callers set; their collections tell the chart when they change.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -30,8 +30,40 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; } = string.Empty;
     }
 
+    /// <summary>Chart elements; every change tells the chart to draw again.</summary>
+    public class ChartElementCollection<T> : Collection<T>
+    {
+        internal event EventHandler Changed;
+
+        internal void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            OnChanged();
+        }
+
+        protected override void SetItem(int index, T item)
+        {
+            base.SetItem(index, item);
+            OnChanged();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            OnChanged();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            OnChanged();
+        }
+    }
+
     /// <summary>Chart elements by position or by name.</summary>
-    public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement
+    public class ChartNamedElementCollection<T> : ChartElementCollection<T> where T : ChartNamedElement
     {
         public T this[string name] => this.FirstOrDefault(e => e.Name == name) ?? throw new ArgumentException("No element named " + name, nameof(name));
 
@@ -44,6 +76,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class SeriesCollection : ChartNamedElementCollection<Series>
     {
+        /// <summary>A series' points changing is a change of the series.</summary>
+        protected override void InsertItem(int index, Series item)
+        {
+            item.Points.Changed += (s, e) => OnChanged();
+            base.InsertItem(index, item);
+        }
+
         public Series Add(string name)
         {
             var series = new Series(name);
@@ -141,7 +180,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    public class DataPointCollection : ChartElementCollection<DataPoint>
     {
         public int AddXY(object xValue, params object[] yValue)
         {

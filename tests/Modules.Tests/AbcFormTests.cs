@@ -16,7 +16,7 @@ namespace Modules.Tests
     [Collection("Modules")]
     public class AbcFormTests
     {
-        /// <summary>K4: fABC opens, computes the classes of a sales history, draws its two charts and exports the table to Excel.</summary>
+        /// <summary>K4: fABC opens, computes the classes of a sales history, shows its two charts at once and exports the table to Excel.</summary>
         [Fact]
         public void AbcFormChartsAndExportsTheAnalysis()
         {
@@ -53,12 +53,16 @@ namespace Modules.Tests
                 Assert.Equal("По сумме выручки", total.Titles[0].Text);
                 Assert.Equal(new[] { "C", "A" }, total.Series["ABC Analysis"].Points.Select(p => p.AxisLabel));
                 Assert.Equal(SeriesChartType.Doughnut, quantity.Series["ABC Analysis"].ChartType);
-                using (var picture = new Bitmap(total.Width, total.Height))
-                {
-                    total.DrawToBitmap(picture, new Rectangle(0, 0, total.Width, total.Height));
-                    Color orange = Color.FromArgb(255, 154, 60);
-                    Assert.Contains(Enumerable.Range(0, picture.Width).SelectMany(x => Enumerable.Range(0, picture.Height).Select(y => picture.GetPixel(x, y))), c => c.ToArgb() == orange.ToArgb());
-                }
+                // What the screen shows once the click is handled: both charts draw their class A slice.
+                Application.DoEvents();
+                foreach (Chart chart in new[] { total, quantity })
+                    using (var picture = new Bitmap(chart.Width, chart.Height))
+                    {
+                        using (var screen = Graphics.FromImage(picture))
+                            screen.CopyFromScreen(chart.PointToScreen(Point.Empty), Point.Empty, chart.Size);
+                        Color orange = Color.FromArgb(255, 154, 60);
+                        Assert.Contains(Enumerable.Range(0, picture.Width).SelectMany(x => Enumerable.Range(0, picture.Height).Select(y => picture.GetPixel(x, y))), c => c.ToArgb() == orange.ToArgb());
+                    }
 
                 Dialogs.Click(Dialogs.Field<Control>(form, "kbClose"));
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
