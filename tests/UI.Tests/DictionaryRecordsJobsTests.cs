@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -99,7 +100,7 @@ namespace UI.Tests
 
         /// <summary>
         /// The wizard creates a database, then its «Объект», «Организация», «Партнёр» and «Пользователь» buttons
-        /// open the first records' cards, which save the new names that the buttons then show.
+        /// open the first records' cards, which save the new names that the buttons then show on screen.
         /// </summary>
         [Fact]
         public void WizardSavesFirstRecords()
@@ -135,8 +136,12 @@ namespace UI.Tests
 
                     foreach (var (button, _, _, text) in cards)
                     {
-                        Dialogs.Click(Dialogs.Field<Control>(wizard, button));
-                        Assert.Equal(text, Dialogs.Field<KryptonButton>(wizard, button).Values.ExtraText);
+                        var card = Dialogs.Field<KryptonButton>(wizard, button);
+                        int[] before = OnScreen(card);
+                        Dialogs.Click(card);
+                        Assert.Equal(text, card.Values.ExtraText);
+                        // The card shows the saved name in place of its former extra text.
+                        Assert.NotEqual(before, OnScreen(card));
                     }
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 }
@@ -157,6 +162,18 @@ namespace UI.Tests
                     con.Open();
                     cmd.ExecuteNonQuery();
                 }
+            }
+        }
+
+        /// <summary>The colours the screen shows of a control once its pending painting is done.</summary>
+        private static int[] OnScreen(Control control)
+        {
+            Application.DoEvents();
+            using (var picture = new Bitmap(control.Width, control.Height))
+            {
+                using (var screen = Graphics.FromImage(picture))
+                    screen.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, control.Size);
+                return Enumerable.Range(0, picture.Width * picture.Height).Select(i => picture.GetPixel(i % picture.Width, i / picture.Width).ToArgb()).ToArray();
             }
         }
 

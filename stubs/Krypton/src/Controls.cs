@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Krypton.Toolkit
 {
-    /// <summary>Push button; Values.Text and Values.Image are the button's Text and Image.</summary>
+    /// <summary>Push button; Values.Text and Values.Image are the button's Text and Image, Values.ExtraText is drawn as its long text.</summary>
     public class KryptonButton : Button
     {
         private ButtonValues values;
@@ -32,6 +32,20 @@ namespace Krypton.Toolkit
         {
             StateCommon.ApplyTo(this);
             base.OnCreateControl();
+        }
+
+        /// <summary>Draws the extra text over the button in the long text's font and colour, where its alignment puts it (below the text by default).</summary>
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            if (string.IsNullOrEmpty(Values.ExtraText))
+                return;
+            var longText = StateCommon.Content.LongText;
+            var flags = TextFormatFlags.EndEllipsis
+                | (longText.TextH == PaletteRelativeAlign.Near ? TextFormatFlags.Left : longText.TextH == PaletteRelativeAlign.Far ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter)
+                | (longText.TextV == PaletteRelativeAlign.Near ? TextFormatFlags.Top : longText.TextV == PaletteRelativeAlign.Center ? TextFormatFlags.VerticalCenter : TextFormatFlags.Bottom);
+            TextRenderer.DrawText(pevent.Graphics, Values.ExtraText, longText.Font ?? Font, Rectangle.Inflate(ClientRectangle, -4, -4),
+                longText.Color1 != Color.Empty ? longText.Color1 : ForeColor, flags);
         }
     }
 

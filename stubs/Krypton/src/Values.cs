@@ -80,7 +80,7 @@ namespace Krypton.Toolkit
         public Image ImageCheckedTracking { get; set; }
     }
 
-    /// <summary>Text, extra text and image of a button or label; Text and Image go to the owner control.</summary>
+    /// <summary>Text, extra text and image of a button or label; Text and Image go to the owner control, a new extra text repaints it.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class ButtonValues
     {
@@ -96,7 +96,7 @@ namespace Krypton.Toolkit
         }
 
         public string Text { get => owner.Text; set => owner.Text = value; }
-        public string ExtraText { get => extraText; set { extraText = value ?? string.Empty; } }
+        public string ExtraText { get => extraText; set { extraText = value ?? string.Empty; owner.Invalidate(); } }
         public Image Image { get => image; set { image = value; setImage?.Invoke(value); } }
         public Color? DropDownArrowColor { get; set; }
     }
