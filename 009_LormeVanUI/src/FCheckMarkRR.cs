@@ -45,6 +45,8 @@ namespace LormeVan.UI
             // the dialog can only end with Cancel.
             if(isClose || BusinesLogic.CurrentSettings_v2.IsBlockNotCheckMarkChz) {
                 btnApply.Visible = false;
+                // Under Mono a hidden control still holds its cell, so the button leaves the table.
+                tlpMain.Controls.Remove(btnApply);
                 btnCancel.Text = Lang.Закрыть;
                 tlpMain.SetColumn(btnCancel, 0);
                 tlpMain.SetColumnSpan(btnCancel, 2);

@@ -204,7 +204,8 @@ namespace FrontOffice.Tests
             Assert.Contains("Бонусов доступно: " + 300m.ToString("C2"), shown);
         }
 
-        /// <summary>F9, M12: a mark the Chestny Znak check refuses opens FCheckMarkRR with the code's answer; in permissive mode the cashier adds the good anyway.</summary>
+        /// <summary>F9, M12: a mark the Chestny Znak check refuses opens FCheckMarkRR with the code's answer; with the sale of unchecked marks
+        /// barred it offers only «Закрыть» and the good stays out, in permissive mode the cashier adds the good anyway.</summary>
         [Fact]
         public void RefusedMarkShowsTheCheckWindowAndMayBeAdded()
         {
@@ -223,10 +224,23 @@ namespace FrontOffice.Tests
             server.Post("/chz/keys", "{\"key\":\"chz-key\",\"inn\":\"7700000001\"}");
             server.Post("/chz/codes", "[{\"cis\":\"" + mark.Replace("\u001d", "\\u001d") + "\",\"productGroup\":\"shoes\",\"status\":\"RETIRED\",\"ownerInn\":\"7700000001\"}]");
             CurrentSettings_v2.TypeCheckMarkChZ = 2;
-            CurrentSettings_v2.IsBlockNotCheckMarkChz = false;
-            string sold = null;
+            string sold = null, buttons = null;
             try
             {
+                CurrentSettings_v2.IsBlockNotCheckMarkChz = true;
+                using (var dialogs = new Dialogs().On("FCheckMarkRR", f =>
+                {
+                    buttons = string.Join(",", Dialogs.All(f).OfType<Button>().Where(b => b.Visible).Select(b => b.Text));
+                    Dialogs.Click(Dialogs.Find<Control>(f, "btnCancel"));
+                }))
+                {
+                    Scan(mark);
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                }
+                Assert.Equal(LormeVan.Resources.Lang.Закрыть, buttons);
+                Assert.Empty(Receipt());
+
+                CurrentSettings_v2.IsBlockNotCheckMarkChz = false;
                 using (var dialogs = new Dialogs().On("FCheckMarkRR", f =>
                 {
                     sold = Dialogs.Find<Label>(f, "lblSold").Text;
