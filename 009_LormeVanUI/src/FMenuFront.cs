@@ -43,7 +43,8 @@ namespace LormeVan.UI
 
             // Only the designer columns show. ID and MenuGroupID stay in the data but are hidden.
             dgvDictionary.AutoGenerateColumns = false;
-            dgvDictionary.DataSource = bsPositions;
+            // Under Mono a grid bound to an empty BindingSource shows no values, so it is bound when the goods come.
+            bsPositions.DataSourceChanged += (s, e) => dgvDictionary.DataSource = bsPositions;
 
             //Лог
             ApplicationLog.Add(Resources.Lang.ЗапущенМодуль, this.Text);

@@ -176,9 +176,10 @@ namespace CylaRen
             dgvUnFormalDocs.AutoGenerateColumns = false;
             dgvDoc.AutoGenerateColumns = false;
 
-            dgvDoc.DataSource = BstpBelarusDocs;
-            dgvFormalDocs.DataSource = bsFormalDocs;
-            dgvUnFormalDocs.DataSource = bsUnFormalDocs;
+            // Under Mono a grid bound to an empty BindingSource shows no values, so each is bound when its list comes.
+            BstpBelarusDocs.DataSourceChanged += (s, e) => dgvDoc.DataSource = BstpBelarusDocs;
+            bsFormalDocs.DataSourceChanged += (s, e) => dgvFormalDocs.DataSource = bsFormalDocs;
+            bsUnFormalDocs.DataSourceChanged += (s, e) => dgvUnFormalDocs.DataSource = bsUnFormalDocs;
 
             bsFormalDocs.CurrentItemChanged += bsFormalDocs_CurrentItemChanged;
             bsUnFormalDocs.CurrentItemChanged += bsUnFormalDocs_CurrentItemChanged;

@@ -179,7 +179,7 @@ namespace CylaRen.Tests
 
         /// <summary>
         /// K5 from the main window: the EDO entry of FMain_v2 takes its settings from the active EDO
-        /// device and lists the operator's incoming documents.
+        /// device and lists the operator's incoming documents with their numbers.
         /// </summary>
         [Fact]
         public void MainWindow_OpensEdoWithTheDeviceAndListsIncomingDocuments()
@@ -199,7 +199,7 @@ namespace CylaRen.Tests
                 main.Show();
                 var edo = Assert.IsType<fEDOConnectorMain>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEdo"));
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-                Assert.Contains(Dialogs.Field<BindingSource>(edo, "bsFormalDocs").Cast<ItemDocumentsPlatforma>(), d => d.invoice_num == "91");
+                Assert.Contains(Dialogs.Field<DataGridView>(edo, "dgvFormalDocs").Rows.Cast<DataGridViewRow>(), r => "91".Equals(r.Cells["colInvoice_num"].FormattedValue));
                 main.Close();
             }
             File.Delete(DevicesRegistry.FilePath);

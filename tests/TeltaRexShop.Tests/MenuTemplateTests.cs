@@ -15,7 +15,7 @@ namespace TeltaRexShop.Tests
         {
         }
 
-        /// <summary>M17: the first menu template of a fresh database is created, gets a group and a good, and prints through the shipped «Menu» layout of the print settings the program creates.</summary>
+        /// <summary>M17: the first menu template of a fresh database is created, gets a group and a good, shows the good in its list and prints through the shipped «Menu» layout of the print settings the program creates.</summary>
         [Fact]
         public void FirstMenuTemplateIsFilledAndPrinted()
         {
@@ -33,7 +33,7 @@ namespace TeltaRexShop.Tests
             string settings = (Paths.PathDataApp + "PrintManager_v2.xml").Replace('\\', '/');
             string kept = File.Exists(settings) ? File.ReadAllText(settings) : null;
             File.Delete(settings);
-            string printed = null;
+            string printed = null, shown = null;
             try
             {
                 using (var dialogs = new Dialogs()
@@ -50,6 +50,7 @@ namespace TeltaRexShop.Tests
                         TreeView tree = Dialogs.Field<TreeView>(menu, "tvDictionary");
                         Dialogs.Invoke(menu, "tvDictionary_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.Nodes[0], "Напитки"));
                         Dialogs.Invoke(menu, "btnOpenDictionary_Click", null, EventArgs.Empty);
+                        shown = (string)Dialogs.Field<DataGridView>(menu, "dgvDictionary").Rows[0].Cells["colDisplayName"].FormattedValue;
                         Dialogs.Invoke(menu, "btnPrintMenu_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                         menu.Close();
                     })
@@ -86,6 +87,7 @@ namespace TeltaRexShop.Tests
                     File.WriteAllText(settings, kept);
             }
 
+            Assert.Equal("Лимонад домашний", shown);
             Assert.Contains("Летнее меню", printed);
             Assert.Contains("Напитки", printed);
             Assert.Contains("Лимонад домашний", printed);
