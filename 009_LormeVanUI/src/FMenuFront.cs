@@ -476,8 +476,9 @@ namespace LormeVan.UI
                 }
             }
 
-            // Commits the last row begun with AddNew.
+            // Commits the last row begun with AddNew. Mono's grid counts the committed row twice, so it is drawn anew.
             bsPositions.EndEdit();
+            bsPositions.ResetBindings(false);
             return true;
         }
 

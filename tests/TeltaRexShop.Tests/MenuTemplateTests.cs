@@ -50,7 +50,8 @@ namespace TeltaRexShop.Tests
                         TreeView tree = Dialogs.Field<TreeView>(menu, "tvDictionary");
                         Dialogs.Invoke(menu, "tvDictionary_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.Nodes[0], "Напитки"));
                         Dialogs.Invoke(menu, "btnOpenDictionary_Click", null, EventArgs.Empty);
-                        shown = (string)Dialogs.Field<DataGridView>(menu, "dgvDictionary").Rows[0].Cells["colDisplayName"].FormattedValue;
+                        var rows = Dialogs.Field<DataGridView>(menu, "dgvDictionary").Rows;
+                        shown = rows.Count + " " + rows[0].Cells["colDisplayName"].FormattedValue;
                         Dialogs.Invoke(menu, "btnPrintMenu_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                         menu.Close();
                     })
@@ -87,7 +88,7 @@ namespace TeltaRexShop.Tests
                     File.WriteAllText(settings, kept);
             }
 
-            Assert.Equal("Лимонад домашний", shown);
+            Assert.Equal("1 Лимонад домашний", shown);
             Assert.Contains("Летнее меню", printed);
             Assert.Contains("Напитки", printed);
             Assert.Contains("Лимонад домашний", printed);
