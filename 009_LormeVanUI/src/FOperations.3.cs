@@ -261,7 +261,7 @@ namespace LormeVan.UI
             // BaseOperType falls back to TypeOperation only once. After that it keeps its value,
             // so the base type survives later changes to TypeOperation.
             opData.BaseOperType = opData.BaseOperType == 0 ? opData.TypeOperation : opData.BaseOperType;
-            var tempDoc = Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.BaseOperType, machineName: opData.MachineName);
+            var tempDoc = Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.BaseOperType, machineName: opData.MachineName, isDocuments: true);
             if (tempDoc != null)
             {
                 var partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == tempDoc.PartnerID);

@@ -74,7 +74,7 @@ namespace UI.Tests
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 7 AND objectid = @id", store.ID));
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 8 AND objectid = @id", shop.ID));
 
-            // Reopened as the report preview opens a saved document, the transfer shows its target store.
+            // Reopened as the report preview opens a saved document, the transfer shows its target store and its two lines once.
             var saved = new FOperations(0) { DocStatus = 1 };
             saved.opData.CurrentDoc = Convert.ToInt32(Scalar("SELECT MAX(docnumber) FROM operations WHERE opertype = 7 AND objectid = @id", store.ID));
             saved.opData.TypeOperation = (int)ECodeOperationType.Transfer;
@@ -83,7 +83,10 @@ namespace UI.Tests
             using (saved)
             {
                 saved.Show();
+                Assert.Equal(store.DisplayName, Dialogs.Field<Control>(saved, "ktbObject").Text);
                 Assert.Equal(shop.DisplayName, Dialogs.Field<Control>(saved, "ktbTransferObject").Text);
+                Assert.Equal(new[] { (bread.ID, 4m), (milk.ID, 3m) }, Dialogs.Field<BindingSource>(saved, "bsCurrentOperation").List.Cast<Operation>()
+                    .Where(o => o.Good != null && o.Good.ID != 0).Select(o => (o.Good.ID, o.Quantity)).ToArray());
             }
         }
 
