@@ -641,7 +641,16 @@ namespace LormeVan.UI
 
         private void FOperations_Shown(object sender, EventArgs e)
         {
-            ChangeFocusControl();
+            // Under Mono a form made visible before it is placed on its page is shown before its
+            // Load, when the grid still has all its columns, so the focus waits for Load.
+            if (IsHandleCreated)
+            {
+                ChangeFocusControl();
+            }
+            else
+            {
+                Load += (s, a) => ChangeFocusControl();
+            }
         }
 
         #endregion

@@ -95,6 +95,9 @@ namespace LormeVan.UI
             dgvOperation.Columns["AttributeValue"].DisplayIndex = 5;
             dgvOperation.Columns["colOpen"].DisplayIndex = 6;
             dgvSubOperation.Columns["colSubOpen"].DisplayIndex = 6;
+            // Under Mono hiding columns leaves the fill column as narrow as it was beside them; a
+            // layout widens it again.
+            dgvOperation.PerformLayout();
             // This is read after Deserializing, so it reflects the MinQuantity column as it stands
             // after that call.
             isLoadMinimalQuantity = dgvOperation.Columns["MinQuantity"].Visible;

@@ -30,18 +30,24 @@ namespace Modules.Tests
             Good_v3 good = ModulesDatabase.NewGood("Товар по договору", "4600000000031", 120m);
             Good_v3 second = ModulesDatabase.NewGood("Второй товар по договору", "4600000000048", 80m);
 
-            using (var main = new Form())
+            using (var main = new Form { Size = new System.Drawing.Size(1200, 800) })
             // The plain good has no batches: the batch choice of the sales document is closed.
             using (var dialogs = new Dialogs()
                 .On("FDictionary", PickOrganization)
                 .On("FAttributes", f => ((IButtonControl)Dialogs.Field<Control>(f, "btnClose")).PerformClick()))
             {
+                var pages = new TabControl { Dock = DockStyle.Fill, TabPages = { new TabPage() } };
+                main.Controls.Add(pages);
                 main.Show();
                 Form sales = null;
+                // As the main window shows a page: the form on a new tab beside the open one.
                 CommonUI.pageHandler = f =>
                 {
                     sales = f;
-                    main.Controls.Add(f);
+                    var page = new TabPage();
+                    page.Controls.Add(f);
+                    pages.TabPages.Add(page);
+                    pages.SelectedTab = page;
                 };
 
                 // A new contract of the type, two goods found by their barcodes, an organization from the dictionary.
@@ -87,6 +93,9 @@ namespace Modules.Tests
                 Assert.Equal(1m, lines[0].Quantity);
                 Assert.Equal(120m, lines[0].PriceOut);
                 Assert.Equal(partner.ID, operations.opData.Partner.ID);
+                // The grid shows the goods' names, their quantities and prices wide enough to read.
+                var grid = Dialogs.Field<DataGridView>(operations, "dgvOperation");
+                Assert.All(new[] { "DisplayName", "Quantity", "PriceOut" }, c => Assert.True(grid.GetColumnDisplayRectangle(grid.Columns[c].Index, true).Width > 50, c));
                 operations.Close();
             }
         }
