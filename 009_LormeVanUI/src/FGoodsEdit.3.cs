@@ -375,6 +375,8 @@ namespace LormeVan.UI
 
                 SafeBind(kcbMarkProductionType, "SelectedValue", good.Property, "GoodType");
                 SafeBind(ktbPartner, "Text", good.Property, "Partner");
+                // The box only shows the partner picked by its button: its text never goes back.
+                ktbPartner.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;
 
                 SafeBind(knudMargin, "Value", good, "Margin");
                 SafeBind(chbAskAge, "Checked", good.Property, "AskAge");

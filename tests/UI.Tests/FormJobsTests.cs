@@ -79,6 +79,42 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>FGoodsEdit's «Другие» page takes the supplier picked in the dictionary; the saved good shows it there again.</summary>
+        [Fact]
+        public void GoodsCardSavesPickedPartner()
+        {
+            var good = new Good_v3 { DisplayName = "Сок яблочный" };
+            var supplier = new Partner_v3 { DisplayName = "ООО Садовод", PrintName = "ООО Садовод" };
+            Assert.True(good.Add() && supplier.Add());
+            TeltaRexData.LoadGoods();
+            FGoodsEdit form = FGoodsEdit.Instance;
+            try
+            {
+                using (var dialogs = new Dialogs().On("FDictionary", picker => DocumentMenuJobsTests.Pick(picker, supplier.ID)))
+                {
+                    form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
+                    form.Show();
+                    Open(form, "knMain", "kpMain");
+                    Open(form, "knCommon", "kpAdvanced");
+                    Invoke(form, "BsaOpenPartner_Click", null, EventArgs.Empty);
+                    Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                }
+                form.Hide();
+
+                TeltaRexData.LoadGoods();
+                form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
+                form.Show();
+                Open(form, "knMain", "kpMain");
+                Open(form, "knCommon", "kpAdvanced");
+                Assert.Equal(supplier.ToString(), Field<Control>(form, "ktbPartner").Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         /// <summary>FPartnersEdit saves a new partner with the names and phone typed into its card.</summary>
         [Fact]
         public void PartnerCardSavesNewPartner()
