@@ -361,7 +361,7 @@ namespace LormeVan.UI
             // 
             // kbLoad
             // 
-            this.kbLoad.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.kbLoad.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left)));
             this.kbLoad.Cursor = Cursors.Hand;
             this.kbLoad.Location = new Point(206, 7);
             this.kbLoad.Name = "kbLoad";

@@ -53,6 +53,18 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>FNotesEdit's «Загрузить» lies inside its panel, where the user can click it.</summary>
+        [Fact]
+        public void NotesLoadButtonIsInSight()
+        {
+            using (var form = new FNotesEdit())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.True(Dialogs.Field<Control>(form, "pTop").ClientRectangle.Contains(Dialogs.Field<Control>(form, "kbLoad").Bounds));
+            }
+        }
+
         /// <summary>FLogViewer shows the newest log of the program, written through the program's log configuration.</summary>
         [Fact]
         public void LogViewerShowsProgramLog()
