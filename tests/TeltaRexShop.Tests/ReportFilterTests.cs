@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ namespace TeltaRexShop.Tests
         {
         }
 
-        /// <summary>M15: the shipped «Продажи за период» with a date range, a combo, a partner and a text filter gives the rows they select, charts them and exports them.</summary>
+        /// <summary>M15: the shipped «Продажи за период» with a date range, a combo, a partner and a text filter gives the rows they select, charts them, heads its totals and exports them.</summary>
         [Fact]
         public void SalesReportFiltersReachTheQueryAndExport()
         {
@@ -40,6 +41,7 @@ namespace TeltaRexShop.Tests
             string export = Path.Combine(Path.GetTempPath(), "report_" + tag + ".csv");
             string[] goods = null, partners = null, bars = null, lines = null;
             FOperations sale = null;
+            bool headed = false;
             using (var dialogs = new Dialogs()
                 .On("FAuthorization", f =>
                 {
@@ -77,6 +79,16 @@ namespace TeltaRexShop.Tests
                     goods = rows.Select(r => r.Cells["good"].Value?.ToString()).ToArray();
                     partners = rows.Select(r => r.Cells["partner"].Value?.ToString()).ToArray();
                     bars = Dialogs.Field<Chart>(preview, "chart1").Series[0].Points.Select(p => p.AxisLabel).ToArray();
+                    // The screen shows the rows' count with its heading («Строк») drawn after the number.
+                    var count = Dialogs.Find<KryptonLabel>(preview, "lblRowCount");
+                    Application.DoEvents();
+                    using (var picture = new Bitmap(count.Width, count.Height))
+                    {
+                        using (var screen = Graphics.FromImage(picture))
+                            screen.CopyFromScreen(count.PointToScreen(Point.Empty), Point.Empty, count.Size);
+                        int after = TextRenderer.MeasureText(count.Text, count.Font).Width + 4;
+                        headed = Enumerable.Range(after, count.Width - after).Any(x => Enumerable.Range(0, count.Height).Any(y => picture.GetPixel(x, y).ToArgb() != count.BackColor.ToArgb()));
+                    }
                     Dialogs.Field<SaveFileDialog>(preview, "sfdExport").FileName = export;
                     Dialogs.Invoke(preview, "tsmiExportCSV_Click", null, EventArgs.Empty);
                     // «Открыть документ» on the row opens the sale in FOperations with its line.
@@ -97,6 +109,7 @@ namespace TeltaRexShop.Tests
             Assert.Equal(new[] { tea.DisplayName }, goods);
             Assert.Equal(new[] { buyer.DisplayName }, partners);
             Assert.Equal(new[] { tea.DisplayName }, bars);
+            Assert.True(headed);
             Assert.Equal(ECodeOperationType.Sale, sale.opData.OperType);
             Assert.Equal(new[] { tea.DisplayName }, lines);
             string csv = File.ReadAllText(export);

@@ -215,7 +215,7 @@ namespace Krypton.Toolkit
         public CheckBoxImages Images { get; } = new CheckBoxImages();
     }
 
-    /// <summary>Label; Values.Text and Values.Image are the label's Text and Image.</summary>
+    /// <summary>Label; Values.Text and Values.Image are the label's Text and Image, Values.ExtraText is drawn after the text as its long text.</summary>
     public class KryptonLabel : Label
     {
         private ButtonValues values;
@@ -225,7 +225,7 @@ namespace Krypton.Toolkit
             AutoSize = true;
         }
 
-        public ButtonValues Values => values ??= new ButtonValues(this, image => Image = image);
+        public ButtonValues Values => values ??= new ButtonValues(this, image => Image = image, OnExtraTextChanged);
         public PaletteState StateCommon { get; } = new PaletteState();
         public LabelStyle LabelStyle { get; set; } = LabelStyle.NormalControl;
 
@@ -233,6 +233,36 @@ namespace Krypton.Toolkit
         {
             StateCommon.ApplyTo(this);
             base.OnCreateControl();
+        }
+
+        /// <summary>The size of the text followed by the extra text.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var size = base.GetPreferredSize(proposedSize);
+            if (string.IsNullOrEmpty(Values.ExtraText))
+                return size;
+            var extra = TextRenderer.MeasureText(Values.ExtraText, StateCommon.LongText.Font ?? Font);
+            return new Size(size.Width + extra.Width, Math.Max(size.Height, extra.Height + Padding.Vertical));
+        }
+
+        /// <summary>Draws the extra text after the text on its line, in the long text's font and colour.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (string.IsNullOrEmpty(Values.ExtraText))
+                return;
+            var longText = StateCommon.LongText;
+            TextRenderer.DrawText(e.Graphics, Values.ExtraText, longText.Font ?? Font, new Point(base.GetPreferredSize(Size.Empty).Width - Padding.Right, Padding.Top),
+                longText.Color1 != Color.Empty ? longText.Color1 : ForeColor);
+        }
+
+        /// <summary>Sizes and lays the label out anew for its new extra text, as for a new text, and repaints it.</summary>
+        private void OnExtraTextChanged()
+        {
+            if (AutoSize)
+                Size = PreferredSize;
+            Parent?.PerformLayout(this, "Text");
+            Invalidate();
         }
     }
 

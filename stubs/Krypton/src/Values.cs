@@ -80,23 +80,25 @@ namespace Krypton.Toolkit
         public Image ImageCheckedTracking { get; set; }
     }
 
-    /// <summary>Text, extra text and image of a button or label; Text and Image go to the owner control, a new extra text repaints it.</summary>
+    /// <summary>Text, extra text and image of a button or label; Text and Image go to the owner control, a new extra text repaints it (and lays a label out anew).</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class ButtonValues
     {
         private readonly Control owner;
         private readonly Action<Image> setImage;
         private Image image;
+        private readonly Action extraTextChanged;
         private string extraText = string.Empty;
 
-        internal ButtonValues(Control owner, Action<Image> setImage)
+        internal ButtonValues(Control owner, Action<Image> setImage, Action extraTextChanged = null)
         {
             this.owner = owner;
             this.setImage = setImage;
+            this.extraTextChanged = extraTextChanged ?? owner.Invalidate;
         }
 
         public string Text { get => owner.Text; set => owner.Text = value; }
-        public string ExtraText { get => extraText; set { extraText = value ?? string.Empty; owner.Invalidate(); } }
+        public string ExtraText { get => extraText; set { extraText = value ?? string.Empty; extraTextChanged(); } }
         public Image Image { get => image; set { image = value; setImage?.Invoke(value); } }
         public Color? DropDownArrowColor { get; set; }
     }
