@@ -54,15 +54,8 @@ namespace Modules.Tests
                 Assert.Equal(new[] { "C", "A" }, total.Series["ABC Analysis"].Points.Select(p => p.AxisLabel));
                 Assert.Equal(SeriesChartType.Doughnut, quantity.Series["ABC Analysis"].ChartType);
                 // What the screen shows once the click is handled: both charts draw their class A slice.
-                Application.DoEvents();
                 foreach (Chart chart in new[] { total, quantity })
-                    using (var picture = new Bitmap(chart.Width, chart.Height))
-                    {
-                        using (var screen = Graphics.FromImage(picture))
-                            screen.CopyFromScreen(chart.PointToScreen(Point.Empty), Point.Empty, chart.Size);
-                        Color orange = Color.FromArgb(255, 154, 60);
-                        Assert.Contains(Enumerable.Range(0, picture.Width).SelectMany(x => Enumerable.Range(0, picture.Height).Select(y => picture.GetPixel(x, y))), c => c.ToArgb() == orange.ToArgb());
-                    }
+                    Assert.Contains(Color.FromArgb(255, 154, 60).ToArgb(), Dialogs.OnScreen(chart));
 
                 Dialogs.Click(Dialogs.Field<Control>(form, "kbClose"));
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());

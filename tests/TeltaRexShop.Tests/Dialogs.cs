@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -110,6 +111,18 @@ namespace TeltaRexShop.Tests
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
             grid.EndEdit();
+        }
+
+        /// <summary>The colours the screen shows of a control once its pending painting is done, row by row.</summary>
+        public static int[] OnScreen(Control control)
+        {
+            Application.DoEvents();
+            using (var picture = new Bitmap(control.Width, control.Height))
+            {
+                using (var screen = Graphics.FromImage(picture))
+                    screen.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, control.Size);
+                return Enumerable.Range(0, picture.Width * picture.Height).Select(i => picture.GetPixel(i % picture.Width, i / picture.Width).ToArgb()).ToArray();
+            }
         }
 
         public static IEnumerable<Control> All(Control root)

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,14 +80,9 @@ namespace TeltaRexShop.Tests
                     bars = Dialogs.Field<Chart>(preview, "chart1").Series[0].Points.Select(p => p.AxisLabel).ToArray();
                     // The screen shows the rows' count with its heading («Строк») drawn after the number.
                     var count = Dialogs.Find<KryptonLabel>(preview, "lblRowCount");
-                    Application.DoEvents();
-                    using (var picture = new Bitmap(count.Width, count.Height))
-                    {
-                        using (var screen = Graphics.FromImage(picture))
-                            screen.CopyFromScreen(count.PointToScreen(Point.Empty), Point.Empty, count.Size);
-                        int after = TextRenderer.MeasureText(count.Text, count.Font).Width + 4;
-                        headed = Enumerable.Range(after, count.Width - after).Any(x => Enumerable.Range(0, count.Height).Any(y => picture.GetPixel(x, y).ToArgb() != count.BackColor.ToArgb()));
-                    }
+                    int[] shown = Dialogs.OnScreen(count);
+                    int after = TextRenderer.MeasureText(count.Text, count.Font).Width + 4;
+                    headed = Enumerable.Range(0, shown.Length).Any(i => i % count.Width >= after && shown[i] != count.BackColor.ToArgb());
                     Dialogs.Field<SaveFileDialog>(preview, "sfdExport").FileName = export;
                     Dialogs.Invoke(preview, "tsmiExportCSV_Click", null, EventArgs.Empty);
                     // «Открыть документ» on the row opens the sale in FOperations with its line.

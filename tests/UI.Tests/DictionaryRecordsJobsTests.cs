@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -137,11 +136,11 @@ namespace UI.Tests
                     foreach (var (button, _, _, text) in cards)
                     {
                         var card = Dialogs.Field<KryptonButton>(wizard, button);
-                        int[] before = OnScreen(card);
+                        int[] before = Dialogs.OnScreen(card);
                         Dialogs.Click(card);
                         Assert.Equal(text, card.Values.ExtraText);
                         // The card shows the saved name in place of its former extra text.
-                        Assert.NotEqual(before, OnScreen(card));
+                        Assert.NotEqual(before, Dialogs.OnScreen(card));
                     }
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 }
@@ -162,18 +161,6 @@ namespace UI.Tests
                     con.Open();
                     cmd.ExecuteNonQuery();
                 }
-            }
-        }
-
-        /// <summary>The colours the screen shows of a control once its pending painting is done.</summary>
-        private static int[] OnScreen(Control control)
-        {
-            Application.DoEvents();
-            using (var picture = new Bitmap(control.Width, control.Height))
-            {
-                using (var screen = Graphics.FromImage(picture))
-                    screen.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, control.Size);
-                return Enumerable.Range(0, picture.Width * picture.Height).Select(i => picture.GetPixel(i % picture.Width, i / picture.Width).ToArgb()).ToArray();
             }
         }
 
