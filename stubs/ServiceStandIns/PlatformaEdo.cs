@@ -17,7 +17,8 @@ public static partial class Platforma
     sealed class EdoDocument
     {
         public long Id;
-        public string Type, Status, InvoiceNum, FileName;
+        public string Type, Status, InvoiceNum, FileName, Function, Date, SellerName, SellerInn, SellerKpp;
+        public decimal Sum, Vat;
         public long SenderId, RecipientId;
         public bool LabeledGoods;
         public byte[] Content, Signature;
@@ -46,6 +47,8 @@ public static partial class Platforma
 
     public static void MapPlatformaEdo(this IEndpointRouteBuilder app)
     {
+        // The program's own UPDs come in windows-1251.
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         app.MapPost("/platforma/documents", (JsonObject body) =>
         {
             var sender = ByInn((string)body["senderInn"]);
@@ -58,7 +61,7 @@ public static partial class Platforma
                 FileName = (string)body["fileName"] ?? "document.xml", SenderId = sender.Id, RecipientId = recipient.Id, LabeledGoods = (bool?)body["labeledGoods"] ?? false,
                 Content = Encoding.UTF8.GetBytes((string)body["content"] ?? string.Empty)
             };
-            lock (EdoDocuments) EdoDocuments.Add(d);
+            lock (EdoDocuments) EdoDocuments.Add(Described(d, body));
             return Results.Json(new { id = d.Id });
         });
         app.MapPut("/platforma/licenses/{gid}", (string gid, JsonObject body) =>
@@ -134,7 +137,7 @@ public static partial class Platforma
                 FileName = (string)body["fileName"] ?? "document.xml", SenderId = me.Id, RecipientId = recipient.Id, Content = content, Signature = signature,
                 LabeledGoods = (bool?)body["labeledGoods"] ?? false
             };
-            lock (EdoDocuments) EdoDocuments.Add(d);
+            lock (EdoDocuments) EdoDocuments.Add(Described(d, body));
             return Results.Json(DocumentInfo(d));
         }));
         docs.MapPost("/documents/{id:long}/receipts", (long id, JsonObject body, HttpRequest request) => Authorized(request, me =>
@@ -175,16 +178,53 @@ public static partial class Platforma
     static object DocumentInfo(EdoDocument d) => new
     {
         id = d.Id, type = d.Type, status = d.Status, invoice_num = d.InvoiceNum, labeledGoods = d.LabeledGoods, fileName = d.FileName,
-        created = d.Created, modified = d.Modified, sender = new { id = d.SenderId.ToString() }, recipient = new { id = d.RecipientId.ToString() },
+        invoice_function = d.Function, invoice_date = d.Date, invoice_seller_name = d.SellerName, invoice_seller_inn = d.SellerInn,
+        invoice_seller_kpp = d.SellerKpp, sum = d.Sum, vat = d.Vat,
+        created = d.Created, modified = d.Modified, sender = new { id = GidOf(d.SenderId) }, recipient = new { id = GidOf(d.RecipientId) },
         receipts = d.Receipts.Select(r => r.Id)
     };
 
     static object ReceiptInfo(EdoDocument d, Receipt r) => new
     {
         type = r.Type, id = r.Id, created = r.Created, modified = r.Modified, status = r.Status, fileId = r.Id.ToString(),
-        sender = new { id = d.RecipientId.ToString() }, recipient = new { id = d.SenderId.ToString() },
+        sender = new { id = GidOf(d.RecipientId) }, recipient = new { id = GidOf(d.SenderId) },
         content = new { uri = $"/document/public/api/v3/documents/{d.Id}/receipts/{r.Id}/content" }
     };
+
+    /// <summary>The operator names a subscriber by its gid, as its subscriber lookup takes it.</summary>
+    static string GidOf(long id)
+    {
+        lock (Subscribers) return Subscribers.First(s => s.Id == id).Gid;
+    }
+
+    /// <summary>
+    /// Takes the number, date, function, seller and totals from the UPD's XML (format 5.03); what the content does not
+    /// hold (an informal document, a file that is not a UPD) comes from the fields given with the document.
+    /// </summary>
+    static EdoDocument Described(EdoDocument d, JsonObject body)
+    {
+        XElement doc = null;
+        try
+        {
+            doc = XDocument.Load(new MemoryStream(d.Content)).Root?.Element("Документ");
+        }
+        catch (System.Xml.XmlException)
+        {
+        }
+        var invoice = doc?.Element("СвСчФакт");
+        var seller = invoice?.Element("СвПрод")?.Element("ИдСв")?.Elements().FirstOrDefault();
+        var totals = doc?.Element("ТаблСчФакт")?.Element("ВсегоОпл");
+        var person = seller?.Element("ФИО")?.Attributes().Select(a => a.Value);
+        d.InvoiceNum = (string)invoice?.Attribute("НомерДок") ?? d.InvoiceNum;
+        d.Function = (string)doc?.Attribute("Функция") ?? (string)body["invoice_function"];
+        d.Date = (string)invoice?.Attribute("ДатаДок") ?? (string)body["invoice_date"];
+        d.SellerName = (string)seller?.Attribute("НаимОрг") ?? (person != null ? string.Join(" ", person) : (string)body["invoice_seller_name"]);
+        d.SellerInn = (string)seller?.Attribute("ИННЮЛ") ?? (string)seller?.Attribute("ИННФЛ") ?? (string)body["invoice_seller_inn"];
+        d.SellerKpp = (string)seller?.Attribute("КПП") ?? (string)body["invoice_seller_kpp"];
+        d.Sum = (decimal?)totals?.Attribute("СтТовУчНалВсего") ?? (decimal?)body["sum"] ?? 0;
+        d.Vat = (decimal?)totals?.Element("СумНалВсего")?.Element("СумНал") ?? (decimal?)body["vat"] ?? 0;
+        return d;
+    }
 
     static EdoDocument FindDocument(long id, Subscriber me)
     {

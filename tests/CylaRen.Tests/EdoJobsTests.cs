@@ -179,7 +179,8 @@ namespace CylaRen.Tests
 
         /// <summary>
         /// K5 from the main window: the EDO entry of FMain_v2 takes its settings from the active EDO
-        /// device and lists the operator's incoming documents with their numbers.
+        /// device and lists the operator's incoming documents: a UPD with what its XML holds, an informal
+        /// document with its sender's name.
         /// </summary>
         [Fact]
         public void MainWindow_OpensEdoWithTheDeviceAndListsIncomingDocuments()
@@ -187,6 +188,10 @@ namespace CylaRen.Tests
             fixture.Post("/platforma/documents", JsonConvert.SerializeObject(new
             {
                 senderInn = EdoFixture.SupplierInn, recipientInn = EdoFixture.OurInn, type = "UTD", invoice_num = "91", content = Upd("91", ("Лимонад", "4600000000055", 1, 40))
+            }));
+            fixture.Post("/platforma/documents", JsonConvert.SerializeObject(new
+            {
+                senderInn = EdoFixture.SupplierInn, recipientInn = EdoFixture.OurInn, type = "UNFORMALIZED", invoice_num = "П-1", content = "Письмо"
             }));
             // Our tariff at the operator has documents left.
             Assert.True(fixture.Http.PutAsync("/platforma/licenses/" + fixture.OurGid, new StringContent("{\"documentBalance\":100}", Encoding.UTF8, "application/json")).Result.IsSuccessStatusCode);
@@ -199,7 +204,11 @@ namespace CylaRen.Tests
                 main.Show();
                 var edo = Assert.IsType<fEDOConnectorMain>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEdo"));
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-                Assert.Contains(Dialogs.Field<DataGridView>(edo, "dgvFormalDocs").Rows.Cast<DataGridViewRow>(), r => "91".Equals(r.Cells["colInvoice_num"].FormattedValue));
+                DataGridViewRow upd = Dialogs.Field<DataGridView>(edo, "dgvFormalDocs").Rows.Cast<DataGridViewRow>().Single(r => "91".Equals(r.Cells["colInvoice_num"].FormattedValue));
+                Assert.Equal(new object[] { "ДОП", "05.03.2024", "ООО Поставщик", EdoFixture.SupplierInn, "773601001", 40m, 0m },
+                    new[] { "invoice_function", "colinvoice_date", "colInvoice_seller_name", "invoice_seller_inn", "invoice_seller_kpp", "colSum", "colVat" }.Select(c => upd.Cells[c].Value));
+                DataGridViewRow letter = Dialogs.Field<DataGridView>(edo, "dgvUnFormalDocs").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("ООО Поставщик", letter.Cells["dataGridViewTextBoxColumn5"].Value);
                 main.Close();
             }
             File.Delete(DevicesRegistry.FilePath);

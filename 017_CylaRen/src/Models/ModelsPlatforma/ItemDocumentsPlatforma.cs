@@ -12,6 +12,13 @@ namespace CylaRen.Models.ModelsPlatforma
         public string status { get; set; } = string.Empty;
         public int statusEDO { get; set; }
         public string invoice_num { get; set; }
+        public string invoice_function { get; set; }
+        public string invoice_date { get; set; }
+        public string invoice_seller_name { get; set; }
+        public string invoice_seller_inn { get; set; }
+        public string invoice_seller_kpp { get; set; }
+        public decimal sum { get; set; }
+        public decimal vat { get; set; }
         public EdoIdSenderRecipient sender { get; set; }
         public bool labeledGoods { get; set; }
 
