@@ -124,7 +124,6 @@ namespace LormeVan.UI
             this.dgvDocuments.TabIndex = 1;
             this.dgvDocuments.AllowUserToAddRows = false;
             this.dgvDocuments.AllowUserToDeleteRows = false;
-            this.dgvDocuments.DataSource = this.bsDocuments;
             this.dgvDocuments.MultiSelect = false;
             this.dgvDocuments.ReadOnly = true;
             this.dgvDocuments.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

@@ -40,6 +40,8 @@ namespace LormeVan.UI
         {
             InitializeComponent();
             Owner = owner;
+            // Under Mono a grid bound to an empty BindingSource shows no values, so it is bound when the documents come.
+            bsDocuments.DataSourceChanged += (s, e) => dgvDocuments.DataSource = bsDocuments;
             dtpStart.Value = DateTime.Today.AddMonths(-1);
             dtpEnd.Value = DateTime.Today;
         }

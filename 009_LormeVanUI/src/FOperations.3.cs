@@ -230,7 +230,7 @@ namespace LormeVan.UI
                         opData.TypeOperation = (int)ECodeOperationType.TransferNext;
                         break;
                     case ECodeOperationType.TransferRecive:
-                        docTransfer = Document.GetDocTransfer(opData.DocPrefix, opData.CurrentDoc, (int)ECodeOperationType.TransferNext);
+                        docTransfer = Document.GetDocTransfer(opData.Object.DocPrefix, opData.CurrentDoc, (int)ECodeOperationType.TransferNext);
                         opData.ObjectTransfer = TeltaRexData.Objects.FirstOrDefault(o => o.ID == opData.Object.ID);
                         opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == docTransfer.ObjectID);
                         opData.TypeOperation = (int)ECodeOperationType.TransferNext;
@@ -264,7 +264,10 @@ namespace LormeVan.UI
             // BaseOperType falls back to TypeOperation only once. After that it keeps its value,
             // so the base type survives later changes to TypeOperation.
             opData.BaseOperType = opData.BaseOperType == 0 ? opData.TypeOperation : opData.BaseOperType;
-            var tempDoc = Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.BaseOperType, machineName: opData.MachineName, isDocuments: true);
+            // A transfer is read from the rows its target store received (type 8), which the Movement case shows.
+            var tempDoc = opData.BaseOperType == (int)ECodeOperationType.Transfer && opData.OperType == ECodeOperationType.TransferNext
+                ? Document.GetDocument(opData.ObjectTransfer.DocPrefix, opData.CurrentDoc, opData.ObjectTransfer.ID, (int)ECodeOperationType.TransferIn, machineName: opData.MachineName)
+                : Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.BaseOperType, machineName: opData.MachineName);
             if (tempDoc != null)
             {
                 var partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == tempDoc.PartnerID);

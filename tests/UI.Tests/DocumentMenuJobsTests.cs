@@ -20,7 +20,7 @@ namespace UI.Tests
     {
         private readonly ProgramDatabase database = new ProgramDatabase();
         private readonly Object_v3 store = new Object_v3 { DisplayName = "Склад Центральный", Status = 1 };
-        private readonly Object_v3 shop = new Object_v3 { DisplayName = "Магазин Заречный", Status = 1 };
+        private readonly Object_v3 shop = new Object_v3 { DisplayName = "Магазин Заречный", DocPrefix = "М", Status = 1 };
         private readonly Good_v3 bread = new Good_v3 { DisplayName = "Батон нарезной", PrintName = "Батон нарезной" };
         private readonly Good_v3 milk = new Good_v3 { DisplayName = "Молоко 3,2%", PrintName = "Молоко 3,2%" };
 
@@ -74,14 +74,22 @@ namespace UI.Tests
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 7 AND objectid = @id", store.ID));
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 8 AND objectid = @id", shop.ID));
 
-            // Reopened as the report preview opens a saved document, the transfer shows its target store and its two lines once.
-            var saved = new FOperations(0) { DocStatus = 1 };
-            saved.opData.CurrentDoc = Convert.ToInt32(Scalar("SELECT MAX(docnumber) FROM operations WHERE opertype = 7 AND objectid = @id", store.ID));
-            saved.opData.TypeOperation = (int)ECodeOperationType.Transfer;
-            saved.opData.Object = new Object_v3 { ID = store.ID, DocPrefix = store.DocPrefix };
-            saved.opData.MachineName = Environment.MachineName;
-            using (saved)
+            // The shop's own first transfer, back to the store, has the same number (and the shop's own prefix).
+            var back = new OperationHelper().Init(ECodeOperationType.Transfer, new OperationData { Object = shop, CurrentDocDate = DateTime.Now });
+            back.AddRowTransfer(new Operation { Good = bread, Quantity = 1 }, shop.ID, "", true);
+            back.AddRowTransfer(new Operation { Good = bread, Quantity = 1 }, store.ID, "", false);
+            Assert.True(back.Save());
+            int number = Convert.ToInt32(Scalar("SELECT MAX(docnumber) FROM operations WHERE opertype = 7 AND objectid = @id", store.ID));
+            Assert.Equal(number, back.DocNumber);
+
+            // Reopened from either store's row as the report preview opens a saved document, the transfer shows both stores and its two lines once.
+            foreach (var (type, row) in new[] { (ECodeOperationType.Transfer, store), (ECodeOperationType.TransferIn, shop) })
+            using (var saved = new FOperations(0) { DocStatus = 1 })
             {
+                saved.opData.CurrentDoc = number;
+                saved.opData.TypeOperation = (int)type;
+                saved.opData.Object = new Object_v3 { ID = row.ID, DocPrefix = store.DocPrefix };
+                saved.opData.MachineName = Environment.MachineName;
                 saved.Show();
                 Assert.Equal(store.DisplayName, Dialogs.Field<Control>(saved, "ktbObject").Text);
                 Assert.Equal(shop.DisplayName, Dialogs.Field<Control>(saved, "ktbTransferObject").Text);
@@ -188,11 +196,12 @@ namespace UI.Tests
             menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == name).PerformClick();
         }
 
-        /// <summary>Double-clicks the sale's row in the documents list.</summary>
+        /// <summary>Double-clicks the sale's row in the documents list, found by the date (without its time), operation, number and sums it shows.</summary>
         private static void PickDocument(Form list, int docNumber)
         {
             var grid = Dialogs.Field<DataGridView>(list, "dgvDocuments");
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is Document d && d.DocNumber == docNumber && d.OperType == ECodeOperationType.Sale);
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => $"{DateTime.Today:dd.MM.yyyy}|Оформить продажу|{docNumber}|{310m:N2}|{310m:N2}" ==
+                string.Join("|", new[] { "colCreatedDateTime", "colOperTypeName", "colDocNumber", "colTotal", "colPaySum" }.Select(c => r.Cells[c].FormattedValue)).Remove(10, 6));
             grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Dialogs.Invoke(list, "dgvDocuments_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, row.Index));
         }
