@@ -68,6 +68,18 @@ namespace UI.Tests
             Assert.Equal(165m, Scalar("SELECT SUM(paysum) FROM payments WHERE docnumber = @doc AND objectid = @store", draft.DocNumber));
         }
 
+        /// <summary>A sale's header shows its total: 2 × 55 reads 110 after «ИтогоЗначение».</summary>
+        [Fact]
+        public void SaleHeaderShowsItsTotal()
+        {
+            using (var dialogs = Answers())
+            using (var form = new FOperations((int)ECodeOperationType.Sale))
+            {
+                Fill(form, "2", "PriceOut", "55");
+                Assert.StartsWith("ИтогоЗначение 110", Dialogs.Field<Label>(form, "lblTotal").Text);
+            }
+        }
+
         /// <summary>FOperations posts an inventory: the counted quantity typed for the good becomes its stock.</summary>
         [Fact]
         public void InventorySetsStockToCounted()
