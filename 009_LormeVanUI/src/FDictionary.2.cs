@@ -390,6 +390,9 @@ namespace LormeVan.UI
                 {
                     Deserializing();
                 }
+                // Under Mono hiding columns leaves the fill column as narrow as it was beside them,
+                // and a picker keeps its size after Load; a layout widens the column again.
+                dgwDictionary.PerformLayout();
 
                 // This assumes the tree has at least one node. With an empty tree, Nodes[0] throws
                 // and the catch only logs it.

@@ -339,6 +339,8 @@ namespace LormeVan.UI
                                 return;
                             }
 
+                            // Mono's grid counts the committed new row twice, so it is drawn anew.
+                            bsDSpecial.ResetBindings(false);
                             VAT.GetAll();
                         }
 

@@ -97,6 +97,28 @@ namespace UI.Tests
             Assert.Equal(18m, group["vatvalue"]);
         }
 
+        /// <summary>«Группы НДС» → «Создать» shows the new group once, with no empty row under it.</summary>
+        [Fact]
+        public void VatGroupCreatedOnce()
+        {
+            using (var dialogs = new Dialogs().On("FVatsGroupsEdit", card =>
+            {
+                Dialogs.Find<Control>(card, "tbDisplayName").Text = "НДС 5%";
+                Dialogs.Find<Control>(card, "tbVatValue").Text = "5";
+                Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
+            }))
+            using (var form = new FDictionarySpecial { TypeData = ECodeDataType.VATGroup })
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Invoke(form, "AddRecord_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                var grid = Dialogs.Field<DataGridView>(form, "dgvDictionarySpecial");
+                Assert.Equal(13, grid.Rows.Count);
+                Assert.Equal("НДС 5%", grid.Rows[12].Cells["DisplayName"].Value);
+            }
+        }
+
         /// <summary>
         /// The wizard creates a database, then its «Объект», «Организация», «Партнёр» and «Пользователь» buttons
         /// open the first records' cards, which save the new names that the buttons then show on screen.

@@ -84,13 +84,20 @@ namespace UI.Tests
         public void GoodsCardSavesPickedPartner()
         {
             var good = new Good_v3 { DisplayName = "Сок яблочный" };
-            var supplier = new Partner_v3 { DisplayName = "ООО Садовод", PrintName = "ООО Садовод" };
+            var supplier = new Partner_v3 { DisplayName = "ООО Садовод Подмосковья", PrintName = "ООО Садовод Подмосковья" };
             Assert.True(good.Add() && supplier.Add());
             TeltaRexData.LoadGoods();
             FGoodsEdit form = FGoodsEdit.Instance;
             try
             {
-                using (var dialogs = new Dialogs().On("FDictionary", picker => DocumentMenuJobsTests.Pick(picker, supplier.ID)))
+                using (var dialogs = new Dialogs().On("FDictionary", picker =>
+                {
+                    // The picker shows the partners' names in full.
+                    var grid = Field<DataGridView>(picker, "dgwDictionary");
+                    int width = grid.Columns["DisplayName"].Width;
+                    Assert.True(width > TextRenderer.MeasureText(supplier.DisplayName, grid.Font).Width, "name column " + width);
+                    DocumentMenuJobsTests.Pick(picker, supplier.ID);
+                }))
                 {
                     form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
                     form.Show();
