@@ -3,6 +3,8 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Krypton.Toolkit
@@ -120,7 +122,7 @@ namespace Krypton.Toolkit
         }
     }
 
-    /// <summary>Text box with button specs placed inside its right edge and a cue hint.</summary>
+    /// <summary>Text box with button specs placed inside its edges, beside its text, and a cue hint.</summary>
     public class KryptonTextBox : TextBox
     {
         private readonly ButtonSpecAnyCollection buttonSpecs = new ButtonSpecAnyCollection();
@@ -129,8 +131,31 @@ namespace Krypton.Toolkit
         {
             ToolTipValues = new ToolTipValues(this);
             buttonSpecs.Owner = this;
-            buttonSpecs.Changed += (s, e) => ButtonSpecView.Show(this, buttonSpecs);
+            buttonSpecs.Changed += (s, e) =>
+            {
+                ButtonSpecView.Show(this, buttonSpecs);
+                KeepTextBesideButtons();
+            };
             CueHint = new PaletteCueHintText();
+        }
+
+        /// <summary>
+        /// Keeps the text in the room the button specs leave. Mono's text box has no EM_SETMARGINS; its
+        /// document holds the text's margins, which are widened by the buttons on each side.
+        /// </summary>
+        private void KeepTextBesideButtons()
+        {
+            const BindingFlags inner = BindingFlags.Instance | BindingFlags.NonPublic;
+            var document = typeof(TextBoxBase).GetField("document", inner)?.GetValue(this);
+            if (document == null)
+                return;
+            document.GetType().GetMethod("UpdateMargins", inner).Invoke(document, null);
+            foreach (var button in Controls.OfType<Button>())
+            {
+                var margin = document.GetType().GetField(button.Dock == DockStyle.Left ? "left_margin" : "right_margin", inner);
+                margin.SetValue(document, (int)margin.GetValue(document) + button.Width);
+            }
+            typeof(TextBoxBase).GetMethod("CalculateDocument", inner).Invoke(this, null);
         }
 
         public ButtonSpecAnyCollection ButtonSpecs => buttonSpecs;
