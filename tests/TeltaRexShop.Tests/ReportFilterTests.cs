@@ -39,6 +39,7 @@ namespace TeltaRexShop.Tests
             File.Copy(Paths.ResolveReportFile("Sales.json"), listed, true);
             string export = Path.Combine(Path.GetTempPath(), "report_" + tag + ".csv");
             string[] goods = null, partners = null, bars = null, lines = null;
+            string tab = null;
             FOperations sale = null;
             bool headed = false;
             using (var dialogs = new Dialogs()
@@ -88,6 +89,7 @@ namespace TeltaRexShop.Tests
                     // «Открыть документ» on the row opens the sale in FOperations with its line.
                     Dialogs.Invoke(preview, "tsmiOpenOperation_Click", null, EventArgs.Empty);
                     Application.DoEvents();
+                    tab = Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Text;
                     sale = Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0] as FOperations;
                     lines = Dialogs.Field<BindingSource>(sale, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0).Select(o => o.Good.DisplayName).ToArray();
                     main.Close();
@@ -105,6 +107,7 @@ namespace TeltaRexShop.Tests
             Assert.Equal(new[] { tea.DisplayName }, bars);
             Assert.True(headed);
             Assert.Equal(ECodeOperationType.Sale, sale.opData.OperType);
+            Assert.StartsWith("РедакцияДокумента " + sale.opData.CurrentDoc + " ", tab);
             Assert.Equal(new[] { tea.DisplayName }, lines);
             string csv = File.ReadAllText(export);
             File.Delete(export);
