@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading;
@@ -71,14 +72,19 @@ namespace UI.Tests
             Assert.True(thrown == null, thrown?.ToString());
         }
 
-        /// <summary>«Группы НДС» opens with its groups, and FVatsGroupsEdit changes a group's name and rate.</summary>
+        /// <summary>
+        /// «Группы НДС» opens with its groups; FVatsGroupsEdit changes a group's name and rate, and «Создать» shows the
+        /// new group once, with no empty row under it.
+        /// </summary>
         [Fact]
-        public void VatGroupEdited()
+        public void VatGroupEditedAndCreated()
         {
+            var values = new Queue<string[]>(new[] { new[] { "НДС 18%", "18" }, new[] { "НДС 5%", "5" } });
             using (var dialogs = new Dialogs().On("FVatsGroupsEdit", card =>
             {
-                Dialogs.Find<Control>(card, "tbDisplayName").Text = "НДС 18%";
-                Dialogs.Find<Control>(card, "tbVatValue").Text = "18";
+                string[] typed = values.Dequeue();
+                Dialogs.Find<Control>(card, "tbDisplayName").Text = typed[0];
+                Dialogs.Find<Control>(card, "tbVatValue").Text = typed[1];
                 Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
             }))
             using (var form = new FDictionarySpecial { TypeData = ECodeDataType.VATGroup })
@@ -89,34 +95,16 @@ namespace UI.Tests
                 Assert.Equal(12, grid.Rows.Count);
                 grid.CurrentCell = grid.Rows[1].Cells["Code"];
                 Dialogs.Invoke(form, "Edit_Click", null, EventArgs.Empty);
+                Dialogs.Invoke(form, "AddRecord_Click", null, EventArgs.Empty);
+                Application.DoEvents();
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(13, grid.Rows.Count);
+                Assert.Equal("НДС 5%", grid.Rows[12].Cells["DisplayName"].Value);
             }
             Assert.True(thrown == null, thrown?.ToString());
             DataRow group = VATGood.GetVATGroups().Rows[1];
             Assert.Equal("НДС 18%", group["displayname"]);
             Assert.Equal(18m, group["vatvalue"]);
-        }
-
-        /// <summary>«Группы НДС» → «Создать» shows the new group once, with no empty row under it.</summary>
-        [Fact]
-        public void VatGroupCreatedOnce()
-        {
-            using (var dialogs = new Dialogs().On("FVatsGroupsEdit", card =>
-            {
-                Dialogs.Find<Control>(card, "tbDisplayName").Text = "НДС 5%";
-                Dialogs.Find<Control>(card, "tbVatValue").Text = "5";
-                Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
-            }))
-            using (var form = new FDictionarySpecial { TypeData = ECodeDataType.VATGroup })
-            {
-                form.Show();
-                Application.DoEvents();
-                Dialogs.Invoke(form, "AddRecord_Click", null, EventArgs.Empty);
-                Application.DoEvents();
-                var grid = Dialogs.Field<DataGridView>(form, "dgvDictionarySpecial");
-                Assert.Equal(13, grid.Rows.Count);
-                Assert.Equal("НДС 5%", grid.Rows[12].Cells["DisplayName"].Value);
-            }
         }
 
         /// <summary>
