@@ -727,6 +727,8 @@ namespace LormeVan.Modules.FrontOffice
 
         private void ShowSumCue()
         {
+            // user32 exists only on Windows; elsewhere the box stays without cue text.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             var cue = 0m.ToString("0.00", CultureInfo.CurrentCulture);
             // The cue banner needs a window handle, so it is set once the handle exists.
             if (sumBox.IsHandleCreated) SendMessage(sumBox.Handle, EmSetCueBanner, new IntPtr(1), cue);

@@ -343,15 +343,24 @@ namespace FrontOffice.Tests
             new Receipt(ECodeOperationType.Sale, helper.DocNumber, shopData.Object.ID, 1000m, front.Printer.Name) { PaymentTypeSign = 6 }
                 .Add((int)EReceiptType.Fiscal, 1);
 
-            using (var settlement = new FSettlement(shopData))
+            // The panel's «Расчёт» opens the window as the cashier does; what its message loop catches would end it.
+            Exception thrown = null;
+            string offered = null;
+            ThreadExceptionEventHandler caught = (s, e) => thrown = thrown ?? e.Exception;
+            Application.ThreadException += caught;
+            onDialog = f =>
             {
-                settlement.Show();
-                Assert.Equal("1000.00", Field<TextBox>(settlement, "sumBox").Text.Replace(',', '.'));
-                Field<TextBox>(settlement, "sumBox").Text = "400";
-                Call(settlement, "btnCash_Click", settlement, EventArgs.Empty);
-                Call(settlement, "Apply_Click", settlement, EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, settlement.DialogResult);
-            }
+                if (!(f is FSettlement)) return false;
+                offered = Field<TextBox>(f, "sumBox").Text.Replace(',', '.');
+                Field<TextBox>(f, "sumBox").Text = "400";
+                Call(f, "btnCash_Click", f, EventArgs.Empty);
+                Call(f, "Apply_Click", f, EventArgs.Empty);
+                return true;
+            };
+            try { Call(shop, "DoAction", EAdvPanelAction.Settlement); }
+            finally { Application.ThreadException -= caught; }
+            Assert.Null(thrown);
+            Assert.Equal("1000.00", offered);
 
             SettlementDoc rest = SettlementDocs.Credit(shopData.Partner.ID, shopData.Object.ID).Single(d => d.DocNumber == helper.DocNumber);
             Assert.Equal(600m, rest.Rest);
