@@ -61,7 +61,7 @@ namespace UI.Tests
             }
         }
 
-        /// <summary>FReportFront runs a front report, its filter FReportFrontFilter picks today, and the report is built again with today's sales.</summary>
+        /// <summary>FReportFront first runs a front report for today, its filter FReportFrontFilter picks a date in the calendar and today, and the report is built again with today's sales.</summary>
         [Fact]
         public void FrontReportIsBuiltForThePickedPeriod()
         {
@@ -95,10 +95,11 @@ namespace UI.Tests
             {
                 using (var dialogs = new Dialogs().On("FReportFrontFilter", filter =>
                 {
+                    Dialogs.Click(Dialogs.Find<Label>(filter, "lblDateStart"));
                     Dialogs.Find<CheckBox>(filter, "chbTodayStart").Checked = true;
                     Dialogs.Find<CheckBox>(filter, "chbTodayEnd").Checked = true;
                     Dialogs.Click(Dialogs.Find<Control>(filter, "btnPrint"));
-                }))
+                }).On("FCalendar", calendar => Dialogs.Invoke(Dialogs.Find<Control>(calendar, "mdcCalendar"), "btnApply_Click", null, EventArgs.Empty)))
                 using (var form = new FReportFront(folder, 0))
                 {
                     form.Show();
@@ -106,7 +107,7 @@ namespace UI.Tests
                     TextBox preview = Dialogs.All(Dialogs.Field<Control>(form, "pvcControl")).OfType<TextBox>().Single();
 
                     Dialogs.Click(Dialogs.All(Dialogs.Field<Control>(form, "flpReports")).OfType<Button>().Single(b => b.Text == "Продажи за период"));
-                    Assert.DoesNotContain("Пирожок с капустой", preview.Text);
+                    Assert.Contains("Пирожок с капустой | 3", preview.Text);
 
                     Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
 

@@ -24,8 +24,9 @@ namespace LormeVan.UI.Reports
         #region ReportsFront
 
         private Report fsrep;
-        private DateTime dtStart, dtEnd;
-        private string dtStartTime, dtEndTime;
+        // Without a saved filter the report starts on FormReportFront's defaults: today, the whole day.
+        private DateTime dtStart = DateTime.Now, dtEnd = DateTime.Now;
+        private string dtStartTime = "00:00", dtEndTime = "23:59";
         public string goodGroupID;
         public int usersID;
         public bool isUser;
