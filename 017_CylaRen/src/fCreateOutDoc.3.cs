@@ -3,6 +3,7 @@ using LormeVan.UI;
 using CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR;
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -31,20 +32,20 @@ namespace CylaRen
                 ktbSignerFam.Text = signer.ФИО.Фамилия;
                 ktbSignerName.Text = signer.ФИО.Имя;
                 ktbSignerSecondName.Text = signer.ФИО.Отчество;
-                dtpDateDoc.DataBindings.Add("Value", doc.Документ.СвСчФакт, "ДатаДок", false, DataSourceUpdateMode.OnPropertyChanged);
+                dtpDateDoc.Value = DateTime.ParseExact(doc.Документ.СвСчФакт.ДатаДок, "dd.MM.yyyy", CultureInfo.InvariantCulture);
                 if (doc.Документ.СвСчФакт.СвПРД != null && doc.Документ.СвСчФакт.СвПРД[0] != null)
                 {
                     ktbPayDoc.Text = doc.Документ.СвСчФакт.СвПРД[0].НомерПРД;
-                    dtpDatePayDoc.Value = System.Convert.ToDateTime(doc.Документ.СвСчФакт.СвПРД[0].ДатаПРД);
+                    dtpDatePayDoc.Value = DateTime.ParseExact(doc.Документ.СвСчФакт.СвПРД[0].ДатаПРД, "dd.MM.yyyy", CultureInfo.InvariantCulture);
                 }
                 if (doc.Документ.СвСчФакт.ДокПодтвОтгрНом != null && doc.Документ.СвСчФакт.ДокПодтвОтгрНом[0] != null)
                 {
                     ktbDocShipmentNumber.Text = doc.Документ.СвСчФакт.ДокПодтвОтгрНом[0].РеквНомерДок;
                     ktbDocShipmentName.Text = doc.Документ.СвСчФакт.ДокПодтвОтгрНом[0].РеквНаимДок;
-                    dtpDocShipmentDate.Value = System.Convert.ToDateTime(doc.Документ.СвСчФакт.ДокПодтвОтгрНом[0].РеквДатаДок);
+                    dtpDocShipmentDate.Value = DateTime.ParseExact(doc.Документ.СвСчФакт.ДокПодтвОтгрНом[0].РеквДатаДок, "dd.MM.yyyy", CultureInfo.InvariantCulture);
                     if (doc.Документ.СвСчФакт.СвПРД != null)
                     {
-                        dtpDatePayDoc.Value = System.Convert.ToDateTime(doc.Документ.СвСчФакт.СвПРД[0].ДатаПРД);
+                        dtpDatePayDoc.Value = DateTime.ParseExact(doc.Документ.СвСчФакт.СвПРД[0].ДатаПРД, "dd.MM.yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 if (doc.Документ.СвСчФакт.ДопСвФХЖ1 != null)
@@ -69,7 +70,7 @@ namespace CylaRen
                 tbTypeOperation.Text = doc.Документ.СвПродПер?.СвПер?.ВидОпер;
                 if (!string.IsNullOrWhiteSpace(doc.Документ.СвПродПер?.СвПер?.ДатаПер))
                 {
-                    dtpDateOperation.Value = Convert.ToDateTime(doc.Документ.СвПродПер.СвПер.ДатаПер);
+                    dtpDateOperation.Value = DateTime.ParseExact(doc.Документ.СвПродПер.СвПер.ДатаПер, "dd.MM.yyyy", CultureInfo.InvariantCulture);
                     dtpDateOperation.Checked = true;
                 }
                 else
@@ -87,7 +88,7 @@ namespace CylaRen
                         tbParentDocNumber.Text = rekv.РеквНомерДок;
                         if (!string.IsNullOrWhiteSpace(rekv.РеквДатаДок))
                         {
-                            dtpParentDocDate.Value = Convert.ToDateTime(rekv.РеквДатаДок);
+                            dtpParentDocDate.Value = DateTime.ParseExact(rekv.РеквДатаДок, "dd.MM.yyyy", CultureInfo.InvariantCulture);
                             dtpParentDocDate.Checked = true;
                         }
                         else

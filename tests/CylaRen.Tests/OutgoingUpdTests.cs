@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using CylaRen.Models.ModelsPlatforma;
 using LormeVan.DeviceManager.Models.Devices_v3;
@@ -68,6 +69,45 @@ namespace CylaRen.Tests
                 main.Close();
             }
             File.Delete(DevicesRegistry.FilePath);
+        }
+
+        /// <summary>K5: «Просмотреть» on a stored outgoing UPD shows its number and its dd.MM.yyyy date, and the program goes on.</summary>
+        [Fact]
+        public void StoredUpd_IsViewedWithItsNumberAndDate()
+        {
+            // As the program stores it: the shipment document repeats the UPD's number and date.
+            string xml = EdoJobsTests.Upd("502", ("Морс", "4600000000062", 1, 45)).Replace("05.03.2024", "28.02.2025")
+                .Replace("</СвПокуп>", "</СвПокуп><ДокПодтвОтгрНом РеквНаимДок=\"УПД\" РеквНомерДок=\"502\" РеквДатаДок=\"28.02.2025\" />");
+            var upd = new BaseOutDoc { UPDDocByte = Encoding.GetEncoding(1251).GetBytes(xml), DocNumberXML = "502", SenderOrgID = 1 };
+            Assert.True(upd.InserBase());
+            Assert.True(fixture.Http.PutAsync("/platforma/licenses/" + fixture.OurGid, new StringContent("{\"documentBalance\":100}", Encoding.UTF8, "application/json")).Result.IsSuccessStatusCode);
+            DevicesRegistry.Upsert(new EdoDevice { Name = "Платформа ОФД", Driver = 1, ObjectID = 1, Sert = fixture.Certificate.Thumbprint, InnOrg = EdoFixture.OurInn, IsTestContur = true });
+            DevicesRegistry.Save();
+            Exception thrown = null;
+            ThreadExceptionEventHandler caught = (s, e) => thrown = thrown ?? e.Exception;
+            string number = null;
+            DateTime date = DateTime.MinValue, shipped = DateTime.MinValue;
+            using (var dialogs = new Dialogs().On("fCreateOutDoc", f =>
+            {
+                number = Dialogs.Field<Control>(f, "ktbDocNumber").Text;
+                date = Dialogs.Field<DateTimePicker>(f, "dtpDateDoc").Value;
+                shipped = Dialogs.Field<DateTimePicker>(f, "dtpDocShipmentDate").Value;
+                f.Close();
+            }))
+            using (var main = new LormeVan.FMain_v2())
+            {
+                main.Show();
+                var edo = OpenOutgoing(main, upd.ID);
+                Application.ThreadException += caught;
+                try { Dialogs.Invoke(edo, "btnViewDoc_Click", edo, EventArgs.Empty); }
+                finally { Application.ThreadException -= caught; }
+                Assert.True(dialogs.Error == null && thrown == null, (dialogs.Error ?? thrown)?.ToString());
+                main.Close();
+            }
+            File.Delete(DevicesRegistry.FilePath);
+            Assert.Equal("502", number);
+            Assert.Equal(new DateTime(2025, 2, 28), date.Date);
+            Assert.Equal(new DateTime(2025, 2, 28), shipped.Date);
         }
     }
 }
