@@ -89,8 +89,9 @@ namespace TeltaRexShop.Tests
                     // «Открыть документ» on the row opens the sale in FOperations with its line.
                     Dialogs.Invoke(preview, "tsmiOpenOperation_Click", null, EventArgs.Empty);
                     Application.DoEvents();
-                    tab = Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Text;
-                    sale = Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0] as FOperations;
+                    TabPage page = Dialogs.Field<TabControl>(main, "tcPages").SelectedTab;
+                    tab = page.Text;
+                    sale = page.Controls[0] as FOperations;
                     lines = Dialogs.Field<BindingSource>(sale, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0).Select(o => o.Good.DisplayName).ToArray();
                     main.Close();
                 }))

@@ -79,35 +79,14 @@ namespace UI.Tests
             }
         }
 
-        /// <summary>FGoodsEdit shows the whole code: the code box's buttons sit beside its text, not over it.</summary>
+        /// <summary>
+        /// FGoodsEdit shows the whole code beside the code box's buttons, and its «Другие» page takes the supplier picked in the
+        /// dictionary; the saved good shows it there again.
+        /// </summary>
         [Fact]
-        public void GoodsCardShowsWholeCode()
+        public void GoodsCardShowsWholeCodeAndSavesPickedPartner()
         {
             var good = new Good_v3 { DisplayName = "Сок яблочный", Code = "104" };
-            Assert.True(good.Add());
-            TeltaRexData.LoadGoods();
-            FGoodsEdit form = FGoodsEdit.Instance;
-            try
-            {
-                form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
-                form.Show();
-                Open(form, "knMain", "kpMain");
-                var code = Field<TextBox>(form, "ktbCode");
-                int start = code.GetPositionFromCharIndex(0).X, end = start + TextRenderer.MeasureText(code.Text, code.Font).Width;
-                Assert.Equal("104", code.Text);
-                Assert.All(code.Controls.OfType<Button>(), b => Assert.True(b.Right <= start || b.Left >= end, b.Bounds + " over " + start + ".." + end));
-            }
-            finally
-            {
-                form.Close();
-            }
-        }
-
-        /// <summary>FGoodsEdit's «Другие» page takes the supplier picked in the dictionary; the saved good shows it there again.</summary>
-        [Fact]
-        public void GoodsCardSavesPickedPartner()
-        {
-            var good = new Good_v3 { DisplayName = "Сок яблочный" };
             var supplier = new Partner_v3 { DisplayName = "ООО Садовод Подмосковья", PrintName = "ООО Садовод Подмосковья" };
             Assert.True(good.Add() && supplier.Add());
             TeltaRexData.LoadGoods();
@@ -126,6 +105,10 @@ namespace UI.Tests
                     form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
                     form.Show();
                     Open(form, "knMain", "kpMain");
+                    var code = Field<TextBox>(form, "ktbCode");
+                    int start = code.GetPositionFromCharIndex(0).X, end = start + TextRenderer.MeasureText(code.Text, code.Font).Width;
+                    Assert.Equal("104", code.Text);
+                    Assert.All(code.Controls.OfType<Button>(), b => Assert.True(b.Right <= start || b.Left >= end, b.Bounds + " over " + start + ".." + end));
                     Open(form, "knCommon", "kpAdvanced");
                     Invoke(form, "BsaOpenPartner_Click", null, EventArgs.Empty);
                     Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
