@@ -42,7 +42,7 @@ namespace IxvaTo
                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 switch (item)
                 {
-                    case ELogStatus.Debug:
+                    case ELogStatus.Special:
                         // cbSize must be set before the call. A failing HRESULT throws here and
                         // aborts building the rest of the menu.
                         Marshal.ThrowExceptionForHR(SHGetStockIconInfo(SHSTOCKICONID.SIID_INTERNET, SHGSI.SHGSI_ICON, ref iconInfo));
@@ -50,7 +50,7 @@ namespace IxvaTo
                     case ELogStatus.Information:
                         Marshal.ThrowExceptionForHR(SHGetStockIconInfo(SHSTOCKICONID.SIID_INFO, SHGSI.SHGSI_ICON, ref iconInfo));
                         break;
-                    case ELogStatus.Error:
+                    case ELogStatus.Critical:
                         Marshal.ThrowExceptionForHR(SHGetStockIconInfo(SHSTOCKICONID.SIID_ERROR, SHGSI.SHGSI_ICON, ref iconInfo));
                         break;
                     case ELogStatus.Warning:

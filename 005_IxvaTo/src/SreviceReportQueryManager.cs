@@ -539,7 +539,7 @@ namespace IxvaTo
             {
                 // On failure the error is logged and shown to the user, and null is returned, so
                 // callers must handle null.
-                AppLogs.MessageLog(ex, "Не удалось сформировать ABC-XYZ анализ.", ELogStatus.Error, activeMessage: true);
+                AppLogs.MessageLog(ex, "Не удалось сформировать ABC-XYZ анализ.", ELogStatus.Critical, activeMessage: true);
 
                 return null;
             }

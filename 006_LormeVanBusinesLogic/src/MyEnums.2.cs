@@ -97,7 +97,6 @@ namespace LormeVan.BusinesLogic
     {
         Horizontal = 0,
         Vertical = 1,
-        Default = Horizontal, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -183,13 +182,6 @@ namespace LormeVan.BusinesLogic
         English = 2,
         ქართული = 3,
         Azərbaycan = 4,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Russian = Русский,
-        Bulgarian = Български,
-        Georgian = ქართული,
-        Английский = English,
         Белорусский = 5,
         Казахский = 6,
     }
@@ -333,10 +325,6 @@ namespace LormeVan.BusinesLogic
         CCD = 4,
         Common = 5,
         ShelfLife = 6,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        atShortDate = ShelfLife,
     }
 
     /// <summary>
@@ -476,13 +464,8 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         WriteBeerTap = 13,
         OutForRecipe = 14,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        ConnectBeertap = ConnectTap,
         CloseBeerTap = 15,
         Estimated = 16,
-        SendToGIS = WriteBeerTap, // название в CylaRen
     }
 
     /// <summary>
@@ -567,20 +550,6 @@ namespace LormeVan.BusinesLogic
         Deal = 5,
         [Description("Другое")]
         Other = 6,
-        /// <summary>
-        /// Названия типов в календаре планировщика (FScheduler, цвет задачи)
-        /// </summary>
-        [Description("Задача")]
-        Basic = Task,
-        [Description("Звонок")]
-        Important = Call,
-        [Description("Встреча")]
-        Appointment = Meeting,
-        [Description("Email")]
-        Important2 = Email,
-        [Description("Другое")]
-        Another = Other,
-        Booking = Other, // бронь стола (как в ZalmeTro, TypeID 6)
     }
 
     /// <summary>
@@ -619,36 +588,13 @@ namespace LormeVan.BusinesLogic
         Remove = 2,
         Select = 3,
         Change = 4,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Add = Создание,
-        add = Создание,
-        AddNew = Создание,
-        New = Создание,
-        NewRecord = Создание,
-        Copy = Копирование,
-        AddCopy = Копирование,
-        NewFromDublicate = Копирование,
-        Edit = Change,
-        Editing = Change,
-        Update = Change,
-        SelectOne = multiply,
-        Create = 1,
         multiply = 5,
         ReadyOnly = 6,
         Special = 7,
-        /// <summary>
-        /// Изменение записи мастером базы данных: карточки сохраняют его как изменение
-        /// </summary>
-        WithoutControl = Change,
         GenerateFromCash = 9,
         Pars = 10,
         AddForNew = 11,
         Clone = 12,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         AnalogsGood = 13,
     }
 
@@ -668,10 +614,7 @@ namespace LormeVan.BusinesLogic
     public enum СодержимоеСправочника
     {
         СтатусВключен = 0,
-        ГруппаСервисныеСправочники = 0,
         ОбъектСервис = 1,
-        ОщиеНастройки = 1,
-        СтатусАктивенИРаботаетВОперативномРежиме = 1,
     }
 
     /// <summary>
@@ -683,8 +626,6 @@ namespace LormeVan.BusinesLogic
         /// Количество
         /// </summary>
         Quantity = 0,
-        quantity = Quantity,
-        Количество = Quantity,
         /// <summary>
         /// Цена
         /// </summary>
@@ -693,12 +634,10 @@ namespace LormeVan.BusinesLogic
         /// Десятичное значение
         /// </summary>
         Decimal = 2,
-        DecimalValue = Decimal,
         /// <summary>
         /// Процент
         /// </summary>
         Percentage = 3,
-        Скидка = Percentage,
     }
 
     /// <summary>

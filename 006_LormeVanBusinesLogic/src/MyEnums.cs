@@ -128,14 +128,6 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [XmlEnum(Name = "16")]
         EPD = 16,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        ФискальныйРегистратор = FiscalPrint,
-        Принтер = Printer,
-        FiscalPrinterSubordinate = Linked,
-        Устройство = Linked,
-        Report = FiscalPrint, PosTerminal = POS, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -175,11 +167,6 @@ namespace LormeVan.BusinesLogic
         /// yields NotFound.
         /// </summary>
         NotFound = 404,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        OK200 = Wait,
-        NotFound404 = NotFound,
     }
 
     /// <summary>
@@ -207,23 +194,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// Консультант
         /// </summary>
-        Консультант,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Support = Поддержка,
-        Director = Собственник,
-        Admin = Администратор,
-        Administrator = Администратор,
-        Главный_администратор = Администратор,
-        SuperUser = Поддержка,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Manager = Администратор,
-        Cashier = Оператор,
-        Inventorist = Консультант,
-        Работник = Оператор, // название в LormeVan.Modules.ObleVia
+        Консультант
     }
 
     public enum EPriceType
@@ -249,13 +220,7 @@ namespace LormeVan.BusinesLogic
         [Description("Штрихкод ; Количество")]
         BarcodeQuantity,
         [Description("Код товара ; Количество")]
-        CodeQuantity,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        BarcodeOnly = Barcode,
-        BarcodeAndQuantity = BarcodeQuantity,
-        GoodIDQuantity = CodeQuantity,
+        CodeQuantity
     }
 
     /// <summary>
@@ -381,7 +346,6 @@ namespace LormeVan.BusinesLogic
         /// Расчет за день
         /// </summary>
         Settlement,
-        OperationClear = ClearOperation, DocumentManager = OpenDocuments, OperationRefund = RefundClient, GoodReceipt = PrintGoodReceipt, Employee = OpenEmployee, DeferReceipts = OpenDeferReceipts, Note = OpenNote, Reports = OpenReports, LoyaltySystem = ApplyLoyalitySystem, Keyboard = OpenKeyboard, SetsWork = CreateSet, Information = OpenInformation, // названия в LormeVan.Modules.FrontOffice
         FrontReport = 31, // отчёт фронта (FReports)
     }
 
@@ -411,12 +375,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// RxLoyalty is 6, the highest value here.
         /// </summary>
-        RxLoyalty = 6,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        MaxBonus = Maxbonus,
-        No = None, // названия в LormeVan.Modules.FrontOffice
+        RxLoyalty = 6
     }
 
     /// <summary>
@@ -537,19 +496,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// Проведен с переплатой
         /// </summary>
-        Overpay = 10,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Created = Draft,
-        Applied = NotDefined,
-        Exec = NotDefined,
-        Processed = NotDefined,
-        dtActivated = Draft,
-        Nullified = Revoked,
-        Current = NotDefined, // название в LormeVan.Modules.TelraTix
-        Executed = NotDefined, // названия в LormeVan.Modules.FrontOffice
-        OPENED = Draft, // название в CylaRen
+        Overpay = 10
     }
 
     /// <summary>
@@ -569,24 +516,7 @@ namespace LormeVan.BusinesLogic
         /// Избранные
         /// </summary>
         Favourites,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Active = Available,
-        Visible = Available,
-        Invisible = Hidden,
-        Favorite = Favourites,
-        Избранный = Favourites,
-        DELETED = Hidden,
-        Удалён = DELETED,
-        Undeletable = Favourites,
-        OUT_PRODUCTION = Favourites,
-        Deleted = DELETED, Temporary = Draft, // названия в LormeVan.Modules.TelraTix
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         Draft = 3,
-        Activity = Available, Enabled = Available, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -608,7 +538,6 @@ namespace LormeVan.BusinesLogic
         /// Создать новый
         /// </summary>
         New,
-        BACKUP = Backup, REMOVE = New, // названия в LormeVan.Modules.FrontOffice: REMOVE убирает чек с экрана, файл остаётся
     }
 
     /// <summary>
@@ -924,12 +853,6 @@ namespace LormeVan.BusinesLogic
         /// ePOS
         /// </summary>
         EPOS = 33,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Epos = EPOS,
-        ShtrihSmartpos = ShtrihSmartposF,
-        rrElectro = R2Electro,
         ATOLClientDrv = 100,
         ATOLFPRINTAIR = 101,
         Alpha = 102,
@@ -1085,13 +1008,6 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [Description("Rongta RLS1100")]
         RongtaRls = 23,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        MassaR = MASSA_K_R,
-        Rongta = RongtaRls,
-        MetlerToledo = Mettler_Toledo_Tiger,
-        Digi = Digi_CSV,
         Acom = 100,
         AtolSmartShell2 = 101,
         CASType_II = 102,
@@ -1245,12 +1161,6 @@ namespace LormeVan.BusinesLogic
         /// FastCreateGood is 2.
         /// </summary>
         FastCreateGood,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Ничего_не_делать = ShowMessage,
-        Открыть_справочник = OpenDicitonary,
-        Создать = FastCreateGood,
     }
 
 
@@ -1273,12 +1183,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// VatGroup is 6, the highest value.
         /// </summary>
-        VatGroup = 6,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        ChangeTaxSystem = TaxSystem,
-        ChangeVatgroup = VatGroup,
+        VatGroup = 6
     }
 
     /// <summary>
@@ -1313,8 +1218,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// AtGame is 4.
         /// </summary>
-        AtGame = 4,
-        Operative = Shop, Retail = OnDelivery, Doner = AtGame, // названия в LormeVan.Modules.FrontOffice
+        AtGame = 4
     }
 
     /// <summary>
@@ -1544,7 +1448,6 @@ namespace LormeVan.BusinesLogic
         /// Yes is 6, the same as DialogResult.Yes.
         /// </summary>
         Yes = 6,
-        Action1 = Yes, Action2 = OK, // первая и вторая кнопки MessageFront.ShowResult (textApply, textOk)
     }
 
     /// <summary>
@@ -1679,8 +1582,7 @@ namespace LormeVan.BusinesLogic
         /// UsedPrepaidPlay is 13, the highest value.
         /// </summary>
         UsedPrepaidPlay = 13,
-        NEW = New, SAVE = Preparing, PAY = Close, // названия в LormeVan.Modules.FrontOffice
-        Открыта = New, ВРаботе = Preparing, ГотоваККвыдаче = PreparingEnd, Отменена = Cancel, Выдана = Close, Хутор = 14, Кухня = 15, // названия в CyviMex (Хутор и Кухня: цвета карточки, таких статусов заказы не получают)
+        Хутор = 14, Кухня = 15, // цвета карточки в CyviMex, таких статусов заказы не получают
     }
 
     /// <summary>
@@ -1707,7 +1609,6 @@ namespace LormeVan.BusinesLogic
         /// Issued is 6, which is PreReceipt in EOrderStatus.
         /// </summary>
         Issued = 6,
-        Отменен = Cancel, Подан = Issued, // названия в CyviMex
     }
 
     /// <summary>
@@ -1766,11 +1667,6 @@ namespace LormeVan.BusinesLogic
         /// Удаляет старое примечание из чека и добавляет новое
         /// </summary>
         ChangeText,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Опрос = PollClient,
-        Note = Default, DiscountChange = Discount, PositionDelete = DeletePosition, ProductNote = Position, NameProduct = ChangeText, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -1822,13 +1718,6 @@ namespace LormeVan.BusinesLogic
         /// SumDoc is 11, the highest value.
         /// </summary>
         SumDoc = 11,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Calendar = DateRange,
-        PartnerTurnover = TurnoverSum,
-        TimeInterval = TimeRange,
-        WeekDays = DaysOfWeeks,
     }
 
     /// <summary>
@@ -1969,62 +1858,9 @@ namespace LormeVan.BusinesLogic
         ExpirationSnapshot = 1007,
         // Ввод исходных остатков
         IntroducedBalance = 1008,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Приход = Purchase,
-        Поступление = Purchase,
-        Incoming = Purchase,
-        Income = Sale,
-        Incomes = Purchase,
-        Acceptance = Purchase,
-        taPurchase = Purchase,
         Поступление_по_ККМ = 2107,
-        Реализация = Sale,
-        Расход = Sale,
-        Outgoing = Sale,
         Expense = 2108,
-        Shipment = Sale,
-        taSale = Sale,
         SaleForm = 2109,
-        Списание = WriteOff,
-        taWriteOff = WriteOff,
-        Инвентаризация = Inventory,
-        taInventory = Inventory,
-        cotRecount = Inventory,
-        Производство = Production,
-        Producing = Production,
-        Перемещение = Transfer,
-        Movement = Transfer,
-        cotMovement = Transfer,
-        Внутреннее_перемещение = Transfer,
-        taTransferOperations = Transfer,
-        MoveIn = TransferIn,
-        TransferRecive = TransferIn,
-        OuterMoveIn = Transfer,
-        RetailMove = Transfer,
-        WarehouseMove = TransferIn,
-        UnspecifiedMovement = Transfer,
-        UnspecifiedMovement2 = TransferIn,
-        TransferNext = Transfer,
-        Заказ = RequestSupplier,
-        PurchaseRequest = RequestSupplier,
-        PartnerOrder = RequestSupplier,
-        CustomerOrder = OrderClient,
-        ВозвратОтПокупателя = RefundClient,
-        taReturnsSalesClient = RefundClient,
-        cotClientReturns = RefundClient,
-        IncomeReturn = RefundClient,
-        ВозвратПоставщику = RefundSupplier,
-        PurchaseReturn = RefundSupplier,
-        taRefundSupplier = RefundSupplier,
-        cotSupplierReturns = RefundSupplier,
-        Нарезка = Cutting,
-        Резка = Cutting,
-        taCutting = Cutting,
-        Revaluation = PriceChange,
-        MoneyOut = RKO,
-        Счет_фактура_входящий = Invoice,
         Accounting = 2000,
         CashPurchase = 2001,
         ChangeDayClosingDocs = 2002,
@@ -2070,9 +1906,6 @@ namespace LormeVan.BusinesLogic
         Переучет = 2047,
         Сorrection = 2048,
         Формированиерецепта = 2049,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         Оприходование = 2100,
         Сделка = 2101,
         Оплата = 2102,
@@ -2080,14 +1913,7 @@ namespace LormeVan.BusinesLogic
         ВОткрытыйПериод = 2104,
         ВЗакрытыйПериод = 2105,
         ВОбработку = 2106,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        PurchaseOrder = RequestSupplier,
-        PurchaseReceipt = Purchase,
         SaleCash = 2110,
-        Sales = Sale, ReceiptSale = Sale, ReceiptRefundClient = RefundClient, // названия в LormeVan.Modules.FrontOffice
-        SaleOutDoc = OutUPD, // название в CylaRen
     }
 
     /// <summary>
@@ -2135,21 +1961,6 @@ namespace LormeVan.BusinesLogic
         /// 9 - Оплата по QR
         /// </summary>
         PayQR,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        ЭлектронныйПлатеж = PayQR,
-        Sbp = PayQR,
-        КартойБезнал = CreditCard,
-        Card = CreditCard,
-        ПереводБезнал = Bank,
-        Beznal = Bank,
-        Аванс = Avans,
-        Кредит = Credit,
-        Kredit = Credit,
-        ПоПриходам = Prepay,
-        Нет = Multi,
-        None = Multi,
         Cashless = 10,
         CashlessOut = 11,
         Услуги = 12,
@@ -2268,47 +2079,12 @@ namespace LormeVan.BusinesLogic
         /// выгрузка состава комплекта
         /// </summary>
         Sets = 102,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        BeerTap = BeerTaps,
-        Currency = Currencies,
-        Equipments = Equipment,
-        GOODS = Goods,
-        Good = Goods,
-        cdtGoods = Goods,
-        GoodsCode = Goods,
-        GoodGroups = Goods,
-        GoodsGroups = Goods,
-        cdtGoodFolders = Goods,
-        ProductOldGoods = Goods,
-        Measure = GoodsMeasures,
-        OBJECTS = Objects,
-        Object = Objects,
-        cdtObjects = Objects,
-        Объекты = Objects,
-        Organization = Organizations,
-        PARTNERS = Partners,
-        Partner = Partners,
-        cdtPartners = Partners,
-        Партнеры = Partners,
-        TABLES = Tables,
-        Table = Tables,
-        ShopFloorTables = Tables,
-        USER = Users,
-        User = Users,
-        UserGroups = Users,
-        Пользователи = Users,
-        VATGroup = VatsGroups,
-        Vat = VatsGroups,
-        ГруппаНДС = VatsGroups,
         Group = 103,
         ExtraFieldTypes = 104,
         Field = 105,
         Invoice = 106,
         Report = 107,
         Шаблоны_Экранов = 108,
-        Set = Sets, Modifer = Modifiers, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2470,13 +2246,6 @@ namespace LormeVan.BusinesLogic
         /// Tap is 18, not 6. Values 6 through 17 have no name.
         /// </summary>
         Tap = 18,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        ККТ = KKT,
-        ФН = FN,
-        ЭДО = EDI,
-        ЭЦП = eSignature,
         Принтер_чеков = 6,
         Смарт_карта_кассира = 7,
     }
@@ -2521,24 +2290,9 @@ namespace LormeVan.BusinesLogic
         /// Cертификат
         /// </summary>
         Certificate,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Товар = GoodBase,
-        Article = GoodBase,
-        ProductService = GoodBase,
-        ТоварСХарактеристиками = GoodWithAttributes,
-        gtGoodsWithChar = GoodWithAttributes,
-        Услуга = Service,
-        Рецепт = Recipe,
-        Комплект = Set,
-        Абонемент = Subscription,
-        Тариф = Rate,
-        Сертификат = Certificate,
         Кросс = 9,
         Шаблон_1 = 10,
         Работа = 11,
-        ServiceGoodWithHar = GoodWithAttributes, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2558,11 +2312,6 @@ namespace LormeVan.BusinesLogic
         /// AllGoods is 2.
         /// </summary>
         AllGoods,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        All = AllGoods,
-        OnlyListed = OnlyGroups,
     }
 
     /// <summary>
@@ -2762,20 +2511,6 @@ namespace LormeVan.BusinesLogic
         /// Блок - запуска звука 
         /// </summary>
         PlaySound,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Object = Objects,
-        ObjectGroup = ObjectsGroups,
-        Partner = Partners,
-        PartnerGroup = PartnersGroups,
-        Good = Goods,
-        GoodGroup = GoodsGroups,
-        Quantity = ItemQuanity,
-        Modificator = Modifiers,
-        ChangeBonus = ChangeBonuses,
-        ChangeModPrice = ChangePriceModifier,
-        SendCheckEmailAdress = SendEmail,
     }
 
     /// <summary>
@@ -2863,19 +2598,6 @@ namespace LormeVan.BusinesLogic
         /// Тестовая печать
         /// </summary>
         Test,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        sale = Common,
-        notFiscal = NotFiscal,
-        precheque = PreReceipt,
-        service = Service,
-        fixation = Fixation,
-        goodReceipt = GoodReceipt,
-        ТоварныйЧек = GoodReceipt,
-        PrintReportZ = ReportZ,
-        ПробнаяПечать = Test,
-        BankTerminalClosingReport = BankSlipReport, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -2937,12 +2659,6 @@ namespace LormeVan.BusinesLogic
         /// Z-отчет POS-терминала
         /// </summary>
         POSReportZ = 77,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        X = ReportX,
-        Z = ReportZ,
-        XReport = ReportX, ZReport = ReportZ, // названия в LormeVan.Modules.FrontOffice
     }
 
     /// <summary>
@@ -3350,44 +3066,6 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [Description("Выбор стола")]
         TableTypeOne = 602,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        DateStart = StartDateType,
-        DateTimePickerStart = StartDateType,
-        DateEnd = EndDateType,
-        DateTimePickerEnd = EndDateType,
-        TimeStart = StartTimeType,
-        DateTimePickerTimeStart = StartTimeType,
-        TimeEnd = EndTimeType,
-        DateTimePickerTimeEnd = EndTimeType,
-        DateTimePickerYear = Year,
-        DateTimePickerPeriod = Period,
-        TextBox = TextBoxType,
-        NumericUpDown = NumericType,
-        ComboBox = ComboBoxType,
-        CheckBox = CheckBoxType,
-        _100 = 100,
-        _101 = 101,
-        _102 = 102,
-        _200 = 200,
-        _201 = 201,
-        _202 = 202,
-        _203 = 203,
-        _300 = 300,
-        _301 = 301,
-        _302 = 302,
-        _400 = 400,
-        _401 = 401,
-        _402 = 402,
-        _500 = 500,
-        _502 = 502,
-        _600 = 600,
-        _601 = 601,
-        _602 = 602,
-        CashFlowArticle = GoodTypeOne,
-        CashFlowArticle2 = GoodsGroupsType,
-        CashFlowArticleMulty = GoodType,
         CatalogArea = 1003,
         CatalogCashbox = 1004,
         CatalogCashboxGroup = 1005,
@@ -3406,67 +3084,12 @@ namespace LormeVan.BusinesLogic
         CatalogUsers = 1018,
         CatalogUsersGroup = 1019,
         CatalogUserssGroup = 1020,
-        CheckComboBoxIgnor = ComboBoxTypeOperType,
-        CheckedComboBoxIntersect = ComboBoxTypePayType,
-        CleanTextBox = TextBoxNumericType,
-        ComboBoxExt = ComboBoxTypePriceGroup,
-        ComboBoxString = ComboBoxTypeQuery,
-        Combobox = ComboBoxType,
-        Combobox2 = ComboBoxTypeQuery,
-        Combobox2Data = ComboBoxTypeOperType,
-        ComboboxData = ComboBoxTypePriceGroup,
-        ComboboxData2 = ComboBoxTypePayType,
-        Date = StartDateType,
-        DateAndTime = EndDateType,
-        Employee = TableTypeOne,
-        Employee2 = TablesGroupsType,
-        EmployeeMulty = TableType,
-        GetComboBox = PartnerTypeOne,
-        GetTextBox = PartnersGroupsType,
-        GetTextBoxEmpty = GoodTypeOne,
-        GetTextBoxNull = GoodTags,
         GoodGroup = 1040,
-        Kvartal = Period,
-        Number = TextBoxNumericType,
-        NumberEquality = TextBoxNumericEqualityType,
-        NumberSmallOrBig = NumericType,
         Objects = 1045,
         ObjectsFilterByUserObject = 1046,
-        Organization = OrganizationTypeOne,
-        Organization2 = OrganizationsGroupsType,
-        OrganizationMulty = OrganizationType,
-        OrganizationStructure = ObjectTypeOne,
-        OrganizationStructure2 = ObjectsGroupsType,
-        OrganizationStructureMulty = ObjectType,
-        OrganizationStructureMulty2 = GoodTags,
         Partners = 1054,
-        SimpleCheckBox = GoodType,
-        SimpleCheckBoxData = ObjectTypeOne,
-        SimpleCheckBoxDataEmpty = ObjectsGroupsType,
-        SimpleCheckBoxDataNull = ObjectType,
-        SimpleCheckBoxFullData = TableType,
-        SimpleCheckBoxFullDataEmpty = TablesGroupsType,
-        SimpleCheckBoxFullDataNull = TableTypeOne,
-        SimpleTextBox = PartnerType,
-        SimpleTextBoxData = UserType,
-        SimpleTextBoxDataEmpty = UsersGroupsType,
-        SimpleTextBoxDataNull = UserTypeOne,
-        SimpleTextBoxFullData = OrganizationType,
-        SimpleTextBoxFullDataEmpty = OrganizationsGroupsType,
-        SimpleTextBoxFullDataNull = OrganizationTypeOne,
-        Supplier = PartnerTypeOne,
-        Supplier2 = PartnersGroupsType,
-        SupplierMulty = PartnerType,
-        Text = TextBoxType,
-        TextBoxSuggestAndID = GoodsGroupsType,
-        Time = StartTimeType,
-        TimeWithSeconds = EndTimeType,
         User = 1076,
         UserObject = 1077,
-        Users = UserTypeOne,
-        Users2 = UsersGroupsType,
-        UsersMulty = UserType,
-        WeighTextBox = TextBoxNumericEqualityType,
     }
 
     // COUNTRY лежит в сборке LormeVan.Plugins (то же пространство имён), её использует контракт IPlugin.
@@ -3581,11 +3204,6 @@ namespace LormeVan.BusinesLogic
         /// Tomorrow is 1.
         /// </summary>
         Tomorrow = 1,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Prev = Yesterday,
-        Next = Tomorrow,
     }
 
     /// <summary>
@@ -3713,13 +3331,6 @@ namespace LormeVan.BusinesLogic
         /// Shoes is 1520, the highest value.
         /// </summary>
         Shoes = 1520,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        ALCOHOL = Alсohol,
-        Alcohol = Alсohol,
-        BEER = Beer,
-        TOBACCO = Tabacco,
         AlcoholATO = 20,
         AlcoholMarked = 21,
         NonAlcohol = 22,
@@ -3751,54 +3362,6 @@ namespace LormeVan.BusinesLogic
         /// Critical is 3.
         /// </summary>
         Critical = 3,
-        /// <summary>
-        /// Другие написания уровня Information
-        /// </summary>
-        Info = Information,
-        INFO = Information,
-        INFORMATION = Information,
-        Information_blue = Information,
-        OK = Information,
-        System = Information,
-        Skip = Information,
-        Complete = Information,
-        /// <summary>
-        /// Другие написания уровня Warning
-        /// </summary>
-        WARNING = Warning,
-        WARN = Warning,
-        Warn = Warning,
-        LOG_WARNING = Warning,
-        Alert = Warning,
-        Attention = Warning,
-        Error_Attention = Warning,
-        Yellow = Warning,
-        Pink = Warning,
-        Question = Warning,
-        SIMPLE = Warning,
-        /// <summary>
-        /// Другие написания уровня Critical
-        /// </summary>
-        Error = Critical,
-        ERROR = Critical,
-        error = Critical,
-        Errors = Critical,
-        Exception = Critical,
-        Failed = Critical,
-        Crash = Critical,
-        Error_Critical = Critical,
-        Stop = Critical,
-        NoInfo = Critical,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Информация = Information,
-        Ошибка = Critical,
-        Message = Information, DEBUG = Special, // названия в LormeVan.Modules.TelraTix
-        Успешно = Information, // название в LormeVan.Modules.ObleVia
-        Successful = Information, Debug = Special, // названия в IxvaTo
-        DEBUGGING = Special, // название в CyviMex
-        Activity = Information, Indetifiable = Information, Success = Information, MistakeTolerably = Warning, Предупреждение = Warning, // названия в CylaRen
     }
 
     /// <summary>

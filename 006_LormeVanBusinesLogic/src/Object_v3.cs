@@ -309,11 +309,11 @@ namespace LormeVan.BusinesLogic
                 taxNumber = string.Empty,
                 uniqueCode = string.Empty,
                 docPrefix = GetPrefix(),
-                organizationId = (int)СодержимоеСправочника.ОщиеНастройки,
+                organizationId = (int)СодержимоеСправочника.ОбъектСервис,
                 priceGroupId = 2,
                 note = string.Empty,
-                groupId = (int)СодержимоеСправочника.ГруппаСервисныеСправочники,
-                status = (int)СодержимоеСправочника.СтатусАктивенИРаботаетВОперативномРежиме
+                groupId = (int)СодержимоеСправочника.СтатусВключен,
+                status = (int)СодержимоеСправочника.ОбъектСервис
             }
             ;
         }

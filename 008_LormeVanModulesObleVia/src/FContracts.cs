@@ -95,7 +95,7 @@ namespace LormeVan.Modules.ObleVia
             ERoleName userRole = CurrentSettings_v2.ActiveUser.Role;
             // Deletion is limited to the Работник and Администратор roles. The same check is
             // repeated when the item is clicked.
-            tsmiDeleteDoc.Visible = (userRole == ERoleName.Работник || userRole == ERoleName.Администратор);
+            tsmiDeleteDoc.Visible = (userRole == ERoleName.Оператор || userRole == ERoleName.Администратор);
         }
 
         private void tsmiDeleteDoc_Click(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace LormeVan.Modules.ObleVia
             ERoleName userRole = CurrentSettings_v2.ActiveUser.Role;
             // The role is checked again at click time, because the menu's visibility alone does
             // not prevent the handler from running.
-            if (userRole != ERoleName.Работник && userRole != ERoleName.Администратор)
+            if (userRole != ERoleName.Оператор && userRole != ERoleName.Администратор)
             {
                 AppLogs.ShowWarning(LormeVan.Resources.Lang.НетПравНаУдалениеДокумента);
                 return;
@@ -121,7 +121,7 @@ namespace LormeVan.Modules.ObleVia
 
             // Логирование подтверждения удаления
            ApplicationLog.AddRecord($"Пользователь согласился на удаление документа [{doc.DocTypeName} №{doc.DocNumber}]",
-                ELogStatus.Успешно, "TeltaRex. Договора.");
+                ELogStatus.Information, "TeltaRex. Договора.");
 
             // The document is removed from the list only after the database delete succeeds. On
             // failure, the list and the grids stay as they were.
@@ -440,7 +440,7 @@ namespace LormeVan.Modules.ObleVia
 
             ApplicationLog.AddRecord(
                 $"Сохранен документ [{currentDoc.DocTypeName} №{currentDoc.DocNumber}]  для партнера [{curPartner.DisplayName}], организации [{curOrganization.DisplayName}], период действия [{currentDoc.DocStartDate} - {currentDoc.DocEndDate}]"
-                , ELogStatus.Успешно, "TeltaRex. Договора.");
+                , ELogStatus.Information, "TeltaRex. Договора.");
             ExitEditMode();
         }
 
@@ -545,7 +545,7 @@ namespace LormeVan.Modules.ObleVia
 
                 ApplicationLog.AddRecord(
                     $"Сформирован печатный документ [{currentDoc.DocTypeName} №{currentDoc.DocNumber}]  для партнера [{curPartner.DisplayName}], организации [{printOrganization.DisplayName}], период действия [{currentDoc.DocStartDate} - {currentDoc.DocEndDate}]"
-                    , ELogStatus.Успешно, "TeltaRex. Договора.");
+                    , ELogStatus.Information, "TeltaRex. Договора.");
             }
             else
             {
@@ -567,7 +567,7 @@ namespace LormeVan.Modules.ObleVia
 
                 ApplicationLog.AddRecord(
                     $"Сформирован ранее сохраненный печатный документ  [{doc.DocTypeName} №{doc.DocNumber}]  для партнера [{curPartner.DisplayName}], организации [{printOrganization.DisplayName}], период действия [{doc.DocStartDate} - {doc.DocEndDate}]"
-                    , ELogStatus.Успешно, "TeltaRex. Договора.");
+                    , ELogStatus.Information, "TeltaRex. Договора.");
             }
             // FastReport data sources are registered as lists, so each single object is wrapped in
             // a one-item list.
@@ -702,7 +702,7 @@ namespace LormeVan.Modules.ObleVia
             if (!CheckRowDetails(out DocumentsDetails row))
                 return;
 
-            using (var f = new UI.FCheckPrice(ETypeEnterValue.Количество, true, "", row.Good, 0, 0))
+            using (var f = new UI.FCheckPrice(ETypeEnterValue.Quantity, true, "", row.Good, 0, 0))
             {
                 if (f.ShowDialog(this) != DialogResult.OK) return;
                 row.Quantity = f.NewValue;
@@ -728,7 +728,7 @@ namespace LormeVan.Modules.ObleVia
             if (!CheckRowDetails(out DocumentsDetails row))
                 return;
 
-            using (var f = new UI.FCheckPrice(ETypeEnterValue.Скидка, true, string.Empty, row.Good, 0, 0))
+            using (var f = new UI.FCheckPrice(ETypeEnterValue.Percentage, true, string.Empty, row.Good, 0, 0))
             {
                 if (f.ShowDialog(this) != DialogResult.OK) return;
                 row.Discount = f.NewValue;
@@ -748,7 +748,7 @@ namespace LormeVan.Modules.ObleVia
             // Логирование удаления строки
             ApplicationLog.AddRecord(
                 $"Пользователь согласился на удаление строки с товаром [{row.NameWithNote}] из договора №[{currentDoc.DocNumber}]",
-                ELogStatus.Успешно, "TeltaRex. Договора.");
+                ELogStatus.Information, "TeltaRex. Договора.");
 
             // Rows with ID 0 were added in this session and were never stored, so there is nothing
             // to delete for them.
@@ -922,7 +922,7 @@ namespace LormeVan.Modules.ObleVia
                 l.Add(detail);
             }
 
-            int codeOperType = (int)ECodeOperationType.Реализация;
+            int codeOperType = (int)ECodeOperationType.Sale;
             UI.FOperations f = new UI.FOperations(codeOperType, l, mainForm)
             {
                 DocStatus = 0,
@@ -956,7 +956,7 @@ namespace LormeVan.Modules.ObleVia
 
         private void bshgDiscountDoc_Click(object sender, EventArgs e)
         {
-            using (var f = new UI.FCheckPrice(ETypeEnterValue.Скидка, true, "", null, 0, 0))
+            using (var f = new UI.FCheckPrice(ETypeEnterValue.Percentage, true, "", null, 0, 0))
             {
                 if (f.ShowDialog(this) != DialogResult.OK) return;
                 // One discount value is written to every row of the document, replacing any

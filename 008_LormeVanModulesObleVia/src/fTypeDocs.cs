@@ -64,7 +64,7 @@ namespace LormeVan.Modules.ObleVia
             {
                 if ((int) currentRowView["ID"] == 1 || (int) currentRowView["ID"] == 2)
                 {
-                    AppLogs.MessageLog("Данный тип документа удалить невозможно", ELogStatus.ERROR, true);
+                    AppLogs.MessageLog("Данный тип документа удалить невозможно", ELogStatus.Critical, true);
                     e.Cancel = true;
                 }
             }
@@ -83,7 +83,7 @@ namespace LormeVan.Modules.ObleVia
             if (bsUsedTemp.Count == 0)
                 return;
 
-            AppLogs.MessageLog("Данный тип документа используется. Удаление невозможно", ELogStatus.ERROR, true);
+            AppLogs.MessageLog("Данный тип документа используется. Удаление невозможно", ELogStatus.Critical, true);
             e.Cancel = true;
         }
 

@@ -121,7 +121,7 @@ namespace LormeVan.UI
         private void kbSelectGroups_Click(object sender, EventArgs e)
         {
             string currentCsv = string.Join(",", _groupIds);
-            using (var form = new FDictionaryGroups(ECodeDataType.GoodsCode, currentCsv, false))
+            using (var form = new FDictionaryGroups(ECodeDataType.Goods, currentCsv, false))
             {
                 if (form.ShowDialog(this) != DialogResult.OK)
                     return;

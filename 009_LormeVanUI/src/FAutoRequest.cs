@@ -74,7 +74,7 @@ namespace LormeVan.UI
 				this.opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == (int)cbObjects.SelectedValue);
 
 				var od = new OperationHelper().Init(ECodeOperationType.RequestSupplier,
-					this.opData, docStatus: EDocStatusType.Processed);
+					this.opData, docStatus: EDocStatusType.NotDefined);
 
 				// Stock and goods are reloaded for the chosen object before the loop reads
 				// TeltaRexData.Store and the minimums.
@@ -93,7 +93,7 @@ namespace LormeVan.UI
 					if (chbExcludeHiddenGoods.Checked && good.Status == (int)EDictionaryStatus.Hidden)
 						continue;
 
-					if (good.TypeID != (int)EGoodType.ProductService)
+					if (good.TypeID != (int)EGoodType.GoodBase)
 						continue;
 
 					// An empty group list means no group filter.
@@ -142,7 +142,7 @@ namespace LormeVan.UI
 				var saveres = od.Save();
 				if (!saveres)
 				{
-					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Error, activeMessage: true);
+					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Critical, activeMessage: true);
 					return;
 				}
 
@@ -156,7 +156,7 @@ namespace LormeVan.UI
 			}
 			catch (Exception ex)
 			{
-				AppLogs.MessageLog(ex, Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Exception, true, true);
+				AppLogs.MessageLog(ex, Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Critical, true, true);
 			}
 		}
 
@@ -174,7 +174,7 @@ namespace LormeVan.UI
 				this.opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == (int)cbObjects.SelectedValue);
 
 				var od = new OperationHelper().Init(ECodeOperationType.RequestSupplier,
-					this.opData, docStatus: EDocStatusType.Processed);
+					this.opData, docStatus: EDocStatusType.NotDefined);
 
 				GoodStore.GetQuantities_v2(opData.Object.ID);
 				TeltaRexData.LoadGoods();
@@ -190,7 +190,7 @@ namespace LormeVan.UI
 					if (chbExcludeHiddenGoods.Checked && good.Status == (int)EDictionaryStatus.Hidden)
 						continue;
 
-					if (good.TypeID != (int)EGoodType.ProductService)
+					if (good.TypeID != (int)EGoodType.GoodBase)
 						continue;
 
 					if (!string.IsNullOrWhiteSpace(this.GroupsID))
@@ -231,7 +231,7 @@ namespace LormeVan.UI
 				var saveres = od.Save();
 				if (!saveres)
 				{
-					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Error, activeMessage: true);
+					AppLogs.MessageLog(Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Critical, activeMessage: true);
 					return;
 				}
 
@@ -243,7 +243,7 @@ namespace LormeVan.UI
 			}
 			catch (Exception ex)
 			{
-				AppLogs.MessageLog(ex, Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Exception, true, true);
+				AppLogs.MessageLog(ex, Resources.Lang.ErrorFailedCreateOrderDocument, ELogStatus.Critical, true, true);
 			}
 		}
 
@@ -274,7 +274,7 @@ namespace LormeVan.UI
 
 		private void btnOpenGoodsGroups_Click(object sender, EventArgs e)
 		{
-			using (var form = new FDictionaryGroups(ECodeDataType.Good, this.GroupsID))
+			using (var form = new FDictionaryGroups(ECodeDataType.Goods, this.GroupsID))
 			{
 				if (form.ShowDialog(this) != DialogResult.OK) { return; }
 				this.GroupsID = form.GroupsID;
@@ -301,7 +301,7 @@ namespace LormeVan.UI
 			var fd = new FDictionary("", "", false)
 			{
 				TypeData = (int)ECodeDataType.Partners,
-				TypeChange = (int)TypesChanges.SelectOne,
+				TypeChange = (int)TypesChanges.multiply,
 				TypeOperation = this.opData.TypeOperation
 			};
 

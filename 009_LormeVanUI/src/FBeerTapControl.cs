@@ -116,9 +116,9 @@ namespace LormeVan.UI
 			// goodId 0 means no product filter. A null curObject lists active taps of every
 			// outlet.
 			BeerTap[] array = (goodId == 0) ? (from s in TeltaRexData.BeerTaps
-											   where s.EStatus == EDictionaryStatus.Active && ((curObject != null && s.ObjectID == curObject.ID) || curObject == null)
+											   where s.EStatus == EDictionaryStatus.Available && ((curObject != null && s.ObjectID == curObject.ID) || curObject == null)
 											   select s).OrderBy(b => b.DisplayName).ToArray() : ((from s in TeltaRexData.BeerTaps
-																								   where (s.EStatus == EDictionaryStatus.Active && s.GoodID == goodId && ((curObject != null && s.ObjectID == curObject.ID) || curObject == null))
+																								   where (s.EStatus == EDictionaryStatus.Available && s.GoodID == goodId && ((curObject != null && s.ObjectID == curObject.ID) || curObject == null))
 																								   select s).OrderBy(b => b.DisplayName).ToArray());
 			BeerTap[] array2 = array;
 			foreach (BeerTap beerTap in array2)
@@ -231,7 +231,7 @@ namespace LormeVan.UI
 				beerTap.UpdateMark();
 				if (!beerTap.IsRepeatValue)
 				{
-					Excises.AddExcise(beerTap.Mark, EStatusExcise.ConnectBeertap, beerTap.ObjectID, beerTap.GoodID, beerTap.Capacity, Serializing_v2.ToSerializeJson(beerTap, Newtonsoft.Json.Formatting.Indented), json, documentid);
+					Excises.AddExcise(beerTap.Mark, EStatusExcise.ConnectTap, beerTap.ObjectID, beerTap.GoodID, beerTap.Capacity, Serializing_v2.ToSerializeJson(beerTap, Newtonsoft.Json.Formatting.Indented), json, documentid);
 				}
 				else
 				{
@@ -244,7 +244,7 @@ namespace LormeVan.UI
 		{
 			beerTap = (BeerTap)((Control)sender).Tag;
 			BeerTap[] array = (from b in TeltaRexData.BeerTaps
-							   where b.EStatus == EDictionaryStatus.Active && b.ObjectID == curObject.ID
+							   where b.EStatus == EDictionaryStatus.Available && b.ObjectID == curObject.ID
 							   select b).ToArray();
 			BeerTap[] array2 = array;
 			foreach (BeerTap obj in array2)
@@ -286,7 +286,7 @@ namespace LormeVan.UI
 				ktbSearch.Clear();
 				beerTap = source.FirstOrDefault();
 				BeerTap[] array = (from b in TeltaRexData.BeerTaps
-								   where b.EStatus == EDictionaryStatus.Active && b.ObjectID == curObject.ID
+								   where b.EStatus == EDictionaryStatus.Available && b.ObjectID == curObject.ID
 								   select b).ToArray();
 				BeerTap[] array2 = array;
 				foreach (BeerTap obj in array2)

@@ -42,7 +42,7 @@ namespace LormeVan.UI
         {
             switch (bonusServiceId)
             {
-                case BusinesLogic.EBonusesService.MaxBonus:
+                case BusinesLogic.EBonusesService.Maxbonus:
                     lblInfoMessage.Text = $@"Сервис Maxbonus";
                     gbPhone.Text = $@"Номер карты или телефона";
                     break;
@@ -103,7 +103,7 @@ namespace LormeVan.UI
             var samoSaleResponse = bonusService.GetPartner(tbCodePayPhone.Text, out clientCommon);
             if (!samoSaleResponse.IsResult)
             {
-                if (samoSaleResponse.StatusCode == BusinesLogic.EStatusCode.NotFound404)
+                if (samoSaleResponse.StatusCode == BusinesLogic.EStatusCode.NotFound)
                 {
                     samoSaleResponse = bonusService.Registration(clientCommon);
                     if (!samoSaleResponse.IsResult)
@@ -152,7 +152,7 @@ namespace LormeVan.UI
                             return;
                         }
 
-                        if (rLResponse.StatusCode == BusinesLogic.EStatusCode.OK200)
+                        if (rLResponse.StatusCode == BusinesLogic.EStatusCode.Wait)
                         {
                             eStageCheck = EStageCheck.WaitSmsCode;
                             gbPhone.Text = $@"Код из SMS";
@@ -197,7 +197,7 @@ namespace LormeVan.UI
 
         private void RequestMaxbonus()
         {
-            if (bonusServiceId != BusinesLogic.EBonusesService.MaxBonus)
+            if (bonusServiceId != BusinesLogic.EBonusesService.Maxbonus)
                 return;
 
             var rLResponse = new BusinesLogic.UniversalResponse();
@@ -210,7 +210,7 @@ namespace LormeVan.UI
                         rLResponse = bonusService.GetPartner(tbCodePayPhone.Text, out clientCommon);
                         if (!rLResponse.IsResult)
                         {
-                            if (rLResponse.StatusCode == BusinesLogic.EStatusCode.NotFound404)
+                            if (rLResponse.StatusCode == BusinesLogic.EStatusCode.NotFound)
                             {
                                 if (!((BusinesLogic.API.Maxbonus)bonusService).RegisterRequest(phone, out token))
                                 {

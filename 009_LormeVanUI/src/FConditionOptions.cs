@@ -38,15 +38,15 @@ namespace LormeVan.UI
             InitializeComponent();
             this.priceRule = priceRule;
 
-            bool isTurnover = priceRule == EPriceRule.PartnerTurnover;
-            bool isWeekDays = priceRule == EPriceRule.WeekDays;
+            bool isTurnover = priceRule == EPriceRule.TurnoverSum;
+            bool isWeekDays = priceRule == EPriceRule.DaysOfWeeks;
             dtpFrom.Visible = dtpTo.Visible = !isTurnover;
             nudFrom.Visible = nudTo.Visible = isTurnover;
             lblPeriod.Visible = cbPeriod.Visible = isTurnover;
             tlpData.Visible = !isWeekDays;
             clbDays.Visible = isWeekDays;
 
-            if (priceRule == EPriceRule.TimeInterval)
+            if (priceRule == EPriceRule.TimeRange)
             {
                 Text = "Интервал времени";
                 dtpFrom.Format = dtpTo.Format = DateTimePickerFormat.Custom;
@@ -91,7 +91,7 @@ namespace LormeVan.UI
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (priceRule == EPriceRule.WeekDays)
+            if (priceRule == EPriceRule.DaysOfWeeks)
             {
                 if (clbDays.CheckedItems.Count == 0)
                 {
@@ -100,12 +100,12 @@ namespace LormeVan.UI
                 // Значения попадают в сценарий правила строковым массивом, поэтому в кавычках
                 listDays = clbDays.CheckedItems.Cast<ItemSimple>().Select(d => "\"" + (DayOfWeek)d.ID + "\"").ToList();
             }
-            else if (priceRule == EPriceRule.PartnerTurnover)
+            else if (priceRule == EPriceRule.TurnoverSum)
             {
                 Condition = nudFrom.Value + ";" + nudTo.Value;
                 conditionAdv = (int)cbPeriod.SelectedValue;
             }
-            else if (priceRule == EPriceRule.TimeInterval)
+            else if (priceRule == EPriceRule.TimeRange)
             {
                 Condition = dtpFrom.Value.ToString("HH:mm") + ";" + dtpTo.Value.ToString("HH:mm");
             }

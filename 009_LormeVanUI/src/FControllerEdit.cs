@@ -100,7 +100,7 @@ namespace LormeVan.UI
                 tvGroups.Enabled = true;
                 chbAllGroups.Checked = false;
             }
-            FillTreeView(tvGroups, DictionaryGroups.GetGroupsList(ECodeDataType.ShopFloorTables, 0, string.Empty));
+            FillTreeView(tvGroups, DictionaryGroups.GetGroupsList(ECodeDataType.Tables, 0, string.Empty));
             // The handlers below fire only on user changes, so the panels are set here once, after
             // the connection type has been loaded. That way the LogicBoy override wins over the
             // stored type.
@@ -170,7 +170,7 @@ namespace LormeVan.UI
                     DeviceMapper_v3.ParseIpPort(tbIPPort.Text, out string ip, out int port);
                     if (string.IsNullOrWhiteSpace(ip))
                     {
-                        AppLogs.MessageLog(Resources.Lang.УказанныйАдресМожетБытьНеКорректенДляПодключенияИспользуетсяМаскаIPПортЕслиВыНастраиваетеПодключениеПоДоменномуИмениДанноеСообщениеМожноПроигнорировать, ELogStatus.Attention, true);                      
+                        AppLogs.MessageLog(Resources.Lang.УказанныйАдресМожетБытьНеКорректенДляПодключенияИспользуетсяМаскаIPПортЕслиВыНастраиваетеПодключениеПоДоменномуИмениДанноеСообщениеМожноПроигнорировать, ELogStatus.Warning, true);                      
                         return;
                     }
                 }
@@ -178,7 +178,7 @@ namespace LormeVan.UI
                 {
                     if (string.IsNullOrWhiteSpace(cbCOMNumber.Text))
                     {
-                        AppLogs.MessageLog(Resources.Lang.СохранениеНеВозможноНетДоступныхCOMПортов, ELogStatus.Attention, true);
+                        AppLogs.MessageLog(Resources.Lang.СохранениеНеВозможноНетДоступныхCOMПортов, ELogStatus.Warning, true);
                         return;
                     }
                 }

@@ -57,7 +57,7 @@ namespace LormeVan.UI
 
             if (bonusService != EBonusesService.None)
             {
-                IBonusService service = bonusService == EBonusesService.MaxBonus
+                IBonusService service = bonusService == EBonusesService.Maxbonus
                     ? new Maxbonus(CurrentSettings_v2.BonusesServiceAPIKey)
                     : Bonuses.Get();
                 UniversalResponse response = service?.Registration(client);

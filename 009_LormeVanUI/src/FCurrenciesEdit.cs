@@ -13,7 +13,7 @@ namespace LormeVan.UI
         /// <summary>
         /// Тип изменения: NewRecord - новая валюта, иначе редактирование
         /// </summary>
-        public TypesChanges TypesChanges { get; set; } = TypesChanges.Editing;
+        public TypesChanges TypesChanges { get; set; } = TypesChanges.Change;
 
         private readonly Currency currency;
 
@@ -43,7 +43,7 @@ namespace LormeVan.UI
             currency.CodeISO = tbCodeISO.Text.Trim().ToUpper();
             currency.Value = nudValue.Value;
 
-            Currency result = TypesChanges == TypesChanges.NewRecord ? currency.AddCurrency() : currency.UpdateCurrency();
+            Currency result = TypesChanges == TypesChanges.Создание ? currency.AddCurrency() : currency.UpdateCurrency();
             if (result == null)
             {
                 AppLogs.MessageLog("Не удалось сохранить валюту", ELogStatus.Warning, true);

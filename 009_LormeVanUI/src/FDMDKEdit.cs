@@ -98,7 +98,7 @@ namespace LormeVan.UI
             if (!CheckAddress())
             {
                 AppLogs.MessageLog("Указанный адрес может быть не корректен, для подключения используется маска IP:PORT.\nЕсли вы настраиваете подключение по доменному имени, данное сообщение можно проигнорировать.",
-                    LormeVan.BusinesLogic.ELogStatus.LOG_WARNING, true);
+                    LormeVan.BusinesLogic.ELogStatus.Warning, true);
             }
 
             DeviceMapper_v3.ParseIpPort(tbIPPort.Text, out string ipOnly, out int portOnly);

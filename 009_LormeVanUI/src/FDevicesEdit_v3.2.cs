@@ -51,7 +51,7 @@ namespace LormeVan.UI
             // Rows are collapsed by setting their height to 0 and hiding their controls. The
             // baseline above never shows these controls again, so nothing in this method restores
             // them once hidden.
-            if (device.GroupID == EDeviceType.FiscalPrinterSubordinate)
+            if (device.GroupID == EDeviceType.Linked)
             {
                 tlpOptions.RowStyles[0].Height = 0;
                 lblPrintType.Visible = false;
@@ -175,7 +175,7 @@ namespace LormeVan.UI
                     break;
 
                 case EModelDevice.ShtrihM:
-                case EModelDevice.ShtrihSmartpos:
+                case EModelDevice.ShtrihSmartposF:
                 case EModelDevice.ShtrihSmartposPro:
                     {
                         pbLogoDevice.BackgroundImage = Properties.Resources.shtrihm_logo;
@@ -187,7 +187,7 @@ namespace LormeVan.UI
                         bshgConnection.Text = Lang.СвойстваДрайвера;
                         break;
                     }
-                case EModelDevice.rrElectro:
+                case EModelDevice.R2Electro:
                     {
                         pbLogoDevice.BackColor = Color.DimGray;
                         pbLogoDevice.BackgroundImage = Properties.Resources.rrElectro_logo;
@@ -378,7 +378,7 @@ namespace LormeVan.UI
                         ConnectionCotrolsChange();
                         break;
                     }
-                case EModelDevice.Epos:
+                case EModelDevice.EPOS:
                     pbLogoDevice.BackgroundImage = Properties.Resources.epos_logo;
                     bshgDownloadDriver.Tag = "https://epos.uz";
                     bshgDownloadDriver.Text = Lang.Cайт + " epos.uz";
@@ -438,13 +438,13 @@ namespace LormeVan.UI
                         }
 
                     case EModelDevice.ShtrihM:
-                    case EModelDevice.ShtrihSmartpos:
+                    case EModelDevice.ShtrihSmartposF:
                         {
                             // The message warns that writing settings may need administrator
                             // rights, because the driver writes its logical device settings to the
                             // registry. It is logged before the dialog opens, so the user sees it
                             // even if the write then fails.
-                            AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, BusinesLogic.ELogStatus.Error_Attention, true);
+                            AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, BusinesLogic.ELogStatus.Warning, true);
                             // The driver object lives only while its dialog is open. The using
                             // block disposes it once ShowProperties returns.
                             using (ShtrihM shtrihM = new ShtrihM(new FiscalPrinterContext(printer: printer)))
@@ -455,7 +455,7 @@ namespace LormeVan.UI
                         }
                     case EModelDevice.ShtrihSmartposPro:
                         {
-                            AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, BusinesLogic.ELogStatus.Error_Attention, true);
+                            AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, BusinesLogic.ELogStatus.Warning, true);
                             // ShtrihSmartposPro opens its properties through the ShtrihSmartpos
                             // class.
                             using (ShtrihSmartpos shtrihSmartpos = new ShtrihSmartpos(new FiscalPrinterContext(printer: printer)))
@@ -464,9 +464,9 @@ namespace LormeVan.UI
                             }
                             break;
                         }
-                    case EModelDevice.rrElectro:
+                    case EModelDevice.R2Electro:
                         {
-                            AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, BusinesLogic.ELogStatus.Error_Attention, true);
+                            AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, BusinesLogic.ELogStatus.Warning, true);
                             using (R2Electro rrElectro = new R2Electro(new FiscalPrinterContext(printer: printer)))
                             {
                                 deviceId = rrElectro.ShowProperties();
@@ -499,7 +499,7 @@ namespace LormeVan.UI
             catch (Exception exc)
             {
                 // The user gets the critical log message, and the method simply ends.
-                BusinesLogic.AppLogs.MessageLog(exc, "Не удаётся открыть свойства драйвера", BusinesLogic.ELogStatus.Error_Critical, true);
+                BusinesLogic.AppLogs.MessageLog(exc, "Не удаётся открыть свойства драйвера", BusinesLogic.ELogStatus.Critical, true);
             }
         }
 
@@ -528,7 +528,7 @@ namespace LormeVan.UI
             var printerDevice = GetPrinterDevice();
 
             // If PrintReport returns false, nothing is recorded.
-            if (!PrinterService.PrintReport(printerDevice, data, BusinesLogic.EReceiptType.X)) return;
+            if (!PrinterService.PrintReport(printerDevice, data, BusinesLogic.EReceiptType.ReportX)) return;
 
             // ReportCashSum and ReceiptNumber are read after PrintReport, so they hold whatever
             // values data has after printing.
@@ -554,7 +554,7 @@ namespace LormeVan.UI
 
             var printerDevice = GetPrinterDevice();
 
-            if (!PrinterService.PrintReport(printerDevice, data, BusinesLogic.EReceiptType.Z)) return;
+            if (!PrinterService.PrintReport(printerDevice, data, BusinesLogic.EReceiptType.ReportZ)) return;
 
             // The receipt uses the sum and number found in data after printing.
             new Receipt(data.ReportCashSum, printerDevice.Name).ReportZ(data.ReceiptNumber);

@@ -26,7 +26,7 @@ namespace LormeVan.UI
             {
                 if (string.IsNullOrWhiteSpace(cbPrinterName.Text) || cbPrinterName.Text == Lang.ПринтерНеВыбран)
                 {
-                    AppLogs.MessageLog(Lang.ВыберитеПринтер, ELogStatus.error);
+                    AppLogs.MessageLog(Lang.ВыберитеПринтер, ELogStatus.Critical);
                     cbPrinterName.Focus();
                     return;
                 }
@@ -35,7 +35,7 @@ namespace LormeVan.UI
             // An empty INN is allowed; only a non-empty one is validated.
             if(!string.IsNullOrWhiteSpace(tbUniqueCode.Text) && !Validations.IsValidINN(tbUniqueCode.Text, out string innError, true))
             {
-                AppLogs.MessageLog(innError, ELogStatus.error);
+                AppLogs.MessageLog(innError, ELogStatus.Critical);
                 knMain.SelectedPage= kpOthers;
                 tbUniqueCode.Focus();
                 return;
@@ -51,7 +51,7 @@ namespace LormeVan.UI
             if (!TryChosenTaxSystem(out int systemTax))
             {
                 knMain.SelectedPage = kpGeneral;
-                AppLogs.MessageLog("Выберите систему налогообложения.", ELogStatus.error);
+                AppLogs.MessageLog("Выберите систему налогообложения.", ELogStatus.Critical);
                 cbTaxSystem.Focus();
                 return;
             }
@@ -101,22 +101,22 @@ namespace LormeVan.UI
             foreach (TemplateReceipt template in assignedTemplates)
                 switch (template.Type)
                 {
-                    case EReceiptTemplateType.sale:
+                    case EReceiptTemplateType.Common:
                         device.Template = template.Guid;
                         break;
-                    case EReceiptTemplateType.notFiscal:
+                    case EReceiptTemplateType.NotFiscal:
                         device.TemplateNotFiscal = template.Guid;
                         break;
-                    case EReceiptTemplateType.precheque:
+                    case EReceiptTemplateType.PreReceipt:
                         device.TemplatePrecheque = template.Guid;
                         break;
-                    case EReceiptTemplateType.service:
+                    case EReceiptTemplateType.Service:
                         device.TemplateService = template.Guid;
                         break;
-                    case EReceiptTemplateType.fixation:
+                    case EReceiptTemplateType.Fixation:
                         device.TemplateFixation = template.Guid;
                         break;
-                    case EReceiptTemplateType.goodReceipt:
+                    case EReceiptTemplateType.GoodReceipt:
                         device.TemplateGoodReceipt = template.Guid;
                         break;
                 }
@@ -205,7 +205,7 @@ namespace LormeVan.UI
 
             if(string.IsNullOrWhiteSpace(templateName))
             {
-                AppLogs.MessageLog(Resources.Lang.ИмяШаблонаЧекаОбязательноДляУказания, ELogStatus.error);
+                AppLogs.MessageLog(Resources.Lang.ИмяШаблонаЧекаОбязательноДляУказания, ELogStatus.Critical);
                 return;
             }
 

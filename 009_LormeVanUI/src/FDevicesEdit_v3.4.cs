@@ -269,11 +269,11 @@ namespace LormeVan.UI
                 templateData.opData.PrintItems.Add(item2);
 
                 templateData.opData.Payments = new List<Payment_v2>();
-                templateData.opData.Payments.Add(new Payment_v2((int)ECodeTypePay.Card) { PaySum = 5, SumDefault = 5 });
+                templateData.opData.Payments.Add(new Payment_v2((int)ECodeTypePay.CreditCard) { PaySum = 5, SumDefault = 5 });
                 templateData.opData.Payments.Add(new Payment_v2((int)ECodeTypePay.Cash) { PaySum = 10, SumDefault = 10 });
                 // The sample is always printed as ТоварныйЧек. This sets Type on the template
                 // object bound to bsTemplates, not on a copy.
-                template.Type = EReceiptTemplateType.ТоварныйЧек;
+                template.Type = EReceiptTemplateType.GoodReceipt;
 
                 await PrinterService.PrintServiceDocAsync(selectedDevice, templateData, template);
             }
@@ -337,8 +337,8 @@ namespace LormeVan.UI
         {
             var dialogOrganizations = new FDictionary(string.Empty, string.Empty, false)
             {
-                TypeData = (int)ECodeDataType.Organization,
-                TypeChange = (int)ECodeDataType.Organization
+                TypeData = (int)ECodeDataType.Organizations,
+                TypeChange = (int)ECodeDataType.Organizations
             };
             if (dialogOrganizations.ShowDialog(this) != DialogResult.OK)
                 return;

@@ -170,19 +170,19 @@ namespace LormeVan.UI
 			TranslateUI();
 			bsDevices.DataSource = PrinterService.ModelFP;
 			//если выбрана групно принтер то:
-			if (device.GroupID == EDeviceType.Принтер)
+			if (device.GroupID == EDeviceType.Printer)
 			{
 				// поскольку принтеры могут быть и локальными и сетевыми, то нам неизвестно тут вобщем к каким печатать, а к каким нет
-				List<DeviceBase> list = DevicesRegistry.OfTypeActive<PrinterDevice>().Where(d => d.GroupID == EDeviceType.Устройство).Cast<DeviceBase>().ToList();
+				List<DeviceBase> list = DevicesRegistry.OfTypeActive<PrinterDevice>().Where(d => d.GroupID == EDeviceType.Linked).Cast<DeviceBase>().ToList();
 				// ToList made a new list, so this "no link" entry with GUID "0" never reaches the
 				// registry; selecting it stores "0" as the linked device.
-				list.Add(new PrinterDevice() { GUID = "0", Name = Resources.Lang.БезПривязки, GroupID = EDeviceType.Устройство });
+				list.Add(new PrinterDevice() { GUID = "0", Name = Resources.Lang.БезПривязки, GroupID = EDeviceType.Linked });
 				cbLinkedDevice.DataSource = list;
 				cbLinkedDevice.ValueMember = "GUID";
 				cbLinkedDevice.DisplayMember = "Name";
 			}
-			else if (device.GroupID == EDeviceType.ФискальныйРегистратор) { this.Text = Resources.Lang.Принтеры; }
-			else if (device.GroupID == EDeviceType.Устройство)
+			else if (device.GroupID == EDeviceType.FiscalPrint) { this.Text = Resources.Lang.Принтеры; }
+			else if (device.GroupID == EDeviceType.Linked)
 			{
 				// Linked workstations print no product groups, so those pages are hidden.
 				kpPrintGroups.Hide();

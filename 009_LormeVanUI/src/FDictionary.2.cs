@@ -52,10 +52,10 @@ namespace LormeVan.UI
 
                         // This compares role numbers, so every role whose RoleID is at or below
                         // the Admin value sees the button.
-                        kbUserAccess.Visible = CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Admin;
+                        kbUserAccess.Visible = CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Администратор;
                         break;
 
-                    case ECodeDataType.Object:
+                    case ECodeDataType.Objects:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
                         if (TypeChange == 5)
                         {
@@ -71,7 +71,7 @@ namespace LormeVan.UI
                         pbPreview.Visible = false;
                         break;
 
-                    case ECodeDataType.Organization:
+                    case ECodeDataType.Organizations:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
                         if (TypeChange == 5)
                         {
@@ -88,7 +88,7 @@ namespace LormeVan.UI
 
                         break;
 
-                    case ECodeDataType.Partner:
+                    case ECodeDataType.Partners:
                         kcmiTypes.Visible = true;
 
                         // All four partner types start checked. The IDs 0 to 3 in the tags are the
@@ -277,7 +277,7 @@ namespace LormeVan.UI
                         bshgTags.Visible = true;
                         break;
 
-                    case ECodeDataType.Table:
+                    case ECodeDataType.Tables:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
                         if (TypeChange == 5)
                         {
@@ -321,7 +321,7 @@ namespace LormeVan.UI
 
                         PreparingGridEquipment();
                         break;
-                    case ECodeDataType.BeerTap:
+                    case ECodeDataType.BeerTaps:
                         LockElementMenu((ECodeDataType)TypeData);
 
                         // Beer taps load goods for store 0 at the retail price group, whatever
@@ -339,7 +339,7 @@ namespace LormeVan.UI
                             bsDictionary.DataSource = TeltaRexData.BeerTaps;
                         }
 
-                        DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList(ECodeDataType.BeerTap, 0));
+                        DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList(ECodeDataType.BeerTaps, 0));
 
                         bsDictionary.CurrentItemChanged -= BsDictionary_PositionChanged;
                         bsDictionary.CurrentItemChanged += BsDictionary_PositionChanged;
@@ -477,7 +477,7 @@ namespace LormeVan.UI
         /// </summary>
         private void PreparingGridBeerTaps()
         {
-            if (TypeData != (int)ECodeDataType.BeerTap)
+            if (TypeData != (int)ECodeDataType.BeerTaps)
             {
                 return;
             }

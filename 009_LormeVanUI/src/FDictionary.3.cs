@@ -468,7 +468,7 @@ namespace LormeVan.UI
 
             switch (codeDataType)
             {
-                case ECodeDataType.Good:
+                case ECodeDataType.Goods:
                     IsChangeDictionary = Configuration_v2.GetBool("ChangeGood");
                     // Group changes are enabled when either the minimum-quantity right or the
                     // price-calculation right is set.
@@ -476,7 +476,7 @@ namespace LormeVan.UI
                     kcmiMinQuantityChanged.Visible = Configuration_v2.GetBool("MinQuantityChanged");
                     kcmiCalcPrice.Visible = Configuration_v2.GetBool("CalcPrice");
                     break;
-                case ECodeDataType.Partner:
+                case ECodeDataType.Partners:
                     IsChangeDictionary = Configuration_v2.GetBool("ChangePartner");
                     break;
                 // For other data types the edit, remove, bonus and favourite actions are enabled.

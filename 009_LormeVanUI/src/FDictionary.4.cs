@@ -211,7 +211,7 @@ namespace LormeVan.UI
             {
                 // Every path returns true, so a caller cannot tell a failed search from the
                 // result.
-                AppLogs.MessageLog(ex, @"Method [FDictionary.TextBoxSearch_v2]", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(ex, @"Method [FDictionary.TextBoxSearch_v2]", ELogStatus.Critical, false, true);
                 return true;
             }
         }
@@ -286,7 +286,7 @@ namespace LormeVan.UI
             // When goods are picked with the picking panel expanded, they are added to the list
             // and the form stays open. Otherwise setting DialogResult closes the dialog for the
             // caller.
-            if (TypeData == (int)ECodeDataType.GOODS && !khgSelect.Collapsed)
+            if (TypeData == (int)ECodeDataType.Goods && !khgSelect.Collapsed)
             {
                 foreach (var element in selectedItems)
                 {
@@ -312,7 +312,7 @@ namespace LormeVan.UI
                         if (itemGood.TypeID != (int)EGoodType.GoodBase
                                 && itemGood.TypeID != (int)EGoodType.Service)
                         {
-                            AppLogs.MessageLog(string.Format(Resources.Lang.НельзяДобавитьВПодборТоварТакКакОнНеЯвляетсяТоваромИлиУслугой, itemGood.DisplayName), ELogStatus.WARNING, true);
+                            AppLogs.MessageLog(string.Format(Resources.Lang.НельзяДобавитьВПодборТоварТакКакОнНеЯвляетсяТоваромИлиУслугой, itemGood.DisplayName), ELogStatus.Warning, true);
                             continue;
                         }
 
@@ -321,7 +321,7 @@ namespace LormeVan.UI
                         decimal newQuantity = bshgQuantityZero.Checked == Krypton.Toolkit.ButtonCheckState.Checked ? 0 : 1;
                         if (bshgChangeQuantity.Checked == Krypton.Toolkit.ButtonCheckState.Checked)
                         {
-                            using (var fEnterValue = new FCheckPrice(ETypeEnterValue.quantity, true, itemGood.DisplayName))
+                            using (var fEnterValue = new FCheckPrice(ETypeEnterValue.Quantity, true, itemGood.DisplayName))
                             {
                                 if (fEnterValue.ShowDialog(this) == DialogResult.OK)
                                 {
@@ -340,7 +340,7 @@ namespace LormeVan.UI
                         // the constructed Item.
                         if (item.IsRequiredMark)
                         {
-                            AppLogs.MessageLog(string.Format(Resources.Lang.НельзяДобавитьВПодборМаркируемыйТовар, itemGood.DisplayName), ELogStatus.WARNING, true);
+                            AppLogs.MessageLog(string.Format(Resources.Lang.НельзяДобавитьВПодборМаркируемыйТовар, itemGood.DisplayName), ELogStatus.Warning, true);
                             continue;
                         }
 
@@ -352,7 +352,7 @@ namespace LormeVan.UI
                 bsSelect.EndEdit();
                 dgwSelect.Refresh();
 
-                if (serData.FormDictionary.IsResetFilter && TypeData == (int)ECodeDataType.GOODS)
+                if (serData.FormDictionary.IsResetFilter && TypeData == (int)ECodeDataType.Goods)
                 {
                     ktbSearch.Clear();
                     TextBoxSearch_v2();
@@ -515,7 +515,7 @@ namespace LormeVan.UI
             // above by this point.
             if (isExistNodeName)
             {
-                AppLogs.MessageLog(Resources.Lang.ГруппаСУказаннымИменемУжеСуществует, ELogStatus.ERROR);
+                AppLogs.MessageLog(Resources.Lang.ГруппаСУказаннымИменемУжеСуществует, ELogStatus.Critical);
             }
 
             // By this point e.Node.Tag holds the group's ID, and the grid is filtered to that
@@ -557,7 +557,7 @@ namespace LormeVan.UI
             // The group with ID 1 cannot be deleted.
             if ((int)tvDictionary.SelectedNode.Tag == 1)
             {
-                AppLogs.MessageLog(Resources.Lang.НевозможноУдалитьСлужебнуюГруппу, ELogStatus.WARNING);
+                AppLogs.MessageLog(Resources.Lang.НевозможноУдалитьСлужебнуюГруппу, ELogStatus.Warning);
                 return;
             }
             #endregion
@@ -587,13 +587,13 @@ namespace LormeVan.UI
 
             if (bsDictionary.Count > 0)
             {
-                AppLogs.MessageLog(Resources.Lang.НевозможноУдалитьТекущуюГруппуЕслиВНейЕстьЗаписи, ELogStatus.WARNING);
+                AppLogs.MessageLog(Resources.Lang.НевозможноУдалитьТекущуюГруппуЕслиВНейЕстьЗаписи, ELogStatus.Warning);
                 return;
             }
 
             if (tempCountNode > 0)
             {
-                AppLogs.MessageLog(Resources.Lang.НевозможноУдалитьТекущуюГруппуЕслиВНейЕстьВложенныеГруппы, ELogStatus.WARNING);
+                AppLogs.MessageLog(Resources.Lang.НевозможноУдалитьТекущуюГруппуЕслиВНейЕстьВложенныеГруппы, ELogStatus.Warning);
                 return;
             }
             #endregion
@@ -691,7 +691,7 @@ namespace LormeVan.UI
 
             // The log uses the node text and the removal uses its Tag, so both run before the node
             // is taken out of the tree.
-            ApplicationLog.AddWarning(AppLogs.MessageLog(string.Format(Resources.Lang.УдаленаГруппаСИменем, tvDictionary.SelectedNode.Text), ELogStatus.ERROR, false));
+            ApplicationLog.AddWarning(AppLogs.MessageLog(string.Format(Resources.Lang.УдаленаГруппаСИменем, tvDictionary.SelectedNode.Text), ELogStatus.Critical, false));
 
             DictionaryGroups.RemoveGroup((ECodeDataType)TypeData, (int)tvDictionary.SelectedNode.Tag);
 

@@ -217,7 +217,7 @@ namespace LormeVan.UI
             {
                 AppLogs.MessageLog(ex,
                     "Method [FDictionary.FilterBuilder_v2]",
-                    ELogStatus.Error,
+                    ELogStatus.Critical,
                     false, true);
                 return false;
             }
@@ -358,12 +358,12 @@ System.Func<TItem, int> getId)
             {
                 if (!DatabaseManager.TestConnection()) return;
                 if (!IsChangeDictionary) return;
-                if (!AccessValidating.CheckAccess(CurrentSettings_v2.ActiveUser.RoleID, TypeData, (int)TypesChanges.Add)) return;
+                if (!AccessValidating.CheckAccess(CurrentSettings_v2.ActiveUser.RoleID, TypeData, (int)TypesChanges.Создание)) return;
                 if (tvDictionary.SelectedNode.Tag == null) return;
 
                 int GroupID = (int)tvDictionary.SelectedNode.Tag;
 
-                TypesChanges type = TypesChanges.Add;
+                TypesChanges type = TypesChanges.Создание;
 
                 tempPropertyDescriptor = bsDictionary.SortProperty;
                 tempSortDirection = bsDictionary.SortDirection;
@@ -446,7 +446,7 @@ System.Func<TItem, int> getId)
                             TextBoxSearch_v2(0);
                         }
                         break;
-                    case ECodeDataType.Equipments:
+                    case ECodeDataType.Equipment:
                         Equipment m7 = new Equipment();
                         m7.GroupID = GroupID;
                         using (FEquipmentEdit f = new FEquipmentEdit(m7, type))
@@ -477,7 +477,7 @@ System.Func<TItem, int> getId)
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FDictionary.AddRecordDictoinary]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "Method [FDictionary.AddRecordDictoinary]", ELogStatus.Critical, false, true);
             }
         }
 
@@ -505,7 +505,7 @@ System.Func<TItem, int> getId)
                     userID = 0;
                 }
 
-                if (!AccessValidating.CheckAccess(roleID, TypeData, (int)TypesChanges.Edit, userID))
+                if (!AccessValidating.CheckAccess(roleID, TypeData, (int)TypesChanges.Change, userID))
                     return;
 
                 tempPropertyDescriptor = bsDictionary.SortProperty;
@@ -513,7 +513,7 @@ System.Func<TItem, int> getId)
 
                 int index = -1;
 
-                TypesChanges type = TypesChanges.Edit;
+                TypesChanges type = TypesChanges.Change;
                 switch ((ECodeDataType)TypeData)
                 {
                     case ECodeDataType.Users:
@@ -617,7 +617,7 @@ System.Func<TItem, int> getId)
                         }
                         m7.EndEdit();
                         break;
-                    case ECodeDataType.Equipments:
+                    case ECodeDataType.Equipment:
                         Equipment m8 = (Equipment)bsDictionary.Current;
                         m8.BeginEdit();
                         using (FEquipmentEdit f = new FEquipmentEdit(m8, type))
@@ -654,7 +654,7 @@ System.Func<TItem, int> getId)
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FDictionary.EditRecordDictionary]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "Method [FDictionary.EditRecordDictionary]", ELogStatus.Critical, false, true);
             }
         }
     }

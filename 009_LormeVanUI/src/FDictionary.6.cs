@@ -30,8 +30,8 @@ namespace LormeVan.UI
                 // For users, access is checked against the role and ID of the user being copied.
                 // For every other type it is checked against the active user's role with user ID
                 // 0.
-                int roleID = (TypeData == (int)ECodeDataType.User ? ((User_v3)this.bsDictionary.Current).RoleID : CurrentSettings_v2.ActiveUser.RoleID);
-                int userID = (TypeData == (int)ECodeDataType.User ? ((User_v3)this.bsDictionary.Current).ID : 0);
+                int roleID = (TypeData == (int)ECodeDataType.Users ? ((User_v3)this.bsDictionary.Current).RoleID : CurrentSettings_v2.ActiveUser.RoleID);
+                int userID = (TypeData == (int)ECodeDataType.Users ? ((User_v3)this.bsDictionary.Current).ID : 0);
 
                 if (!AccessValidating.CheckAccess(roleID, this.TypeData, (int)TypesChanges.Remove, userID))
                     return;
@@ -41,7 +41,7 @@ namespace LormeVan.UI
 
                 switch (TypeData)
                 {
-                    case (int)ECodeDataType.User:
+                    case (int)ECodeDataType.Users:
                         {
                             // Each case edits a clone, so the row in bsDictionary stays unchanged
                             // if the edit dialog is cancelled. A cancel returns before the final
@@ -49,7 +49,7 @@ namespace LormeVan.UI
                             User_v3 user = (User_v3)((User_v3)this.bsDictionary.Current).Clone();
                             user.Copy();
 
-                            using (FUsersEdit userEdit = new FUsersEdit(user, TypesChanges.add))
+                            using (FUsersEdit userEdit = new FUsersEdit(user, TypesChanges.Создание))
                             {
                                 if (userEdit.ShowDialog(this) != DialogResult.OK)
                                 {
@@ -60,11 +60,11 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Object:
+                    case (int)ECodeDataType.Objects:
                         {
                             Object_v3 o = (Object_v3)((Object_v3)this.bsDictionary.Current).Clone();
                             o.Copy();
-                            using (FObjectsEdit objectEdit = new FObjectsEdit(o, TypesChanges.add))
+                            using (FObjectsEdit objectEdit = new FObjectsEdit(o, TypesChanges.Создание))
                             {
                                 if (objectEdit.ShowDialog(this) != DialogResult.OK)
                                 {
@@ -75,11 +75,11 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Organization:
+                    case (int)ECodeDataType.Organizations:
                         {
                             Organization_v3 organization = (Organization_v3)((Organization_v3)this.bsDictionary.Current).Clone();
                             organization.Copy();
-                            using (FOrganizationsEdit organizationEdit = new FOrganizationsEdit(organization, TypesChanges.add))
+                            using (FOrganizationsEdit organizationEdit = new FOrganizationsEdit(organization, TypesChanges.Создание))
                             {
                                 if (organizationEdit.ShowDialog(this) != DialogResult.OK)
                                 {
@@ -90,11 +90,11 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Partner:
+                    case (int)ECodeDataType.Partners:
                         {
                             Partner_v3 partner = (Partner_v3)((Partner_v3)this.bsDictionary.Current).Clone();
                             partner.Copy();
-                            using (FPartnersEdit partnerEdit = new FPartnersEdit(partner, TypesChanges.add))
+                            using (FPartnersEdit partnerEdit = new FPartnersEdit(partner, TypesChanges.Создание))
                             {
                                 if (partnerEdit.ShowDialog(this) != DialogResult.OK)
                                 {
@@ -123,7 +123,7 @@ namespace LormeVan.UI
                             // FGoodsEdit is a shared instance. It is not disposed here, and its
                             // dialog result is not checked.
                             FGoodsEdit goodsEdit = FGoodsEdit.Instance;
-                            goodsEdit.Init(good, TypesChanges.add, ObjectID, PriceGroupID);
+                            goodsEdit.Init(good, TypesChanges.Создание, ObjectID, PriceGroupID);
 
                             // The barcode input scope is tied to this dialog and ends when the
                             // using block exits after ShowDialog returns.
@@ -144,12 +144,12 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Table:
+                    case (int)ECodeDataType.Tables:
                         {
                             Table table = (Table)((Table)bsDictionary.Current).Clone();
                             table.Copy();
 
-                            using (FTablesEdit FTablEdt = new FTablesEdit(table, TypesChanges.add))
+                            using (FTablesEdit FTablEdt = new FTablesEdit(table, TypesChanges.Создание))
                             {
                                 if (FTablEdt.ShowDialog(this) != DialogResult.OK)
                                 {
@@ -201,14 +201,14 @@ namespace LormeVan.UI
 
                 // Same role rule as copying: the removed user's role for users, the active user's
                 // role otherwise.
-                int roleID = (TypeData == (int)ECodeDataType.User ? ((User_v3)this.bsDictionary.Current).RoleID : CurrentSettings_v2.ActiveUser.RoleID);
+                int roleID = (TypeData == (int)ECodeDataType.Users ? ((User_v3)this.bsDictionary.Current).RoleID : CurrentSettings_v2.ActiveUser.RoleID);
 
                 if (!AccessValidating.CheckAccess(roleID, this.TypeData, (int)TypesChanges.Remove))
                     return;
 
                 switch (TypeData)
                 {
-                    case (int)ECodeDataType.User:
+                    case (int)ECodeDataType.Users:
                         {
                             User_v3 user = (User_v3)this.bsDictionary.Current;
                             if (System.Windows.Forms.MessageBox.Show(Lang.ВыДействительноХотитеУдалитьПользователя, Lang.Внимание, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
@@ -224,7 +224,7 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Object:
+                    case (int)ECodeDataType.Objects:
                         {
                             Object_v3 obj = (Object_v3)this.bsDictionary.Current;
                             if (System.Windows.Forms.MessageBox.Show(Lang.ВыДействительноХотитеУдалитьОбъект, Lang.Внимание, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
@@ -240,7 +240,7 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Organization:
+                    case (int)ECodeDataType.Organizations:
                         {
                             Organization_v3 organization = (Organization_v3)this.bsDictionary.Current;
                             if (MessageBox.Show(this, Lang.ВыДействительноХотитеУдалитьЗаписьИзСправочника, Lang.Внимание, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
@@ -256,7 +256,7 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Partner:
+                    case (int)ECodeDataType.Partners:
                         {
                             Partner_v3 partner = (Partner_v3)this.bsDictionary.Current;
                             if (System.Windows.Forms.MessageBox.Show(Lang.ВыДействительноХотитеУдалитьПартнёра, Lang.Внимание, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
@@ -295,7 +295,7 @@ namespace LormeVan.UI
                             break;
                         }
 
-                    case (int)ECodeDataType.Table:
+                    case (int)ECodeDataType.Tables:
                         Table table = (Table)this.bsDictionary.Current;
                         if (System.Windows.Forms.MessageBox.Show(this, Lang.ВыДействительноХотитеУдалитьЗаписьИзСправочника, Lang.Внимание, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != DialogResult.Yes)
                         {
@@ -306,7 +306,7 @@ namespace LormeVan.UI
                             return;
                         }
                         break;
-                    case (int)ECodeDataType.BeerTap:
+                    case (int)ECodeDataType.BeerTaps:
                         BeerTap beerTap = (BeerTap)this.bsDictionary.Current;
                         if (System.Windows.Forms.MessageBox.Show(this, Lang.ВыДействительноХотитеУдалитьЗаписьИзСправочника, Lang.Внимание, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != DialogResult.Yes)
                         {
@@ -553,16 +553,16 @@ namespace LormeVan.UI
                 // ObjectID before the goods for PriceGroupID.
                 switch ((ECodeDataType)TypeData)
                 {
-                    case ECodeDataType.User: User_v3.GetUsers(); break;
-                    case ECodeDataType.Object: Object_v3.GetObjects(); break;
-                    case ECodeDataType.Organization: Organization_v3.GetOrganizations(); break;
-                    case ECodeDataType.Partner: Partner_v3.GetAll(); break;
+                    case ECodeDataType.Users: User_v3.GetUsers(); break;
+                    case ECodeDataType.Objects: Object_v3.GetObjects(); break;
+                    case ECodeDataType.Organizations: Organization_v3.GetOrganizations(); break;
+                    case ECodeDataType.Partners: Partner_v3.GetAll(); break;
                     case ECodeDataType.Goods:
                         GoodStore.GetQuantities_v2(ObjectID);
                         TeltaRexData.LoadGoods(this.PriceGroupID);
                         break;
-                    case ECodeDataType.Table: Table.GetTables_v2(); break;
-                    case ECodeDataType.BeerTap: BeerTap.GetAll(); break;
+                    case ECodeDataType.Tables: Table.GetTables_v2(); break;
+                    case ECodeDataType.BeerTaps: BeerTap.GetAll(); break;
                 }
 
                 FilterBuilder_v2();
@@ -578,7 +578,7 @@ namespace LormeVan.UI
             if (e.Data.GetData(typeof(TreeNode)) is TreeNode)
             {
                 // Inventorists may not rearrange groups; the drop is refused while hovering.
-                if (CurrentSettings_v2.ActiveUser.RoleID == (int)ERoleName.Inventorist)
+                if (CurrentSettings_v2.ActiveUser.RoleID == (int)ERoleName.Консультант)
                 {
                     e.Effect = DragDropEffects.None;
                     return;
@@ -646,7 +646,7 @@ namespace LormeVan.UI
         {
             // The menu item's Tag holds the target EDictionaryStatus as an integer.
             EDictionaryStatus status = (EDictionaryStatus)Convert.ToInt32((sender as ToolStripMenuItem).Tag);
-            string message = (status == EDictionaryStatus.Active ? Lang.ВыДействительноХотитеСделатьЗаписиДоступными : Lang.ВыДействительноХотитеСкрытьЗаписи);
+            string message = (status == EDictionaryStatus.Available ? Lang.ВыДействительноХотитеСделатьЗаписиДоступными : Lang.ВыДействительноХотитеСкрытьЗаписи);
 
             // The intended action is logged before confirmation, and ApplicationLog records a
             // second entry only after the change runs.
@@ -728,7 +728,7 @@ namespace LormeVan.UI
             using (FDictionarySpecial form = new FDictionarySpecial())
             {
                 form.Text = Lang.ГруппыНДС;
-                form.TypeData = ECodeDataType.Vat;
+                form.TypeData = ECodeDataType.VatsGroups;
                 form.ShowDialog(this);
             }
         }
@@ -749,7 +749,7 @@ namespace LormeVan.UI
 
             // Toggles between Favourites and Active. Any status other than Favourites, a hidden
             // good included, becomes Favourites.
-            int status = good.Status == (int)EDictionaryStatus.Favourites ? (int)EDictionaryStatus.Active : (int)EDictionaryStatus.Favourites;
+            int status = good.Status == (int)EDictionaryStatus.Favourites ? (int)EDictionaryStatus.Available : (int)EDictionaryStatus.Favourites;
 
             good.BeginEdit();
             good.Status = status;
@@ -790,7 +790,7 @@ namespace LormeVan.UI
             {
                 // Relies on Roles numbering: preview options show only for role IDs not greater
                 // than Cashier.
-                this.tsmiPreviewOptionsGroups.Visible = (CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Cashier);
+                this.tsmiPreviewOptionsGroups.Visible = (CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Оператор);
             }
         }
 

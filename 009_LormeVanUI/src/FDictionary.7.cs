@@ -498,7 +498,7 @@ namespace LormeVan.UI
 		{
 			if (!Configuration_v2.GetBool("ChangeBonuses", true, -1))
 			{
-				AppLogs.MessageLog(Lang.НеДостаточноПравДляВыполненияДаннойОперации, ELogStatus.Error);
+				AppLogs.MessageLog(Lang.НеДостаточноПравДляВыполненияДаннойОперации, ELogStatus.Critical);
 				return;
 			}
 			using (FChangeBonuses fChangeBonu = new FChangeBonuses((Partner_v3)bsDictionary.Current))
@@ -752,7 +752,7 @@ namespace LormeVan.UI
             int tag = tvDictionary.SelectedNode.Tag == null ? 1 : (int)tvDictionary.SelectedNode.Tag;
             if (!Table.FastCreateTables(tag))
             {
-                AppLogs.MessageLog(Lang.НеУдалосьСоздатьНесколькоСтолов, ELogStatus.Error);
+                AppLogs.MessageLog(Lang.НеУдалосьСоздатьНесколькоСтолов, ELogStatus.Critical);
                 return;
             }
             this.FilterBuilder_v2(tag, string.Empty, null);

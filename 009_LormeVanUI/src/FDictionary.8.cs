@@ -49,7 +49,7 @@ namespace LormeVan.UI
             using (FDictionarySpecial fMeasures = new FDictionarySpecial())
             {
                 fMeasures.Text = Lang.ЕдиницыИзмерения;
-                fMeasures.TypeData = ECodeDataType.Measure;
+                fMeasures.TypeData = ECodeDataType.GoodsMeasures;
                 fMeasures.ShowDialog(this);
             }
         }
@@ -63,7 +63,7 @@ namespace LormeVan.UI
             PrintData printData = new PrintData();
 
             // Deleted goods are never put on a price list.
-            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.DELETED).ToList());
+            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden).ToList());
 
             PrintPriceList(printData, false);
         }
@@ -75,7 +75,7 @@ namespace LormeVan.UI
             // The group is taken from the record under the cursor, so the list covers the goods
             // sharing that record's GroupID.
             int gr = ((IDictionary_v2)this.bsDictionary.Current).GroupID;
-            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.GroupID == gr && g.Status != (int)EDictionaryStatus.DELETED).ToList());
+            printData.Goods.AddRange(TeltaRexData.Goods.Where(g => g.GroupID == gr && g.Status != (int)EDictionaryStatus.Hidden).ToList());
 
             PrintPriceList(printData, false);
         }
@@ -101,7 +101,7 @@ namespace LormeVan.UI
 
             if (pm == null)
             {
-                AppLogs.MessageLog(Lang.ВозможноДокументПоУмолчаниюНеУстановленПроверьтеНастройкиПечати, ELogStatus.Error);
+                AppLogs.MessageLog(Lang.ВозможноДокументПоУмолчаниюНеУстановленПроверьтеНастройкиПечати, ELogStatus.Critical);
                 return;
             }
 
@@ -223,7 +223,7 @@ namespace LormeVan.UI
 
             switch (mStockForWeighting.Status)
             {
-                case (int)EDictionaryStatus.DELETED:
+                case (int)EDictionaryStatus.Hidden:
                     foreColor = Color.Silver;
                     break;
 
@@ -236,13 +236,13 @@ namespace LormeVan.UI
             // In the goods dictionary the goods type is applied after the status. A service adds
             // underline and keeps bold from a draft, so a draft service is orange, bold and
             // underlined. An article becomes green bold whatever its status.
-            if (TypeData == (int)ECodeDataType.Good)
+            if (TypeData == (int)ECodeDataType.Goods)
             {
                 if (mStockForWeighting.TypeID == (int)EGoodType.Service)
                 {
                     fontStyle = fontStyle == FontStyle.Bold ? (FontStyle.Underline | FontStyle.Bold) : FontStyle.Underline;
                 }
-                else if (mStockForWeighting.TypeID == (int)EGoodType.Article)
+                else if (mStockForWeighting.TypeID == (int)EGoodType.GoodBase)
                 {
                     foreColor = Color.ForestGreen;
                     fontStyle = FontStyle.Bold;
@@ -366,10 +366,10 @@ namespace LormeVan.UI
         /// </summary>
         private void bshgSelectedOpen_Click(object sender, EventArgs e)
         {
-            if (TypeData != (int)ECodeDataType.Good)
+            if (TypeData != (int)ECodeDataType.Goods)
                 return;
 
-            if (TypeChange != (int)TypesChanges.SelectOne)
+            if (TypeChange != (int)TypesChanges.multiply)
                 return;
 
             if (khgSelect.Collapsed)
@@ -442,7 +442,7 @@ namespace LormeVan.UI
                 // With no tags at all the panel stays in group mode and the user gets an error.
                 if (listTags.Count == 0)
                 {
-                    AppLogs.MessageLog(Lang.ДляТоваровНеУказанНиОдинТег, ELogStatus.Error);
+                    AppLogs.MessageLog(Lang.ДляТоваровНеУказанНиОдинТег, ELogStatus.Critical);
                     return;
                 }
 
@@ -569,30 +569,30 @@ namespace LormeVan.UI
 
             switch ((ECodeDataType)TypeData)
             {
-                case ECodeDataType.User:
+                case ECodeDataType.Users:
                     User_v3.GetUsers();
                     bsDictionary.DataSource = TeltaRexData.Users;
                     break;
-                case ECodeDataType.Object:
+                case ECodeDataType.Objects:
                     Object_v3.GetObjects();
                     bsDictionary.DataSource = TeltaRexData.Objects;
                     break;
-                case ECodeDataType.Organization:
+                case ECodeDataType.Organizations:
                     Organization_v3.GetOrganizations();
                     bsDictionary.DataSource = TeltaRexData.Organizations;
                     break;
-                case ECodeDataType.Partner:
+                case ECodeDataType.Partners:
                     Partner_v3.GetAll();
                     bsDictionary.DataSource = TeltaRexData.Partners;
                     break;
-                case ECodeDataType.Good:
+                case ECodeDataType.Goods:
                     // Stock quantities for the current object are fetched before goods are loaded
                     // for the current price group.
                     GoodStore.GetQuantities_v2(ObjectID);
                     TeltaRexData.LoadGoods(PriceGroupID);
                     bsDictionary.DataSource = TeltaRexData.Goods;
                     break;
-                case ECodeDataType.Table:
+                case ECodeDataType.Tables:
                     Table.GetTables_v2();
                     bsDictionary.DataSource = TeltaRexData.Tables;
                     break;

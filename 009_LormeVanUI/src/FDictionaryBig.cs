@@ -31,11 +31,11 @@ namespace LormeVan.UI
             InitializeComponent();
             switch (typeData)
             {
-                case ECodeDataType.User:
+                case ECodeDataType.Users:
                     Text = "Пользователи";
                     items = TeltaRexData.Users.Where(u => u.Status == 1).Select(u => new KeyValuePair<string, object>(u.DisplayName, u)).ToList();
                     break;
-                case ECodeDataType.Object:
+                case ECodeDataType.Objects:
                     Text = "Объекты";
                     items = TeltaRexData.Objects.Select(o => new KeyValuePair<string, object>(o.DisplayName, o)).ToList();
                     break;

@@ -64,7 +64,7 @@ namespace LormeVan.UI
         {
             switch (TypeData)
             {
-                case ECodeDataType.VATGroup:
+                case ECodeDataType.VatsGroups:
                     {
                         // Only the VAT group picker hides the toolbar row, so create, edit and
                         // remove buttons cannot be reached while choosing.
@@ -96,7 +96,7 @@ namespace LormeVan.UI
                         break;
                     }
 
-                case ECodeDataType.Measure:
+                case ECodeDataType.GoodsMeasures:
                     {
                         scDictionary.Panel1Collapsed = true;
 
@@ -118,7 +118,7 @@ namespace LormeVan.UI
                         break;
                     }
 
-                case ECodeDataType.Currency:
+                case ECodeDataType.Currencies:
                     {
                         scDictionary.Panel1Collapsed = true;
 
@@ -326,11 +326,11 @@ namespace LormeVan.UI
         {
             // The VAT groups are reloaded only after the edit form returns OK. A cancelled dialog
             // returns without reloading.
-            TypesChanges tTypesChanges = TypesChanges.NewRecord;
+            TypesChanges tTypesChanges = TypesChanges.Создание;
 
             switch (TypeData)
             {
-                case ECodeDataType.VATGroup:
+                case ECodeDataType.VatsGroups:
                     {
                         using (FVatsGroupsEdit fVatsGroupsEdit = new FVatsGroupsEdit(bsDSpecial, tTypesChanges))
                         {
@@ -347,18 +347,18 @@ namespace LormeVan.UI
                         break;
                     }
 
-                case ECodeDataType.Currency:
+                case ECodeDataType.Currencies:
                     {
                         using (FCurrenciesEdit fCurrenciesEdit = new FCurrenciesEdit(new Currency()))
                         {
-                            fCurrenciesEdit.TypesChanges = TypesChanges.NewRecord;
+                            fCurrenciesEdit.TypesChanges = TypesChanges.Создание;
                             fCurrenciesEdit.ShowDialog();
                         }
 
                         break;
                     }
 
-                case ECodeDataType.Measure:
+                case ECodeDataType.GoodsMeasures:
                     {
                         using (FMeasureEdit fMeasureEdit = new FMeasureEdit())
                         {
@@ -374,11 +374,11 @@ namespace LormeVan.UI
 
         private void EditRecord()
         {
-            TypesChanges tTypesChanges = TypesChanges.Editing;
+            TypesChanges tTypesChanges = TypesChanges.Change;
 
             switch (TypeData)
             {
-                case ECodeDataType.VATGroup:
+                case ECodeDataType.VatsGroups:
                     {
                         using (FVatsGroupsEdit fVatsGroupsEdit = new FVatsGroupsEdit(bsDSpecial, tTypesChanges))
                         {
@@ -393,7 +393,7 @@ namespace LormeVan.UI
                         break;
                     }
 
-                case ECodeDataType.Currency:
+                case ECodeDataType.Currencies:
                     // For currencies the binding source holds Currency objects, not DataRowView.
                     // If there is no current item, nothing opens.
                     Currency tCurrency = (Currency)bsDSpecial.Current;
@@ -402,13 +402,13 @@ namespace LormeVan.UI
 
                     using (FCurrenciesEdit fCurrenciesEdit = new FCurrenciesEdit(tCurrency))
                     {
-                        fCurrenciesEdit.TypesChanges = TypesChanges.Editing;
+                        fCurrenciesEdit.TypesChanges = TypesChanges.Change;
                         fCurrenciesEdit.ShowDialog();
                     }
 
                     break;
 
-                case ECodeDataType.Measure:
+                case ECodeDataType.GoodsMeasures:
 
                     Measure tMeasure = (Measure)bsDSpecial.Current;
                     if (tMeasure == null)
@@ -418,7 +418,7 @@ namespace LormeVan.UI
                     // values. ResetCurrentItem then repaints the row. EndEdit commits only after
                     // OK.
                     tMeasure.BeginEdit();
-                    using (FMeasureEdit fMeasureEdit = new FMeasureEdit(tMeasure, TypesChanges.Editing))
+                    using (FMeasureEdit fMeasureEdit = new FMeasureEdit(tMeasure, TypesChanges.Change))
                     {
                         if (fMeasureEdit.ShowDialog(this) != DialogResult.OK)
                         {
@@ -440,7 +440,7 @@ namespace LormeVan.UI
         {
             switch (TypeData)
             {
-                case ECodeDataType.VATGroup:
+                case ECodeDataType.VatsGroups:
                     {
                         if (bsDSpecial.Current == null)
                         {
@@ -464,7 +464,7 @@ namespace LormeVan.UI
                         // succeeds, so a refused removal keeps the grid unchanged.
                         if (!vatGood.RemoveVAT())
                         {
-                            AppLogs.MessageLog(Lang.ГруппаНДСПривязанаКТоваруУдалениеНеВозможно, ELogStatus.Error, true);
+                            AppLogs.MessageLog(Lang.ГруппаНДСПривязанаКТоваруУдалениеНеВозможно, ELogStatus.Critical, true);
                             return;
                         }
 
@@ -477,7 +477,7 @@ namespace LormeVan.UI
                         break;
                     }
 
-                case ECodeDataType.Currency:
+                case ECodeDataType.Currencies:
                     {
                         Currency tCurrency = (Currency)bsDSpecial.Current; if (tCurrency == null) { return; }
 
@@ -496,7 +496,7 @@ namespace LormeVan.UI
 
                         if (!tCurrency.RemoveCurrency())
                         {
-                            AppLogs.MessageLog(Lang.НеудалосьУдалитьТекущуюВалюту, ELogStatus.Error, true);
+                            AppLogs.MessageLog(Lang.НеудалосьУдалитьТекущуюВалюту, ELogStatus.Critical, true);
                             return;
                         }
 
@@ -505,7 +505,7 @@ namespace LormeVan.UI
                         break;
                     }
 
-                case ECodeDataType.Measure:
+                case ECodeDataType.GoodsMeasures:
 
                     if ((Measure)bsDSpecial.Current == null)
                         return;

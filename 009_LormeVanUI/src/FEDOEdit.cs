@@ -129,7 +129,7 @@ namespace LormeVan.UI
             // Nothing has been written to the device yet, so a missing object leaves it untouched.
             if (cbObjects.SelectedValue == null)
             {
-                AppLogs.MessageLog(Resources.Lang.ОбъектНеВыбран, ELogStatus.Error, true);
+                AppLogs.MessageLog(Resources.Lang.ОбъектНеВыбран, ELogStatus.Critical, true);
                 return;
             }
 
@@ -205,7 +205,7 @@ namespace LormeVan.UI
 
         private void btnSelectGroup_Click(object sender, EventArgs e)
         {
-            using (var fDictGroup = new FDictionaryGroups(ECodeDataType.ProductOldGoods, groupsId, true))
+            using (var fDictGroup = new FDictionaryGroups(ECodeDataType.Goods, groupsId, true))
             {
                 if (fDictGroup.ShowDialog(this) != DialogResult.OK)
                 {
@@ -301,10 +301,10 @@ namespace LormeVan.UI
                 default:
                     // With no specific provider, tax system and mark type apply only when the
                     // country is Russia.
-                    lblTaxSystem.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
-                    cbTaxSystem.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
-                    lblGoodType.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
-                    cbMarkType.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Russia;
+                    lblTaxSystem.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Россия;
+                    cbTaxSystem.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Россия;
+                    lblGoodType.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Россия;
+                    cbMarkType.Visible = CurrentSettings_v2.Country == (int)COUNTRY.Россия;
 
                     lblIPPort.Visible = false;
                     tbSertifikat.Visible = false;
@@ -313,8 +313,8 @@ namespace LormeVan.UI
                     lblPassword.Visible = false;
                     tbPassword.Visible = false;
 
-                    tlpMain.RowStyles[5].Height = CurrentSettings_v2.Country == (int)COUNTRY.Russia ? 30 : 0;
-                    tlpMain.RowStyles[4].Height = CurrentSettings_v2.Country == (int)COUNTRY.Russia ? 20 : 0;
+                    tlpMain.RowStyles[5].Height = CurrentSettings_v2.Country == (int)COUNTRY.Россия ? 30 : 0;
+                    tlpMain.RowStyles[4].Height = CurrentSettings_v2.Country == (int)COUNTRY.Россия ? 20 : 0;
                     tlpMain.RowStyles[6].Height = 0;
                     tlpMain.RowStyles[7].Height = 0;
                     tlpMain.RowStyles[8].Height = 50;

@@ -40,11 +40,11 @@ namespace LormeVan.UI
             // Items must stay in the numeric order of EEquipmentType, because SelectedIndex is
             // bound to TypeID and ChangeType casts the index straight to the enum.
             cbType.Items.AddRange(new object[] { Translate_v2.Get(EEquipmentType.Смарт_карта_кассира.ToString()),
-                                                   Translate_v2.Get(EEquipmentType.ККТ.ToString()),
-                                                   Translate_v2.Get(EEquipmentType.ФН.ToString()),
+                                                   Translate_v2.Get(EEquipmentType.KKT.ToString()),
+                                                   Translate_v2.Get(EEquipmentType.FN.ToString()),
                                                    Translate_v2.Get(EEquipmentType.Принтер_чеков.ToString()),
-                                                   Translate_v2.Get(EEquipmentType.ЭЦП.ToString()),
-                                                   Translate_v2.Get(EEquipmentType.ЭДО.ToString()) });
+                                                   Translate_v2.Get(EEquipmentType.eSignature.ToString()),
+                                                   Translate_v2.Get(EEquipmentType.EDI.ToString()) });
         }
 
         private void FEquipmentEdit_Load(object sender, EventArgs e)
@@ -91,7 +91,7 @@ namespace LormeVan.UI
         {
             if (string.IsNullOrWhiteSpace(equipment.Model))
             {
-                AppLogs.MessageLog("Модель не указана", ELogStatus.Error, true);
+                AppLogs.MessageLog("Модель не указана", ELogStatus.Critical, true);
                 return false;
             }
 
@@ -102,7 +102,7 @@ namespace LormeVan.UI
             && e.TypeID == this.equipment.TypeID
             && e.ID != this.equipment.ID))
             {
-                AppLogs.MessageLog("Указанный серийный номер присутствует у другого оборудования данного типа.", ELogStatus.Error, true);
+                AppLogs.MessageLog("Указанный серийный номер присутствует у другого оборудования данного типа.", ELogStatus.Critical, true);
                 return false;
             }
 
@@ -136,11 +136,11 @@ namespace LormeVan.UI
             this.Text = Translate_v2.Get(((EEquipmentType)typeId).ToString());
             switch ((EEquipmentType)typeId)
             {
-                case EEquipmentType.ККТ:
+                case EEquipmentType.KKT:
                     kpPartner.Text = "ОФД";
                     lblLicenseDate.Text = "Лицензия ККТ";
                     break;
-                case EEquipmentType.ФН:
+                case EEquipmentType.FN:
                     kpPartner.Text = "Сроки";
                     lblLicenseDate.Visible = false;
                     dtpLicenseDate.Visible = false;
@@ -161,14 +161,14 @@ namespace LormeVan.UI
                     mtbPassword.Visible = false;
                     kpEquipment.Visible = false;
                     break;
-                case EEquipmentType.ЭЦП:
+                case EEquipmentType.eSignature:
                     kpPartner.Text = "ЭЦП";
                     lblPartner.Text = kpPartner.Text;
                     lblWarrantyDate.Text = "Действует до";
                     lblFirmware.Text = "Версия ПО";
                     kpEquipment.Visible = false;
                     break;
-                case EEquipmentType.ЭДО:
+                case EEquipmentType.EDI:
                     kpPartner.Text = "ЭДО";
                     lblPartner.Text = kpPartner.Text;
                     lblWarrantyDate.Text = "Действует до";
@@ -197,7 +197,7 @@ namespace LormeVan.UI
         {
             partner = null;
             //выбор партнера
-            using (var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.add, selectedRecordId = partnerId })
+            using (var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.Создание, selectedRecordId = partnerId })
             {
                 // A cancel or an empty selection returns false with partner null, and the callers
                 // then leave the current ID unchanged.
@@ -254,7 +254,7 @@ namespace LormeVan.UI
         //Выбор вновь прикрепленного оборудования
         private void bsaOpenEquipment_Click(object sender, EventArgs e)
         {
-            var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Equipment, TypeChange = (int)TypesChanges.add, selectedRecordId = equipment.ID };
+            var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Equipment, TypeChange = (int)TypesChanges.Создание, selectedRecordId = equipment.ID };
 
             using (f)
             {
@@ -268,7 +268,7 @@ namespace LormeVan.UI
                     return;
                 }
                 // Only a fiscal drive can be linked to another device.
-                if (((Equipment)f.selectedItems[0]).TypeID != (int)EEquipmentType.ФН)
+                if (((Equipment)f.selectedItems[0]).TypeID != (int)EEquipmentType.FN)
                 {
                     AppLogs.MessageLog("Привязать можно только ФН.", ELogStatus.Warning, true);
                     return;

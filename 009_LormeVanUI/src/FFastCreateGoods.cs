@@ -69,7 +69,7 @@ namespace LormeVan.UI
         {
             if (TeltaRexData.Barcodes.FirstOrDefault(b => b.Barcode == textSearch) != null)
             {
-                AppLogs.MessageLog(string.Format(Lang.ТоварСУказаннымШтрихкодомУжеСуществуетВБазе, textSearch), ELogStatus.WARNING, activeMessage: true);
+                AppLogs.MessageLog(string.Format(Lang.ТоварСУказаннымШтрихкодомУжеСуществуетВБазе, textSearch), ELogStatus.Warning, activeMessage: true);
 
                 return true;
             }
@@ -154,7 +154,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, Lang.НеУдаетсяПолучитьИнформацияОтВебСервиса, logStatus: ELogStatus.ERROR);
+                AppLogs.MessageLog(ex, Lang.НеУдаетсяПолучитьИнформацияОтВебСервиса, logStatus: ELogStatus.Critical);
             }
 
             return null;
@@ -178,7 +178,7 @@ namespace LormeVan.UI
                 // still closes with OK.
                 if (string.IsNullOrWhiteSpace(item.Name))
                 {
-                    AppLogs.MessageLog(string.Format(Lang.НеУдалосьСоздатьТоварСоШтрихкодомТакКакИмяНеБылоУказано, item.Barcode), ELogStatus.ERROR, activeMessage: false);
+                    AppLogs.MessageLog(string.Format(Lang.НеУдалосьСоздатьТоварСоШтрихкодомТакКакИмяНеБылоУказано, item.Barcode), ELogStatus.Critical, activeMessage: false);
                     continue;
                 }
 
@@ -209,7 +209,7 @@ namespace LormeVan.UI
                 // open.
                 if (!good.Add(Text))
                 {
-                    AppLogs.MessageLog(string.Format(Lang.НеУдалосьСоздатьТоварСоШтрихкодомОперацияПрекращена, good.DisplayName, good.Barcode), ELogStatus.ERROR, activeMessage: true);
+                    AppLogs.MessageLog(string.Format(Lang.НеУдалосьСоздатьТоварСоШтрихкодомОперацияПрекращена, good.DisplayName, good.Barcode), ELogStatus.Critical, activeMessage: true);
                     return;
                 }
 

@@ -29,7 +29,7 @@ namespace LormeVan.UI
             // Only moments strictly before now are accepted; equal to now is rejected too.
             if (dtpStoreProduction.Value >= DateTime.Now)
             {
-                AppLogs.MessageLog("Нельзя выполнить производство. Выбранная дата-время производства больше текущей даты.", ELogStatus.WARNING, false);
+                AppLogs.MessageLog("Нельзя выполнить производство. Выбранная дата-время производства больше текущей даты.", ELogStatus.Warning, false);
                 return;
             }
             GlobalProduction();
@@ -83,7 +83,7 @@ namespace LormeVan.UI
                 // Nothing is booked and the dialog stays open.
                 if (dataP_.Operations.Count == 0)
                 {
-                    AppLogs.MessageLog(Lang.ПроизводствоНеТребуется, ELogStatus.INFORMATION, true);
+                    AppLogs.MessageLog(Lang.ПроизводствоНеТребуется, ELogStatus.Information, true);
                     return;
                 }
 
@@ -94,17 +94,17 @@ namespace LormeVan.UI
                 // Printing and the success log happen only after the document is saved.
                 if (!Operations.NewOperation(_DTOperations))
                 {
-                    AppLogs.MessageLog(Lang.НеУдалосьВыполнитьГлобальноеПроизводство, ELogStatus.WARNING, true);
+                    AppLogs.MessageLog(Lang.НеУдалосьВыполнитьГлобальноеПроизводство, ELogStatus.Warning, true);
                     return;
                 }
 
                 PrintDocs(opData, dataP_);
-                ApplicationLog.AddRecord(AppLogs.MessageLog(Lang.ВыполненоГлобальноеПроизводство, ELogStatus.INFORMATION, true), ELogStatus.INFORMATION, "TeltaRex Commerce");
+                ApplicationLog.AddRecord(AppLogs.MessageLog(Lang.ВыполненоГлобальноеПроизводство, ELogStatus.Information, true), ELogStatus.Information, "TeltaRex Commerce");
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, Lang.НеУдалосьВыполнитьГлобальноеПроизводство, ELogStatus.ERROR, true, true);
+                AppLogs.MessageLog(ex, Lang.НеУдалосьВыполнитьГлобальноеПроизводство, ELogStatus.Critical, true, true);
             }
         }
 

@@ -40,10 +40,10 @@ public partial class FGoodsEdit : ThemeForm
             {
                 switch ((COUNTRY)CurrentSettings_v2.Country)
                 {
-                    case COUNTRY.KZ:
-                    case COUNTRY.UZ:
-                    case COUNTRY.KG:
-                    case COUNTRY.Other:
+                    case COUNTRY.Казахстан:
+                    case COUNTRY.Узбекистан:
+                    case COUNTRY.Кыргызстан:
+                    case COUNTRY.Другое:
                         // For these countries, only plain barcodes are looked up. Any other input
                         // is discarded and the code switches to auto-generation.
                         ktbCode.Text = string.Empty;

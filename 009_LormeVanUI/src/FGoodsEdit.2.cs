@@ -57,7 +57,7 @@ namespace LormeVan.UI
 			}
 			catch (Exception ex)
 			{
-				AppLogs.MessageLog(ex, "Method [FGoodsEdit.ForceSyncBoundFieldsFromModel]", ELogStatus.Stop, false, true);
+				AppLogs.MessageLog(ex, "Method [FGoodsEdit.ForceSyncBoundFieldsFromModel]", ELogStatus.Critical, false, true);
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace LormeVan.UI
 						break;
 				}
 			} catch (Exception ex) {
-				AppLogs.MessageLog(ex, "Method [FGoodsEdit.SelectPage]", ELogStatus.Stop, false, true);
+				AppLogs.MessageLog(ex, "Method [FGoodsEdit.SelectPage]", ELogStatus.Critical, false, true);
 			}
 		}
 
@@ -258,7 +258,7 @@ namespace LormeVan.UI
 			this.BeginInvoke(new System.Action(() =>
 			{
 				try { PreparingImage(); }
-				catch (Exception exc) { AppLogs.MessageLog(exc, "Method [FGoodsEdit.PreparingImage]", ELogStatus.Stop, false, true); }
+				catch (Exception exc) { AppLogs.MessageLog(exc, "Method [FGoodsEdit.PreparingImage]", ELogStatus.Critical, false, true); }
 			}));
 		}
 
@@ -319,7 +319,7 @@ namespace LormeVan.UI
 				var print = printDocuments.ListDocuments.FirstOrDefault(x => x.OtherType == otherType && x.OtherTypeInt == otherTypeInt);
 
 				if (print == null) {
-					AppLogs.MessageLog(Lang.ВозможноДокументПоУмолчаниюНеУстановленПроверьтеНастройкиПечати, ELogStatus.Stop, true);
+					AppLogs.MessageLog(Lang.ВозможноДокументПоУмолчаниюНеУстановленПроверьтеНастройкиПечати, ELogStatus.Critical, true);
 					return;
 				}
 				var fileName = print.DocFilePath;

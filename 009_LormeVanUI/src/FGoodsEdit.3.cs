@@ -139,7 +139,7 @@ namespace LormeVan.UI
             ((HeaderValuesBase)kgbTags.Values).Heading = Lang.Tags;
             // Only the alcohol prefix is taken from EGoodSubType. The other bracketed numbers are
             // literals and will not follow a change to that enum.
-            this.tsmiAlkohol.Text = $"[{(int)EGoodSubType.Alcohol}] " + Lang.Алкоголь;
+            this.tsmiAlkohol.Text = $"[{(int)EGoodSubType.Alсohol}] " + Lang.Алкоголь;
             this.tsmiTabacсo.Text = "[5] " + Lang.Табак;
             this.tsmiShoes.Text = "[1520] " + Lang.Обувь;
             this.tsmiDrugs.Text = "[3] " + Lang.ОбщийОдеждаЛекарстваИТД;
@@ -230,7 +230,7 @@ namespace LormeVan.UI
                     break;
                 // Only Russia binds fiscal item type and tax system and makes those groups
                 // visible. Every other country leaves them as designed.
-                case COUNTRY.Russia:
+                case COUNTRY.Россия:
                     kcbTypesGoodsFP.DataSource = ItemType.FiscalTypes();
                     kcbTypesGoodsFP.ValueMember = "ID";
                     kcbTypesGoodsFP.DisplayMember = "Name";
@@ -245,7 +245,7 @@ namespace LormeVan.UI
                     kgbTypesGoodsFP.Visible = true;
                     kgbTaxSystem.Visible = true;
                     break;
-                case COUNTRY.Ukraine:
+                case COUNTRY.Украина:
                     // Price columns are looked up by name, so renaming colPrice or
                     // colPriceAttribute in the designer would make this throw.
                     dgvPrices.Columns["colPrice"].DefaultCellStyle.Format = "N2";
@@ -256,10 +256,10 @@ namespace LormeVan.UI
                     break;
                 // Kazakhstan and Armenia deliberately get no extra options, the same as the
                 // default branch.
-                case COUNTRY.Kazakhstan:
+                case COUNTRY.Казахстан:
                 case COUNTRY.Armenia:
                     break;
-                case COUNTRY.Belorus:
+                case COUNTRY.Беларусь:
                 case COUNTRY.Abkhazia:
                     kcbMarkProductionType.DataSource = ItemType.MarkTypes();
                     kcbMarkProductionType.ValueMember = "Value";
@@ -284,7 +284,7 @@ namespace LormeVan.UI
             ChangeStatus(good.Status);
             // Automatic code generation is offered only for new or copied goods, never when an
             // existing good is edited.
-            bsaAutoCode.Enabled = (typeChange != TypesChanges.Edit) ? ButtonEnabled.True : ButtonEnabled.False;
+            bsaAutoCode.Enabled = (typeChange != TypesChanges.Change) ? ButtonEnabled.True : ButtonEnabled.False;
 
             ChangeTypeId();
             LoadTpBalance();
@@ -299,8 +299,8 @@ namespace LormeVan.UI
             // The not-printed option is visible only to users whose RoleID is 1.
             chbGoodNotPrint.Visible = CurrentSettings_v2.ActiveUser.RoleID == 1;
             /*Страница с информацией об алкоголе*/
-            if (CurrentSettings_v2.Country == (int)COUNTRY.Russia)
-                kpAlcoholInfo.Visible = (good.Property.GoodSubType == EGoodSubType.Alcohol
+            if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
+                kpAlcoholInfo.Visible = (good.Property.GoodSubType == EGoodSubType.Alсohol
                                          || good.Property.GoodSubType == EGoodSubType.AlcoholMarked
                                          || good.Property.GoodSubType == EGoodSubType.AlcoholATO);
 
@@ -387,7 +387,7 @@ namespace LormeVan.UI
             {
                 // The error is logged with false as the last argument and is not rethrown, so the
                 // form still opens with whatever bindings succeeded.
-                AppLogs.MessageLog(ex, "Method [FGoodsEdit.PreparingBindings]", ELogStatus.ERROR, false);
+                AppLogs.MessageLog(ex, "Method [FGoodsEdit.PreparingBindings]", ELogStatus.Critical, false);
             }
 
            

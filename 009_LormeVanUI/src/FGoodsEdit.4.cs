@@ -29,10 +29,10 @@ namespace LormeVan.UI
 		{
 			switch (good.TypeID)
 			{
-				case (int)EGoodType.Товар:
+				case (int)EGoodType.GoodBase:
 					kgbDisplayName.Values.Heading = Lang.Товар;
 					break;
-				case (int)EGoodType.ТоварСХарактеристиками:
+				case (int)EGoodType.GoodWithAttributes:
 					kgbDisplayName.Values.Heading = Lang.Товар;
 					kpAttributes.Visible = true;
 					if (CurrentSettings_v2.IsSecondHand)
@@ -41,23 +41,23 @@ namespace LormeVan.UI
 						dgvAttributes.Columns["colEditAttribute"].Visible = false;
 					}
 					break;
-				case (int)EGoodType.Услуга:
+				case (int)EGoodType.Service:
 					kgbDisplayName.Values.Heading = Lang.Услуга;
 					break;
-				case (int)EGoodType.Рецепт:
+				case (int)EGoodType.Recipe:
 					kgbDisplayName.Values.Heading = Lang.Рецепт;
 					kpRecipe.Visible = true;
 					kcmiRecipe.Visible = true;
 					chbTemplate.Visible = true;
 					chbTemplate_Click(null, null);
 					break;
-				case (int)EGoodType.Сертификат:
+				case (int)EGoodType.Certificate:
 					kgbDisplayName.Values.Heading = Lang.Сертификат;
 					break;
-				case (int)EGoodType.Абонемент:
+				case (int)EGoodType.Subscription:
 					kgbDisplayName.Values.Heading = Lang.Абонемент;
 					break;
-				case (int)EGoodType.Тариф:
+				case (int)EGoodType.Rate:
 					kgbDisplayName.Values.Heading = Lang.Тариф;
 					chbRatePrepayment.Visible = true;
 					break;
@@ -106,8 +106,8 @@ namespace LormeVan.UI
 
 			switch (typeChange)
 			{
-				case TypesChanges.Add:
-				case TypesChanges.Copy:
+				case TypesChanges.Создание:
+				case TypesChanges.Копирование:
 				case TypesChanges.Clone:
 					// The price list must contain a row for priceGroupId. Otherwise FirstOrDefault
 					// returns null and reading Price throws.
@@ -127,7 +127,7 @@ namespace LormeVan.UI
 						TeltaRexBarcode.AddAsync(good.Barcode, good.DisplayName,good.MeasureMain);
 					}
 					break;
-				case TypesChanges.Edit:
+				case TypesChanges.Change:
 					good.PriceOut =
 						((List<Price_v3>)bsPrices.DataSource).FirstOrDefault(p => p.PriceGroupID == priceGroupId).Price;
 					if (!good.Update())
@@ -144,10 +144,10 @@ namespace LormeVan.UI
 			// open, and a new one is always begun.
 			if (!IsClose)
 			{
-				if (typeChange == TypesChanges.Edit)
+				if (typeChange == TypesChanges.Change)
 					good.EndEdit();
 				good.BeginEdit();
-				typeChange = TypesChanges.Edit;
+				typeChange = TypesChanges.Change;
 				Text = string.Format("{0}: {1}", kgbDisplayName.Values.Heading,
 					good.DisplayName);
 				SetVisibleSummaryPage();
@@ -221,7 +221,7 @@ namespace LormeVan.UI
 			}
 			catch (Exception e)
 			{
-				AppLogs.MessageLog(e, Lang.НеУдаетсяПолучитьИнформацияОтВебСервиса, ELogStatus.Error, false, true);
+				AppLogs.MessageLog(e, Lang.НеУдаетсяПолучитьИнформацияОтВебСервиса, ELogStatus.Critical, false, true);
 				// A fresh object is returned instead of null, so the caller still gets something
 				// to read.
 				return new BarcodeService();
@@ -307,11 +307,11 @@ namespace LormeVan.UI
 			// operations, it cannot switch to or from the attribute type, and a subscription,
 			// tariff or certificate cannot be switched to anything else. Each refusal puts the
 			// combo back to good.TypeID.
-			if (typeChange != TypesChanges.Add)
+			if (typeChange != TypesChanges.Создание)
 			{
 				if (good.IsExistOperations())
 				{
-					if (good.TypeID == (int)EGoodType.ТоварСХарактеристиками && (int)tempComboBox.SelectedValue != (int)EGoodType.ТоварСХарактеристиками)
+					if (good.TypeID == (int)EGoodType.GoodWithAttributes && (int)tempComboBox.SelectedValue != (int)EGoodType.GoodWithAttributes)
 					{
 						AppLogs.ShowWarning(
 							Lang.ЗапрещеноМенятьТипТовараСХарактеристикойЕслиОнУчаствуетВОперациях);
@@ -319,7 +319,7 @@ namespace LormeVan.UI
 						return;
 					}
 					
-					if (good.TypeID != (int)EGoodType.ТоварСХарактеристиками && (int)tempComboBox.SelectedValue == (int)EGoodType.ТоварСХарактеристиками)
+					if (good.TypeID != (int)EGoodType.GoodWithAttributes && (int)tempComboBox.SelectedValue == (int)EGoodType.GoodWithAttributes)
 					{
 						AppLogs.ShowWarning(
 							Lang.ЗапрещеноМенятьТипТовараНаТоварСХарактеристикойЕслиОнУчаствуетВОперациях);
@@ -327,7 +327,7 @@ namespace LormeVan.UI
 						return;
 					}
 
-					if (good.TypeID == (int)EGoodType.Абонемент && (int)tempComboBox.SelectedValue != (int)EGoodType.Абонемент)
+					if (good.TypeID == (int)EGoodType.Subscription && (int)tempComboBox.SelectedValue != (int)EGoodType.Subscription)
 					{
 						AppLogs.ShowWarning(
 							Lang.ЗапрещеноМенятьТипТовараАбонементЕслиОнУчаствуетВОперациях);
@@ -335,7 +335,7 @@ namespace LormeVan.UI
 						return;
 					}
 
-					if (good.TypeID == (int)EGoodType.Тариф && (int)tempComboBox.SelectedValue != (int)EGoodType.Тариф)
+					if (good.TypeID == (int)EGoodType.Rate && (int)tempComboBox.SelectedValue != (int)EGoodType.Rate)
 					{
 						AppLogs.ShowWarning(
 							Lang.ЗапрещеноМенятьТипТовараТарифЕслиОнУчаствуетВОперациях);
@@ -343,7 +343,7 @@ namespace LormeVan.UI
 						return;
 					}
 
-					if (good.TypeID == (int)EGoodType.Сертификат && (int)tempComboBox.SelectedValue != (int)EGoodType.Сертификат)
+					if (good.TypeID == (int)EGoodType.Certificate && (int)tempComboBox.SelectedValue != (int)EGoodType.Certificate)
 					{
 						AppLogs.ShowWarning(
 							Lang.ЗапрещеноМенятьТипТовараСертификатЕслиОнУчаствуетВОперациях);
@@ -351,7 +351,7 @@ namespace LormeVan.UI
 						return;
 					}
 
-					if (good.TypeID == (int)EGoodType.Рецепт && (int)tempComboBox.SelectedValue != (int)EGoodType.Рецепт)
+					if (good.TypeID == (int)EGoodType.Recipe && (int)tempComboBox.SelectedValue != (int)EGoodType.Recipe)
 					{
 						// A null DataSource means the recipe grid was never loaded on this form,
 						// so the ingredients stored for this good are checked instead.
@@ -380,8 +380,8 @@ namespace LormeVan.UI
 					// blocked only while attributes or ingredients are filled in.
 					switch ((EGoodType) good.TypeID)
 					{
-						case EGoodType.ТоварСХарактеристиками:
-							if ((int) tempComboBox.SelectedValue != (int) EGoodType.ТоварСХарактеристиками)
+						case EGoodType.GoodWithAttributes:
+							if ((int) tempComboBox.SelectedValue != (int) EGoodType.GoodWithAttributes)
 							{
 								if (bsAttributes.Count > 0)
 								{
@@ -394,8 +394,8 @@ namespace LormeVan.UI
 							}
 
 							break;
-						case EGoodType.Рецепт:
-							if ((int) tempComboBox.SelectedValue != (int) EGoodType.Рецепт)
+						case EGoodType.Recipe:
+							if ((int) tempComboBox.SelectedValue != (int) EGoodType.Recipe)
 							{
 								if (bsRecipe.Count > 0)
 								{
@@ -419,11 +419,11 @@ namespace LormeVan.UI
 			{
 				switch ((EGoodType) kcbType.SelectedValue)
 				{
-					case EGoodType.Услуга:
-					case EGoodType.Тариф:
+					case EGoodType.Service:
+					case EGoodType.Rate:
 						kcbTypesGoodsFP.SelectedValue = 4;
 						break;
-					case EGoodType.Сертификат:
+					case EGoodType.Certificate:
 						kcbTypesGoodsFP.SelectedValue = 10;
 						break;
 					default:
@@ -446,11 +446,11 @@ namespace LormeVan.UI
 			// The case labels match only when SelectedValue holds a boxed int.
 			switch (kcbType.SelectedValue)
 			{
-				case (int)EGoodType.Товар:
+				case (int)EGoodType.GoodBase:
 					kgbDisplayName.Values.Heading = Lang.Товар;
 					kpAnalogs.Visible = true;
 					break;
-				case (int)EGoodType.ТоварСХарактеристиками:
+				case (int)EGoodType.GoodWithAttributes:
 					kgbDisplayName.Values.Heading = Lang.Товар;
 					kpAttributes.Visible = true;
 					kpAnalogs.Visible = true;
@@ -460,10 +460,10 @@ namespace LormeVan.UI
 						dgvAttributes.Columns["colEditAttribute"].Visible = false;
 					}
 					break;
-				case (int)EGoodType.Услуга:
+				case (int)EGoodType.Service:
 					kgbDisplayName.Values.Heading = Lang.Услуга;
 					break;
-				case (int)EGoodType.Рецепт:
+				case (int)EGoodType.Recipe:
 					kgbDisplayName.Values.Heading = Lang.Рецепт;
 					kpRecipe.Visible = true;
 					kcmiRecipe.Visible = true;
@@ -472,14 +472,14 @@ namespace LormeVan.UI
 
 					chbTemplate_Click(null, null);
 					break;
-				case (int)EGoodType.Сертификат:
+				case (int)EGoodType.Certificate:
 					kgbDisplayName.Values.Heading = Lang.Сертификат;
 					break;
-				case (int)EGoodType.Абонемент:
+				case (int)EGoodType.Subscription:
 					kgbDisplayName.Values.Heading = Lang.Абонемент;
 					kpAnalogs.Visible = true;
 					break;
-				case (int)EGoodType.Тариф:
+				case (int)EGoodType.Rate:
 					kgbDisplayName.Values.Heading = Lang.Тариф;
 					good.MeasureMain = Lang.МинСокращение;
 					good.MeasureAdv = Lang.МинСокращение;
@@ -544,7 +544,7 @@ namespace LormeVan.UI
 
 		private void CalcCostRecipe()
 		{
-			if (good.TypeID != (int) EGoodType.Рецепт)
+			if (good.TypeID != (int) EGoodType.Recipe)
 				return;
 
 			// With no ingredients the label shows zero, but the group 1 price keeps whatever value
@@ -574,7 +574,7 @@ namespace LormeVan.UI
 
 		private void CalcWeightRecipe()
 		{
-			if (good.TypeID != (int) EGoodType.Рецепт)
+			if (good.TypeID != (int) EGoodType.Recipe)
 				return;
 
 			if (bsRecipe.DataSource == null || bsRecipe.Count == 0)

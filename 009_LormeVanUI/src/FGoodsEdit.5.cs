@@ -312,12 +312,12 @@ namespace LormeVan.UI
                 {
                     // Only updates were put into edit mode, so EndEdit and CancelEdit apply only
                     // to them. The layout is saved only when the dialog is accepted.
-                    if(typeChange == TypesChanges.Update)
+                    if(typeChange == TypesChanges.Change)
                         good.EndEdit();
 
                     Serializing();
                 }
-                else if(typeChange == TypesChanges.Update)
+                else if(typeChange == TypesChanges.Change)
                     good.CancelEdit();
             }
             finally
@@ -583,7 +583,7 @@ namespace LormeVan.UI
         {
             // This applies only when editing an existing good. Attributes with ID 0 are not saved
             // yet and can be removed freely.
-            if (typeChange != TypesChanges.Update)
+            if (typeChange != TypesChanges.Change)
                 return;
 
             // The binding source's current item is taken as the row being deleted.
@@ -630,7 +630,7 @@ namespace LormeVan.UI
                     data.FormEdit.LocationY = Location.Y;
                 }
                 // The tax system is stored only for Russia.
-                if(CurrentSettings_v2.Country == (int)COUNTRY.Russia)
+                if(CurrentSettings_v2.Country == (int)COUNTRY.Россия)
                     data.FormEdit.TaxSystem = (int)kcbTaxSystem.SelectedValue;
                 data.FormEdit.IsSummaryTab = knMain.SelectedPage == kpSummary;
                 data.FormEdit.IsMainTab = knMain.SelectedPage == kpMain && knCommon.SelectedPage == kpCommon;

@@ -106,11 +106,11 @@ namespace LormeVan.UI
                 // keeps its stored values.
                 switch (typeChange)
                 {
-                    case TypesChanges.Add:
+                    case TypesChanges.Создание:
                         ApplySerializedDefaultsForCreate(formData.FormEdit);
                         isFirstStart = false;
                         break;
-                    case TypesChanges.Edit:
+                    case TypesChanges.Change:
                         isFirstStart = false;
                         break;
                     default:

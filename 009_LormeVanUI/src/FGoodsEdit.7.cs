@@ -48,7 +48,7 @@ namespace LormeVan.UI
                 {
                     if (item.ID == good.ID)
                     {
-                        AppLogs.MessageLog(Lang.МодификаторомНеМожетБытьТекущийТовар, ELogStatus.Failed, true);
+                        AppLogs.MessageLog(Lang.МодификаторомНеМожетБытьТекущийТовар, ELogStatus.Critical, true);
                         // Goods earlier in the selection have already been written to rows when
                         // this return happens.
                         return false;
@@ -57,7 +57,7 @@ namespace LormeVan.UI
                     var duplicate = good.Modifiers.FirstOrDefault(a => a.ModifierID == item.ID);
                     if(duplicate != null)
                     {
-                        AppLogs.MessageLog(string.Format(Lang.ВыбранныйТоварУжеЯвляетсяМодификаторомДляТекущегоТовара, duplicate.DisplayName), ELogStatus.Failed, true);
+                        AppLogs.MessageLog(string.Format(Lang.ВыбранныйТоварУжеЯвляетсяМодификаторомДляТекущегоТовара, duplicate.DisplayName), ELogStatus.Critical, true);
                     }
                     else if (modifier.ModifierID == 0)
                     {
@@ -224,17 +224,17 @@ namespace LormeVan.UI
 
             if (component.ID == good.ID)
             {
-                AppLogs.MessageLog(Lang.ИнгредиентомНеМожетСлужитьТекущийРецепт, ELogStatus.Failed, isMessage);
+                AppLogs.MessageLog(Lang.ИнгредиентомНеМожетСлужитьТекущийРецепт, ELogStatus.Critical, isMessage);
                 return;
             }
             if (component.TypeID != 1 && component.TypeID != 4)
             {
-                AppLogs.MessageLog(Lang.ВРецептеМожетУчаствоватьТолькоСтандартныйТовар, ELogStatus.Failed, isMessage);
+                AppLogs.MessageLog(Lang.ВРецептеМожетУчаствоватьТолькоСтандартныйТовар, ELogStatus.Critical, isMessage);
                 return;
             }
             if (good.Components.Any(r => r.ComponentID == component.ID))
             {
-                AppLogs.MessageLog(Lang.ВыбранныйТоварУжеУчаствуетВТекущемРецепте, ELogStatus.Failed, isMessage);
+                AppLogs.MessageLog(Lang.ВыбранныйТоварУжеУчаствуетВТекущемРецепте, ELogStatus.Critical, isMessage);
                 return;
             }
 
@@ -297,7 +297,7 @@ namespace LormeVan.UI
             {
                 // Any exception is logged and the key falls back to default handling, so Enter is
                 // never swallowed by an error here.
-                AppLogs.MessageLog(ex, string.Empty, ELogStatus.Failed, false, true);
+                AppLogs.MessageLog(ex, string.Empty, ELogStatus.Critical, false, true);
                 return base.ProcessCmdKey(ref msg, keyData);
             }
 
@@ -481,7 +481,7 @@ namespace LormeVan.UI
                         FileInfo fi = new FileInfo(good.Property.AttachFile);
                         if (fi.Exists == false)
                         {
-                            AppLogs.MessageLog(string.Format(Lang.ФайлПоУказанномуПутиНеНайден, good.Property.AttachFile), ELogStatus.Error, true);
+                            AppLogs.MessageLog(string.Format(Lang.ФайлПоУказанномуПутиНеНайден, good.Property.AttachFile), ELogStatus.Critical, true);
                         }
                         else
                         {
@@ -676,10 +676,10 @@ namespace LormeVan.UI
                 // the good's display name.
                 if (good.IsExistOperations(goodAttribute.ID))
                 {
-                    AppLogs.MessageLog(Lang.ТоварСУказаннойХарактеристикойУчаствуетВОперацииУдалениеХарактеристикиНеВозможно, ELogStatus.Error, true);
+                    AppLogs.MessageLog(Lang.ТоварСУказаннойХарактеристикойУчаствуетВОперацииУдалениеХарактеристикиНеВозможно, ELogStatus.Critical, true);
                     ApplicationLog.AddRecord(
                         string.Format(Lang.ПопыткаУдаленияХарактеристикиУТовараУдалениеНеВозможноДаннаяХарактеристикаУчаствуетВОперациях, ktbDisplayName.Text),
-                        ELogStatus.Error, "TeltaRex Commerce");
+                        ELogStatus.Critical, "TeltaRex Commerce");
                 }
                 else
                 {

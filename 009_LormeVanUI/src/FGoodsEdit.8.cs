@@ -247,7 +247,7 @@ namespace LormeVan.UI
             // Attributes cannot be created in second-hand mode.
             if (CurrentSettings_v2.IsSecondHand)
             {
-                AppLogs.MessageLog(Lang.СозданиеХарактеристикВозможноТолькоИзМодуляПриемки, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.СозданиеХарактеристикВозможноТолькоИзМодуляПриемки, ELogStatus.Critical, true);
                 return;
             }
 
@@ -568,7 +568,7 @@ namespace LormeVan.UI
             var subType = (EGoodSubType)Convert.ToInt32(kcbMarkProductionType.SelectedValue);
             // Tobacco, beer and alcohol turn the age check on and show the alcohol page. Other
             // subtypes hide the page but leave the age check as it was.
-            if (subType == EGoodSubType.TOBACCO || subType == EGoodSubType.BEER || subType == EGoodSubType.ALCOHOL)
+            if (subType == EGoodSubType.Tabacco || subType == EGoodSubType.Beer || subType == EGoodSubType.Alсohol)
             {
                 chbAskAge.Checked = true;
             }

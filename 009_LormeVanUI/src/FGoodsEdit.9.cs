@@ -78,9 +78,9 @@ namespace LormeVan.UI
 
         private void kcbVisible_Click(object sender, EventArgs e)
         {
-            good.Status = kcbVisible.Checked ? (int)EDictionaryStatus.Hidden : (int)EDictionaryStatus.Visible;
+            good.Status = kcbVisible.Checked ? (int)EDictionaryStatus.Hidden : (int)EDictionaryStatus.Available;
             ChangeStatus(good.Status);
-            kcbStatus.SelectedValue = (int) EDictionaryStatus.Visible;
+            kcbStatus.SelectedValue = (int) EDictionaryStatus.Available;
         }
 
         private void kcbStatus_SelectionChangeCommitted(object sender, EventArgs e)
@@ -90,7 +90,7 @@ namespace LormeVan.UI
 
         private void kcbLike_Click(object sender, EventArgs e)
         {
-            good.Status = kcbLike.Checked ?  (int)EDictionaryStatus.Visible: (int) EDictionaryStatus.Undeletable;
+            good.Status = kcbLike.Checked ?  (int)EDictionaryStatus.Available: (int) EDictionaryStatus.Favourites;
             ChangeStatus(good.Status);
             // The status combo is set to the status just stored, so it matches the check boxes.
             kcbStatus.SelectedValue = good.Status;
@@ -108,13 +108,13 @@ namespace LormeVan.UI
                         kcbLike.Checked = false;
                     }
                     break;
-                case EDictionaryStatus.Visible:
+                case EDictionaryStatus.Available:
                     {
                         kcbVisible.Checked = true;
                         kcbLike.Checked = false;
                     }
                     break;
-                case EDictionaryStatus.Undeletable:
+                case EDictionaryStatus.Favourites:
                     {
                         kcbVisible.Checked = true;
                         kcbLike.Checked = true;

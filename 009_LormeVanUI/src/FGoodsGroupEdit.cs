@@ -547,11 +547,11 @@ namespace LormeVan.UI
             }
             catch (IOException ex)
             {
-                AppLogs.MessageLog(ex, "", ELogStatus.Error, false);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false);
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "", ELogStatus.Error, false);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false);
             }
         }
 
@@ -741,7 +741,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FGoodsGroupEdit.tsmiPasteImageBuffer_Click]", ELogStatus.Info, false);
+                AppLogs.MessageLog(ex, "Method [FGoodsGroupEdit.tsmiPasteImageBuffer_Click]", ELogStatus.Information, false);
             }
         }
 

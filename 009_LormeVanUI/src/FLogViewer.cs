@@ -84,7 +84,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
                 rtbLog.Text = "Ошибка загрузки лог файла.";
             }
         }

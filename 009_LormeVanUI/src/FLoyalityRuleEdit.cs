@@ -123,25 +123,25 @@ namespace LormeVan.UI
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ДниНедели) { Tag = new ItemSimple((int)ERuleTypes.DaysOfWeek, "tnOperation") });
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ТипОперации) { Tag = new ItemSimple((int)ERuleTypes.OperType, "tnOperation") });
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ТипОплаты) { Tag = new ItemSimple((int)ERuleTypes.PayType, "tnOperation") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Objects) { Tag = new ItemSimple((int)ERuleTypes.Object, "tnOperation") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ГруппыОбъектов) { Tag = new ItemSimple((int)ERuleTypes.ObjectGroup, "tnOperation") });            
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Partners) { Tag = new ItemSimple((int)ERuleTypes.Partner, "tnOperation") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ГруппыПартнёров) { Tag = new ItemSimple((int)ERuleTypes.PartnerGroup, "tnOperation") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Objects) { Tag = new ItemSimple((int)ERuleTypes.Objects, "tnOperation") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ГруппыОбъектов) { Tag = new ItemSimple((int)ERuleTypes.ObjectsGroups, "tnOperation") });            
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Partners) { Tag = new ItemSimple((int)ERuleTypes.Partners, "tnOperation") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ГруппыПартнёров) { Tag = new ItemSimple((int)ERuleTypes.PartnersGroups, "tnOperation") });
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ОборотПартнёра) { Tag = new ItemSimple((int)ERuleTypes.PartnerTurnover, "tnOperation") });
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ДеньРождения) { Tag = new ItemSimple((int)ERuleTypes.PartnerBirthday, "tnOperation") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Goods) { Tag = new ItemSimple((int)ERuleTypes.Good, "tnItemsOperation") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ГруппыТоваров) { Tag = new ItemSimple((int)ERuleTypes.GoodGroup, "tnItemsOperation") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.КолВоТовараВСтроке) { Tag = new ItemSimple((int)ERuleTypes.Quantity, "tnItemsOperation") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Модификаторы) { Tag = new ItemSimple((int)ERuleTypes.Modificator, "tnItemsOperation") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Goods) { Tag = new ItemSimple((int)ERuleTypes.Goods, "tnItemsOperation") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ГруппыТоваров) { Tag = new ItemSimple((int)ERuleTypes.GoodsGroups, "tnItemsOperation") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.КолВоТовараВСтроке) { Tag = new ItemSimple((int)ERuleTypes.ItemQuanity, "tnItemsOperation") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.Модификаторы) { Tag = new ItemSimple((int)ERuleTypes.Modifiers, "tnItemsOperation") });
 
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ИзменитьСНО) { Tag = new ItemSimple((int)ERuleTypes.ChangeTaxSystem, "tnAction") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ИзменитьБонусы) { Tag = new ItemSimple((int)ERuleTypes.ChangeBonus, "tnAction") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ОтправкаЧекаНаФиксированныйEMail) { Tag = new ItemSimple((int)ERuleTypes.SendCheckEmailAdress, "tnAction") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ИзменитьБонусы) { Tag = new ItemSimple((int)ERuleTypes.ChangeBonuses, "tnAction") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ОтправкаЧекаНаФиксированныйEMail) { Tag = new ItemSimple((int)ERuleTypes.SendEmail, "tnAction") });
             cmsAddNode.Items.Add(new ToolStripMenuItem("Добавить товар") { Tag = new ItemSimple((int)ERuleTypes.AddProduct, "tnAction") });
             cmsAddNode.Items.Add(new ToolStripMenuItem("Воспроизвести звук") { Tag = new ItemSimple((int)ERuleTypes.PlaySound, "tnAction") });
 
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ИзменитьЦену) { Tag = new ItemSimple((int)ERuleTypes.ChangePrice, "tnItemAction") });
-            cmsAddNode.Items.Add(new ToolStripMenuItem("Изменить цену модификатора") { Tag = new ItemSimple((int)ERuleTypes.ChangeModPrice, "tnItemAction") });
+            cmsAddNode.Items.Add(new ToolStripMenuItem("Изменить цену модификатора") { Tag = new ItemSimple((int)ERuleTypes.ChangePriceModifier, "tnItemAction") });
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ИзменитьСкидку) { Tag = new ItemSimple((int)ERuleTypes.ChangeDiscount, "tnItemAction") });
             cmsAddNode.Items.Add(new ToolStripMenuItem(Lang.ИзменитьНДС) { Tag = new ItemSimple((int)ERuleTypes.ChangeVatGroup, "tnItemAction") });
         }
@@ -422,9 +422,9 @@ namespace LormeVan.UI
             ERuleTypes ruleType = (ERuleTypes)typeId;
             switch (ruleType)
             {
-                case ERuleTypes.Good:
-                case ERuleTypes.GoodGroup:
-                case ERuleTypes.Modificator:
+                case ERuleTypes.Goods:
+                case ERuleTypes.GoodsGroups:
+                case ERuleTypes.Modifiers:
                     //tnItemsOperation
                     if (!IsCheckNode(loyalitySystem.Rule.ItemConditions, typeId, false))
                     {
@@ -626,17 +626,17 @@ namespace LormeVan.UI
                     case ERuleTypes.OperType:
                         AddEditOperType(node, isOrNode);
                         break;
-                    case ERuleTypes.Object:
-                        AddEditDictionary(node, isOrNode, ECodeDataType.cdtObjects, typeId);
+                    case ERuleTypes.Objects:
+                        AddEditDictionary(node, isOrNode, ECodeDataType.Objects, typeId);
                         break;
-                    case ERuleTypes.ObjectGroup:
-                        AddEditDictionaryGroup(node, isOrNode, ECodeDataType.cdtObjects, typeId);
+                    case ERuleTypes.ObjectsGroups:
+                        AddEditDictionaryGroup(node, isOrNode, ECodeDataType.Objects, typeId);
                         break;
-                    case ERuleTypes.Partner:
-                        AddEditDictionary(node, isOrNode, ECodeDataType.cdtPartners, typeId);
+                    case ERuleTypes.Partners:
+                        AddEditDictionary(node, isOrNode, ECodeDataType.Partners, typeId);
                         break;
-                    case ERuleTypes.PartnerGroup:
-                        AddEditDictionaryGroup(node, isOrNode, ECodeDataType.cdtPartners, typeId);
+                    case ERuleTypes.PartnersGroups:
+                        AddEditDictionaryGroup(node, isOrNode, ECodeDataType.Partners, typeId);
                         break;
                     case ERuleTypes.PartnerBirthday:
                         AddEditPartnerBirthday(node, isOrNode);
@@ -653,23 +653,23 @@ namespace LormeVan.UI
                     case ERuleTypes.DaysOfWeek:
                         AddEditDaysOfWeek(node, isOrNode);
                         break;
-                    case ERuleTypes.Good:
-                    case ERuleTypes.Modificator:
-                        AddEditDictionary(node, isOrNode, ECodeDataType.cdtGoods, typeId, true);
+                    case ERuleTypes.Goods:
+                    case ERuleTypes.Modifiers:
+                        AddEditDictionary(node, isOrNode, ECodeDataType.Goods, typeId, true);
                         break;
-                    case ERuleTypes.GoodGroup:
-                        AddEditDictionaryGroup(node, isOrNode, ECodeDataType.cdtGoods, typeId, true);
+                    case ERuleTypes.GoodsGroups:
+                        AddEditDictionaryGroup(node, isOrNode, ECodeDataType.Goods, typeId, true);
                         break;
-                    case ERuleTypes.Quantity:
+                    case ERuleTypes.ItemQuanity:
                         RuleValueEdit(node, typeId, isOrNode, true);
                         break;
                     case ERuleTypes.ChangeTaxSystem:
                         ChangeTaxSystem(node);
                         break;
-                    case ERuleTypes.ChangeBonus:
+                    case ERuleTypes.ChangeBonuses:
                         EnterValue(node, typeId, true);
                         break;
-                    case ERuleTypes.SendCheckEmailAdress:
+                    case ERuleTypes.SendEmail:
                         EnterEmail(node);
                         break;
                     case ERuleTypes.AddProduct:
@@ -679,7 +679,7 @@ namespace LormeVan.UI
                         PlaySound(node);
                         break;
                     case ERuleTypes.ChangePrice:
-                    case ERuleTypes.ChangeModPrice:
+                    case ERuleTypes.ChangePriceModifier:
                         EnterValue(node, typeId, false);
                         break;
                     case ERuleTypes.ChangeDiscount:
@@ -1028,7 +1028,7 @@ namespace LormeVan.UI
         {
             var typeId = 7;
 
-            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.Calendar))
+            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.DateRange))
             {
                 if (fConditionOptions.ShowDialog() != DialogResult.OK)
                 {
@@ -1083,7 +1083,7 @@ namespace LormeVan.UI
         {
             var typeId = 9;
 
-            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.TimeInterval))
+            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.TimeRange))
             {
                 if (fConditionOptions.ShowDialog() != DialogResult.OK)
                 {
@@ -1139,7 +1139,7 @@ namespace LormeVan.UI
         {
             var typeId = 8;
 
-            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.WeekDays))
+            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.DaysOfWeeks))
             {
                 if (fConditionOptions.ShowDialog(this) != DialogResult.OK)
                 {
@@ -1194,7 +1194,7 @@ namespace LormeVan.UI
         {
             var typeId = 6;
 
-            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.PartnerTurnover))
+            using (FConditionOptions fConditionOptions = new FConditionOptions(EPriceRule.TurnoverSum))
             {
                 if (fConditionOptions.ShowDialog(this) != DialogResult.OK)
                 {
@@ -1262,7 +1262,7 @@ namespace LormeVan.UI
             var calcType = typeId switch
             {
                 //case "Изменить бонусы"
-                (int)ERuleTypes.ChangeBonus => ETypeEnterValue.Decimal,
+                (int)ERuleTypes.ChangeBonuses => ETypeEnterValue.Decimal,
                 //case "Изменить скидку"
                 (int)ERuleTypes.ChangeDiscount => ETypeEnterValue.Percentage,
                 //case "Изменить цену":
@@ -1479,7 +1479,7 @@ namespace LormeVan.UI
         private void ChangeTaxSystem(ConditionNode node)
         {
             var typeId = 15;
-            using (FSelectOperType fSelectOperType = new FSelectOperType(EFormMethod.ChangeTaxSystem))
+            using (FSelectOperType fSelectOperType = new FSelectOperType(EFormMethod.TaxSystem))
             {
                 if (fSelectOperType.ShowDialog(this) != DialogResult.OK)
                 {
@@ -1519,7 +1519,7 @@ namespace LormeVan.UI
         private void ChangeVatGroup(ConditionNode node)
         {
             var typeId = 20;
-            using (FSelectOperType fSelectOperType = new FSelectOperType(EFormMethod.ChangeVatgroup))
+            using (FSelectOperType fSelectOperType = new FSelectOperType(EFormMethod.VatGroup))
             {
                 if (fSelectOperType.ShowDialog(this) != DialogResult.OK)
                 {

@@ -47,7 +47,7 @@ namespace LormeVan.UI
 
             if (!DatabaseManager.CheckWhoseDatabase(model))
             {
-                AppLogs.MessageLog(Lang.ВыбраннаяБазаНеПринадлежитКПрограммнымПродуктамMiDays, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.ВыбраннаяБазаНеПринадлежитКПрограммнымПродуктамMiDays, ELogStatus.Critical, true);
                 return;
             }
 
@@ -75,14 +75,14 @@ namespace LormeVan.UI
         {
             if (string.IsNullOrWhiteSpace(ktbDatabaseName.Text))
             {
-                AppLogs.MessageLog(Lang.НеВведеноИмяБазыДанныхПродолжениеНевозможно, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.НеВведеноИмяБазыДанныхПродолжениеНевозможно, ELogStatus.Critical, true);
                 return false;
             }
 
             // The empty and whitespace checks above guarantee Text[0] exists here.
             if (Char.IsDigit(ktbDatabaseName.Text[0]))
             {
-                AppLogs.MessageLog(Lang.ПервыйСимволИмениБазыДанныхНеМожетБытьЧисломПродолжениеНевозможно, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.ПервыйСимволИмениБазыДанныхНеМожетБытьЧисломПродолжениеНевозможно, ELogStatus.Critical, true);
                 return false;
             }
 
@@ -99,7 +99,7 @@ namespace LormeVan.UI
 
             if (!db.Test())
             {
-                AppLogs.MessageLog(Lang.НетСоединенияССерверомMSSQL, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.НетСоединенияССерверомMSSQL, ELogStatus.Critical, true);
                 // The save button is hidden on every failure path and shown again only after a
                 // full successful creation.
                 kbSave.Visible = false;
@@ -111,7 +111,7 @@ namespace LormeVan.UI
 
             if (!db.Create(ktbDatabaseName.Text))
             {
-                AppLogs.MessageLog(Lang.НеУспешноеСозданиеБазыДанныхОбратитесьКТехническомуСпециалисту, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.НеУспешноеСозданиеБазыДанныхОбратитесьКТехническомуСпециалисту, ELogStatus.Critical, true);
                 kbSave.Visible = false;
                 return false;
             }
@@ -119,7 +119,7 @@ namespace LormeVan.UI
             // A failure here is reported with the same message as a failed create.
             if (!db.Test())
             {
-                AppLogs.MessageLog(Lang.НеУспешноеСозданиеБазыДанныхОбратитесьКТехническомуСпециалисту, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.НеУспешноеСозданиеБазыДанныхОбратитесьКТехническомуСпециалисту, ELogStatus.Critical, true);
                 kbSave.Visible = false;
                 return false;
             }

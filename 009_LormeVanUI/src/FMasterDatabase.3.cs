@@ -26,7 +26,7 @@ namespace LormeVan.UI
 
                     if (currentOrganization != null) // Проверяем, что организация найдена
                     {
-                        FOrganizationsEdit fOrganizationEdit = new FOrganizationsEdit(currentOrganization, TypesChanges.WithoutControl);
+                        FOrganizationsEdit fOrganizationEdit = new FOrganizationsEdit(currentOrganization, TypesChanges.Change);
 
                         if (fOrganizationEdit.ShowDialog(this) != DialogResult.OK)
                         {
@@ -47,7 +47,7 @@ namespace LormeVan.UI
 
                     if (currentObject != null) // Проверяем, что объект найден
                     {
-                        FObjectsEdit fObjectsEdit = new FObjectsEdit(currentObject, TypesChanges.WithoutControl);
+                        FObjectsEdit fObjectsEdit = new FObjectsEdit(currentObject, TypesChanges.Change);
 
                         if (fObjectsEdit.ShowDialog(this) != DialogResult.OK)
                         {
@@ -64,7 +64,7 @@ namespace LormeVan.UI
 
                     if (currentPartner != null) // Проверяем, что партнер найден
                     {
-                        FPartnersEdit fPartnerEdit = new FPartnersEdit(currentPartner, TypesChanges.WithoutControl);
+                        FPartnersEdit fPartnerEdit = new FPartnersEdit(currentPartner, TypesChanges.Change);
 
                         if (fPartnerEdit.ShowDialog(this) != DialogResult.OK)
                         {
@@ -82,7 +82,7 @@ namespace LormeVan.UI
 
                     if (currentUser != null) // Проверяем, что пользователь найден
                     {
-                        FUsersEdit fUserEdit = new FUsersEdit(currentUser, TypesChanges.WithoutControl);
+                        FUsersEdit fUserEdit = new FUsersEdit(currentUser, TypesChanges.Change);
 
                         if (fUserEdit.ShowDialog(this) != DialogResult.OK)
                         {
@@ -128,7 +128,7 @@ namespace LormeVan.UI
             // here.
             if (isDownLoad)
             {
-                AppLogs.MessageLog(Lang.СкачиваниеНеЗавершеноБудетПродолженоВФоновомРежиме, ELogStatus.Information_blue, true);
+                AppLogs.MessageLog(Lang.СкачиваниеНеЗавершеноБудетПродолженоВФоновомРежиме, ELogStatus.Information, true);
             }
         }
 
@@ -329,18 +329,18 @@ namespace LormeVan.UI
             // UI are still rebuilt.
             switch ((LANGUAGE)((ItemSimple)kcbLanguage.SelectedItem).ID)
             {
-                case LANGUAGE.Russian:
+                case LANGUAGE.Русский:
                     // Only the UI culture of the current thread changes. Number and date
                     // formatting follow CurrentCulture and are left as they are.
                     Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ru-RU");
                     break;
-                case LANGUAGE.Bulgarian:
+                case LANGUAGE.Български:
                     Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("bg-BG");
                     break;
                 case LANGUAGE.English:
                     Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
                     break;
-                case LANGUAGE.Georgian:
+                case LANGUAGE.ქართული:
                     Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ka-GE");
                     break;
                 default:
@@ -352,11 +352,11 @@ namespace LormeVan.UI
             // The data source is detached before the list is refilled, then reattached, so the
             // combo box rebinds and shows the names in the new language.
             kcbCountry.DataSource = null;
-            countries.Add(new ItemSimple((int)COUNTRY.Russian, Lang.Россия));
-            countries.Add(new ItemSimple((int)COUNTRY.Belarus, Lang.Беларусь));
-            countries.Add(new ItemSimple((int)COUNTRY.Bulgaria, Lang.Болгария));
-            countries.Add(new ItemSimple((int)COUNTRY.Georgia, Lang.Грузия));
-            countries.Add(new ItemSimple((int)COUNTRY.Kazahstan, Lang.Казахстан));
+            countries.Add(new ItemSimple((int)COUNTRY.Россия, Lang.Россия));
+            countries.Add(new ItemSimple((int)COUNTRY.Беларусь, Lang.Беларусь));
+            countries.Add(new ItemSimple((int)COUNTRY.Болгария, Lang.Болгария));
+            countries.Add(new ItemSimple((int)COUNTRY.Грузия, Lang.Грузия));
+            countries.Add(new ItemSimple((int)COUNTRY.Казахстан, Lang.Казахстан));
             kcbCountry.DataSource = countries;
             kcbCountry.ValueMember = "ID";
             kcbCountry.DisplayMember = "Name";

@@ -34,7 +34,7 @@ namespace LormeVan.UI
             UI.DialogForms.MasterDatabase.FStepMaster masterDBDialog = new DialogForms.MasterDatabase.FStepMaster();
             masterDBDialog.ShowDialog();
 
-            AppLogs.MessageLog(string.Format(Lang.БазаДанныхУспешноСоздана, dBName), ELogStatus.Skip, true);
+            AppLogs.MessageLog(string.Format(Lang.БазаДанныхУспешноСоздана, dBName), ELogStatus.Information, true);
 
             // Closes the form by reusing the OK handler, which gets null sender and args.
             btnOK_Click(null, null);

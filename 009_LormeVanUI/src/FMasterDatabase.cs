@@ -124,15 +124,15 @@ namespace LormeVan.UI
             this.InitializeComponent();
             this.TranslateUI();
 
-            this.countries.Add(new ItemSimple((int)COUNTRY.Russia, Resources.Lang.Россия));
-            this.countries.Add(new ItemSimple((int)COUNTRY.Belarus, Resources.Lang.Беларусь));
-            this.countries.Add(new ItemSimple((int)COUNTRY.Bulgaria, Resources.Lang.Болгария));
-            this.countries.Add(new ItemSimple((int)COUNTRY.Georgia, Resources.Lang.Грузия));
-            this.countries.Add(new ItemSimple((int)COUNTRY.Kazakhstan, Resources.Lang.Казахстан));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Россия, Resources.Lang.Россия));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Беларусь, Resources.Lang.Беларусь));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Болгария, Resources.Lang.Болгария));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Грузия, Resources.Lang.Грузия));
+            this.countries.Add(new ItemSimple((int)COUNTRY.Казахстан, Resources.Lang.Казахстан));
 
             this.languages.Add(new ItemSimple((int)LANGUAGE.Русский, LANGUAGE.Русский.ToString()));
             this.languages.Add(new ItemSimple((int)LANGUAGE.Белорусский, LANGUAGE.Белорусский.ToString()));
-            this.languages.Add(new ItemSimple((int)LANGUAGE.Английский, LANGUAGE.Английский.ToString()));
+            this.languages.Add(new ItemSimple((int)LANGUAGE.English, LANGUAGE.English.ToString()));
             this.languages.Add(new ItemSimple((int)LANGUAGE.Казахский, LANGUAGE.Казахский.ToString()));
 
             this.kcbCountry.DataSource = this.countries;
@@ -295,11 +295,11 @@ namespace LormeVan.UI
                 {
                     if (databaseManagerModel.DatabaseType == 2)
                     {
-                        AppLogs.MessageLog($"Нет соединения с сервером Postgres.", ELogStatus.ERROR, true);
+                        AppLogs.MessageLog($"Нет соединения с сервером Postgres.", ELogStatus.Critical, true);
                     }
                     else
                     {
-                        AppLogs.MessageLog(Resources.Lang.НетСоединенияССерверомMSSQL, ELogStatus.ERROR, true);
+                        AppLogs.MessageLog(Resources.Lang.НетСоединенияССерверомMSSQL, ELogStatus.Critical, true);
                     }
 
                     return;
@@ -323,11 +323,11 @@ namespace LormeVan.UI
                 {
                     if (databaseManagerModel.DatabaseType == 2)
                     {
-                        AppLogs.MessageLog($"Нет соединения с сервером Postgres.", ELogStatus.ERROR, true);
+                        AppLogs.MessageLog($"Нет соединения с сервером Postgres.", ELogStatus.Critical, true);
                     }
                     else
                     {
-                        AppLogs.MessageLog(Resources.Lang.НетСоединенияССерверомMSSQL, ELogStatus.ERROR, true);
+                        AppLogs.MessageLog(Resources.Lang.НетСоединенияССерверомMSSQL, ELogStatus.Critical, true);
                     }
                     return;
                 }
@@ -335,11 +335,11 @@ namespace LormeVan.UI
 
                 if (databaseManagerModel.DatabaseType == 2)
                 {
-                    AppLogs.MessageLog("Соединение с Postgres сервером установлено!", ELogStatus.INFO, true);
+                    AppLogs.MessageLog("Соединение с Postgres сервером установлено!", ELogStatus.Information, true);
                 }
                 else
                 {
-                    AppLogs.MessageLog(Resources.Lang.СоединениеСMSSQLServerУстановлено, ELogStatus.INFO, true);
+                    AppLogs.MessageLog(Resources.Lang.СоединениеСMSSQLServerУстановлено, ELogStatus.Information, true);
                 }
             }
         }
@@ -391,13 +391,13 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, MainStaticClass.NameLogMini, ELogStatus.INFO, true, true);
+                AppLogs.MessageLog(ex, MainStaticClass.NameLogMini, ELogStatus.Information, true, true);
             }
         }
 
         private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            AppLogs.MessageLog(string.Format(Resources.Lang.ЗавершеноСкачиваниеФайла, this.file), ELogStatus.INFO, true);
+            AppLogs.MessageLog(string.Format(Resources.Lang.ЗавершеноСкачиваниеФайла, this.file), ELogStatus.Information, true);
 
             if (this.IsDisposed)
             {
@@ -442,7 +442,7 @@ namespace LormeVan.UI
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, Resources.Lang.ОшибкаВозниклаПриУстановкеСкачанногоФайла, ELogStatus.ERROR, true, false);
+                AppLogs.MessageLog(e, Resources.Lang.ОшибкаВозниклаПриУстановкеСкачанногоФайла, ELogStatus.Critical, true, false);
             }
         }
         private void DownLoadFileBackUpSetup()
@@ -489,7 +489,7 @@ namespace LormeVan.UI
             this.isDownLoad = true;
             Uri uri = new Uri(this.url);
 
-            AppLogs.MessageLog(string.Format(Resources.Lang.НачатоСкачиваниеФайла, this.file), ELogStatus.INFO, false);
+            AppLogs.MessageLog(string.Format(Resources.Lang.НачатоСкачиваниеФайла, this.file), ELogStatus.Information, false);
 
             this.webClient = new WebClient();
             this.webClient.DownloadFileAsync(uri, this.file);

@@ -225,7 +225,7 @@ namespace LormeVan.UI
         {
             private int _status = 1;
             private decimal _percent = 10m;
-            private int _goodsMode = (int)EMaxBenefitGoodsMode.All;
+            private int _goodsMode = (int)EMaxBenefitGoodsMode.AllGoods;
             private List<int> _groupIds = new List<int>();
             private bool _mon;
             private bool _tue;
@@ -331,11 +331,11 @@ namespace LormeVan.UI
 
             public static string FormatGoods(int mode, IReadOnlyList<int> ids)
             {
-                if (mode == (int)EMaxBenefitGoodsMode.All) return "Все товары";
+                if (mode == (int)EMaxBenefitGoodsMode.AllGoods) return "Все товары";
 
                 var names = JoinGroupNames(ids);
 
-                if (mode == (int)EMaxBenefitGoodsMode.OnlyListed)
+                if (mode == (int)EMaxBenefitGoodsMode.OnlyGroups)
                     return string.IsNullOrEmpty(names) ? "Только группы" : "Только: " + names;
 
                 // Except mode with no resolvable group names reads as all goods.
@@ -396,7 +396,7 @@ namespace LormeVan.UI
                     From = FromTime.ToString("HH:mm"),
                     To = ToTime.ToString("HH:mm"),
                     GoodsMode = (EMaxBenefitGoodsMode)GoodsMode,
-                    GroupIds = GoodsMode == (int)EMaxBenefitGoodsMode.All ? new List<int>() : GroupIds.ToList()
+                    GroupIds = GoodsMode == (int)EMaxBenefitGoodsMode.AllGoods ? new List<int>() : GroupIds.ToList()
                 };
             }
 

@@ -35,8 +35,8 @@ namespace LormeVan.UI
             cbGoodsMode.DisplayMember = "Name";
             cbGoodsMode.DataSource = new List<ItemSimple>
             {
-                new ItemSimple((int)EMaxBenefitGoodsMode.All, "Все товары"),
-                new ItemSimple((int)EMaxBenefitGoodsMode.OnlyListed, "Только выбранные группы"),
+                new ItemSimple((int)EMaxBenefitGoodsMode.AllGoods, "Все товары"),
+                new ItemSimple((int)EMaxBenefitGoodsMode.OnlyGroups, "Только выбранные группы"),
                 new ItemSimple((int)EMaxBenefitGoodsMode.AllExceptGroups, "Все, кроме выбранных групп")
             };
             cbGoodsMode.SelectedValue = row.GoodsMode;

@@ -16,7 +16,7 @@ namespace LormeVan.UI
         /// <summary>
         /// Новая единица измерения
         /// </summary>
-        public FMeasureEdit() : this(new Measure(), TypesChanges.NewRecord)
+        public FMeasureEdit() : this(new Measure(), TypesChanges.Создание)
         {
         }
 
@@ -29,7 +29,7 @@ namespace LormeVan.UI
         {
             InitializeComponent();
             this.measure = measure;
-            isNew = typeChange == TypesChanges.NewRecord;
+            isNew = typeChange == TypesChanges.Создание;
             tbName.Text = measure.Name;
             tbShortName.Text = measure.ShortName;
             nudCode.Value = measure.Code;

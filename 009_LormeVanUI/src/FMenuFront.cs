@@ -133,7 +133,7 @@ namespace LormeVan.UI
 
                 if(!item.Add())
 				{
-                    AppLogs.MessageLog(Resources.Lang.НетСозданногоШаблонаНеУдалосьСоздатьШаблонАвтоматически, ELogStatus.Error, true);
+                    AppLogs.MessageLog(Resources.Lang.НетСозданногоШаблонаНеУдалосьСоздатьШаблонАвтоматически, ELogStatus.Critical, true);
                     return;
                 }
 
@@ -418,7 +418,7 @@ namespace LormeVan.UI
                 tvDictionary.Nodes.Clear();
 
             //Лог
-            ApplicationLog.AddRecord(AppLogs.MessageLog(String.Format(Resources.Lang.ШаблонМенюУдалён, name), ELogStatus.Info, true));
+            ApplicationLog.AddRecord(AppLogs.MessageLog(String.Format(Resources.Lang.ШаблонМенюУдалён, name), ELogStatus.Information, true));
         }
 
         private bool OpenDictionaryGoods(int goodID = 0, string filter = "")
@@ -543,9 +543,9 @@ namespace LormeVan.UI
 
             //Лог
             ApplicationLog.AddRecord(AppLogs.MessageLog(String.Format(Resources.Lang.УдаленаГруппаИзШаблонаМеню, 
-                tvDictionary.SelectedNode.Text, kcbTemplate.Text), ELogStatus.Info));
+                tvDictionary.SelectedNode.Text, kcbTemplate.Text), ELogStatus.Information));
 
-            DictionaryGroups.RemoveGroup(ECodeDataType.GoodGroups, (int)tvDictionary.SelectedNode.Tag);
+            DictionaryGroups.RemoveGroup(ECodeDataType.Goods, (int)tvDictionary.SelectedNode.Tag);
             tvDictionary.SelectedNode.Remove();
         }
 
@@ -585,7 +585,7 @@ namespace LormeVan.UI
             bsPositions.RemoveCurrent();
 
             //Лог
-            ApplicationLog.AddRecord(AppLogs.MessageLog(Resources.Lang.УдалёнТоварИзШаблонаМеню, ELogStatus.Info));
+            ApplicationLog.AddRecord(AppLogs.MessageLog(Resources.Lang.УдалёнТоварИзШаблонаМеню, ELogStatus.Information));
         }
 
         private void dgvDictionary_KeyDown(object sender, KeyEventArgs e)
@@ -675,7 +675,7 @@ namespace LormeVan.UI
                 // btnSave_Click then saves nothing.
                 if (!System.IO.File.Exists(documentFilePath))
                 {
-                    LormeVan.BusinesLogic.AppLogs.MessageLog(String.Format(Resources.Lang.ФайлНеНайден, documentFilePath), ELogStatus.Info);
+                    LormeVan.BusinesLogic.AppLogs.MessageLog(String.Format(Resources.Lang.ФайлНеНайден, documentFilePath), ELogStatus.Information);
                     rpt = null;
                     return;
                 }
@@ -715,7 +715,7 @@ namespace LormeVan.UI
 
             // MouseDown rather than Click lets a right-click reach this handler. Only the main
             // administrator can open the designer that way, and only after confirming.
-            if (e.Button == MouseButtons.Right && CurrentSettings_v2.ActiveUser.Role == ERoleName.Главный_администратор)
+            if (e.Button == MouseButtons.Right && CurrentSettings_v2.ActiveUser.Role == ERoleName.Администратор)
             {
                 if (MessageBox.Show(Resources.Lang.ВыбранныйДокументБудетОткрытВДизайнереЖелаетеПродолжить,
                     Resources.Lang.Печать, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -836,7 +836,7 @@ namespace LormeVan.UI
             {
                 // Export and file errors are logged with ELogStatus.Info and no notification
                 // window.
-                AppLogs.MessageLog(ex, "", ELogStatus.Info, activeMessage: false, IsSendMailException: true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Information, activeMessage: false, IsSendMailException: true);
             }
         }
     }

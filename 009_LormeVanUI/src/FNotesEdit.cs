@@ -56,7 +56,7 @@ namespace LormeVan.UI
             // Nothing can be saved before a list is loaded.
             if (notes == null)
             {
-                AppLogs.MessageLog(Lang.НетДанныхДляСохраненияВыполнитеЗагрузку, ELogStatus.Warn, true);
+                AppLogs.MessageLog(Lang.НетДанныхДляСохраненияВыполнитеЗагрузку, ELogStatus.Warning, true);
                 return;
             }
 
@@ -75,7 +75,7 @@ namespace LormeVan.UI
                     Serializing_v2.SaveCommon("FNote", notes);
                     break;
                 case 1:
-                    Serializing_v2.SaveCommon($"FNote{ENoteType.Опрос.ToString()}", notes);
+                    Serializing_v2.SaveCommon($"FNote{ENoteType.PollClient.ToString()}", notes);
                     break;
                 case 2:
                     // This list is stored as one ';'-joined value, e.g. ["x", "y"] becomes "x;y",
@@ -115,7 +115,7 @@ namespace LormeVan.UI
             switch (cbNote.SelectedIndex)
             {
                 case 1:
-                    path = $"FNote{ENoteType.Опрос.ToString()}";
+                    path = $"FNote{ENoteType.PollClient.ToString()}";
                     break;
                 case 2:
                     var deletePositionNotes = Configuration_v2.Get("DeletePositionNotes", 0);
@@ -140,7 +140,7 @@ namespace LormeVan.UI
 
             if (!Serializing_v2.LoadCommon(path, out notes))
             {
-                AppLogs.MessageLog(Lang.НетДанныхДляВыбранногоСправочника, ELogStatus.Warn, false);
+                AppLogs.MessageLog(Lang.НетДанныхДляВыбранногоСправочника, ELogStatus.Warning, false);
                 // A missing list starts empty, so saving creates it.
                 notes = new SerializationData { FormNote = new FormNote { ListNotes = new List<string>() } };
             }

@@ -63,9 +63,9 @@ namespace LormeVan.UI
             // defines the stored values.
             cbStatus.DataBindings.Add("SelectedIndex", objectDict, "Status", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            pbCheck.Enabled = typeChange != TypesChanges.Update ? true : false;
-            chbAutoCode.Enabled = typeChange != TypesChanges.Update ? true : false;
-            chbAutoCode.Enabled = typeChange != TypesChanges.Update ? true : false;
+            pbCheck.Enabled = typeChange != TypesChanges.Change ? true : false;
+            chbAutoCode.Enabled = typeChange != TypesChanges.Change ? true : false;
+            chbAutoCode.Enabled = typeChange != TypesChanges.Change ? true : false;
 
             // The prefix is locked only for a saved record (ID > 0) for which IsUsingPrefix("")
             // reports true. New records and all other cases stay editable.
@@ -97,8 +97,8 @@ namespace LormeVan.UI
             // Any other typeChange value leaves DialogResult as it is.
             switch (typeChange)
             {
-                case TypesChanges.Add:
-                case TypesChanges.AddCopy:
+                case TypesChanges.Создание:
+                case TypesChanges.Копирование:
                     // Add and AddCopy both insert. A failed insert keeps the dialog open with the
                     // user's input.
                     if (objectDict.Add() == false)
@@ -110,7 +110,7 @@ namespace LormeVan.UI
                     DialogResult = DialogResult.OK;
                     break;
 
-                case TypesChanges.Update:
+                case TypesChanges.Change:
                     if (objectDict.Update() == false)
                     {
                         DialogResult = DialogResult.None;
@@ -194,8 +194,8 @@ namespace LormeVan.UI
                 {
                     // Auto-code can come back only for Add and AddCopy. Unchecking re-enters
                     // chbAutoCode_CheckedChanged, which clears the already empty tbCode.
-                    pbCheck.Enabled = typeChange != TypesChanges.Update;
-                    chbAutoCode.Enabled = typeChange != TypesChanges.Update;
+                    pbCheck.Enabled = typeChange != TypesChanges.Change;
+                    chbAutoCode.Enabled = typeChange != TypesChanges.Change;
                     chbAutoCode.Checked = false;
                 }
                 else
@@ -476,7 +476,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка сериализация формы Организации.", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "Ошибка сериализация формы Организации.", ELogStatus.Critical, false, true);
             }
         }
         private void Deserializing()
@@ -491,8 +491,8 @@ namespace LormeVan.UI
 
                 switch (typeChange)
                 {
-                    case TypesChanges.Add:
-                    case TypesChanges.AddCopy:
+                    case TypesChanges.Создание:
+                    case TypesChanges.Копирование:
                         IsFirstStart = false;
                         break;
 
@@ -508,7 +508,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка десериализация формы объекта", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "Ошибка десериализация формы объекта", ELogStatus.Critical, false, true);
             }
         }
 

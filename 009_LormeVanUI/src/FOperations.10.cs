@@ -33,10 +33,10 @@ namespace LormeVan.UI
 
             switch ((ECodeOperationType)opData.OperType)
             {
-                case ECodeOperationType.Приход:
+                case ECodeOperationType.Purchase:
                     op.PriceFirstSupplier = BusinesLogic.Operations.GetPriceFirstSupplier(opData, op);
                     break;
-                case ECodeOperationType.Счет_фактура_входящий:
+                case ECodeOperationType.Invoice:
                     op.PriceFirstSupplier = BusinesLogic.Operations.GetPriceFirstSupplier(opData, op);
                     break;
             }
@@ -44,7 +44,7 @@ namespace LormeVan.UI
 
         private void FillCuttingComponents(Operation op)
         {
-            if (opData.TypeOperation != (int)ECodeOperationType.Резка)
+            if (opData.TypeOperation != (int)ECodeOperationType.Cutting)
                 return;
             if (op.Good.ID == 0 || op.Good.Property.Template != true)
                 return;
@@ -137,8 +137,8 @@ namespace LormeVan.UI
             switch ((ECodeOperationType)opData.TypeOperation)
             {
                 // Incoming and producing documents ignore the discount when computing margin.
-                case ECodeOperationType.Приход:
-                case ECodeOperationType.Producing:
+                case ECodeOperationType.Purchase:
+                case ECodeOperationType.Production:
                     margin = op.PriceOut * op.Quantity - op.PriceIn * op.Quantity;
                     break;
                 default:
@@ -265,17 +265,17 @@ namespace LormeVan.UI
                 ApplicationLog.Add(Lang.ТоварНеНайденПоЗначению0, new object[] { textSearch });
                 switch ((EOptionForNotFindGood)CurrentSettings_v2.MessageNotFindGood)
                 {
-                    case EOptionForNotFindGood.Ничего_не_делать:
+                    case EOptionForNotFindGood.ShowMessage:
                         PlaySound.GetErrorSound();
-                        AppLogs.MessageLog(Lang.ТоварНеНайден, ELogStatus.Errors, true);
+                        AppLogs.MessageLog(Lang.ТоварНеНайден, ELogStatus.Critical, true);
                         return false;
 
-                    case EOptionForNotFindGood.Открыть_справочник:
+                    case EOptionForNotFindGood.OpenDicitonary:
                         return OpenDictionaryGoods(bsOperation, 0, "", "", true);
 
                     // Only this option, or a setting value not listed here, goes on to fast
                     // creation.
-                    case EOptionForNotFindGood.Создать:
+                    case EOptionForNotFindGood.FastCreateGood:
                         break;
                 }
 
@@ -293,17 +293,17 @@ namespace LormeVan.UI
             // Проверка на те типы товара, которые не могут учавстоввать в определеном типе операции
             switch ((EGoodType) found.Good.TypeID)
             {
-                case EGoodType.Услуга:
+                case EGoodType.Service:
                 case EGoodType.Кросс:
                 case EGoodType.Шаблон_1:
                     switch ((ECodeOperationType) opData.OperType)
                     {
-                        case ECodeOperationType.Приход:
-                        case ECodeOperationType.Перемещение:
+                        case ECodeOperationType.Purchase:
+                        case ECodeOperationType.Transfer:
                         case ECodeOperationType.Формированиерецепта:
-                        case ECodeOperationType.Инвентаризация:
+                        case ECodeOperationType.Inventory:
                         case ECodeOperationType.Переучет:
-                        case ECodeOperationType.Резка:
+                        case ECodeOperationType.Cutting:
                             AppLogs.MessageLog(
                                 string.Format(Lang.НайденныйТоварТипНеМожетУчаствоватьВПриходеПереучётеПроизводствеИлиПеремещении,
                                     Translate_v2.Get(((EGoodType)found.Good.TypeID).ToString())),
@@ -313,7 +313,7 @@ namespace LormeVan.UI
                     break;
             }
 
-            if (opData.OperType == ECodeOperationType.Формированиерецепта && found.Good.TypeID != (int)EGoodType.Рецепт)
+            if (opData.OperType == ECodeOperationType.Формированиерецепта && found.Good.TypeID != (int)EGoodType.Recipe)
             {
                 AppLogs.MessageLog(Lang.НайденныйТоварНеЯвляетсяРецептомИНеМожетУчаствоватьВПроизводстве, ELogStatus.Warning, true);
                 return OpenDictionaryGoods(bsOperation, lastSelectedGoodId, "", "", true);
@@ -326,7 +326,7 @@ namespace LormeVan.UI
                 found.Quantity = ScaleService.GetWeight(0);
                 if (found.Quantity == 0 && CurrentSettings_v2.EnterQuantityBack)
                 {
-                    var f = new FCheckPrice(ETypeEnterValue.Количество, false, "", found.Good, 0, 0);
+                    var f = new FCheckPrice(ETypeEnterValue.Quantity, false, "", found.Good, 0, 0);
                     if (f.ShowDialog(this) == DialogResult.OK)
                         found.Quantity = f.NewValue;
                 }
@@ -374,15 +374,15 @@ namespace LormeVan.UI
         {
             switch ((ECodeOperationType) opData.TypeOperation)
             {
-                case ECodeOperationType.Приход:
-                case ECodeOperationType.Producing:
+                case ECodeOperationType.Purchase:
+                case ECodeOperationType.Production:
                 case ECodeOperationType.Поступление_по_ККМ:
                     if (columnName == "GoodTotal" || columnName == "GoodVatTotal" || columnName == "VatIn" || columnName == "PriceIn")
                         return false;
                     else
                         return isStatus;
 
-                case ECodeOperationType.Перемещение:
+                case ECodeOperationType.Transfer:
                     if (columnName == "VatIn" || columnName == "PriceIn")
                         return false;
                     else
@@ -392,14 +392,14 @@ namespace LormeVan.UI
                     // Recipe formation keeps every checked column read-only.
                     return true;
 
-                case ECodeOperationType.Расход:
+                case ECodeOperationType.Sale:
                 case ECodeOperationType.Выемка_со_склада:
-                case ECodeOperationType.Резка:
+                case ECodeOperationType.Cutting:
                     // These operations leave every checked column editable.
                     return false;
 
-                case ECodeOperationType.Счет_фактура_входящий:
-                case ECodeOperationType.Списание:
+                case ECodeOperationType.Invoice:
+                case ECodeOperationType.WriteOff:
                     if (columnName == "Discount")
                         return false;
                     else

@@ -74,7 +74,7 @@ namespace LormeVan.UI
 
             // Price columns are locked only when the ChangePrice option is on and the document is
             // an Acceptance. Cells locked here are never unlocked by this method.
-            if (Configuration_v2.GetBool("ChangePrice") && opData.TypeOperation == (int) ECodeOperationType.Acceptance)
+            if (Configuration_v2.GetBool("ChangePrice") && opData.TypeOperation == (int) ECodeOperationType.Purchase)
             {
                 if (((Operation) bsOperations.Current).GroupID != 0)
                 {
@@ -356,7 +356,7 @@ namespace LormeVan.UI
                 case (int) ECodeOperationType.SaleInvoice:
                 case (int) ECodeOperationType.SaleInvoiceFound:
                 case (int) ECodeOperationType.ServiceTO:
-                case (int) ECodeOperationType.PartnerOrder:
+                case (int) ECodeOperationType.RequestSupplier:
                     lblTotalNotVat.Text = string.Format(Lang.СуммаЗначение, totalVatIn, opData.Currency.CodeISO);
                     lblTotalVat.Text = string.Format(Lang.НДСЗначение, totalPriceIn - totalVatIn, opData.Currency.CodeISO);
                     lblTotal.Text = string.Format(Lang.ИтогоЗначение, totalPriceIn, opData.Currency.CodeISO);
@@ -458,7 +458,7 @@ namespace LormeVan.UI
                     return;
                 }
 
-                ApplicationLog.AddRecord(string.Format(Lang.ПользовательПодтвердилВводВКоличествоЗнаничения, value), ELogStatus.Question, "TeltaRex Commerce");
+                ApplicationLog.AddRecord(string.Format(Lang.ПользовательПодтвердилВводВКоличествоЗнаничения, value), ELogStatus.Warning, "TeltaRex Commerce");
                 return;
             }
 
@@ -477,7 +477,7 @@ namespace LormeVan.UI
                     bindingSource.CancelEdit();
                     return;
                 }
-                ApplicationLog.AddRecord(Lang.ПользовательПодтвердилВводВЦенуЗначения + value, ELogStatus.Question, "TeltaRex Commerce");
+                ApplicationLog.AddRecord(Lang.ПользовательПодтвердилВводВЦенуЗначения + value, ELogStatus.Warning, "TeltaRex Commerce");
 
                 return;
             }
@@ -566,7 +566,7 @@ namespace LormeVan.UI
             // editing starts, even when the deletion is cancelled.
             if (count == 1)
             {
-                AppLogs.MessageLog(Lang.НельзяУдалитьЕдинственнуюСтрокуВОперации, ELogStatus.Error, activeMessage: true);
+                AppLogs.MessageLog(Lang.НельзяУдалитьЕдинственнуюСтрокуВОперации, ELogStatus.Critical, activeMessage: true);
                 e.Cancel = true;
             }
 
@@ -639,7 +639,7 @@ namespace LormeVan.UI
             }
             catch (Exception exception)
             {
-                AppLogs.MessageLog(exception, $@"Method [{nameof(FOperations)}.{nameof(Serializing)}]", ELogStatus.Error, false,  true);
+                AppLogs.MessageLog(exception, $@"Method [{nameof(FOperations)}.{nameof(Serializing)}]", ELogStatus.Critical, false,  true);
             }
         }
 

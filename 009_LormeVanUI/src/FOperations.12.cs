@@ -161,7 +161,7 @@ namespace LormeVan.UI
                     return;
                 }
 
-                EDataType csvStructure = EDataType.BarcodeOnly;
+                EDataType csvStructure = EDataType.Barcode;
                 using (FSelectElement fs = new FSelectElement())
                 {
                     if (fs.ShowDialog() != DialogResult.OK)
@@ -178,7 +178,7 @@ namespace LormeVan.UI
                 List<string> newBarcodes = new List<string>();
                 switch (csvStructure)
                 {
-                    case EDataType.BarcodeOnly:
+                    case EDataType.Barcode:
                         foreach (var newBarcode in CsvCommon.GetBarcode(ofdImportFile.FileName))
                         {
                             // Each CSV record reuses the empty input row if there is one,
@@ -204,7 +204,7 @@ namespace LormeVan.UI
                             }
                         }
                         break;
-                    case EDataType.BarcodeAndQuantity:
+                    case EDataType.BarcodeQuantity:
                         foreach (var newBarcode in CsvCommon.GetBarcodeQuantity(ofdImportFile.FileName))
                         {
                             if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
@@ -225,7 +225,7 @@ namespace LormeVan.UI
                         }
 
                         break;
-                    case EDataType.GoodIDQuantity:
+                    case EDataType.CodeQuantity:
                         foreach (var newCode in CsvCommon.GetCodeQuantity(ofdImportFile.FileName))
                         {
                             if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
@@ -308,8 +308,8 @@ namespace LormeVan.UI
             switch (opData.OperType)
             {
                 // Returns skip all date checks; the new date is only logged.
-                case ECodeOperationType.cotSupplierReturns:
-                case ECodeOperationType.cotClientReturns:
+                case ECodeOperationType.RefundSupplier:
+                case ECodeOperationType.RefundClient:
                 case ECodeOperationType.cotKKPReturns:
                 case ECodeOperationType.cotReturnsTransfer:
                     ApplicationLog.AddWarning(Lang.ИзмененаДатаДокументаНа0, kdtpDateOperation.Value);
@@ -320,9 +320,9 @@ namespace LormeVan.UI
             {
                 // A past date is refused while a stock count exists for this object after it, and
                 // the date goes back to now.
-                if (Operations.IsExistDocument(kdtpDateOperation.Value, opData.Object.ID, true, ECodeOperationType.cotRecount))
+                if (Operations.IsExistDocument(kdtpDateOperation.Value, opData.Object.ID, true, ECodeOperationType.Inventory))
                 {
-                    AppLogs.MessageLog(Lang.НеВозможноПровестиОперациюЗаднимЧисломМеждуПланируемойДатойОперацииИТекущейДатойИмеютсяСформированныеПереучеты, ELogStatus.Error, true);
+                    AppLogs.MessageLog(Lang.НеВозможноПровестиОперациюЗаднимЧисломМеждуПланируемойДатойОперацииИТекущейДатойИмеютсяСформированныеПереучеты, ELogStatus.Critical, true);
                     kdtpDateOperation.Value = DateTime.Now;
                     return;
                 }
@@ -338,7 +338,7 @@ namespace LormeVan.UI
                 // Stock is read as of the chosen date; a row whose good and attribute are not in
                 // that result gets a real quantity of zero.
                 opData.store = GoodStore.GetQuantities(kdtpDateOperation.Value, opData.Object.ID);
-                ApplicationLog.AddRecord(string.Format(Lang.ПользовательПодтвердилПроведениеДокументаЗаднимЧислом, kdtpDateOperation.Value), ELogStatus.Error, "TeltaRex Commerce");
+                ApplicationLog.AddRecord(string.Format(Lang.ПользовательПодтвердилПроведениеДокументаЗаднимЧислом, kdtpDateOperation.Value), ELogStatus.Critical, "TeltaRex Commerce");
 
                 foreach (Operation op in bsCurrentOperation)
                 {
@@ -541,12 +541,12 @@ namespace LormeVan.UI
 
             switch (opData.OperType)
             {
-                case ECodeOperationType.cotMovement:
+                case ECodeOperationType.Transfer:
                 case ECodeOperationType.cotReservationMovement:
                     // A move cannot be saved until a target object is picked.
                     if (opData.ObjectTransfer == null || opData.ObjectTransfer.ID == 0)
                     {
-                        AppLogs.MessageLog(Lang.НеВыбранОбъектДляПеремещенияАвтосохранениеНевозможно, ELogStatus.Error);
+                        AppLogs.MessageLog(Lang.НеВыбранОбъектДляПеремещенияАвтосохранениеНевозможно, ELogStatus.Critical);
                         return;
                     }
                     break;
@@ -626,12 +626,12 @@ namespace LormeVan.UI
             // Every failure path returns without Complete, so the scope is disposed incomplete.
             using (var scope = TransactionBuilder.TransactionSuppress())
             {
-                if (op.Good.TypeID != ((int)EGoodType.gtGoodsWithChar))
+                if (op.Good.TypeID != ((int)EGoodType.GoodWithAttributes))
                 {
                     // A good's type may change only while it has no operations.
                     if (op.Good.IsExistOperations())
                     {
-                        AppLogs.MessageLog(Lang.ТоварРанееУчаствовалВОперацияхНеВозможноИзменитьТипТовара, ELogStatus.Error, true);
+                        AppLogs.MessageLog(Lang.ТоварРанееУчаствовалВОперацияхНеВозможноИзменитьТипТовара, ELogStatus.Critical, true);
                         RemovePosition();
                         return;
                     }
@@ -642,25 +642,25 @@ namespace LormeVan.UI
                         return;
                     }
 
-                    if (!op.Good.UpdateGoodType(EGoodType.gtGoodsWithChar))
+                    if (!op.Good.UpdateGoodType(EGoodType.GoodWithAttributes))
                     {
-                        AppLogs.MessageLog(Lang.НеУдалосьИзменитьТипТовара, ELogStatus.Error, true);
+                        AppLogs.MessageLog(Lang.НеУдалосьИзменитьТипТовара, ELogStatus.Critical, true);
                         RemovePosition();
                         return;
                     }
 
                     // The in-memory good is updated only after the stored type change succeeds, so
                     // both agree.
-                    op.Good.TypeID = ((int)EGoodType.gtGoodsWithChar);
+                    op.Good.TypeID = ((int)EGoodType.GoodWithAttributes);
                 }
 
                 // With no grouping given, the document date as a short date string is used, so its
                 // format follows the current culture.
                 goodAttribute.Grouping = string.IsNullOrWhiteSpace(goodAttribute.Grouping) ? kdtpDateOperation.Value.ToShortDateString() : goodAttribute.Grouping;
-                goodAttribute.TypeID = ((int)EAttributeType.atShortDate);
+                goodAttribute.TypeID = ((int)EAttributeType.ShelfLife);
                 if (!goodAttribute.Add(Text))
                 {
-                    AppLogs.MessageLog(Lang.НеУдалосьСоздатьХарактеристикуДляТовара, ELogStatus.Error, true);
+                    AppLogs.MessageLog(Lang.НеУдалосьСоздатьХарактеристикуДляТовара, ELogStatus.Critical, true);
                     RemovePosition();
                     return;
                 }
@@ -731,7 +731,7 @@ namespace LormeVan.UI
                 {
                     if (!new FileInfo(opData.FilePath).Exists)
                     {
-                        AppLogs.MessageLog(string.Format(Lang.ФайлПоУказанномуПутиНеНайден, opData.FilePath), ELogStatus.Error, true);
+                        AppLogs.MessageLog(string.Format(Lang.ФайлПоУказанномуПутиНеНайден, opData.FilePath), ELogStatus.Critical, true);
                         return;
                     }
                     Process.Start(opData.FilePath);
@@ -748,7 +748,7 @@ namespace LormeVan.UI
                     case DialogResult.Yes:
                         if (!new FileInfo(opData.FilePath).Exists)
                         {
-                            AppLogs.MessageLog(string.Format(Lang.ФайлПоУказанномуПутиНеНайден, opData.FilePath), ELogStatus.Error, true);
+                            AppLogs.MessageLog(string.Format(Lang.ФайлПоУказанномуПутиНеНайден, opData.FilePath), ELogStatus.Critical, true);
                             return;
                         }
                         Process.Start(opData.FilePath);
@@ -780,7 +780,7 @@ namespace LormeVan.UI
             // This setting works as an access right and is allowed when the key is missing.
             if (!Configuration_v2.GetBool("CalcPrice", true))
             {
-                AppLogs.MessageLog(Lang.НеДостаточноПравДоступаДляВыполненияДаннойОперации, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.НеДостаточноПравДоступаДляВыполненияДаннойОперации, ELogStatus.Critical, true);
                 return;
             }
 
@@ -825,7 +825,7 @@ namespace LormeVan.UI
                 kbGroupsInventory.Text = Lang.ГруппыПереучёта;
             }
 
-            using (FDictionaryGroups fGroups = new FDictionaryGroups(ECodeDataType.cdtGoodFolders, opData.CurrentGoodsGroups))
+            using (FDictionaryGroups fGroups = new FDictionaryGroups(ECodeDataType.Goods, opData.CurrentGoodsGroups))
             {
                 // Cancelling the picker keeps the selection as it stood before the picker opened,
                 // reset included.

@@ -118,7 +118,7 @@ namespace LormeVan.UI
             // Grouping rewrites the whole list, so it is refused when the grid cannot be edited.
             if (!dgvOperation.Enabled || dgvOperation.ReadOnly) return;
 
-            ApplicationLog.AddRecord(Lang.ВыполненаГруппировкаПозицийНаЭкране, ELogStatus.OK);
+            ApplicationLog.AddRecord(Lang.ВыполненаГруппировкаПозицийНаЭкране, ELogStatus.Information);
             tsslStatus.Text = Lang.ВыполняетсяГруппировкаПозиций;
             dgvOperation.Visible = false;
 
@@ -160,7 +160,7 @@ namespace LormeVan.UI
 
         private void FillGoodsFromGroups()
         {
-            using (FDictionaryGroups groups = new FDictionaryGroups(ECodeDataType.Good, "", false))
+            using (FDictionaryGroups groups = new FDictionaryGroups(ECodeDataType.Goods, "", false))
             {
                 if (groups.ShowDialog(this) != DialogResult.OK)
                     return;
@@ -168,7 +168,7 @@ namespace LormeVan.UI
                 if(string.IsNullOrWhiteSpace(groups.GroupsID))
                     return;
                 
-                ApplicationLog.AddRecord(string.Format(Lang.ВыбраноЗаполнениеТоварамиИзГруппС, groups.GroupsID), ELogStatus.OK);
+                ApplicationLog.AddRecord(string.Format(Lang.ВыбраноЗаполнениеТоварамиИзГруппС, groups.GroupsID), ELogStatus.Information);
 
                 // GroupsID is a comma-separated list. Each part is compared with GroupID as text,
                 // so spaces around the commas would prevent a match.
@@ -269,7 +269,7 @@ namespace LormeVan.UI
             // operations cannot get an attribute here.
             if (curOp.Good.TypeID != 2 && curOp.Good.IsExistOperations(0))
             {
-                AppLogs.MessageLog(Lang.ТоварРанееУчаствовалВОперацияхНеВозможноИзменитьТипТовара, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.ТоварРанееУчаствовалВОперацияхНеВозможноИзменитьТипТовара, ELogStatus.Critical, true);
                 return;
             }
 
@@ -393,14 +393,14 @@ namespace LormeVan.UI
             if (!MinQuantity.GetAllMinQuantities(out minLst, storeID))
             {
                 WaitPlease.Close();
-                AppLogs.MessageLog(Lang.НетТоваровДляЗаполнения, ELogStatus.OK, true);
+                AppLogs.MessageLog(Lang.НетТоваровДляЗаполнения, ELogStatus.Information, true);
                 return;
             }
 
             if (minLst.Count == 0)
             {
                 WaitPlease.Close();
-                AppLogs.MessageLog(Lang.НетТоваровДляЗаполнения, ELogStatus.OK, true);
+                AppLogs.MessageLog(Lang.НетТоваровДляЗаполнения, ELogStatus.Information, true);
                 return;
             }
 
@@ -438,11 +438,11 @@ namespace LormeVan.UI
 
             if (counter == 0)
             {
-                AppLogs.MessageLog(Lang.НетТоваровДляЗаполнения, ELogStatus.OK, true);
+                AppLogs.MessageLog(Lang.НетТоваровДляЗаполнения, ELogStatus.Information, true);
                 return;
             }
 
-            ApplicationLog.AddRecord(string.Format(Lang.ДобавленоТоваровВОперациюПриЗаполненииПоМинимальномуКоличеству, counter), ELogStatus.OK);
+            ApplicationLog.AddRecord(string.Format(Lang.ДобавленоТоваровВОперациюПриЗаполненииПоМинимальномуКоличеству, counter), ELogStatus.Information);
         }
 
         #endregion
@@ -479,7 +479,7 @@ namespace LormeVan.UI
             if ((bsCurrentOperation.Current != null && ((Operation)bsCurrentOperation.Current).Good?.ID != 0 && bsCurrentOperation.Count > 0)
                 || bsCurrentOperation.Count > 1)
             {
-                AppLogs.MessageLog(Lang.НельзяИзменитьЦеновуюГруппуЕслиДобавленыТовары, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.НельзяИзменитьЦеновуюГруппуЕслиДобавленыТовары, ELogStatus.Critical, true);
                 return;
             }
 
@@ -487,7 +487,7 @@ namespace LormeVan.UI
             // Goods are reloaded so that prices come from the newly chosen group.
             LoadGoods(opData.Object, true);
 
-            ApplicationLog.AddRecord(string.Format(Lang.ИзмененаЦеноваяГруппаНаДляОперации, tsddbPriceGroup.Text, Text), ELogStatus.OK);
+            ApplicationLog.AddRecord(string.Format(Lang.ИзмененаЦеноваяГруппаНаДляОперации, tsddbPriceGroup.Text, Text), ELogStatus.Information);
         }
 
         #endregion

@@ -104,7 +104,7 @@ namespace LormeVan.UI
                 case ECodeOperationType.Inventory:
                 case ECodeOperationType.Production:
                 case ECodeOperationType.Cutting:
-                case ECodeOperationType.Revaluation:
+                case ECodeOperationType.PriceChange:
                     kgbPartner.Visible = false;
                     kgbDocInDate.Visible = false;
                     kgbDocInNote.Visible = false;
@@ -131,8 +131,8 @@ namespace LormeVan.UI
                     break;
                 // The document date panel is not set for incoming transfers and keeps its previous
                 // visibility.
-                case ECodeOperationType.MoveIn:
-                case ECodeOperationType.OuterMoveIn:
+                case ECodeOperationType.TransferIn:
+                case ECodeOperationType.Transfer:
                     kgbPartner.Visible = false;
                     kgbEmployee.Visible = false;
                     kgbDocInNote.Visible = true;
@@ -148,7 +148,7 @@ namespace LormeVan.UI
                     bshgSelectAttribute.Visible = CurrentSettings_v2.WorkMethod == 1;
                     break;
                 case ECodeOperationType.InventoryShipment:
-                case ECodeOperationType.Shipment:
+                case ECodeOperationType.Sale:
                 case ECodeOperationType.Move:
                     kgbDocInDate.Visible = false;
                     kgbDocInNote.Visible = false;
@@ -164,7 +164,7 @@ namespace LormeVan.UI
                     bshgChangePrepay.Visible = Configuration_v2.GetBool(nameof(CurrentSettingNames_v2.Prepay), true);
                     break;
                 case ECodeOperationType.Expense:
-                case ECodeOperationType.CustomerOrder:
+                case ECodeOperationType.OrderClient:
                     tsddbPriceGroup.Enabled = true;
                     bshgReceiptEmailSMS.Visible = true;
                     // For sale and customer order, the document date panel is relabelled as a
@@ -175,7 +175,7 @@ namespace LormeVan.UI
                     kgbDocInNote.Visible = true;
                     kgbEmployee.Visible = true;
                     break;
-                case ECodeOperationType.MoneyOut:
+                case ECodeOperationType.RKO:
                     tsddbPriceGroup.Enabled = true;
                     kgbDocInDate.Visible = false;
                     kgbDocInNote.Visible = false;
@@ -308,7 +308,7 @@ namespace LormeVan.UI
                         column.Width = 70;
 
                         // In revaluation the quantity column is hidden and kept out of the menu.
-                        if (opData.TypeOperation == (int)ECodeOperationType.Revaluation)
+                        if (opData.TypeOperation == (int)ECodeOperationType.PriceChange)
                         {
                             column.Visible = false;
                             continue;
@@ -327,10 +327,10 @@ namespace LormeVan.UI
                         {
                             case ECodeOperationType.Inventory:
                             case ECodeOperationType.Production:
-                            case ECodeOperationType.MoveIn:
-                            case ECodeOperationType.OuterMoveIn:
+                            case ECodeOperationType.TransferIn:
+                            case ECodeOperationType.Transfer:
                             case ECodeOperationType.Cutting:
-                            case ECodeOperationType.Revaluation:
+                            case ECodeOperationType.PriceChange:
                                 if (dgv == dgvSubOperation)
                                 {
                                     column.Visible = false;
@@ -389,8 +389,8 @@ namespace LormeVan.UI
                         column.ReadOnly = true;
                         switch ((ECodeOperationType)opData.TypeOperation)
                         {
-                            case (ECodeOperationType.MoveIn):
-                            case (ECodeOperationType.OuterMoveIn):
+                            case (ECodeOperationType.TransferIn):
+                            case (ECodeOperationType.Transfer):
                                 if (dgv == dgvSubOperation)
                                 {
                                     column.Visible = false;
@@ -487,7 +487,7 @@ namespace LormeVan.UI
                         column.DefaultCellStyle.NullValue = null;
 
                         // The price before change is shown only for revaluation.
-                        if (opData.TypeOperation == (int)ECodeOperationType.Revaluation)
+                        if (opData.TypeOperation == (int)ECodeOperationType.PriceChange)
                         {
                             column.HeaderText = Lang.ЦенаДоИзменения;
                             column.Visible = true;
@@ -507,10 +507,10 @@ namespace LormeVan.UI
                         {
                             case ECodeOperationType.Inventory:
                             case ECodeOperationType.Production:
-                            case ECodeOperationType.MoveIn:
-                            case ECodeOperationType.OuterMoveIn:
+                            case ECodeOperationType.TransferIn:
+                            case ECodeOperationType.Transfer:
                             case ECodeOperationType.Cutting:
-                            case ECodeOperationType.Revaluation:
+                            case ECodeOperationType.PriceChange:
                                 column.Visible = false;
                                 continue;
                             case ECodeOperationType.PutAccept:

@@ -31,7 +31,7 @@ namespace LormeVan.UI
             {
                 // Only Created and Nullified documents can be edited. Every other status opens
                 // read-only.
-                if (DocStatus == (int)EDocStatusType.Created || DocStatus == (int)EDocStatusType.Nullified)
+                if (DocStatus == (int)EDocStatusType.Draft || DocStatus == (int)EDocStatusType.Revoked)
                 {
                     kbSave.Enabled = true;
                     kbSaveApply.Enabled = true;
@@ -59,7 +59,7 @@ namespace LormeVan.UI
 
                     // A revaluation that cannot be edited is shown through ViewDocPriceChange
                     // instead of EditDoc_v2.
-                    if (opData.TypeOperation == (int)ECodeOperationType.Revaluation)
+                    if (opData.TypeOperation == (int)ECodeOperationType.PriceChange)
                     {
                         kbSaveApply.ToolTipValues.Description = Resources.Lang.СохранениеНеВозможноДокументПереоценкиДоступенТолькоДляПросмотра;
                         kbSave.ToolTipValues.Description = kbSaveApply.ToolTipValues.Description;
@@ -81,7 +81,7 @@ namespace LormeVan.UI
             }
             else
             {
-                ApplicationLog.AddRecord(Resources.Lang.ОткрытоОкноСозданияОперации + Text, ELogStatus.Info, "TeltaRex Commerce");
+                ApplicationLog.AddRecord(Resources.Lang.ОткрытоОкноСозданияОперации + Text, ELogStatus.Information, "TeltaRex Commerce");
                 kbSaveApply.ToolTipValues.Description = Resources.Lang.НетДанныхВОперацииИлиКоличестваНулевыеНеВозможноПровестиДокумент;
                 kbSave.ToolTipValues.Description = Resources.Lang.НетНиОдногоТовараВОперациСохранениеНеВозможно;
                 LoadDefaultPartner();
@@ -224,16 +224,16 @@ namespace LormeVan.UI
             {
                 switch (opData.OperType)
                 {
-                    case ECodeOperationType.TransferNext:
-                        Document docTransfer = Document.GetDocTransfer(opData.Object.DocPrefix, opData.CurrentDoc, (int)ECodeOperationType.TransferRecive);
+                    case ECodeOperationType.Transfer:
+                        Document docTransfer = Document.GetDocTransfer(opData.Object.DocPrefix, opData.CurrentDoc, (int)ECodeOperationType.TransferIn);
                         opData.ObjectTransfer = TeltaRexData.Objects.FirstOrDefault(o => o.ID == docTransfer.ObjectID);
-                        opData.TypeOperation = (int)ECodeOperationType.TransferNext;
+                        opData.TypeOperation = (int)ECodeOperationType.Transfer;
                         break;
-                    case ECodeOperationType.TransferRecive:
-                        docTransfer = Document.GetDocTransfer(opData.Object.DocPrefix, opData.CurrentDoc, (int)ECodeOperationType.TransferNext);
+                    case ECodeOperationType.TransferIn:
+                        docTransfer = Document.GetDocTransfer(opData.Object.DocPrefix, opData.CurrentDoc, (int)ECodeOperationType.Transfer);
                         opData.ObjectTransfer = TeltaRexData.Objects.FirstOrDefault(o => o.ID == opData.Object.ID);
                         opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == docTransfer.ObjectID);
-                        opData.TypeOperation = (int)ECodeOperationType.TransferNext;
+                        opData.TypeOperation = (int)ECodeOperationType.Transfer;
                         break;
                     default:
                         break;
@@ -251,8 +251,8 @@ namespace LormeVan.UI
 
             switch (opData.OperType)
             {
-                case ECodeOperationType.TransferNext:
-                case ECodeOperationType.TransferRecive:
+                case ECodeOperationType.Transfer:
+                case ECodeOperationType.TransferIn:
                     opData.ObjectTransfer = opData.ObjectTransfer == null ? new Object_v3() : TeltaRexData.Objects.FirstOrDefault(o => o.ID == opData.ObjectTransfer.ID);
                     ktbObject.Text = opData.Object.DisplayName;
                     ktbTransferObject.Text = opData.ObjectTransfer.DisplayName;
@@ -265,7 +265,7 @@ namespace LormeVan.UI
             // so the base type survives later changes to TypeOperation.
             opData.BaseOperType = opData.BaseOperType == 0 ? opData.TypeOperation : opData.BaseOperType;
             // A transfer is read from the rows its target store received (type 8), which the Movement case shows.
-            var tempDoc = opData.BaseOperType == (int)ECodeOperationType.Transfer && opData.OperType == ECodeOperationType.TransferNext
+            var tempDoc = opData.BaseOperType == (int)ECodeOperationType.Transfer && opData.OperType == ECodeOperationType.Transfer
                 ? Document.GetDocument(opData.ObjectTransfer.DocPrefix, opData.CurrentDoc, opData.ObjectTransfer.ID, (int)ECodeOperationType.TransferIn, machineName: opData.MachineName)
                 : Document.GetDocument(opData.Object.DocPrefix, opData.CurrentDoc, opData.Object.ID, opData.BaseOperType, machineName: opData.MachineName);
             if (tempDoc != null)
@@ -278,7 +278,7 @@ namespace LormeVan.UI
 
             // A revaluation without an object takes the object of the active user, if the user has
             // one, and loads goods without stock quantities.
-            if (opData.OperType == ECodeOperationType.Revaluation && opData.Object.ID == 0)
+            if (opData.OperType == ECodeOperationType.PriceChange && opData.Object.ID == 0)
             {
                 LoadDataLockedObject();
                 TeltaRexData.LoadGoods(opData.PriceGroupID);
@@ -390,7 +390,7 @@ namespace LormeVan.UI
                                 addRightHalf = !addRightHalf ? true : addRightHalf;
                             }
                             break;
-                        case ECodeOperationType.Movement:
+                        case ECodeOperationType.Transfer:
                             // Only items with Sign 1 are shown. The continue also skips the
                             // isAddRow switch and the row checks, so a skipped item never uses up
                             // the first row.
@@ -518,7 +518,7 @@ namespace LormeVan.UI
             // Real quantity is read from stock only when none was passed, the document is not
             // Applied and the row is not an inventory row. Otherwise the passed value is kept,
             // even when it is 0.
-            if (RealQuantity == 0 && DocStatus != (int)EDocStatusType.Applied && !isInventory)
+            if (RealQuantity == 0 && DocStatus != (int)EDocStatusType.NotDefined && !isInventory)
             {
                 current.RealQuantity = GetRealQuantity(current.Good.ID, current.AttributeID, RealQuantity);
             }
@@ -544,21 +544,21 @@ namespace LormeVan.UI
             // it is skipped when the base type is Incomes.
             switch ((ECodeOperationType)opData.TypeOperation)
             {
-                case ECodeOperationType.Incomes:
+                case ECodeOperationType.Purchase:
                     current.Discount = opItem.Discount;
                     current.PriceFirstSupplier = opItem.PriceFirstSupplier;
                     current.Note = opItem.Note;
                     break;
                 case ECodeOperationType.Remains:
-                case ECodeOperationType.TransferNext:
+                case ECodeOperationType.Transfer:
                 case ECodeOperationType.Cutting:
-                case ECodeOperationType.Revaluation:
+                case ECodeOperationType.PriceChange:
                     break;
                 case ECodeOperationType.Consumption:
                 case ECodeOperationType.UsingInternal:
                 case ECodeOperationType.InventoryCens:
                 default:
-                    if (opData.BaseOperType != (int)ECodeOperationType.Incomes)
+                    if (opData.BaseOperType != (int)ECodeOperationType.Purchase)
                     {
                         current.Discount = opItem.Discount;
                     }

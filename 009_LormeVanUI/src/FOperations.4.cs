@@ -74,36 +74,36 @@ namespace LormeVan.UI
             {
                 switch ((ECodeTypePay)npt.ID)
                 {
-                    case ECodeTypePay.ЭлектронныйПлатеж:
+                    case ECodeTypePay.PayQR:
                         // Electronic payment is offered only when at least one active SBP terminal
                         // exists.
                         if (!PosService.ActiveSbpTerminals().Any())
                             continue;
                         break;
-                    case ECodeTypePay.КартойБезнал:
+                    case ECodeTypePay.CreditCard:
                         // These configuration flags default to true, so a payment type is hidden
                         // only when its setting is explicitly off.
                         if (!Configuration_v2.GetBool("PayCard", true, -1))
                             continue;
                         break;
-                    case ECodeTypePay.ПереводБезнал:
+                    case ECodeTypePay.Bank:
                         if (!Configuration_v2.GetBool("PayBank", true, -1))
                             continue;
                         break;
-                    case ECodeTypePay.Аванс:
+                    case ECodeTypePay.Avans:
                         if (!Configuration_v2.GetBool("PayAvans", true, -1))
                             continue;
                         break;
-                    case ECodeTypePay.Кредит:
+                    case ECodeTypePay.Credit:
                         if (!Configuration_v2.GetBool("PayCredit", true, -1))
                             continue;
                         break;
-                    case ECodeTypePay.ПоПриходам:
+                    case ECodeTypePay.Prepay:
                         if (!Configuration_v2.GetBool("Prepay", true, -1))
                             continue;
                         break;
                     // These types are never added as payments.
-                    case ECodeTypePay.Нет:
+                    case ECodeTypePay.Multi:
                     case ECodeTypePay.Услуги:
                     case ECodeTypePay.Услуга:
                         continue;
@@ -128,7 +128,7 @@ namespace LormeVan.UI
         /// <param name="isTransfer">Это объект для перемещения?</param>
         private void OpenDictionaryObjects(bool isTransfer = false)
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Объекты, TypeChange = (int)TypesChanges.Create })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Objects, TypeChange = (int)TypesChanges.Копирование })
             {
                 // Only the first selected item is used, even when the dialog returns several.
                 if (optDlg.ShowDialog(this) != DialogResult.OK) return;
@@ -141,7 +141,7 @@ namespace LormeVan.UI
                     // the earlier selection stays unchanged.
                     if (opData.Object?.ID == optDlg.selectedItems[0].ID)
                     {
-                        AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.WARNING, true);
+                        AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.Warning, true);
                         return;
                     }
 
@@ -157,9 +157,9 @@ namespace LormeVan.UI
                 {
                     // The source object is compared with the transfer target only in transfer
                     // operations.
-                    if (opData.OperType == ECodeOperationType.Перемещение && opData.ObjectTransfer?.ID == optDlg.selectedItems[0].ID)
+                    if (opData.OperType == ECodeOperationType.Transfer && opData.ObjectTransfer?.ID == optDlg.selectedItems[0].ID)
                     {
-                        AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.WARNING, true);
+                        AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.Warning, true);
                         return;
                     }
 
@@ -184,7 +184,7 @@ namespace LormeVan.UI
             // when none of the return branches are taken.
             switch (opData.OperType)
             {
-                case ECodeOperationType.Перемещение:
+                case ECodeOperationType.Transfer:
                     if (opData.Object == null && opData.ObjectTransfer == null)
                     {
                         ktbObject.Focus();
@@ -297,7 +297,7 @@ namespace LormeVan.UI
         /// </summary>
         private void OpenDictionaryUsers()
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Пользователи, TypeChange = (int)TypesChanges.Create })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Users, TypeChange = (int)TypesChanges.Копирование })
             {
                 if (optDlg.ShowDialog(this) != DialogResult.OK) return;
 
@@ -315,7 +315,7 @@ namespace LormeVan.UI
         /// </summary>
         private bool OpenDictionaryPartners()
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Партнеры, TypeChange = (int)TypesChanges.Create, TypeOperation = opData.TypeOperation })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.Копирование, TypeOperation = opData.TypeOperation })
             {
                 if (optDlg.ShowDialog(this) != DialogResult.OK)
                     return false;
@@ -379,7 +379,7 @@ namespace LormeVan.UI
             // The new partner is prefilled from the typed text and placed in group 1. CheckPartner
             // runs only if the edit dialog returns OK.
             Partner_v3 partner = new Partner_v3() { DisplayName = ktbPartner.Text, PrintName = ktbPartner.Text, GroupID = 1 };
-            using (FPartnersEdit dlg = new FPartnersEdit(partner, TypesChanges.Create))
+            using (FPartnersEdit dlg = new FPartnersEdit(partner, TypesChanges.Копирование))
                 if (dlg.ShowDialog(this) != DialogResult.OK) return false;
                 else  CheckPartner(partner);
             return true;
@@ -397,7 +397,7 @@ namespace LormeVan.UI
             // combination opens the dictionary.
             if (isDialogPartner && !isCreatePartner)
             {
-                using (FDialogQuestion dialogQuesion = new FDialogQuestion((int)ECodeDataType.Партнеры) { typeChange = (int)TypesChanges.Create, typeOperation = opData.TypeOperation })
+                using (FDialogQuestion dialogQuesion = new FDialogQuestion((int)ECodeDataType.Partners) { typeChange = (int)TypesChanges.Копирование, typeOperation = opData.TypeOperation })
                 {
                     if (dialogQuesion.ShowDialog(this) != DialogResult.OK)
                         return;
@@ -453,7 +453,7 @@ namespace LormeVan.UI
             {
                 if (opData.Object?.ID == finObject.ID)
                 {
-                    AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.WARNING, true);
+                    AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.Warning, true);
                     return string.Empty;
                 }
 
@@ -465,7 +465,7 @@ namespace LormeVan.UI
                 // Unlike OpenDictionaryObjects, this check applies in every operation type.
                 if (opData.ObjectTransfer?.ID == finObject.ID)
                 {
-                    AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.WARNING, true);
+                    AppLogs.MessageLog(Resources.Lang.ИсходныйОбъектИОбъектДляПеремещенияНеМогутСовпадать, ELogStatus.Warning, true);
                     return string.Empty;
                 }
                 LoadGoods(finObject);
@@ -486,7 +486,7 @@ namespace LormeVan.UI
             // If nothing is found, the previous organization stays in opData.
             if (organization == null)
             {
-                AppLogs.MessageLog(Resources.Lang.ОрганизацияЗакрепленнаяЗаТекущимОбъектомНеНайденаДальнейшаяСтабильнаяРаботаНеВозможнаNРекомендуемОбратитьсяКСпециалисту, ELogStatus.ERROR);
+                AppLogs.MessageLog(Resources.Lang.ОрганизацияЗакрепленнаяЗаТекущимОбъектомНеНайденаДальнейшаяСтабильнаяРаботаНеВозможнаNРекомендуемОбратитьсяКСпециалисту, ELogStatus.Critical);
                 return;
             }
             opData.Organization = organization;
@@ -633,7 +633,7 @@ namespace LormeVan.UI
             {
                 if (MessageBox.Show(this, Resources.Lang.ВыйтиБезВыполненияОперации, Resources.Lang.Внимание, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    AppLogs.MessageLog(Resources.Lang.ОперацияЗакрытаБезСохраненияДанных, ELogStatus.ERROR);
+                    AppLogs.MessageLog(Resources.Lang.ОперацияЗакрытаБезСохраненияДанных, ELogStatus.Critical);
                     return true;
                 }
                 return false;
@@ -663,7 +663,7 @@ namespace LormeVan.UI
                 if (weight != 0)
                     ((Operation)bsCurrentOperation.Current).Quantity = weight;
                 else
-                    AppLogs.MessageLog(Resources.Lang.НеУдалосьПолучитьДанныеОтВесов, ELogStatus.ERROR, true);
+                    AppLogs.MessageLog(Resources.Lang.НеУдалосьПолучитьДанныеОтВесов, ELogStatus.Critical, true);
             }
             else if (e.Control && e.KeyCode == Keys.F5)
                 RefreshData();
@@ -687,7 +687,7 @@ namespace LormeVan.UI
             {
                 optDlg.isSelect = true;
                 optDlg.Text = Resources.Lang.ГруппыНДС;
-                optDlg.TypeData = ECodeDataType.ГруппаНДС;
+                optDlg.TypeData = ECodeDataType.VatsGroups;
                 if (optDlg.ShowDialog(this) != DialogResult.OK) return;
 
                 VAT newVAT = TeltaRexData.VATs.FirstOrDefault(v => v.ID == optDlg.selectId);

@@ -49,19 +49,19 @@ namespace LormeVan.UI
                 {
                     foreach (Item item in frmDictionary.bsSelect)
                     {
-                        if (item.Good.TypeID == (int)EGoodType.Услуга || item.Good.TypeID == (int)EGoodType.Работа || item.Good.TypeID == (int)EGoodType.Комплект)
+                        if (item.Good.TypeID == (int)EGoodType.Service || item.Good.TypeID == (int)EGoodType.Работа || item.Good.TypeID == (int)EGoodType.Set)
                         {
                             switch (opData.OperType)
                             {
-                                case ECodeOperationType.Приход:
+                                case ECodeOperationType.Purchase:
                                 case ECodeOperationType.Пересчет:
-                                case ECodeOperationType.ВозвратПоставщику:
-                                case ECodeOperationType.Перемещение:
-                                case ECodeOperationType.Заказ:
+                                case ECodeOperationType.RefundSupplier:
+                                case ECodeOperationType.Transfer:
+                                case ECodeOperationType.RequestSupplier:
                                 case ECodeOperationType.ИнвентаризацияПошаговая:
                                     AppLogs.MessageLog(
                                         string.Format(Lang.НайденныйТоварТипНеМожетУчаствоватьВПриходеПереучётеПроизводствеИлиПеремещении, Translate_v2.Get(((EGoodType)item.Good.TypeID).ToString())), 
-                                        ELogStatus.Информация);
+                                        ELogStatus.Information);
                                     // Inside the switch, continue moves straight to the next
                                     // selected item, so no row is added for a service, work or kit
                                     // in these operation types.
@@ -91,19 +91,19 @@ namespace LormeVan.UI
                     {
                         Good_v3 good = (Good_v3)row;
 
-                        if (good.TypeID == (int)EGoodType.Услуга || good.TypeID == (int)EGoodType.Работа || good.TypeID == (int)EGoodType.Комплект)
+                        if (good.TypeID == (int)EGoodType.Service || good.TypeID == (int)EGoodType.Работа || good.TypeID == (int)EGoodType.Set)
                         {
                             switch (opData.OperType)
                             {
-                                case ECodeOperationType.Приход:
+                                case ECodeOperationType.Purchase:
                                 case ECodeOperationType.Пересчет:
-                                case ECodeOperationType.ВозвратПоставщику:
-                                case ECodeOperationType.Перемещение:
-                                case ECodeOperationType.Заказ:
+                                case ECodeOperationType.RefundSupplier:
+                                case ECodeOperationType.Transfer:
+                                case ECodeOperationType.RequestSupplier:
                                 case ECodeOperationType.ИнвентаризацияПошаговая:
                                     AppLogs.MessageLog(
                                         string.Format(Lang.НайденныйТоварТипНеМожетУчаствоватьВПриходеПереучётеПроизводствеИлиПеремещении, Translate_v2.Get(((EGoodType)good.TypeID).ToString())),
-                                        ELogStatus.Информация);
+                                        ELogStatus.Information);
                                     continue; // Используем continue для перехода к следующей итерации цикла
                             }
                         }
@@ -122,7 +122,7 @@ namespace LormeVan.UI
                             // stays 0.
                             if (item.Quantity == 0 && CurrentSettings_v2.EnterQuantityBack == true)
                             {
-                                FCheckPrice fCheckPrice = new FCheckPrice(ETypeEnterValue.Количество, false, "", item.Good, 0, 0);
+                                FCheckPrice fCheckPrice = new FCheckPrice(ETypeEnterValue.Quantity, false, "", item.Good, 0, 0);
                                 if (fCheckPrice.ShowDialog(this) == DialogResult.OK)
                                 {
                                     item.Quantity = fCheckPrice.NewValue;
@@ -432,7 +432,7 @@ namespace LormeVan.UI
                         {
                             if (bshgEnterQuantity.Checked == ButtonCheckState.Unchecked)
                             {
-                                FCheckPrice fCheckPrice = new FCheckPrice(ETypeEnterValue.Количество, false, "", null, 0, 0);
+                                FCheckPrice fCheckPrice = new FCheckPrice(ETypeEnterValue.Quantity, false, "", null, 0, 0);
                                 fCheckPrice.ShowDialog();
                                 ((Operation)bs.Current).Quantity += fCheckPrice.NewValue - (decimal)CurrentSettings_v2.DefaultQuantity;
                             }
@@ -444,7 +444,7 @@ namespace LormeVan.UI
                         bs.Add(new Operation());
                         if (bshgEnterQuantity.Checked == ButtonCheckState.Unchecked)
                         {
-                            FCheckPrice fCheckPrice = new FCheckPrice(ETypeEnterValue.Количество, false, "", null, 0, 0);
+                            FCheckPrice fCheckPrice = new FCheckPrice(ETypeEnterValue.Quantity, false, "", null, 0, 0);
                             fCheckPrice.ShowDialog();
                             ((Operation)bs.Current).Quantity = fCheckPrice.NewValue;
                         }
@@ -476,7 +476,7 @@ namespace LormeVan.UI
             {
                 // Any error in key handling is logged at information level, and the key then goes
                 // to default processing.
-                AppLogs.MessageLog(ex, "Метод [FOperations.ProcessCmdKey]", ELogStatus.Информация, false, true);
+                AppLogs.MessageLog(ex, "Метод [FOperations.ProcessCmdKey]", ELogStatus.Information, false, true);
                 return base.ProcessCmdKey(ref msg, keyData);
             }
         }
@@ -500,7 +500,7 @@ namespace LormeVan.UI
         {
             // FIFO does not apply to receipts or when goods are not tracked by batch; the caller
             // then falls back to choosing a batch by hand.
-            if (opData.OperType == ECodeOperationType.Приход)
+            if (opData.OperType == ECodeOperationType.Purchase)
                 return false;
 
             if (CurrentSettings_v2.WorkMethod != (int)WorkMethod.Партионный)
@@ -600,7 +600,7 @@ namespace LormeVan.UI
         {
             // Batches are handled only for the Товар type and only when no attribute is chosen
             // yet.
-            if (item.Good.TypeID != (int)EGoodType.Товар)
+            if (item.Good.TypeID != (int)EGoodType.GoodBase)
             {
                 return false;
             }
@@ -619,7 +619,7 @@ namespace LormeVan.UI
             // the dialog and get a new batch named by the current time in yyyyMMdd_HHmmss form.
             if (CurrentSettings_v2.WorkMethod == (int)WorkMethod.Партионный && bshgSelectAttribute.Checked == ButtonCheckState.Checked)
             {
-                if (opData.OperType == ECodeOperationType.Приход || opData.OperType == ECodeOperationType.Пересчет)
+                if (opData.OperType == ECodeOperationType.Purchase || opData.OperType == ECodeOperationType.Пересчет)
                 {
                     GoodAttribute_v3 goodAttribute = new GoodAttribute_v3() { GoodID = item.Good.ID};
 

@@ -45,7 +45,7 @@ namespace LormeVan.UI
 
             switch (this.opData.TypeOperation)
             {
-                case (int)ECodeOperationType.taPurchase:
+                case (int)ECodeOperationType.Purchase:
                     // For purchases the Discount column holds the markup, not a discount, so
                     // totals are taken at face price times quantity.
                     op.GoodAnotherTotal = GlobalCommon.GetTotalWithMargin(op.PriceOut, 0, op.Quantity);
@@ -53,14 +53,14 @@ namespace LormeVan.UI
                     op.GoodTotal = GlobalCommon.GetTotalWithMargin(op.PriceIn, 0, op.Quantity);
                     op.TotalVAT = methodsOperations.CalcVatSum(op.PriceIn, op.VatIn, op.Quantity);
                     break;
-                case (int)ECodeOperationType.taWriteOff:
-                case (int)ECodeOperationType.taCutting:
+                case (int)ECodeOperationType.WriteOff:
+                case (int)ECodeOperationType.Cutting:
                     op.GoodAnotherTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity);
                     op.GoodVatTotal = GlobalCommon.GetTotalWithDiscount(op.VatIn, op.Discount, op.Quantity);
                     op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceIn, op.Discount, op.Quantity);
                     op.TotalVAT = methodsOperations.CalcVatSum(op.PriceIn, op.VatIn, op.Quantity);
                     break;
-                case (int)ECodeOperationType.taInventory:
+                case (int)ECodeOperationType.Inventory:
                     // Counted quantity is rounded to 3 decimals before comparing, so 9.9996
                     // counted against 10 book units counts as no difference. The totals below are
                     // for the difference Quantity minus counted, while GoodAnotherTotal2 always
@@ -96,8 +96,8 @@ namespace LormeVan.UI
                         op.GoodTotal = decimal.Zero;
                     }
                     break;
-                case (int)ECodeOperationType.taRefundSupplier:
-                case (int)ECodeOperationType.taTransferOperations:
+                case (int)ECodeOperationType.RefundSupplier:
+                case (int)ECodeOperationType.Transfer:
                 case (int)ECodeOperationType.taPostingGoods:
                     op.GoodAnotherTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity);
                     op.GoodVatTotal = GlobalCommon.GetTotalWithDiscount(op.VatIn, op.Discount, op.Quantity);
@@ -128,7 +128,7 @@ namespace LormeVan.UI
                 return;
             }
 
-            if (this.opData.OperType == ECodeOperationType.taPurchase)
+            if (this.opData.OperType == ECodeOperationType.Purchase)
             {
                 if (op.Discount > decimal.Zero)
                 {
@@ -194,7 +194,7 @@ namespace LormeVan.UI
 
             switch ((ECodeOperationType)this.opData.TypeOperation)
             {
-                case ECodeOperationType.taPurchase:
+                case ECodeOperationType.Purchase:
                     // A typed line total is turned back into unit values, so Quantity must be
                     // positive to divide. E.g. GoodVatTotal 500, Quantity 5, rate 20% gives VatIn
                     // 100 and PriceIn 120. The markup is then reread from the new PriceIn.
@@ -238,9 +238,9 @@ namespace LormeVan.UI
                         op.Discount = op.PriceIn > decimal.Zero ? (op.PriceOut - op.PriceIn) * 100 / op.PriceIn : decimal.Zero;
                     }
                     break;
-                case ECodeOperationType.taRefundSupplier:
-                case ECodeOperationType.taTransferOperations:
-                case ECodeOperationType.taCutting:
+                case ECodeOperationType.RefundSupplier:
+                case ECodeOperationType.Transfer:
+                case ECodeOperationType.Cutting:
                 case ECodeOperationType.taPostingGoods:
                     // Unit values are derived from a total only when there is no discount. With a
                     // discount, the total divided by Quantity is not the unit price.
@@ -257,7 +257,7 @@ namespace LormeVan.UI
 
                     break;
                 // Inventory lines never derive prices from totals.
-                case ECodeOperationType.taInventory:
+                case ECodeOperationType.Inventory:
                     break;
                 default:
                     if (this.dgvOperation["GoodVatTotal", Row].ColumnIndex == ind && op.Quantity > decimal.Zero && op.Discount == decimal.Zero)
@@ -339,7 +339,7 @@ namespace LormeVan.UI
                 this.opData.OperType,
                 this.opData,
                 this.opData.CurrentDoc,
-                EDocStatusType.dtActivated);
+                EDocStatusType.Draft);
 
             foreach (Operation op in bsCurrentOperation)
             {
@@ -352,11 +352,11 @@ namespace LormeVan.UI
 
                 switch (this.opData.OperType)
                 {
-                    case ECodeOperationType.taPurchase:
+                    case ECodeOperationType.Purchase:
                         operationHelper.AddRowPurchase(op, opData.Note);
                         break;
 
-                    case ECodeOperationType.taInventory:
+                    case ECodeOperationType.Inventory:
                         // An inventory line becomes two rows: one with the counted quantity (flag
                         // true) and one with the book quantity (flag false).
                         operationHelper.AddRowInventory(op, op.RealQuantity, opData.Note, true);
@@ -370,17 +370,17 @@ namespace LormeVan.UI
                         operationHelper.AddRowTransfer(op, opData.ObjectTransfer.ID, opData.Note, false);
                         break;
 
-                    case ECodeOperationType.taSale:
+                    case ECodeOperationType.Sale:
                         // outputSum is accumulated across all sale and client return lines through
                         // ref.
                         operationHelper.AddRowSale(op, ref outputSum, opData.Note);
                         break;
 
-                    case ECodeOperationType.taReturnsSalesClient:
+                    case ECodeOperationType.RefundClient:
                         operationHelper.AddRowRefundClient(op, ref outputSum, opData.Note);
                         break;
 
-                    case ECodeOperationType.taCutting:
+                    case ECodeOperationType.Cutting:
                         operationHelper.AddRowCutting(op, opData.Note);
                         break;
 
@@ -390,7 +390,7 @@ namespace LormeVan.UI
                 }
             }
 
-            if (this.opData.OperType == ECodeOperationType.taCutting)
+            if (this.opData.OperType == ECodeOperationType.Cutting)
             {
                 // Cutting sub-lines are added after the main lines, with the flag set to true.
                 foreach (Operation op in this.bsSubOperation)
@@ -399,7 +399,7 @@ namespace LormeVan.UI
                 }
             }
 
-            this.DocStatus = (int)EDocStatusType.dtActivated;
+            this.DocStatus = (int)EDocStatusType.Draft;
 
             List<int> drafts = new List<int>();
             // Draft IDs are read before saving and deleted only after the save succeeds, so a

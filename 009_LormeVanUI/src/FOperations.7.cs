@@ -34,7 +34,7 @@ namespace LormeVan.UI
             // Stock quantities are loaded once, before the loop, for CalcPriceIn under price-in
             // method 1. With any other method null is passed.
             allStore = CurrentSettings_v2.PriceInMethod == 1 ? GoodStore.GetQuantities(0) : null; // для приходных операций метода цены
-            OperationHelper helper = new OperationHelper(dtOperations).WithParentDoc(opData.BaseOperType, opData.Object.DocPrefix, opData.BaseDocNumber).Init(opData.OperType, opData, opData.CurrentDoc, EDocStatusType.Exec);
+            OperationHelper helper = new OperationHelper(dtOperations).WithParentDoc(opData.BaseOperType, opData.Object.DocPrefix, opData.BaseDocNumber).Init(opData.OperType, opData, opData.CurrentDoc, EDocStatusType.NotDefined);
             foreach (Operation op in this.bsOpWithRules)
             {
                 // Rows whose good has ID 0 add nothing to prices, the table or print data.
@@ -42,7 +42,7 @@ namespace LormeVan.UI
                 decimal priceIn = 0;
                 switch (opData.OperType)
                 {
-                    case ECodeOperationType.Поступление: // Поступление
+                    case ECodeOperationType.Purchase: // Поступление
                         {
                             // Prices change when the checkbox is ticked, or always when it is
                             // hidden. AddPriceChangeOperation applies the same rule, so keep the
@@ -95,7 +95,7 @@ namespace LormeVan.UI
                             printData.Operations.Add(op);
                             break;
                         }
-                    case ECodeOperationType.Производство: // Производство
+                    case ECodeOperationType.Production: // Производство
                         {
                             if (op.PriceIn != op.PriceInNotEdit)
                             {
@@ -106,7 +106,7 @@ namespace LormeVan.UI
                             printData.Operations.Add(op);
                             break;
                         }
-                    case ECodeOperationType.Инвентаризация: // Инвентаризация
+                    case ECodeOperationType.Inventory: // Инвентаризация
                         {
                             if (kchbChangePrice.Checked)
                             {
@@ -162,7 +162,7 @@ namespace LormeVan.UI
                             }
                             break;
                         }
-                    case ECodeOperationType.Внутреннее_перемещение: //Внутреннее перемещение
+                    case ECodeOperationType.Transfer: //Внутреннее перемещение
                         // A transfer writes a pair of rows: the source object with the true flag,
                         // then the destination object with the false flag.
                         helper.AddRowTransfer(op, opData.Object.ID, opData.Note, true);
@@ -214,7 +214,7 @@ namespace LormeVan.UI
                         printOP6.Note = string.Format("{0}, {1}: {2}", this.Text, Lang.ЦГ, opData.PriceGroupID);
                         printData.Operations.Add(printOP6);
                         break;
-                    case ECodeOperationType.Реализация: // Реализация
+                    case ECodeOperationType.Sale: // Реализация
                         // A sale adds production rows for the good before its own sale row.
                         methodsOperations.AddRowProduction(opData, dtOperations, op.Good, op, helper.DocNumber, printData, false);
                         // RoundSum accumulates across sale and refund rows by ref and is passed on
@@ -222,11 +222,11 @@ namespace LormeVan.UI
                         helper.AddRowSale(op, ref RoundSum, opData.Note);
                         printData.Operations.Add(op);
                         break;
-                    case ECodeOperationType.ВозвратОтПокупателя: // Возврат покупателя
+                    case ECodeOperationType.RefundClient: // Возврат покупателя
                         helper.AddRowRefundClient(op, ref RoundSum, opData.Note);
                         printData.Operations.Add(op);
                         break;
-                    case ECodeOperationType.Нарезка: // Резка ферм
+                    case ECodeOperationType.Cutting: // Резка ферм
                         helper.AddRowCutting(op, opData.Note, false);
                         printData.Operations.Add(op);
                         break;
@@ -245,7 +245,7 @@ namespace LormeVan.UI
                     printData.Goods.Add(op.Good);
             }
             // Добавление строк по подпродуктам при нарезке
-            if (opData.OperType == ECodeOperationType.Нарезка)
+            if (opData.OperType == ECodeOperationType.Cutting)
                 foreach (Operation op in this.bsSubOperation)
                 {
                     // Sub-product rows of cutting are added after all main rows, with the true
@@ -297,12 +297,12 @@ namespace LormeVan.UI
         {
             switch (opData.OperType)
             {
-                case ECodeOperationType.Поступление: // Поступление
+                case ECodeOperationType.Purchase: // Поступление
                     {
                         if (!kchbChangePrice.Checked && kchbChangePrice.Visible) return;
                         break;
                     }
-                case ECodeOperationType.Инвентаризация:
+                case ECodeOperationType.Inventory:
                     {
                         if (!kchbChangePrice.Checked) return;
                         break;
@@ -314,7 +314,7 @@ namespace LormeVan.UI
 
             // Init gets document number 0. The link to the main document comes only through
             // WithParentDoc.
-            OperationHelper helper = new OperationHelper(dtOperations).Init(ECodeOperationType.CorrectingPriceIn, opData, 0, EDocStatusType.Exec).WithParentDoc(opData.BaseOperType, opData.Object.DocPrefix, docNumer);
+            OperationHelper helper = new OperationHelper(dtOperations).Init(ECodeOperationType.CorrectingPriceIn, opData, 0, EDocStatusType.NotDefined).WithParentDoc(opData.BaseOperType, opData.Object.DocPrefix, docNumer);
 
             foreach (Operation op in this.bsOpWithRules)
             {
@@ -339,7 +339,7 @@ namespace LormeVan.UI
         /// </summary>
         private void FullInventory(BindingSource bsDTOperations, PrintData printData, int MaxDocNumber)
         {
-            if (opData.OperType != ECodeOperationType.Инвентаризация) 
+            if (opData.OperType != ECodeOperationType.Inventory) 
                 return;
 
             if (!kcbFullInventory.Checked) 
@@ -372,7 +372,7 @@ namespace LormeVan.UI
             #region Проходим по всем товарам
 
             // нет необходимости перестраивать таблицу несколько раз
-            OperationHelper helper = new OperationHelper(this.dtOperations).Init(ECodeOperationType.Инвентаризация, opData, MaxDocNumber, EDocStatusType.Exec);
+            OperationHelper helper = new OperationHelper(this.dtOperations).Init(ECodeOperationType.Inventory, opData, MaxDocNumber, EDocStatusType.NotDefined);
             foreach (var good in goods)
             {
                 Operation op = new Operation

@@ -279,7 +279,7 @@ namespace LormeVan.UI
                     case ECodeOperationType.SaleForm:
                     case ECodeOperationType.Purchase:
                     case ECodeOperationType.InvoiceReturn:
-                    case ECodeOperationType.PurchaseReturn:
+                    case ECodeOperationType.RefundSupplier:
                         // Оплата
                         if (!SavePayments(maxDocNumber, isRequestDevice)) return false;
                         break;
@@ -463,7 +463,7 @@ namespace LormeVan.UI
             }
             catch (Exception e1)
             {
-                AppLogs.MessageLog(e1, "Method [FOperations.PrintDocs]", ELogStatus.Error);
+                AppLogs.MessageLog(e1, "Method [FOperations.PrintDocs]", ELogStatus.Critical);
             }
         }
 
@@ -529,8 +529,8 @@ namespace LormeVan.UI
             // Если это операция перемещения, то обязательно заполнить адресата
             switch (opData.OperType)
             {
-                case ECodeOperationType.UnspecifiedMovement:
-                case ECodeOperationType.UnspecifiedMovement2:
+                case ECodeOperationType.Transfer:
+                case ECodeOperationType.TransferIn:
                     // Transfers cannot be saved without a destination object with a non-zero ID.
                     if ((opData.ObjectTransfer == null || opData.ObjectTransfer.ID == 0))
                     {
@@ -579,7 +579,7 @@ namespace LormeVan.UI
             if (CurrentSettings_v2.DemoLicense >= 2)
                 AppLogs.MessageLog(
                     Lang.ВыВидитеДанноеСообщениеТакКакИспользуетеДемоПериодБольшеУстановленногоВремениОбратитесьКСпециалистуДляРешенияДанногоВопроса,
-                    ELogStatus.Error, true);
+                    ELogStatus.Critical, true);
 
             // Если связи с базой нет, то запретить сохранить.
             if (!DatabaseManager.TestConnection()) return false;
@@ -615,7 +615,7 @@ namespace LormeVan.UI
             {
                 case ECodeOperationType.Invoice:
                 case ECodeOperationType.Сorrection:
-                case ECodeOperationType.UnspecifiedMovement:
+                case ECodeOperationType.Transfer:
                 case ECodeOperationType.DocumentBinding:
                 case ECodeOperationType.ChangeDocuments:
                 case ECodeOperationType.WriteOff:

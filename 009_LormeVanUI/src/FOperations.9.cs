@@ -77,16 +77,16 @@ namespace LormeVan.UI
                 case ECodeOperationType.CutMove:
                     if (opData.Object == null || opData.Object.ID == 0)
                     {
-                        BusinesLogic.AppLogs.MessageLog("Не выбран объект в операции.", ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog("Не выбран объект в операции.", ELogStatus.Warning, true);
                         return false;
                     }
                     break;
 
-                case ECodeOperationType.RetailMove:
-                case ECodeOperationType.WarehouseMove:
+                case ECodeOperationType.Transfer:
+                case ECodeOperationType.TransferIn:
                     if (opData.ObjectTransfer == null || opData.ObjectTransfer.ID == 0)
                     {
-                        BusinesLogic.AppLogs.MessageLog(Lang.НеВыбранОбъектДляПеремещения, ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog(Lang.НеВыбранОбъектДляПеремещения, ELogStatus.Warning, true);
                         ktbTransferObject.Focus();
                         return false;
                     }
@@ -95,12 +95,12 @@ namespace LormeVan.UI
                 default:
                     if (opData.Object == null || opData.Object.ID == 0)
                     {
-                        BusinesLogic.AppLogs.MessageLog("Не выбран объект в операции.", ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog("Не выбран объект в операции.", ELogStatus.Warning, true);
                         return false;
                     }
                     if (opData.Partner == null || opData.Partner.ID == 0)
                     {
-                        BusinesLogic.AppLogs.MessageLog(Lang.НеВыбранПартнёрВОперации, ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog(Lang.НеВыбранПартнёрВОперации, ELogStatus.Warning, true);
                         return false;
                     }
                     break;
@@ -118,7 +118,7 @@ namespace LormeVan.UI
                         continue;
                     }
 
-                    BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ПрисутствуетНеЗафиксированныйТоварПроведениеОперацииНеВозможно, op.DisplayName), ELogStatus.Pink, true);
+                    BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ПрисутствуетНеЗафиксированныйТоварПроведениеОперацииНеВозможно, op.DisplayName), ELogStatus.Warning, true);
                     return false;
                 }
 
@@ -126,7 +126,7 @@ namespace LormeVan.UI
                 if (op.Quantity == 0 && opData.OperType != MakingIn && opData.OperType != MakingOut
                     && opData.OperType != Inventory && opData.OperType != CutMove)
                 {
-                    BusinesLogic.AppLogs.MessageLog(Lang.ПрисутствуютТоварыСНулевымКоличествомПроведениеОперацииНеВозможно, ELogStatus.Pink, true);
+                    BusinesLogic.AppLogs.MessageLog(Lang.ПрисутствуютТоварыСНулевымКоличествомПроведениеОперацииНеВозможно, ELogStatus.Warning, true);
                     return false;
                 }
 
@@ -139,7 +139,7 @@ namespace LormeVan.UI
                 // A material needs a variant; both 0 and -1 mean none is chosen.
                 if (op.TypeID == (int)EGoodType.GoodWithAttributes && (op.AttributeID == 0 || op.AttributeID == -1))
                 {
-                    BusinesLogic.AppLogs.MessageLog(Lang.ПрисутствуютТоварыУКоторыхНеВыбранаХарактеристикаПроведениеОперацииНеВозможно, ELogStatus.Pink, true);
+                    BusinesLogic.AppLogs.MessageLog(Lang.ПрисутствуютТоварыУКоторыхНеВыбранаХарактеристикаПроведениеОперацииНеВозможно, ELogStatus.Warning, true);
                     return false;
                 }
 
@@ -156,19 +156,19 @@ namespace LormeVan.UI
                     GoodStore gs = opData.store.FirstOrDefault(s => s.GoodID == op.Good?.ID && s.AttributeID == op.AttributeID);
                     if (gs != null && op.Quantity > gs.Quantity)
                     {
-                        BusinesLogic.AppLogs.MessageLog(Lang.ЗапрещеноПроводитьОперациюЕслиКоличествоТоваровНаОбъектеМеньшеКоличестваВОперации, ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog(Lang.ЗапрещеноПроводитьОперациюЕслиКоличествоТоваровНаОбъектеМеньшеКоличестваВОперации, ELogStatus.Warning, true);
                         return false;
                     }
                 }
 
                 //Проверка хватает ли алкогольного товара на остатках для вненсения в операцию
-                if (CurrentSettings_v2.Country == (int)COUNTRY.Russia && !CurrentSettings_v2.AlcoholMinus && opData.TypeOperation.SignDoc(2) == -1 
+                if (CurrentSettings_v2.Country == (int)COUNTRY.Россия && !CurrentSettings_v2.AlcoholMinus && opData.TypeOperation.SignDoc(2) == -1 
                     && TeltaRexData.GoodProperties.FirstOrDefault(p => p.GoodID == op.Good.ID && p.TypeID == (int)GoodPropertyType.AlcoholKind && p.Value == ((int)AlcoholKindType.Den).ToString()) != null)
                 {
                     var gs = opData.store.FirstOrDefault(s => s.GoodID == op.Good?.ID && s.AttributeID == op.AttributeID);
                     if (gs != null && op.Quantity > gs.Quantity)
                     {
-                        BusinesLogic.AppLogs.MessageLog(Lang.ЗапрещеноПроводитьОперациюДляАлкогольныхТоваровЕслиКоличествоТоваровНаОбъектеМеньшеКоличестваВОперации, ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog(Lang.ЗапрещеноПроводитьОперациюДляАлкогольныхТоваровЕслиКоличествоТоваровНаОбъектеМеньшеКоличестваВОперации, ELogStatus.Warning, true);
                         return false;
                     }
                 }
@@ -189,7 +189,7 @@ namespace LormeVan.UI
                     // rejected just like an empty document.
                     if (countQuantity == 0)
                     {
-                        BusinesLogic.AppLogs.MessageLog(Lang.НулевыеКоличестваВОперацииСохранениеНеВозможно, ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog(Lang.НулевыеКоличестваВОперацииСохранениеНеВозможно, ELogStatus.Warning, true);
                         return false;
                     }
                     break;
@@ -369,7 +369,7 @@ namespace LormeVan.UI
                 CurrentDiscount = opData.Partner.Discount;
             }
 
-            if (opData.TypeOperation == (int)PurchaseReceipt)
+            if (opData.TypeOperation == (int)Purchase)
             {
                 if (op.Good.Margin > 0)
                 {
@@ -408,7 +408,7 @@ namespace LormeVan.UI
         /// <returns> bool. </returns> 
         private bool AddMark(Item item, Operation op)
         {
-            if (CurrentSettings_v2.Country != (int)COUNTRY.Russia)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
             {
                 return true;
             }
@@ -420,7 +420,7 @@ namespace LormeVan.UI
 
             if (methodsOperations.IsExistMarkCurrentOperation(bsCurrentOperation, item.Mark.Value))
             {
-                BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ТоварСТакойМаркойАкцизомУжеПрисутствуетВОперации, item.Mark.Value), ELogStatus.Pink, true);
+                BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ТоварСТакойМаркойАкцизомУжеПрисутствуетВОперации, item.Mark.Value), ELogStatus.Warning, true);
                 return false;
             }
 
@@ -428,7 +428,7 @@ namespace LormeVan.UI
             // only a duplicate within this operation is refused.
             if (BusinesLogic.Excises.CheckExcise(item.Mark.Value))
             {
-                BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ДаннаяМаркаАкцизУжеУчаствовалаВОперациях, item.Mark.Value), ELogStatus.Pink, true);
+                BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ДаннаяМаркаАкцизУжеУчаствовалаВОперациях, item.Mark.Value), ELogStatus.Warning, true);
             }
 
             if (op.Marks == null)
@@ -482,7 +482,7 @@ namespace LormeVan.UI
                 case MakingOut:
                     if (bsOperation == bsCurrentOperation && item.Good.TypeID != (int)EGoodType.Recipe)
                     {
-                        BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ТоварНеДобавленВПроизводствоТакКакНеЯвляетсяРецептом, item.Good.DisplayName), ELogStatus.Yellow, false);
+                        BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ТоварНеДобавленВПроизводствоТакКакНеЯвляетсяРецептом, item.Good.DisplayName), ELogStatus.Warning, false);
                         return;
                     }
                     break;
@@ -495,14 +495,14 @@ namespace LormeVan.UI
                         if (bsSubOperation.List.OfType<Operation>().ToList().Find(f => f.Good?.ID == item.Good.ID) != null)
                         {
                             bsOperation.CancelEdit();
-                            BusinesLogic.AppLogs.MessageLog(Lang.ТоварУжеДобавленКакКомпонентВОперации, ELogStatus.Pink, true);
+                            BusinesLogic.AppLogs.MessageLog(Lang.ТоварУжеДобавленКакКомпонентВОперации, ELogStatus.Warning, true);
                             return;
                         }
                     }
                     else if (bsCurrentOperation.List.OfType<Operation>().ToList().Find(f => f.Good?.ID == item.Good.ID) != null)
                     {
                         bsOperation.CancelEdit();
-                        BusinesLogic.AppLogs.MessageLog(Lang.ТоварУжеДобавленКакПродуктВОперации, ELogStatus.Pink, true);
+                        BusinesLogic.AppLogs.MessageLog(Lang.ТоварУжеДобавленКакПродуктВОперации, ELogStatus.Warning, true);
                         return;
                     }
                     break;
@@ -533,7 +533,7 @@ namespace LormeVan.UI
             {
 
                 ApplicationLog.AddRecord(
-                    string.Format(Lang.ЗаменёнТоварСOpНаВОперации, op.Good.DisplayName, op.Good.ID, item.Good.DisplayName, item.Good.ID, Text), ELogStatus.Yellow, "TeltaRex Commerce");
+                    string.Format(Lang.ЗаменёнТоварСOpНаВОперации, op.Good.DisplayName, op.Good.ID, item.Good.DisplayName, item.Good.ID, Text), ELogStatus.Warning, "TeltaRex Commerce");
             }
 
             // int.MaxValue marks a row without an order yet, which takes its grid position.
@@ -552,7 +552,7 @@ namespace LormeVan.UI
             {
                 MinQuantity.GetMinQuantities(out List<MinQuantity> quantities, op.Good.ID);
 
-                int tempObjectId = opData.OperType == WarehouseMove || opData.OperType == RetailMove ? opData.ObjectTransfer.ID : opData.Object.ID;
+                int tempObjectId = opData.OperType == TransferIn || opData.OperType == Transfer ? opData.ObjectTransfer.ID : opData.Object.ID;
                 var mq = quantities.FirstOrDefault(q => q.Object.ID == tempObjectId);
                 op.Good.MinQuantity = mq == null ? 0 : mq.Quantity;
             }
@@ -661,7 +661,7 @@ namespace LormeVan.UI
                 {
                     case Sale:
                     case SaleCash:
-                    case PurchaseOrder:
+                    case RequestSupplier:
                         var mods = TeltaRexData.Modifiers.Where(m => m.GoodID == item.Good.ID);
                         if (mods != null && mods.Any())
                         {

@@ -402,7 +402,7 @@ namespace LormeVan.UI
 			{
 				case ECodeOperationType.Purchase:
 				case ECodeOperationType.CashPurchase:
-				case ECodeOperationType.PurchaseReturn:
+				case ECodeOperationType.RefundSupplier:
 					foreach (Currency cur in bsCurrencies)
 					{
 						var mi = new ToolStripMenuItem

@@ -113,7 +113,7 @@ namespace LormeVan.UI
                 this.cbTaxSystem.Visible = true;
                 this.cbTaxSystem.Enabled = true;
 
-                if (typeChange == TypesChanges.Add)
+                if (typeChange == TypesChanges.Создание)
                     this.cbTaxSystem.SelectedValue = 0;
             }
         }
@@ -182,11 +182,11 @@ namespace LormeVan.UI
             cbStatus.DataBindings.Add(new Binding("SelectedIndex", organization, "Status", false, DataSourceUpdateMode.OnPropertyChanged));
 
 			// При изменении существующей организации автонумерация кода недоступна
-			chbAutoCode.Enabled = (typeChange != TypesChanges.Update) ? true : false;
+			chbAutoCode.Enabled = (typeChange != TypesChanges.Change) ? true : false;
 			// Automatic numbering and pbCheck are offered only outside Update mode, so an existing
 			// organization keeps its code.
-			pbCheck.Enabled = (typeChange != TypesChanges.Update) ? true : false;
-			chbAutoCode.Enabled = (typeChange != TypesChanges.Update) ? true : false;
+			pbCheck.Enabled = (typeChange != TypesChanges.Change) ? true : false;
+			chbAutoCode.Enabled = (typeChange != TypesChanges.Change) ? true : false;
 
 			tbCode.Select();
 			this.Text = $"Организация: {tbDisplayName.Text}";
@@ -234,7 +234,7 @@ namespace LormeVan.UI
 				AppLogs.MessageLog("Данные заполнены не верно. Некорректные поля подсвечены красным цветом.", ELogStatus.Warning, true);
 				return;
 			}
-			if (typeChange == TypesChanges.Add || typeChange == TypesChanges.Special)
+			if (typeChange == TypesChanges.Создание || typeChange == TypesChanges.Special)
 			{
 				if (!organization.Add())
 				{
@@ -243,7 +243,7 @@ namespace LormeVan.UI
 				}
 				DialogResult = DialogResult.OK;
 			}
-			else if (typeChange == TypesChanges.Update)
+			else if (typeChange == TypesChanges.Change)
 			{
 				if (!organization.Update())
 				{
@@ -346,7 +346,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Метод [GetDataOrganization]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "Метод [GetDataOrganization]", ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -379,7 +379,7 @@ namespace LormeVan.UI
             }
             catch(Exception ex)
             {
-                AppLogs.MessageLog(ex, "Метод [GetDataBank]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "Метод [GetDataBank]", ELogStatus.Critical, false, true);
             }
         }
 
@@ -493,8 +493,8 @@ namespace LormeVan.UI
 				{
 					// Unticking here raises CheckedChanged. Its else branch only clears the
 					// already empty code and focuses it.
-					pbCheck.Enabled = (typeChange != TypesChanges.Update) ? true : false;
-					chbAutoCode.Enabled = (typeChange != TypesChanges.Update) ? true : false;
+					pbCheck.Enabled = (typeChange != TypesChanges.Change) ? true : false;
+					chbAutoCode.Enabled = (typeChange != TypesChanges.Change) ? true : false;
 					chbAutoCode.Checked = false;
 				}
 				// Блокируем Checkbox и pic
@@ -983,7 +983,7 @@ namespace LormeVan.UI
 			}
 			catch (Exception ex)
 			{
-				AppLogs.MessageLog(ex, "Ошибка сериализация формы Организации.", ELogStatus.Error, false, true);
+				AppLogs.MessageLog(ex, "Ошибка сериализация формы Организации.", ELogStatus.Critical, false, true);
 			}
 		}
 
@@ -998,7 +998,7 @@ namespace LormeVan.UI
 				// The restored location replaces the CenterParent start position.
 				this.Location = new Point(data.FormEdit.LocationX, data.FormEdit.LocationY);
 
-				if (typeChange == TypesChanges.Add || typeChange == TypesChanges.Special)
+				if (typeChange == TypesChanges.Создание || typeChange == TypesChanges.Special)
 				{
 					IsFirstStart = false;
 				}
@@ -1011,7 +1011,7 @@ namespace LormeVan.UI
 			}
 			catch (Exception ex)
 			{
-				AppLogs.MessageLog(ex, "Ошибка десериализация формы Организации.", ELogStatus.Error, false, true);
+				AppLogs.MessageLog(ex, "Ошибка десериализация формы Организации.", ELogStatus.Critical, false, true);
 			}			
 		}
 

@@ -216,8 +216,8 @@ namespace LormeVan.UI
             if (printer != null)
             {
                 // Печать (Состояние печати сохраняется в data)
-                data.Response = AppLogs.MessageLog("Начата процедура печати сверки итогов по терминалу", ELogStatus.INFO);
-                if (!await PrinterService.PrintServiceDocAsync(printer, data, EReceiptTemplateType.PrintReportZ))
+                data.Response = AppLogs.MessageLog("Начата процедура печати сверки итогов по терминалу", ELogStatus.Information);
+                if (!await PrinterService.PrintServiceDocAsync(printer, data, EReceiptTemplateType.ReportZ))
                     AppLogs.ShowWarning(data.Response);
             }
 
@@ -245,8 +245,8 @@ namespace LormeVan.UI
             if (printer != null)
             {
                 // Печать (Состояние печати сохраняется в data)
-                data.Response = AppLogs.MessageLog("Начата процедура печати краткого отчета по терминалу", ELogStatus.INFO);
-                if (!await PrinterService.PrintServiceDocAsync(printer, data, EReceiptTemplateType.PrintReportZ))
+                data.Response = AppLogs.MessageLog("Начата процедура печати краткого отчета по терминалу", ELogStatus.Information);
+                if (!await PrinterService.PrintServiceDocAsync(printer, data, EReceiptTemplateType.ReportZ))
                     AppLogs.ShowWarning(data.Response);
             }
 
@@ -274,8 +274,8 @@ namespace LormeVan.UI
             if (printer != null)
             {
                 // Печать (Состояние печати сохраняется в data)
-                data.Response = AppLogs.MessageLog("Начата процедура печати полного отчета по терминалу", ELogStatus.INFO);
-                if (!await PrinterService.PrintServiceDocAsync(printer, data, EReceiptTemplateType.PrintReportZ))
+                data.Response = AppLogs.MessageLog("Начата процедура печати полного отчета по терминалу", ELogStatus.Information);
+                if (!await PrinterService.PrintServiceDocAsync(printer, data, EReceiptTemplateType.ReportZ))
                     AppLogs.ShowWarning(data.Response);
             }
 
@@ -408,7 +408,7 @@ namespace LormeVan.UI
                     default:
                         AppLogs.MessageLog(
                             "Для данного вида оборудования регистрация DLL не предусмотрена.",
-                            ELogStatus.INFO, true);
+                            ELogStatus.Information, true);
                         return;
                 }
 
@@ -456,10 +456,10 @@ namespace LormeVan.UI
                 // The full exception goes only to the log file, and the user sees a short message.
                 AppLogs.MessageLog(
                     ex, string.Empty,
-                    ELogStatus.INFO, false, true);
+                    ELogStatus.Information, false, true);
                 AppLogs.MessageLog(
                         "При выполнении регистрации библиотеки произошла ошибка. Подробности в лог-файле.",
-                        ELogStatus.INFO, true);
+                        ELogStatus.Information, true);
             }
         }
 

@@ -42,7 +42,7 @@ namespace LormeVan.UI
             DbVinResponse response = DbVin.Get(ktbVIN.Text);
             if (response == null)
             {
-                AppLogs.MessageLog("Не удалось получить данные.", ELogStatus.ERROR);
+                AppLogs.MessageLog("Не удалось получить данные.", ELogStatus.Critical);
                 return;
             }
 
@@ -62,7 +62,7 @@ namespace LormeVan.UI
         {
             if (string.IsNullOrWhiteSpace(ktbBrand.Text))
             {
-                AppLogs.MessageLog("Поле марка не заполнено", ELogStatus.ERROR);
+                AppLogs.MessageLog("Поле марка не заполнено", ELogStatus.Critical);
                 return;
             }
 

@@ -152,7 +152,7 @@ namespace LormeVan.UI
                 if (ktbIdentityNumber.TextLength == 10 || ktbIdentityNumber.TextLength == 12)
                 {
                     if (!GetDataOrganization())
-                        AppLogs.MessageLog("К сожалению не удалось найти указанный ИНН.", ELogStatus.WARN, true);
+                        AppLogs.MessageLog("К сожалению не удалось найти указанный ИНН.", ELogStatus.Warning, true);
                 }
             }
         }
@@ -167,7 +167,7 @@ namespace LormeVan.UI
                 if ((sender as TextBox).TextLength == 10 || (sender as TextBox).TextLength == 12)
                 {
                     if (!GetDataOrganization())
-                        AppLogs.MessageLog("К сожалению не удалось найти указанный ИНН.", ELogStatus.WARN, true);
+                        AppLogs.MessageLog("К сожалению не удалось найти указанный ИНН.", ELogStatus.Warning, true);
                 }
             }
         }
@@ -694,7 +694,7 @@ namespace LormeVan.UI
                 // restored toggle leaves an edited partner's code as it is.
                 switch (typeChange)
                 {
-                    case TypesChanges.Copy: IsFirstStart = false; break;
+                    case TypesChanges.Копирование: IsFirstStart = false; break;
                     case TypesChanges.Pars: IsFirstStart = !string.IsNullOrWhiteSpace(ktbCode.Text); break;
                     default: IsFirstStart = true; break;
                 }

@@ -349,7 +349,7 @@ namespace LormeVan.UI
 
         private void kcbVisible_Click(object sender, EventArgs e)
         {
-            this.partner.Status = !this.kcbVisible.Checked ? (int)EDictionaryStatus.Visible : (int)EDictionaryStatus.Hidden;
+            this.partner.Status = !this.kcbVisible.Checked ? (int)EDictionaryStatus.Available : (int)EDictionaryStatus.Hidden;
             this.ChangeStatus(this.partner.Status);
             this.kcbStatus.SelectedValue = this.partner.Status;
         }
@@ -361,7 +361,7 @@ namespace LormeVan.UI
                 case EDictionaryStatus.Hidden:
                     this.kcbVisible.Checked = false;
                     break;
-                case EDictionaryStatus.Visible:
+                case EDictionaryStatus.Available:
                     this.kcbVisible.Checked = true;
                     break;
                 default:

@@ -242,14 +242,14 @@ namespace LormeVan.UI
 
                 // Organization and bank lookups are turned off for KZ and BY. KZ also limits the
                 // bank code to 8 characters.
-                if (CurrentSettings_v2.Country == (int)COUNTRY.KZ)
+                if (CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
                 {
                     bsaGetDataOrganization.Enabled = Krypton.Toolkit.ButtonEnabled.False;
                     btnGetDataBankCode.Enabled = false;
                     btnGetDataBankSWIFT.Enabled = false;
                     tbBankCode.MaxLength = 8;
                 }
-                else if (CurrentSettings_v2.Country == (int)COUNTRY.BY)
+                else if (CurrentSettings_v2.Country == (int)COUNTRY.Беларусь)
                 {
                     bsaGetDataOrganization.Enabled = Krypton.Toolkit.ButtonEnabled.False;
                     btnGetDataBankCode.Enabled = false;
@@ -264,7 +264,7 @@ namespace LormeVan.UI
                     return;
                 }
 
-                if (typeChange != TypesChanges.NewFromDublicate)
+                if (typeChange != TypesChanges.Копирование)
                 {
                     // The partner is the default client only when its ID equals the
                     // "DefaultClient" setting, which falls back to 0. For NewFromDublicate the
@@ -349,7 +349,7 @@ namespace LormeVan.UI
 
             // The auto-code button is disabled only when editing, so an existing partner keeps its
             // code. It stays active for adding, duplicating and cash generation.
-            bsaAutoCode.Enabled = typeChange == TypesChanges.Edit ? Krypton.Toolkit.ButtonEnabled.False : Krypton.Toolkit.ButtonEnabled.True;
+            bsaAutoCode.Enabled = typeChange == TypesChanges.Change ? Krypton.Toolkit.ButtonEnabled.False : Krypton.Toolkit.ButtonEnabled.True;
 
             // The summary boxes bind the same Phone, IdentityNumber and Email properties a second
             // time, so they mirror the edit fields.
@@ -442,7 +442,7 @@ namespace LormeVan.UI
 
                     break;
                 }
-                case TypesChanges.Edit:
+                case TypesChanges.Change:
                 {
                     // When editing, the default-client box can be ticked only if the partner is
                     // not already default and its TypeID is 1. Once ticked and saved, it cannot be
@@ -505,14 +505,14 @@ namespace LormeVan.UI
                 // Setting None keeps the modal form open when the save button carries its own
                 // DialogResult.
                 DialogResult = DialogResult.None;
-                AppLogs.MessageLog(Lang.ДанныеЗаполненыНеВерноНекорректныеПоляПодсвеченыКраснымЦветом, ELogStatus.ERROR, true);
+                AppLogs.MessageLog(Lang.ДанныеЗаполненыНеВерноНекорректныеПоляПодсвеченыКраснымЦветом, ELogStatus.Critical, true);
                 return;
             }
 
             switch (typeChange)
             {
-                case TypesChanges.Add:
-                case TypesChanges.NewFromDublicate:
+                case TypesChanges.Создание:
+                case TypesChanges.Копирование:
                 case TypesChanges.GenerateFromCash:
                 {
                     if (!partner.Add())
@@ -523,7 +523,7 @@ namespace LormeVan.UI
 
                     break;
                 }
-                case TypesChanges.Edit:
+                case TypesChanges.Change:
                 {
                     if (!partner.Update())
                         return;
@@ -619,7 +619,7 @@ namespace LormeVan.UI
         {
             try
             {
-                if (CurrentSettings_v2.Country != (int)COUNTRY.RU)
+                if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                 {
                     return true;
                 }
@@ -653,7 +653,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Метод [GetDataOrganization]", ELogStatus.WARNING, false, true);
+                AppLogs.MessageLog(ex, "Метод [GetDataOrganization]", ELogStatus.Warning, false, true);
                 return false;
             }
         }

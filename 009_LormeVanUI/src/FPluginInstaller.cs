@@ -73,7 +73,7 @@ namespace LormeVan.UI
                 _rows = new List<PluginCatalogRow>();
                 BindGrid();
                 lblStatus.Text = "Не удалось загрузить каталог.";
-                AppLogs.MessageLog(ex, "Ошибка загрузки каталога плагинов.", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "Ошибка загрузки каталога плагинов.", ELogStatus.Critical);
             }
             finally
             {
@@ -197,7 +197,7 @@ namespace LormeVan.UI
                 lblStatus.Text = "Ошибка установки.";
                 AppLogs.MessageLog(ex,
                     $"Не удалось установить плагин «{row.Title}».",
-                    ELogStatus.Error);
+                    ELogStatus.Critical);
                 // The button was disabled before the download, so its state is recomputed after a
                 // failure.
                 UpdateInstallButton();

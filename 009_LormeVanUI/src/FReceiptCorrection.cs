@@ -225,7 +225,7 @@ namespace LormeVan.UI
             selectedDocument = _selectedDocument;
             InitializeComponent();
 
-            lblHeader.Text = selectedDocument.OperType == ECodeOperationType.Income
+            lblHeader.Text = selectedDocument.OperType == ECodeOperationType.Sale
                 ? string.Format("Чек коррекции прихода №{0} от {1:dd.MM.yyyy}", selectedDocument.ReceiptNumber, selectedDocument.CreatedDateTime)
                 : string.Format("Чек коррекции возврата прихода №{0} от {1:dd.MM.yyyy}", selectedDocument.ReceiptNumber, selectedDocument.CreatedDateTime);
 
@@ -274,21 +274,21 @@ namespace LormeVan.UI
             {
                 switch ((ECodeTypePay)type.ID)
                 {
-                    case ECodeTypePay.Sbp:
+                    case ECodeTypePay.PayQR:
                         if (!PosService.ActiveSbpTerminals().Any())
                         {
                             continue;
                         }
 
                         break;
-                    case ECodeTypePay.Card:
+                    case ECodeTypePay.CreditCard:
                         if (!Configuration_v2.GetBool("PayCard", true))
                         {
                             continue;
                         }
 
                         break;
-                    case ECodeTypePay.Beznal:
+                    case ECodeTypePay.Bank:
                         if (!Configuration_v2.GetBool("PayBank", true))
                         {
                             continue;
@@ -302,7 +302,7 @@ namespace LormeVan.UI
                         }
 
                         break;
-                    case ECodeTypePay.Kredit:
+                    case ECodeTypePay.Credit:
                         if (!Configuration_v2.GetBool("PayCredit", true))
                         {
                             continue;
@@ -316,7 +316,7 @@ namespace LormeVan.UI
                         }
 
                         break;
-                    case ECodeTypePay.None:
+                    case ECodeTypePay.Multi:
                     case ECodeTypePay.Cashless:
                     case ECodeTypePay.CashlessOut:
                         continue;
@@ -388,7 +388,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FReceiptCorrection.LoadDocument]", ELogStatus.Info);
+                AppLogs.MessageLog(ex, "Method [FReceiptCorrection.LoadDocument]", ELogStatus.Information);
             }
         }
 
@@ -1319,9 +1319,9 @@ namespace LormeVan.UI
                 ECodeOperationType right = selectedDocument.OperType;
                 // A cancel carries the opposite sign of the document. Income cancels with
                 // IncomeReturn, and every other type cancels with Income.
-                ECodeOperationType cancel = right == ECodeOperationType.Income
-                    ? ECodeOperationType.IncomeReturn
-                    : ECodeOperationType.Income;
+                ECodeOperationType cancel = right == ECodeOperationType.Sale
+                    ? ECodeOperationType.RefundClient
+                    : ECodeOperationType.Sale;
 
                 foreach (var group in pieces.GroupBy(piece => piece.Group))
                 {

@@ -194,11 +194,11 @@ namespace LormeVan.UI
             switch ((EModelScale)cbTypeDevice.SelectedValue)
             {
                 case EModelScale.MassaK_NT:
-                case EModelScale.MetlerToledo:
+                case EModelScale.Mettler_Toledo_Tiger:
                 case EModelScale.Acom:
                 case EModelScale.Dialog06:
                 case EModelScale.Hprt:
-                case EModelScale.Digi:
+                case EModelScale.Digi_CSV:
                 case EModelScale.CASType_II:
                     cbTest.Text = "Получить вес";
                     cbConnectType.SelectedIndex = 0;
@@ -229,7 +229,7 @@ namespace LormeVan.UI
                     // picks up the new model's default.
                     tbIPPort.Text = string.IsNullOrWhiteSpace(tbIPPort.Text) ? "192.168.0.254:5001" : tbIPPort.Text;
                     break;
-                case EModelScale.Rongta:
+                case EModelScale.RongtaRls:
                     cbConnectType.SelectedIndex = 1;
                     ConnectionCotrolsChange();
                     chbCodeInPLU.Visible = true;
@@ -244,7 +244,7 @@ namespace LormeVan.UI
                     break;
                 case EModelScale.SMTP2:
                 case EModelScale.SmartShell2:
-                case EModelScale.MassaR:
+                case EModelScale.MASSA_K_R:
                 case EModelScale.AtolSmartShell2:
                 case EModelScale.SmartR:
                     ConnectionCotrolsChange();
@@ -322,27 +322,27 @@ namespace LormeVan.UI
         {
             switch ((EModelScale)cbTypeDevice.SelectedValue)
             {
-                case EModelScale.MetlerToledo:
+                case EModelScale.Mettler_Toledo_Tiger:
                 case EModelScale.Acom:
                 case EModelScale.Dialog06:
                 case EModelScale.Hprt:
                 case EModelScale.Cas_ER:
-                case EModelScale.Digi:
+                case EModelScale.Digi_CSV:
                 case EModelScale.CASType_II:
                     if (string.IsNullOrEmpty(cbCOMNumber.Text))
                     {
-                        AppLogs.MessageLog("Сохранение не возможно, нет доступных COM портов!", ELogStatus.Error);
+                        AppLogs.MessageLog("Сохранение не возможно, нет доступных COM портов!", ELogStatus.Critical);
                         return;
                     }
                     break;
                 case EModelScale.MassaK_PC:
                     if (string.IsNullOrEmpty(cbCOMNumber.Text) && cbConnectType.SelectedIndex == 0)
                     {
-                        AppLogs.MessageLog("Сохранение не возможно, нет доступных COM портов!", ELogStatus.Error);
+                        AppLogs.MessageLog("Сохранение не возможно, нет доступных COM портов!", ELogStatus.Critical);
                         return;
                     }
                     break;
-                case EModelScale.Rongta:
+                case EModelScale.RongtaRls:
                 case EModelScale.SMTP2:
                 case EModelScale.SmartShell2:
                 case EModelScale.MassaKUSB:
@@ -350,7 +350,7 @@ namespace LormeVan.UI
                 case EModelScale.UniversalDriverExchange:
                 case EModelScale.ShtrihWeight:
                 case EModelScale.MassaRWeight:
-                case EModelScale.MassaR:
+                case EModelScale.MASSA_K_R:
                 case EModelScale.Gvai:
                 case EModelScale.ScalesDriver:
                 case EModelScale.AtolSmartShell2:
@@ -453,19 +453,19 @@ namespace LormeVan.UI
             switch ((EModelScale)cbTypeDevice.SelectedValue)
             {
                 case EModelScale.MassaK_NT:
-                case EModelScale.MetlerToledo:
+                case EModelScale.Mettler_Toledo_Tiger:
                 case EModelScale.Acom:
                 case EModelScale.Dialog06:
                 case EModelScale.Hprt:
                 case EModelScale.Cas_ER:
-                case EModelScale.Digi:
+                case EModelScale.Digi_CSV:
                 case EModelScale.MassaK_PC:
                 case EModelScale.CASType_II:
                 case EModelScale.ShtrihWeightCom:
                     TestScale();
                     break;
                 case EModelScale.SMTP2:
-                case EModelScale.Rongta:
+                case EModelScale.RongtaRls:
                 case EModelScale.SmartShell2:
                 case EModelScale.MassaKUSB:
                 case EModelScale.Virtual:
@@ -473,7 +473,7 @@ namespace LormeVan.UI
                 case EModelScale.UniversalDriverExchange:
                 case EModelScale.ShtrihWeight:
                 case EModelScale.MassaRWeight:
-                case EModelScale.MassaR:
+                case EModelScale.MASSA_K_R:
                 case EModelScale.Gvai:
                 case EModelScale.ScalesDriver:
                 case EModelScale.AtolSmartShell2:
@@ -481,7 +481,7 @@ namespace LormeVan.UI
                     ProgrammingScale();
                     break;
                 default:
-                    AppLogs.MessageLog("Странно, но по какой-то причине для этих весов мы не реализовали ни тестирования, ни выгрузки. Пожалуйста сообщите нам об этом.", ELogStatus.Info, false);
+                    AppLogs.MessageLog("Странно, но по какой-то причине для этих весов мы не реализовали ни тестирования, ни выгрузки. Пожалуйста сообщите нам об этом.", ELogStatus.Information, false);
                     break;
             }
         }
@@ -491,7 +491,7 @@ namespace LormeVan.UI
             decimal weight = SPHandler.GetScaleWeight(cbConnectType.SelectedIndex, (int)cbTypeDevice.SelectedValue, cbCOMNumber.Text, ConvertString.ToInt(cbBaudRate.Text), tbIPPort.Text, 300, deviceId, decimal.Zero, ConvertString.ToInt(cbDivider.Text));
             // The weight is shown with three decimals in the current culture, so 1.5 reads as
             // 1.500.
-            AppLogs.MessageLog(string.Format("Полученный вес: {0:0.000}", weight), ELogStatus.Info);
+            AppLogs.MessageLog(string.Format("Полученный вес: {0:0.000}", weight), ELogStatus.Information);
         }
 
         /// <summary>
@@ -534,11 +534,11 @@ namespace LormeVan.UI
             WaitPlease.Close();
             if (ok)
             {
-                AppLogs.MessageLog(ScaleService.WithLoadSummary("Выгрузка товаров в весы " + device.Name + " успешно завершена"), ELogStatus.Info);
+                AppLogs.MessageLog(ScaleService.WithLoadSummary("Выгрузка товаров в весы " + device.Name + " успешно завершена"), ELogStatus.Information);
             }
             else
             {
-                AppLogs.MessageLog("Не удалось корректно завершить выгрузку товаров в весы " + device.Name, ELogStatus.Error);
+                AppLogs.MessageLog("Не удалось корректно завершить выгрузку товаров в весы " + device.Name, ELogStatus.Critical);
             }
         }
 
@@ -662,14 +662,14 @@ namespace LormeVan.UI
             switch (model)
             {
                 case EModelScale.Virtual:
-                    AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, ELogStatus.Error);
+                    AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, ELogStatus.Critical);
                     deviceId = string.IsNullOrWhiteSpace(deviceId) ? "1" : deviceId;
                     ShtrihPrint shtrihPrint = new ShtrihPrint(deviceId);
                     deviceId = shtrihPrint.ShowProperties();
                     Text += " ЛУ: " + deviceId;
                     break;
                 case EModelScale.ShtrihWeightCom:
-                    AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, ELogStatus.Error);
+                    AppLogs.MessageLog(Lang.ДляЗаписиНастроекМожетПотребоватьсяЗапускПрограммыИлиДрайвераШтрихаОтИмениАдминистратораДрайверИспользуетЗаписьНастроекЛогическихУстройствВРеестр, ELogStatus.Critical);
                     deviceId = string.IsNullOrWhiteSpace(deviceId) ? "1" : deviceId;
                     using (ShtrihPrintWeight spwh = new ShtrihPrintWeight(deviceId))
                     {
@@ -936,13 +936,13 @@ namespace LormeVan.UI
 
                 if (string.IsNullOrWhiteSpace(path))
                 {
-                    AppLogs.MessageLog("Путь не указан", ELogStatus.Error);
+                    AppLogs.MessageLog("Путь не указан", ELogStatus.Critical);
                     return;
                 }
 
                 if (!Directory.Exists(path))
                 {
-                    AppLogs.MessageLog($"Путь [{path}] не найден", ELogStatus.Error);
+                    AppLogs.MessageLog($"Путь [{path}] не найден", ELogStatus.Critical);
                     return;
                 }
 
@@ -952,7 +952,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FScalesEdit_v2.OpenFolder]", ELogStatus.Crash);
+                AppLogs.MessageLog(ex, "Method [FScalesEdit_v2.OpenFolder]", ELogStatus.Critical);
             }
         }
         private void btnOpenFolder_Click(object sender, EventArgs e)

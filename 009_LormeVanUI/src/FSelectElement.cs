@@ -13,7 +13,7 @@ namespace LormeVan.UI
         /// <summary>
         /// Выбранная структура файла
         /// </summary>
-        public EDataType DataType { get; private set; } = EDataType.BarcodeOnly;
+        public EDataType DataType { get; private set; } = EDataType.Barcode;
 
         /// <summary>
         /// Конструктор
@@ -27,15 +27,15 @@ namespace LormeVan.UI
         {
             if (rbBarcodeAndQuantity.Checked)
             {
-                DataType = EDataType.BarcodeAndQuantity;
+                DataType = EDataType.BarcodeQuantity;
             }
             else if (rbGoodIDQuantity.Checked)
             {
-                DataType = EDataType.GoodIDQuantity;
+                DataType = EDataType.CodeQuantity;
             }
             else
             {
-                DataType = EDataType.BarcodeOnly;
+                DataType = EDataType.Barcode;
             }
             DialogResult = DialogResult.OK;
         }

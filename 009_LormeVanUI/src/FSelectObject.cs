@@ -73,12 +73,12 @@ namespace LormeVan.UI
                 // checked again here.
                 if(cbData.Text == databaseName)
                 {
-                    AppLogs.MessageLog(Lang.АктивнаяБазаСовпадаетСВыбранной, ELogStatus.Информация, true);
+                    AppLogs.MessageLog(Lang.АктивнаяБазаСовпадаетСВыбранной, ELogStatus.Information, true);
                     return;
                 }
                 if(!DatabaseManager.CheckWhoseDatabase(cbData.Text))
                 {
-                    AppLogs.MessageLog(Lang.ВыбраннаяБазаНеПринадлежитКПрограммнымПродуктамMiDays, ELogStatus.Ошибка, true);
+                    AppLogs.MessageLog(Lang.ВыбраннаяБазаНеПринадлежитКПрограммнымПродуктамMiDays, ELogStatus.Critical, true);
                     return;
                 }
                 CurrentSettings_v2.SetSetting("DataBaseName", cbData.Text);

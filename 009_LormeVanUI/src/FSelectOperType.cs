@@ -32,12 +32,12 @@ namespace LormeVan.UI
                 PaymentsTypes.GetAll();
                 items = PaymentsTypes.AllTypes.Select(t => new ItemSimple(t.ID, t.Name)).ToList();
             }
-            else if (formMethod == EFormMethod.ChangeTaxSystem)
+            else if (formMethod == EFormMethod.TaxSystem)
             {
                 Text = Lang.СНО;
                 items = ItemType.TaxTypes().Select(t => new ItemSimple(t.ID, t.Name)).ToList();
             }
-            else if (formMethod == EFormMethod.ChangeVatgroup)
+            else if (formMethod == EFormMethod.VatGroup)
             {
                 Text = Lang.НДС;
                 items = TeltaRexData.VATs.Select(v => new ItemSimple(v.ID, v.DisplayName)).ToList();

@@ -96,7 +96,7 @@ namespace LormeVan.UI
             // The role must be known before ApplyRoleLayout and the cue and subject visuals, since
             // all of them branch on it. InitializeComponent comes first because they all touch its
             // controls.
-            isSupportRole = CurrentSettings_v2.ActiveUser.Role == ERoleName.Support;
+            isSupportRole = CurrentSettings_v2.ActiveUser.Role == ERoleName.Поддержка;
             ResolveConfigAndDevicePaths();
             ApplyRoleLayout();
             ApplyFieldCues();
@@ -246,7 +246,7 @@ namespace LormeVan.UI
                 // reaches the portal.
                 if (string.IsNullOrWhiteSpace(patnerName) || string.IsNullOrWhiteSpace(password))
                 {
-                    AppLogs.MessageLog("Укажите логин и пароль личного кабинета.", ELogStatus.Error);
+                    AppLogs.MessageLog("Укажите логин и пароль личного кабинета.", ELogStatus.Critical);
                     return;
                 }
 
@@ -255,26 +255,26 @@ namespace LormeVan.UI
                 // it.
                 if (string.IsNullOrWhiteSpace(planFixTaskId) && subject.Length < 3)
                 {
-                    AppLogs.MessageLog("Укажите тему обращения (не короче 3 символов).", ELogStatus.Error);
+                    AppLogs.MessageLog("Укажите тему обращения (не короче 3 символов).", ELogStatus.Critical);
                     return;
                 }
 
                 if (description.Length < 3)
                 {
-                    AppLogs.MessageLog("Укажите описание ситуации.", ELogStatus.Error);
+                    AppLogs.MessageLog("Укажите описание ситуации.", ELogStatus.Critical);
                     return;
                 }
 
                 if (description.Length > MessageHardLimitCabinet)
                 {
-                    AppLogs.MessageLog($"Описание слишком длинное (максимум {MessageHardLimitCabinet} символов).", ELogStatus.Error);
+                    AppLogs.MessageLog($"Описание слишком длинное (максимум {MessageHardLimitCabinet} символов).", ELogStatus.Critical);
                     return;
                 }
 
                 string authError;
                 if (!LicenseAPI.TryRequestCabinetToken(patnerName, password, out token, out authError))
                 {
-                    AppLogs.MessageLog(authError, ELogStatus.Error);
+                    AppLogs.MessageLog(authError, ELogStatus.Critical);
                     return;
                 }
 
@@ -283,7 +283,7 @@ namespace LormeVan.UI
                 string supportInfoError;
                 if (!LicenseAPI.TryGetUnoSupportStatus(token, out supportActive, out planFixConfigured, out supportInfoError))
                 {
-                    AppLogs.MessageLog(supportInfoError, ELogStatus.Error);
+                    AppLogs.MessageLog(supportInfoError, ELogStatus.Critical);
                     return;
                 }
 
@@ -291,7 +291,7 @@ namespace LormeVan.UI
                 // a send that cannot go through.
                 if (!planFixConfigured)
                 {
-                    AppLogs.MessageLog("У партнёра не настроена связь с PlanFix. Обращение отправить нельзя.", ELogStatus.Error);
+                    AppLogs.MessageLog("У партнёра не настроена связь с PlanFix. Обращение отправить нельзя.", ELogStatus.Critical);
                     return;
                 }
 
@@ -311,7 +311,7 @@ namespace LormeVan.UI
 
                 if (!TryBuildZip(out tempPath, out zipPath, out string zipError))
                 {
-                    AppLogs.MessageLog(zipError, ELogStatus.Error);
+                    AppLogs.MessageLog(zipError, ELogStatus.Critical);
                     return;
                 }
 
@@ -319,7 +319,7 @@ namespace LormeVan.UI
                 string submitError;
                 if (!LicenseAPI.TrySendUnoSupportTicket(token, subject, description, planFixTaskId, zipPath, out ticketNumber, out submitError))
                 {
-                    AppLogs.MessageLog(string.IsNullOrWhiteSpace(submitError) ? "При отправке обращения что-то пошло не так. Подробности в лог файле." : submitError, ELogStatus.Error);
+                    AppLogs.MessageLog(string.IsNullOrWhiteSpace(submitError) ? "При отправке обращения что-то пошло не так. Подробности в лог файле." : submitError, ELogStatus.Critical);
                     return;
                 }
 
@@ -331,7 +331,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "При отправке обращения что-то пошло не так. Подробности в лог файле.", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "При отправке обращения что-то пошло не так. Подробности в лог файле.", ELogStatus.Critical);
             }
             finally
             {
@@ -351,7 +351,7 @@ namespace LormeVan.UI
             {
                 if (string.IsNullOrWhiteSpace(tbPatnerName.Text))
                 {
-                    AppLogs.MessageLog("Представьтесь, пожалуйста!", ELogStatus.Error);
+                    AppLogs.MessageLog("Представьтесь, пожалуйста!", ELogStatus.Critical);
                     return;
                 }
 
@@ -384,13 +384,13 @@ namespace LormeVan.UI
 
                 if (!TryBuildZip(out tempPath, out zipPath, out string zipError))
                 {
-                    AppLogs.MessageLog(zipError, ELogStatus.Error);
+                    AppLogs.MessageLog(zipError, ELogStatus.Critical);
                     return;
                 }
 
                 if (!Telegram_api.SendDocument(message, zipPath, out long idMessage))
                 {
-                    AppLogs.MessageLog("При отправке сообщения в техподдержку что-то пошло не так. Подробности в лог файле.", ELogStatus.Error);
+                    AppLogs.MessageLog("При отправке сообщения в техподдержку что-то пошло не так. Подробности в лог файле.", ELogStatus.Critical);
                     return;
                 }
 
@@ -417,7 +417,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "При отправке сообщения в техподдержку что-то пошло не так. Подробности в лог файле.", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "При отправке сообщения в техподдержку что-то пошло не так. Подробности в лог файле.", ELogStatus.Critical);
             }
             finally
             {
@@ -561,7 +561,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Не удалось собрать архив вложений.", ELogStatus.Error, false);
+                AppLogs.MessageLog(ex, "Не удалось собрать архив вложений.", ELogStatus.Critical, false);
                 error = "Не удалось собрать архив вложений.";
                 return false;
             }
@@ -618,7 +618,7 @@ namespace LormeVan.UI
             if (!File.Exists(path) && !Directory.Exists(path))
             {
                 if (!string.IsNullOrWhiteSpace(missingMessage))
-                    AppLogs.MessageLog(missingMessage, ELogStatus.Error);
+                    AppLogs.MessageLog(missingMessage, ELogStatus.Critical);
                 return;
             }
 
@@ -672,7 +672,7 @@ namespace LormeVan.UI
             {
                 AppLogs.MessageLog(isSupportRole
                     ? "Суммарный размер вложений больше 10 МБ. Уберите часть файлов или папок и повторите отправку."
-                    : "Размер ранее выбранных файлов слишком большой для отправки.", ELogStatus.Error);
+                    : "Размер ранее выбранных файлов слишком большой для отправки.", ELogStatus.Critical);
                 return false;
             }
             return true;
@@ -706,7 +706,7 @@ namespace LormeVan.UI
             {
                 AppLogs.MessageLog(isSupportRole
                     ? "Размер ранее выбранных файлов не позволяет добавить ещё. Суммарный лимит 10 МБ."
-                    : "Размер ранее выбранных файлов не позволяет добавить еще файл. Пожалуйста, при необходимости добавить еще файлов создайте новое обращение в техподдержку.", ELogStatus.Error);
+                    : "Размер ранее выбранных файлов не позволяет добавить еще файл. Пожалуйста, при необходимости добавить еще файлов создайте новое обращение в техподдержку.", ELogStatus.Critical);
                 return false;
             }
             return true;
@@ -738,7 +738,7 @@ namespace LormeVan.UI
                 || string.Equals(path, configFile, StringComparison.OrdinalIgnoreCase)
                 || string.Equals(path, logFile, StringComparison.OrdinalIgnoreCase))
             {
-                AppLogs.MessageLog("Вы хотите удалить файл со служебной информацией. Удаление невозможно.", ELogStatus.Error);
+                AppLogs.MessageLog("Вы хотите удалить файл со служебной информацией. Удаление невозможно.", ELogStatus.Critical);
                 return;
             }
 
@@ -746,19 +746,19 @@ namespace LormeVan.UI
             // toggle state and the list in step.
             if (string.Equals(path, deviceFile, StringComparison.OrdinalIgnoreCase))
             {
-                AppLogs.MessageLog("Снимите выбор «Оборудование». Ручное удаление невозможно.", ELogStatus.Error);
+                AppLogs.MessageLog("Снимите выбор «Оборудование». Ручное удаление невозможно.", ELogStatus.Critical);
                 return;
             }
 
             if (string.Equals(path, Paths.GetPathTemplateLabel, StringComparison.OrdinalIgnoreCase))
             {
-                AppLogs.MessageLog("Снимите выбор «Этикетки». Ручное удаление невозможно.", ELogStatus.Error);
+                AppLogs.MessageLog("Снимите выбор «Этикетки». Ручное удаление невозможно.", ELogStatus.Critical);
                 return;
             }
 
             if (string.Equals(path, Paths.GetPathTemplateReceipt, StringComparison.OrdinalIgnoreCase))
             {
-                AppLogs.MessageLog("Снимите выбор «Шаблоны чеков». Ручное удаление невозможно.", ELogStatus.Error);
+                AppLogs.MessageLog("Снимите выбор «Шаблоны чеков». Ручное удаление невозможно.", ELogStatus.Critical);
                 return;
             }
 
@@ -812,7 +812,7 @@ namespace LormeVan.UI
             var fi = new FileInfo(dlg.FileName);
             if (fi.Length > MaxExtraItemBytes)
             {
-                AppLogs.MessageLog("К сожалению, размер файла превышает допустимый. Пожалуйста, отправьте его обычным способом", ELogStatus.Error);
+                AppLogs.MessageLog("К сожалению, размер файла превышает допустимый. Пожалуйста, отправьте его обычным способом", ELogStatus.Critical);
                 return;
             }
 
@@ -829,7 +829,7 @@ namespace LormeVan.UI
             var size = DirSize(new DirectoryInfo(dlg.SelectedPath));
             if (size > MaxExtraItemBytes)
             {
-                AppLogs.MessageLog("К сожалению, размер выбранной папки превышает допустимый. Пожалуйста, отправьте ее обычным способом", ELogStatus.Error);
+                AppLogs.MessageLog("К сожалению, размер выбранной папки превышает допустимый. Пожалуйста, отправьте ее обычным способом", ELogStatus.Critical);
                 return;
             }
 

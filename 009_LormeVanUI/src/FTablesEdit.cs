@@ -51,9 +51,9 @@ namespace LormeVan.UI
             #endregion
 
             // Auto-generation of the code is offered only when adding a record.
-            chbAutoCode.Enabled = (typeChange != TypesChanges.Update);
+            chbAutoCode.Enabled = (typeChange != TypesChanges.Change);
 
-            pCheck.Enabled = (typeChange != TypesChanges.Update);
+            pCheck.Enabled = (typeChange != TypesChanges.Change);
 
             Text = string.Format("Стол: {0}", "" + tbDisplayName.Text);
 
@@ -72,13 +72,13 @@ namespace LormeVan.UI
             {
                 // None keeps the modal dialog open so the highlighted fields can be corrected.
                 DialogResult = DialogResult.None;
-                AppLogs.MessageLog("Данные заполнены не верно. Некорректные поля подсвечены красным цветом.", ELogStatus.WARN, true);
+                AppLogs.MessageLog("Данные заполнены не верно. Некорректные поля подсвечены красным цветом.", ELogStatus.Warning, true);
                 return;
             }
 
             switch (typeChange)
             {
-                case TypesChanges.AddNew:
+                case TypesChanges.Создание:
                 case TypesChanges.AddForNew:
                     if (!table.Add())
                     {
@@ -86,7 +86,7 @@ namespace LormeVan.UI
                         return;
                     }
                     break;
-                case TypesChanges.Update:
+                case TypesChanges.Change:
                     if (!table.Update())
                     {
                         DialogResult = DialogResult.None;
@@ -172,8 +172,8 @@ namespace LormeVan.UI
             {
                 if (string.IsNullOrWhiteSpace(c.Text))
                 {
-                    pCheck.Enabled = (typeChange != TypesChanges.Update);
-                    chbAutoCode.Enabled = (typeChange != TypesChanges.Update);
+                    pCheck.Enabled = (typeChange != TypesChanges.Change);
+                    chbAutoCode.Enabled = (typeChange != TypesChanges.Change);
                     // Unchecking here raises CheckedChanged again; with an empty code that just
                     // refocuses the code box.
                     chbAutoCode.Checked = false;
@@ -280,7 +280,7 @@ namespace LormeVan.UI
             catch (Exception ex)
             {
                 // Errors are logged and swallowed so that closing is never blocked.
-                BusinesLogic.AppLogs.MessageLog(ex, "Ошибка сериализация формы столы", ELogStatus.ERROR, false, true);
+                BusinesLogic.AppLogs.MessageLog(ex, "Ошибка сериализация формы столы", ELogStatus.Critical, false, true);
             }
         }
 
@@ -304,7 +304,7 @@ namespace LormeVan.UI
                 // Setting Checked below raises CheckedChanged. For new records the flag is cleared
                 // first, so the handler fills in a generated code. For updates it stays true, so
                 // the handler only moves focus.
-                if (typeChange == TypesChanges.AddNew || typeChange == TypesChanges.AddForNew)
+                if (typeChange == TypesChanges.Создание || typeChange == TypesChanges.AddForNew)
                     IsFirstStart = false;
                 else
                     IsFirstStart = true;
@@ -313,7 +313,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                BusinesLogic.AppLogs.MessageLog(ex, "Ошибка десериализация формы столы", ELogStatus.ERROR, false, true);
+                BusinesLogic.AppLogs.MessageLog(ex, "Ошибка десериализация формы столы", ELogStatus.Critical, false, true);
             }
         }
 
@@ -352,8 +352,8 @@ namespace LormeVan.UI
                 newValueText = tbLocation.Text;
             }
 
-            AppLogs.MessageLog($"Массовое изменение для [{DisplayName}] выполнено. Для отображения изменений требуется обязательно перезапустить справочник.", ELogStatus.ERROR, true);
-            ApplicationLog.AddRecord($"Пользователь изменил [{DisplayName}] на [{newValueText}] для всех столов.", ELogStatus.WARN, "MiDays Commerce");
+            AppLogs.MessageLog($"Массовое изменение для [{DisplayName}] выполнено. Для отображения изменений требуется обязательно перезапустить справочник.", ELogStatus.Critical, true);
+            ApplicationLog.AddRecord($"Пользователь изменил [{DisplayName}] на [{newValueText}] для всех столов.", ELogStatus.Warning, "MiDays Commerce");
         }
 
         private void lblHeader_Click(object sender, EventArgs e)

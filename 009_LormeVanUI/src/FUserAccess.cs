@@ -985,7 +985,7 @@ namespace LormeVan.UI
         {
             List<User_v3> users = UsersOnForm();
             // A null result is treated as no groups, so every user falls into the unassigned node.
-            accessGroups = DictionaryGroups.GetGroupsList(ECodeDataType.UserGroups, 0, "")
+            accessGroups = DictionaryGroups.GetGroupsList(ECodeDataType.Users, 0, "")
                 ?? new List<DictionaryGroups>();
             placedGroupIds.Clear();
 

@@ -63,8 +63,8 @@ namespace LormeVan.UI
             dtpBirthday.DataBindings.Add("Value", user, "Birthday", false, DataSourceUpdateMode.OnPropertyChanged);
             cbStatus.DataBindings.Add("SelectedIndex", user, "Status", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            chbAutoCode.Enabled = typeChange != TypesChanges.Edit;
-            pbCheck.Enabled = typeChange != TypesChanges.Edit;
+            chbAutoCode.Enabled = typeChange != TypesChanges.Change;
+            pbCheck.Enabled = typeChange != TypesChanges.Change;
 
             SecurityLoad();
 
@@ -88,8 +88,8 @@ namespace LormeVan.UI
             var users = TeltaRexData.Users.Where(u => u.RoleID == 1 && u.Status == 1).ToList();
             if (users.Count == 1 && user.RoleID == 1)
             {
-                cbStatus.Enabled = typeChange != TypesChanges.Edit;
-                cbRoles.Enabled = typeChange != TypesChanges.Edit;
+                cbStatus.Enabled = typeChange != TypesChanges.Change;
+                cbRoles.Enabled = typeChange != TypesChanges.Change;
             }
 
             if (CurrentSettings_v2.ActiveUser.ID == user.ID)
@@ -98,7 +98,7 @@ namespace LormeVan.UI
                 cbRoles.Enabled = false;
             }
 
-            if (CurrentSettings_v2.ActiveUser.Role > ERoleName.Manager)
+            if (CurrentSettings_v2.ActiveUser.Role > ERoleName.Администратор)
             {
                 tbCode.Enabled = false;
                 tbPosition.Enabled = false;
@@ -136,14 +136,14 @@ namespace LormeVan.UI
             if (!CheckDataSave())
             {
                 DialogResult = DialogResult.None;
-                AppLogs.MessageLog("Данные заполнены не верно. Некорректные поля подсвечены красным цветом.", ELogStatus.SIMPLE, true);
+                AppLogs.MessageLog("Данные заполнены не верно. Некорректные поля подсвечены красным цветом.", ELogStatus.Warning, true);
                 return;
             }
 
             switch (typeChange)
             {
-                case TypesChanges.New:
-                case TypesChanges.Copy:
+                case TypesChanges.Создание:
+                case TypesChanges.Копирование:
                     if (!user.Add())
                     {
                         DialogResult = DialogResult.None;
@@ -152,7 +152,7 @@ namespace LormeVan.UI
                     DialogResult = DialogResult.OK;
                     break;
 
-                case TypesChanges.Edit:
+                case TypesChanges.Change:
                     if (!user.Update())
                     {
                         DialogResult = DialogResult.None;
@@ -337,8 +337,8 @@ namespace LormeVan.UI
             {
                 if (String.IsNullOrWhiteSpace(c.Text))
                 {
-                    pbCheck.Enabled = typeChange != TypesChanges.Edit;
-                    chbAutoCode.Enabled = typeChange != TypesChanges.Edit;
+                    pbCheck.Enabled = typeChange != TypesChanges.Change;
+                    chbAutoCode.Enabled = typeChange != TypesChanges.Change;
                     chbAutoCode.Checked = false;
                 }
                 else
@@ -691,11 +691,11 @@ namespace LormeVan.UI
                     Location = new System.Drawing.Point(SerializationData.FormEdit.LocationX, SerializationData.FormEdit.LocationY);
                     switch (typeChange)
                     {
-                        case TypesChanges.New:
-                        case TypesChanges.Copy:
+                        case TypesChanges.Создание:
+                        case TypesChanges.Копирование:
                             IsFirstStart = false;
                             break;
-                        case TypesChanges.Edit:
+                        case TypesChanges.Change:
                         default:
                             IsFirstStart = true;
                             break;

@@ -231,7 +231,7 @@ namespace LormeVan.UI
 
         private void bsaSelectGroups_Click(object sender, EventArgs e)
         {
-            using (var frm = new FDictionaryGroups(ECodeDataType.Good, groupsId))
+            using (var frm = new FDictionaryGroups(ECodeDataType.Goods, groupsId))
             {
                 if (frm.ShowDialog(this) != DialogResult.OK)
                 {

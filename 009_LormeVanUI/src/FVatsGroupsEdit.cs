@@ -66,7 +66,7 @@ namespace LormeVan.UI
                 tbVatValue.BackColor = Color.LightSalmon;
                 // None keeps the modal dialog open so the user can correct the input.
                 DialogResult = DialogResult.None;
-                AppLogs.MessageLog(Lang.ДанныеЗаполненыНеВерноНекорректныеПоляПодсвеченыКраснымЦветом, ELogStatus.Alert, true);
+                AppLogs.MessageLog(Lang.ДанныеЗаполненыНеВерноНекорректныеПоляПодсвеченыКраснымЦветом, ELogStatus.Warning, true);
                 return;
             }
             tbVatValue.BackColor = Color.White;
@@ -75,13 +75,13 @@ namespace LormeVan.UI
             if (!CheckDataSave())
             {
                 DialogResult = DialogResult.None;
-                AppLogs.MessageLog(Lang.ДанныеЗаполненыНеВерноНекорректныеПоляПодсвеченыКраснымЦветом, ELogStatus.Alert, true);
+                AppLogs.MessageLog(Lang.ДанныеЗаполненыНеВерноНекорректныеПоляПодсвеченыКраснымЦветом, ELogStatus.Warning, true);
                 return;
             }
 
             switch (typesChanges)
             {
-                case TypesChanges.Add:
+                case TypesChanges.Создание:
 
                     // If the save fails, the method returns without ending the edit or setting a
                     // result, so the dialog stays open.
@@ -94,11 +94,11 @@ namespace LormeVan.UI
                     ((DataRowView)bsDSpecial.Current)["DisplayName"] = vatGood.DisplayName;
                     ((DataRowView)bsDSpecial.Current)["VatValue"] = vatGood.VatValue;
 
-                    ApplicationLog.AddRecord(string.Format("Создана новая группа НДС [{0}]", vatGood.DisplayName), ELogStatus.System, "TeltaRex Commerce");
+                    ApplicationLog.AddRecord(string.Format("Создана новая группа НДС [{0}]", vatGood.DisplayName), ELogStatus.Information, "TeltaRex Commerce");
 
                     break;
 
-                case TypesChanges.Update:
+                case TypesChanges.Change:
 
                     if (!vatGood.UpdateVAT()) return;
 
@@ -106,7 +106,7 @@ namespace LormeVan.UI
                     ((DataRowView)bsDSpecial.Current)["DisplayName"] = vatGood.DisplayName;
                     ((DataRowView)bsDSpecial.Current)["VatValue"] = vatGood.VatValue;
 
-                    ApplicationLog.AddRecord(string.Format("Редакция группы НДС [{0}]", vatGood.DisplayName), ELogStatus.System, "TeltaRex Commerce");
+                    ApplicationLog.AddRecord(string.Format("Редакция группы НДС [{0}]", vatGood.DisplayName), ELogStatus.Information, "TeltaRex Commerce");
 
                     break;
             }
@@ -143,7 +143,7 @@ namespace LormeVan.UI
 
         private void FVatsGroupsEdit_Load(object sender, EventArgs e)
         {
-            if (typesChanges != TypesChanges.Update)
+            if (typesChanges != TypesChanges.Change)
                 return;
 
             chbAutoCode.Enabled = false;

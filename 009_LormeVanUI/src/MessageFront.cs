@@ -66,7 +66,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, $"Method [{nameof(MessageFront)}.{nameof(CloseInfo)}]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, $"Method [{nameof(MessageFront)}.{nameof(CloseInfo)}]", ELogStatus.Critical, false, true);
             }
         }
 
@@ -142,7 +142,7 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
             }
         }
         #endregion
@@ -179,7 +179,7 @@ namespace LormeVan.UI
         public static bool ShowProof(string message, string caption = "", string textApply = "", string textOk = "", string textCancel = "Отмена")
         {
             // The message is logged as an error on every call, even when the prompt is skipped.
-            AppLogs.MessageLog(message, ELogStatus.Error, false);
+            AppLogs.MessageLog(message, ELogStatus.Critical, false);
 
             // With Foolproof off, the prompt is skipped and the action is treated as confirmed.
             if (!CurrentSettings_v2.Foolproof) return true;
@@ -289,7 +289,7 @@ namespace LormeVan.UI
             catch (Exception ex)
             {
                 // Any exception is logged and reported as Cancel.
-                AppLogs.MessageLog(ex, "", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
                 return EDialogResult.Cancel;
             }
         }

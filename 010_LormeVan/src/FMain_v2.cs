@@ -55,9 +55,9 @@ namespace LormeVan
             AddPage(dictionaries, "tsmiTables", "Столы", () => new FDictionary { TypeData = (int)ECodeDataType.Tables });
             AddPage(dictionaries, "tsmiEquipment", "Оборудование", () => new FDictionary { TypeData = (int)ECodeDataType.Equipment });
             AddPage(dictionaries, "tsmiBeerTaps", "Пивные краны", () => new FDictionary { TypeData = (int)ECodeDataType.BeerTaps });
-            AddDialog(dictionaries, "tsmiMeasures", "Единицы измерения", () => new FDictionarySpecial { TypeData = ECodeDataType.Measure });
-            AddDialog(dictionaries, "tsmiVatGroups", "Группы НДС", () => new FDictionarySpecial { TypeData = ECodeDataType.VATGroup });
-            AddDialog(dictionaries, "tsmiCurrencies", "Валюты", () => new FDictionarySpecial { TypeData = ECodeDataType.Currency });
+            AddDialog(dictionaries, "tsmiMeasures", "Единицы измерения", () => new FDictionarySpecial { TypeData = ECodeDataType.GoodsMeasures });
+            AddDialog(dictionaries, "tsmiVatGroups", "Группы НДС", () => new FDictionarySpecial { TypeData = ECodeDataType.VatsGroups });
+            AddDialog(dictionaries, "tsmiCurrencies", "Валюты", () => new FDictionarySpecial { TypeData = ECodeDataType.Currencies });
             AddDialog(dictionaries, "tsmiRates", "Тарифы", () => new FRates());
 
             var documents = AddGroup("tsmiDocuments", "Документы");

@@ -92,7 +92,7 @@ namespace LormeVan
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка сериализация формы планировщика", ELogStatus.System, false, true);
+                AppLogs.MessageLog(ex, "Ошибка сериализация формы планировщика", ELogStatus.Information, false, true);
             }
         }
 
@@ -117,7 +117,7 @@ namespace LormeVan
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка десериализация формы планировщика.", ELogStatus.System, false, true);
+                AppLogs.MessageLog(ex, "Ошибка десериализация формы планировщика.", ELogStatus.Information, false, true);
             }
         }
 
@@ -143,19 +143,19 @@ namespace LormeVan
             // A TypeID outside the listed values leaves the item's color unchanged.
             switch ((ETypeTask)scheduler.TypeID)
             {
-                case ETypeTask.Basic:
+                case ETypeTask.Task:
                     item.ApplyColor(Color.Gainsboro);
                     break;
-                case ETypeTask.Important:
+                case ETypeTask.Call:
                     item.ApplyColor(Color.Red);
                     break;
-                case ETypeTask.Important2:
+                case ETypeTask.Email:
                     item.ApplyColor(Color.DarkOrange);
                     break;
-                case ETypeTask.Appointment:
+                case ETypeTask.Meeting:
                     item.ApplyColor(Color.YellowGreen);
                     break;
-                case ETypeTask.Another:
+                case ETypeTask.Other:
                     item.ApplyColor(Color.Tomato);
                     break;
             }

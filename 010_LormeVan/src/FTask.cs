@@ -127,7 +127,7 @@ namespace LormeVan
             // A name made only of whitespace counts as empty.
             if (string.IsNullOrWhiteSpace(ktbTaskName.Text))
             {
-                AppLogs.MessageLog("Имя задачи не может быть пустым", ELogStatus.Error, true);
+                AppLogs.MessageLog("Имя задачи не может быть пустым", ELogStatus.Critical, true);
                 return;
             }
 
@@ -136,14 +136,14 @@ namespace LormeVan
             if (kdtpEndDate.Value < kdtpStartDate.Value)
             {
                 AppLogs.MessageLog("Дата/время окончания задачи не может быть раньше даты/времени начала",
-                    ELogStatus.Error, true);
+                    ELogStatus.Critical, true);
                 return;
             }
 
             if (kdtpStartDate.Value > kdtpEndDate.Value)
             {
                 AppLogs.MessageLog("Дата/время начала не может быть позже даты/времени окончания задачи",
-                    ELogStatus.Error, true);
+                    ELogStatus.Critical, true);
                 return;
             }
 

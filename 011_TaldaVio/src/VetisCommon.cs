@@ -80,7 +80,7 @@ namespace TaldaVio
 				// The inner exception message is preferred because it usually carries the
 				// transport-level cause.
 				var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 		}
@@ -107,7 +107,7 @@ namespace TaldaVio
 			catch (Exception ex)
 			{
 				var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Не удалось установить соединение c ВЕТИС(Справочники).\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Не удалось установить соединение c ВЕТИС(Справочники).\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 		}
@@ -134,7 +134,7 @@ namespace TaldaVio
 			catch (Exception ex)
 			{
 				var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Не удалось установить соединение c ВЕТИС(ЦЕРБЕР).\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Не удалось установить соединение c ВЕТИС(ЦЕРБЕР).\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 		}
@@ -207,19 +207,19 @@ namespace TaldaVio
 						msg = fInfo.error?.Length > 0 ? string.Concat(fInfo.error[0].Value, "(", fInfo.error[0].code, ")") : fInfo.message;
 					}
 				}
-				Report(AppLogs.MessageLog($"Возникла ошибка при работе с ВЕТИС.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Возникла ошибка при работе с ВЕТИС.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 			catch (CommunicationException cex)
 			{
 				var msg = cex.InnerException == null ? cex.Message : cex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 			catch (Exception ex)
 			{
 				var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 		}
@@ -255,7 +255,7 @@ namespace TaldaVio
 				if (responseApp.application.status == ApplicationStatus.REJECTED)
 				{
 					string error = responseApp.application.errors?.Length > 0 ? $"\nОтвет сервиса:\n{responseApp.application.errors[0].Value}" : string.Empty;
-					Report(AppLogs.MessageLog($"Получен отказ от ВЕТИС по транзакции {applicationId}.{error}", ELogStatus.Error));
+					Report(AppLogs.MessageLog($"Получен отказ от ВЕТИС по транзакции {applicationId}.{error}", ELogStatus.Critical));
 					return false;
 				}
 				resultWrapper = responseApp.application.result;
@@ -265,13 +265,13 @@ namespace TaldaVio
 			catch (CommunicationException cex)
 			{
 				var msg = cex.InnerException == null ? cex.Message : cex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 			catch (Exception ex)
 			{
 				var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 		}
@@ -355,19 +355,19 @@ namespace TaldaVio
 						}
 					}
 				}
-				Report(AppLogs.MessageLog($"Возникла ошибка при работе с ВЕТИС.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Возникла ошибка при работе с ВЕТИС.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 			catch (CommunicationException cex)
 			{
 				var msg = cex.InnerException == null ? cex.Message : cex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 			catch (Exception ex)
 			{
 				var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 		}
@@ -531,19 +531,19 @@ namespace TaldaVio
 						}
 					}
 				}
-				Report(AppLogs.MessageLog($"Возникла ошибка при работе с ВЕТИС.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Возникла ошибка при работе с ВЕТИС.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 			catch (CommunicationException cex)
 			{
 				var msg = cex.InnerException == null ? cex.Message : cex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Не удалось установить соединение.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 			catch (Exception ex)
 			{
 				var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
-				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Error));
+				Report(AppLogs.MessageLog($"Неопознанная ошибка.\nОтвет сервиса:\n{msg}", ELogStatus.Critical));
 				return false;
 			}
 		}

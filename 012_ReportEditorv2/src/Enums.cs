@@ -218,21 +218,5 @@ namespace ReportEditor_v2
         /// </summary>
         [Description("Выбор стола")]
         TableTypeOne = 602,
-
-        /// <summary>
-        /// Имена пресетов фильтров редактора: те же значения, что и у основных членов.
-        /// </summary>
-        [Description("Текстовое поле")]
-        ftEmpty = TextBoxType,
-        [Description("Период дат")]
-        ftPeriod = Period,
-        [Description("Выбор партнёра (Мульти выбор)")]
-        ftPartner = PartnerType,
-        [Description("Выбор товара (Мульти выбор)")]
-        ftGood = GoodType,
-        [Description("Выбор объекта (Мульти выбор)")]
-        ftObject = ObjectType,
-        [Description("Выбор пользователя (Мульти выбор)")]
-        ftUser = UserType,
     }
 }

@@ -559,7 +559,7 @@ namespace ReportEditor_v2
                 {
                 Name = $"Filter{SelectedTemplate.Filters.Count + 1}",
                 CaptionValue = "Новый фильтр",
-                Type = (int)EFilterType.ftEmpty,
+                Type = (int)EFilterType.TextBoxType,
                 Value = ""
                 };
             // The new filter is added only if the dialog is accepted; a cancelled dialog discards
@@ -682,7 +682,7 @@ namespace ReportEditor_v2
                     {
                     Name = "Period",
                     CaptionValue = "Период",
-                    Type = (int)EFilterType.ftPeriod,
+                    Type = (int)EFilterType.Period,
                     Value = "@Period",
                     IsRequiredField = true
                     },
@@ -690,35 +690,35 @@ namespace ReportEditor_v2
                     {
                     Name = "Partner",
                     CaptionValue = "Партнёр",
-                    Type = (int)EFilterType.ftPartner,
+                    Type = (int)EFilterType.PartnerType,
                     Value = "AND P.ID IN (@Partner)"
                     },
                 "good" => new TemplateFilters
                     {
                     Name = "Good",
                     CaptionValue = "Товар",
-                    Type = (int)EFilterType.ftGood,
+                    Type = (int)EFilterType.GoodType,
                     Value = "AND G.ID IN (@Good)"
                     },
                 "object" => new TemplateFilters
                     {
                     Name = "Object",
                     CaptionValue = "Объект",
-                    Type = (int)EFilterType.ftObject,
+                    Type = (int)EFilterType.ObjectType,
                     Value = "AND Ob.ID IN (@Object)"
                     },
                 "user" => new TemplateFilters
                     {
                     Name = "User",
                     CaptionValue = "Пользователь",
-                    Type = (int)EFilterType.ftUser,
+                    Type = (int)EFilterType.UserType,
                     Value = "AND U.ID IN (@User)"
                     },
                 _ => new TemplateFilters
                     {
                     Name = $"Filter{SelectedTemplate.Filters.Count + 1}",
                     CaptionValue = "Новый фильтр",
-                    Type = (int)EFilterType.ftEmpty,
+                    Type = (int)EFilterType.TextBoxType,
                     Value = ""
                     }
                 };

@@ -82,7 +82,7 @@ namespace LormeVan.Modules.TelraTix
             string barcode = GeneratedBarcode.GetBarcodeAttributePrefix();
             if (string.IsNullOrEmpty(barcode))
             {
-                AppLogs.MessageLog("Не удалось получить штрихкод для вещи", ELogStatus.Error, true);
+                AppLogs.MessageLog("Не удалось получить штрихкод для вещи", ELogStatus.Critical, true);
                 return;
             }
 
@@ -116,7 +116,7 @@ namespace LormeVan.Modules.TelraTix
 
             if (!helper.Save())
             {
-                AppLogs.MessageLog("Не удалось сохранить строку документа прихода", ELogStatus.Error, true);
+                AppLogs.MessageLog("Не удалось сохранить строку документа прихода", ELogStatus.Critical, true);
                 return;
             }
 

@@ -69,7 +69,7 @@ namespace LormeVan.Modules.TelraTix
                 // exists and nothing is created.
                 if (bsData.Find("Name", recordName) != -1)
                 {
-                    BusinesLogic.AppLogs.MessageLog("Группа [" + recordName + "] уже существует", BusinesLogic.ELogStatus.Error, true);
+                    BusinesLogic.AppLogs.MessageLog("Группа [" + recordName + "] уже существует", BusinesLogic.ELogStatus.Critical, true);
                     return;
                 }
                 recordId = BusinesLogic.DictionaryGroups.CreateGroup(BusinesLogic.ECodeDataType.Goods, cbName.Text, 0);
@@ -83,7 +83,7 @@ namespace LormeVan.Modules.TelraTix
                 // combo box is refused here, while groups have no such check.
                 if (cbName.Items.IndexOf(recordName) == -1)
                 {
-                    BusinesLogic.AppLogs.MessageLog("Выбранное имя [" + recordName + "] не присутствует в списке разрешенных имён. Товар с таким именем не может быть создан.", BusinesLogic.ELogStatus.Error, true);
+                    BusinesLogic.AppLogs.MessageLog("Выбранное имя [" + recordName + "] не присутствует в списке разрешенных имён. Товар с таким именем не может быть создан.", BusinesLogic.ELogStatus.Critical, true);
                     return;
                 }
                 // Duplicates are judged per group: the same name may exist in another group, but
@@ -91,7 +91,7 @@ namespace LormeVan.Modules.TelraTix
                 BusinesLogic.Good_v3 good = BusinesLogic.TeltaRexData.Goods.FirstOrDefault(g => g.DisplayName == recordName && g.GroupID == groupId);
                 if (good != null)
                 {
-                    BusinesLogic.AppLogs.MessageLog("Товар [" + recordName + "] в выбранной группе уже существует", BusinesLogic.ELogStatus.Error, true);
+                    BusinesLogic.AppLogs.MessageLog("Товар [" + recordName + "] в выбранной группе уже существует", BusinesLogic.ELogStatus.Critical, true);
                     return;
                 }
                 // VATs is refreshed before use so the first entry below comes from current data.

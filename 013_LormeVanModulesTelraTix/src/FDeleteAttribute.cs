@@ -61,7 +61,7 @@ namespace LormeVan.Modules.TelraTix
 
             if (!attribute.Remove())
             {
-                AppLogs.MessageLog($"Не удалось удалить вещь со штрихкодом [{barcode}]", ELogStatus.Error, true);
+                AppLogs.MessageLog($"Не удалось удалить вещь со штрихкодом [{barcode}]", ELogStatus.Critical, true);
                 return;
             }
 

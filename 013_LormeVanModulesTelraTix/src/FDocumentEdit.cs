@@ -35,7 +35,7 @@ namespace LormeVan.Modules.TelraTix
             {
                 if (String.IsNullOrWhiteSpace(tbDokList.Text))
                 {
-                    AppLogs.MessageLog("Не введены номера документов. Продолжение невозможно", ELogStatus.Error, true);
+                    AppLogs.MessageLog("Не введены номера документов. Продолжение невозможно", ELogStatus.Critical, true);
                     return;
                 }
     
@@ -328,7 +328,7 @@ namespace LormeVan.Modules.TelraTix
                 // empty list makes UpdateDok do nothing.
                 if (listGrouping == null)
                 {
-                    AppLogs.MessageLog("Документы не были подгружены. Продолжение невозможно", ELogStatus.Error, true);
+                    AppLogs.MessageLog("Документы не были подгружены. Продолжение невозможно", ELogStatus.Critical, true);
                     return;
                 }
 
@@ -386,7 +386,7 @@ namespace LormeVan.Modules.TelraTix
                 // listGrouping; it acts on all matching items in the documents.
                 if (listGrouping == null)
                 {
-                    AppLogs.MessageLog("Документы не были подгружены. Продолжение невозможно", ELogStatus.Error, true);
+                    AppLogs.MessageLog("Документы не были подгружены. Продолжение невозможно", ELogStatus.Critical, true);
                     return;
                 }
 

@@ -85,7 +85,7 @@ namespace LormeVan.Modules.TelraTix
             catch (Exception ex)
             {
                 AppLogs.MessageLog($"Произошла непредвиденная ошибка, рекомендуется обратиться к специалисту.",
-                    ELogStatus.Message, true);
+                    ELogStatus.Information, true);
                 AppLogs.MessageLog(ex, $"Метод [FMHTransfer.btnStart_Click]", ELogStatus.Warning);
             }           
         }
@@ -130,7 +130,7 @@ namespace LormeVan.Modules.TelraTix
             {
                 // When the query fails, 0 is returned. The caller then uses 0 as the parent for
                 // the next segment, so later segments are created at the root.
-                AppLogs.MessageLog(ex, "MethodName: FMHTransfer.GetGroupID", ELogStatus.Message);
+                AppLogs.MessageLog(ex, "MethodName: FMHTransfer.GetGroupID", ELogStatus.Information);
                 return 0;
             }
         }
@@ -256,7 +256,7 @@ namespace LormeVan.Modules.TelraTix
                                 ECodeOperationType.Purchase,
                                 opData,
                                 0,
-                                EDocStatusType.Current);
+                                EDocStatusType.NotDefined);
 
                 using (XLWorkbook workbook = new XLWorkbook(fstream))
                 {
@@ -358,7 +358,7 @@ namespace LormeVan.Modules.TelraTix
                         PriceIn = 0,
                         PriceOut = goodAttribute.PriceOut,
                         Note = $"Перемещение из [{tbTransferCity.Text}]",
-                        Status = (int)EDocStatusType.Current
+                        Status = (int)EDocStatusType.NotDefined
                     };
 
                     OHelper.AddRowPurchase(op, "");
@@ -383,7 +383,7 @@ namespace LormeVan.Modules.TelraTix
             catch (Exception ex)
             {
                 AppLogs.MessageLog($"Произошла непредвиденная ошибка, рекомендуется обратиться к специалисту.",
-                    ELogStatus.Message, true);
+                    ELogStatus.Information, true);
                 AppLogs.MessageLog(ex, $"Метод [FMHTransfer.btnTransferIn_Click]", ELogStatus.Warning);
             }
         }

@@ -139,7 +139,7 @@ namespace LormeVan.Modules.TelraTix
                 // button then keeps its designer state: disabled and showing "started".
                 if (!DateTime.TryParse(TelraTix.TelraTixDiscount, out DateTime lastDateLog))
                 {
-                    AppLogs.MessageLog("Не удается получить дату цикла скидок", ELogStatus.WARNING);
+                    AppLogs.MessageLog("Не удается получить дату цикла скидок", ELogStatus.Warning);
 
                     return;
                 }
@@ -296,7 +296,7 @@ namespace LormeVan.Modules.TelraTix
 
                     // Goods that became Deleted or Temporary after their button was created keep
                     // whatever visibility they already had.
-                    if (status == EDictionaryStatus.Deleted || status == EDictionaryStatus.Temporary)
+                    if (status == EDictionaryStatus.Hidden || status == EDictionaryStatus.Draft)
                     {
                         btn.ResumeLayout();
 
@@ -323,7 +323,7 @@ namespace LormeVan.Modules.TelraTix
             // attribute dialog.
             if (string.IsNullOrWhiteSpace(tbAttributeGroup.Text))
             {
-                AppLogs.MessageLog("Имя цикла не может быть пустым", ELogStatus.WARNING, true);
+                AppLogs.MessageLog("Имя цикла не может быть пустым", ELogStatus.Warning, true);
 
                 tbAttributeGroup.Focus();
 
@@ -375,7 +375,7 @@ namespace LormeVan.Modules.TelraTix
 
             if (!labelInfo.Exists)
             {
-                AppLogs.MessageLog("Не найден файл этикетки для печати. Пожалуйста обратитесь к специалисту.", ELogStatus.WARNING, true);
+                AppLogs.MessageLog("Не найден файл этикетки для печати. Пожалуйста обратитесь к специалисту.", ELogStatus.Warning, true);
                 return;
             }
 
@@ -398,11 +398,11 @@ namespace LormeVan.Modules.TelraTix
                 // other failure is logged as an error.
                 if (_ex.Message.Contains("(Parameter)"))
                 {
-                    AppLogs.MessageLog(_ex, Lang.ДляДаннойЭтикеткиНетВсехНеобходимыхДанныхИлиЭтикеткаСодержитОшибкиПечатьНеВозможнаВыМожетеОтредактироватьЭтикетуЧерезДизайнер, ELogStatus.DEBUG, true, false);
+                    AppLogs.MessageLog(_ex, Lang.ДляДаннойЭтикеткиНетВсехНеобходимыхДанныхИлиЭтикеткаСодержитОшибкиПечатьНеВозможнаВыМожетеОтредактироватьЭтикетуЧерезДизайнер, ELogStatus.Special, true, false);
                 }
                 else
                 {
-                    AppLogs.MessageLog(_ex, Lang.ПечатьЭтикеткиНеВозможноЗавершитьУспешноОбратитесьПожалуйстаКСпециалисту, ELogStatus.ERROR, true, true);
+                    AppLogs.MessageLog(_ex, Lang.ПечатьЭтикеткиНеВозможноЗавершитьУспешноОбратитесьПожалуйстаКСпециалисту, ELogStatus.Critical, true, true);
                 }
             }
         }
@@ -620,7 +620,7 @@ namespace LormeVan.Modules.TelraTix
             }
             catch (Exception _ex)
             {
-                AppLogs.MessageLog(_ex, "", ELogStatus.DEBUG);
+                AppLogs.MessageLog(_ex, "", ELogStatus.Special);
             }
         }
 
@@ -658,7 +658,7 @@ namespace LormeVan.Modules.TelraTix
             }
 
             // The log text is taken from MessageLog's return value.
-            ApplicationLog.AddWithSource(AppLogs.MessageLog(Lang.ПользовательПодтвердилЗапускЦиклаСкидок, ELogStatus.DEBUG), Text);
+            ApplicationLog.AddWithSource(AppLogs.MessageLog(Lang.ПользовательПодтвердилЗапускЦиклаСкидок, ELogStatus.Special), Text);
 
             // The start date is written both to configuration and to the in-memory copy. The
             // constructor parses it back with the current culture on the next launch.
@@ -700,11 +700,11 @@ namespace LormeVan.Modules.TelraTix
             {
                 if (_ex.Message.Contains("(Parameter)"))
                 {
-                    AppLogs.MessageLog(_ex, Lang.ДляДаннойЭтикеткиНетВсехНеобходимыхДанныхИлиЭтикеткаСодержитОшибкиПечатьНеВозможнаВыМожетеОтредактироватьЭтикетуЧерезДизайнер, ELogStatus.DEBUG, true, false);
+                    AppLogs.MessageLog(_ex, Lang.ДляДаннойЭтикеткиНетВсехНеобходимыхДанныхИлиЭтикеткаСодержитОшибкиПечатьНеВозможнаВыМожетеОтредактироватьЭтикетуЧерезДизайнер, ELogStatus.Special, true, false);
                 }
                 else
                 {
-                    AppLogs.MessageLog(_ex, Lang.ПечатьЭтикеткиНеВозможноЗавершитьУспешноОбратитесьПожалуйстаКСпециалисту, ELogStatus.ERROR, true, true);
+                    AppLogs.MessageLog(_ex, Lang.ПечатьЭтикеткиНеВозможноЗавершитьУспешноОбратитесьПожалуйстаКСпециалисту, ELogStatus.Critical, true, true);
                 }
             }
         }
@@ -746,11 +746,11 @@ namespace LormeVan.Modules.TelraTix
             {
                 if (_ex.Message.Contains("(Parameter)"))
                 {
-                    AppLogs.MessageLog(_ex, Lang.ДляДаннойЭтикеткиНетВсехНеобходимыхДанныхИлиЭтикеткаСодержитОшибкиПечатьНеВозможнаВыМожетеОтредактироватьЭтикетуЧерезДизайнер, ELogStatus.DEBUG, true, false);
+                    AppLogs.MessageLog(_ex, Lang.ДляДаннойЭтикеткиНетВсехНеобходимыхДанныхИлиЭтикеткаСодержитОшибкиПечатьНеВозможнаВыМожетеОтредактироватьЭтикетуЧерезДизайнер, ELogStatus.Special, true, false);
                 }
                 else
                 {
-                    AppLogs.MessageLog(_ex, Lang.ПечатьЭтикеткиНеВозможноЗавершитьУспешноОбратитесьПожалуйстаКСпециалисту, ELogStatus.ERROR, true, true);
+                    AppLogs.MessageLog(_ex, Lang.ПечатьЭтикеткиНеВозможноЗавершитьУспешноОбратитесьПожалуйстаКСпециалисту, ELogStatus.Critical, true, true);
                 }
             }
         }

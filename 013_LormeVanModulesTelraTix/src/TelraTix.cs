@@ -249,7 +249,7 @@ namespace LormeVan.Modules.TelraTix
                 Configuration_v2.AddUpdate("TelraTixMethodDiscount", val);
 
                 // Logged only when a new cycle has actually been started.
-                ApplicationLog.AddRecord(AppLogs.MessageLog($"Выполнен автоматический запуск скидок МегаХенд", ELogStatus.Info, false), ELogStatus.Info, "TeltaRex Commerce");
+                ApplicationLog.AddRecord(AppLogs.MessageLog($"Выполнен автоматический запуск скидок МегаХенд", ELogStatus.Information, false), ELogStatus.Information, "TeltaRex Commerce");
             }
         }
     }
@@ -473,7 +473,7 @@ namespace LormeVan.Modules.TelraTix
             }
             catch (Exception exc)
             {
-                AppLogs.MessageLog(exc, $"TelraTixDiscount Deserialize{exc.ToString()}", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(exc, $"TelraTixDiscount Deserialize{exc.ToString()}", ELogStatus.Information, false, true);
                 return false;
             }
             return true;

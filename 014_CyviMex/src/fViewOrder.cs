@@ -118,13 +118,13 @@ namespace CyviMex
 				// the row keeps whatever style it last had.
 				if (ord.CookDetails == null || !ord.CookDetails.Any())
 				{
-					AppLogs.MessageLog("CookDetails не заполнен в выбранном заказе", ELogStatus.DEBUGGING);
+					AppLogs.MessageLog("CookDetails не заполнен в выбранном заказе", ELogStatus.Special);
 					return;
 				}
 				OrderDetails cook = ord.CookDetails.FirstOrDefault(x => x.ID == row.ID);
 				if (cook == null)
 				{
-					AppLogs.MessageLog($"CookDetails не найден по row.ID [{row.ID}]", ELogStatus.DEBUGGING);
+					AppLogs.MessageLog($"CookDetails не найден по row.ID [{row.ID}]", ELogStatus.Special);
 					return;
 				}
 
@@ -148,7 +148,7 @@ namespace CyviMex
 			}
 			catch (Exception ex)
 			{
-				AppLogs.MessageLog(ex, "", ELogStatus.DEBUGGING);
+				AppLogs.MessageLog(ex, "", ELogStatus.Special);
 			}
 		}
 

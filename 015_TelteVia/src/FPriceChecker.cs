@@ -239,7 +239,7 @@ namespace TelteVia
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [SearchGood]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "Method [SearchGood]", ELogStatus.Critical, false, true);
                 this.GetGoodInfo(null);
             }
         }

@@ -37,7 +37,7 @@ namespace CylaRen
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [DBManagerEDO.GetDocsBase]", ELogStatus.Error);
+                AppLogs.MessageLog(e, "Method [DBManagerEDO.GetDocsBase]", ELogStatus.Critical);
                 return null;
             }
         }
@@ -81,7 +81,7 @@ namespace CylaRen
             catch (Exception e)
             {
                 // Errors are logged and swallowed, so callers cannot tell that the write failed.
-                AppLogs.MessageLog(e, "Method [DBManagerEDO.AddUpdateDoc]", ELogStatus.Error);
+                AppLogs.MessageLog(e, "Method [DBManagerEDO.AddUpdateDoc]", ELogStatus.Critical);
             }
         }
     }

@@ -43,7 +43,7 @@ namespace CylaRen {
             markCodeType = EMarkCodeType.NotAMark;
 
             if (string.IsNullOrWhiteSpace(ktbSearch.Text)) {
-                lblMessage.Text = AppLogs.MessageLog("Марка не считана, повторите попытку", ELogStatus.Error, false);
+                lblMessage.Text = AppLogs.MessageLog("Марка не считана, повторите попытку", ELogStatus.Critical, false);
                 ktbSearch.Focus();
                 return;
             }
@@ -51,7 +51,7 @@ namespace CylaRen {
             // A scanner emulates a keyboard, so with Caps Lock on the letter case of the read code
             // is inverted. The input is cleared and must be scanned again.
             if (IsKeyLocked(Keys.Capital)) {
-                lblMessage.Text = AppLogs.MessageLog("Нажата клавиша CAPS LOCK. Считанная марка не корректна.", ELogStatus.Error, false);
+                lblMessage.Text = AppLogs.MessageLog("Нажата клавиша CAPS LOCK. Считанная марка не корректна.", ELogStatus.Critical, false);
                 lblMessage.Font = new Font("Verdana", 12, FontStyle.Bold, GraphicsUnit.Point, 204);
                 lblMessage.ForeColor = Color.Red;
                 lblCapsLock.Visible = true;
@@ -65,7 +65,7 @@ namespace CylaRen {
             itemMark = MarkProduction.ToMarkType(ktbSearch.Text, out _);
             if (itemMark.MarkCodeType == EMarkCodeType.NotAMark) {
                 lblMessage.Text = AppLogs.MessageLog(
-                    $"Считанный код [{itemMark.Value}] не является акцизным штрихкодом или маркой", ELogStatus.Error, false);
+                    $"Считанный код [{itemMark.Value}] не является акцизным штрихкодом или маркой", ELogStatus.Critical, false);
                 lblMessage.Font = new Font("Verdana", 12, FontStyle.Bold, GraphicsUnit.Point, 204);
                 lblMessage.ForeColor = Color.Red;
                 ktbSearch.Clear();
@@ -123,7 +123,7 @@ namespace CylaRen {
                 lblMessage.Text =
                     AppLogs.MessageLog(
                         Lang.ДействиеНеБылоПодтвержденоПриВозникновенииПроблемыСМаркойЗдесьОтобразитсяДополнительнаяИнформация,
-                        ELogStatus.Error, false);
+                        ELogStatus.Critical, false);
                 lblMessage.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 204);
                 lblMessage.ForeColor = SystemColors.ControlText;
                 btnOK.Text = "OK (F9)";

@@ -203,8 +203,8 @@ namespace CylaRen
                                 if (tmpGood == null)
                                     return;
                                 Good = tmpGood;
-                                ApplicationLog.AddRecord($"Пользователь Выбрал товар. Строка № {NumStr} ID товара {Id}", ELogStatus.Info, "TeltaRex. ЭДО");
-                                ApplicationLog.AddRecord($"После сохранения документа имя для товара с кодом [{tmpGood.Code}], [{tmpGood.DisplayName}] будет заменено на [{this.DisplayName}]", ELogStatus.Info, "TeltaRex Commerce");
+                                ApplicationLog.AddRecord($"Пользователь Выбрал товар. Строка № {NumStr} ID товара {Id}", ELogStatus.Information, "TeltaRex. ЭДО");
+                                ApplicationLog.AddRecord($"После сохранения документа имя для товара с кодом [{tmpGood.Code}], [{tmpGood.DisplayName}] будет заменено на [{this.DisplayName}]", ELogStatus.Information, "TeltaRex Commerce");
                                 // The chosen item takes the display name of the current line
                                 // before Good is switched, so the document name wins after saving.
                                 tmpGood.DisplayName = this.DisplayName;

@@ -95,7 +95,7 @@ namespace CylaRen
 
                 if (!isReport && doc.Status != 0)
                 {
-                    AppLogs.MessageLog("Статус документа не позволяет его удалить", ELogStatus.Stop, true);
+                    AppLogs.MessageLog("Статус документа не позволяет его удалить", ELogStatus.Critical, true);
                     return;
                 }
 
@@ -113,7 +113,7 @@ namespace CylaRen
 
                 if (!doc.Update())
                 {
-                    AppLogs.MessageLog("Удалить документ не удалось", ELogStatus.Stop, true);
+                    AppLogs.MessageLog("Удалить документ не удалось", ELogStatus.Critical, true);
                     return;
                 }
 
@@ -134,7 +134,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "", ELogStatus.Stop, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
             }
         }
 
@@ -248,18 +248,18 @@ namespace CylaRen
         {
             if (curObject == null)
             {
-                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Critical, true);
                 return;
             }
 
-            AppLogs.MessageLog("Создание документа постановки на кран", ELogStatus.Stop, false);
+            AppLogs.MessageLog("Создание документа постановки на кран", ELogStatus.Critical, false);
 
             fWriteOffExcise fWriteOffExcise = new fWriteOffExcise(methods, curObject.ID, 1000);
 
             if (fWriteOffExcise.ShowDialog() != DialogResult.OK) { return; }
 
             docList.Add(fWriteOffExcise.doc);
-            AppLogs.MessageLog($"Документ постановки на кран № [{fWriteOffExcise.doc.DocNumber}] создан", ELogStatus.Stop, false);
+            AppLogs.MessageLog($"Документ постановки на кран № [{fWriteOffExcise.doc.DocNumber}] создан", ELogStatus.Critical, false);
         }
 
         private void btnViewDoc_Click(object sender, EventArgs e)
@@ -318,7 +318,7 @@ namespace CylaRen
         {
             if (curObject == null)
             {
-                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Critical, true);
                 return;
             }
 
@@ -337,26 +337,26 @@ namespace CylaRen
         {
             if (string.IsNullOrWhiteSpace(curOrganization.IdentityNumber))
             {
-                AppLogs.MessageLog("Не заполнен ИНН организации! Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Не заполнен ИНН организации! Продолжение невозможно", ELogStatus.Critical, true);
                 return false;
             }
 
             if (curOrganization.IdentityNumber.Length == 10 && string.IsNullOrWhiteSpace(curObject.TaxNumber))
             {
-                AppLogs.MessageLog("Не заполнен КПП объекта! Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Не заполнен КПП объекта! Продолжение невозможно", ELogStatus.Critical, true);
                 return false;
             }
 
             if (curOrganization.IdentityNumber.Length != 10
                 && curOrganization.IdentityNumber.Length != 12)
             {
-                AppLogs.MessageLog("Неверно заполнен ИНН организации! Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Неверно заполнен ИНН организации! Продолжение невозможно", ELogStatus.Critical, true);
                 return false;
             }
 
             if (curOrganization.IdentityNumber.Length == 12 && string.IsNullOrWhiteSpace(curObject.AddressCode))
             {
-                AppLogs.MessageLog("Не заполнен ФИАС ИД объекта! Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Не заполнен ФИАС ИД объекта! Продолжение невозможно", ELogStatus.Critical, true);
                 return false;
             }
 
@@ -435,7 +435,7 @@ namespace CylaRen
 
             string resultSending = methods.CreateDoc(productGroup);
 
-            AppLogs.MessageLog("Ответ ГИС МТ на документ [Постановка на кран]:\n " + resultSending, ELogStatus.Stop, false);
+            AppLogs.MessageLog("Ответ ГИС МТ на документ [Постановка на кран]:\n " + resultSending, ELogStatus.Critical, false);
 
             if (string.IsNullOrWhiteSpace(resultSending))
             {
@@ -457,7 +457,7 @@ namespace CylaRen
             {
                 foreach (WriteBeer item in list)
                 {
-                    AppLogs.MessageLog($"Марка [{item.Cis}]. Изменён статус на [{(int)EStatusExcise.ConnectTap}] - [Отправлено в ЧЗ]", ELogStatus.Stop, false);
+                    AppLogs.MessageLog($"Марка [{item.Cis}]. Изменён статус на [{(int)EStatusExcise.ConnectTap}] - [Отправлено в ЧЗ]", ELogStatus.Critical, false);
                     Excises.AddExcise(item.Cis, EStatusExcise.ConnectTap, curObject.ID, item.GoodID, 0M, "", "", 0);
                 }
             }
@@ -846,7 +846,7 @@ namespace CylaRen
         {
             if (curObject == null)
             {
-                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Critical, true);
                 return;
             }
 
@@ -891,12 +891,12 @@ namespace CylaRen
 
             if (scanException != null)
             {
-                AppLogs.MessageLog(scanException, "", ELogStatus.Stop, false, true);
+                AppLogs.MessageLog(scanException, "", ELogStatus.Critical, false, true);
                 return;
             }
             if (!string.IsNullOrWhiteSpace(scanError))
             {
-                AppLogs.MessageLog(scanError, ELogStatus.Stop, true);
+                AppLogs.MessageLog(scanError, ELogStatus.Critical, true);
                 return;
             }
             if (result == null || result.Snapshot == null)
@@ -919,7 +919,7 @@ namespace CylaRen
         {
             if (curObject == null)
             {
-                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Critical, true);
                 return;
             }
 
@@ -958,12 +958,12 @@ namespace CylaRen
 
             if (scanException != null)
             {
-                AppLogs.MessageLog(scanException, "", ELogStatus.Stop, false, true);
+                AppLogs.MessageLog(scanException, "", ELogStatus.Critical, false, true);
                 return;
             }
             if (!string.IsNullOrWhiteSpace(scanError))
             {
-                AppLogs.MessageLog(scanError, ELogStatus.Stop, true);
+                AppLogs.MessageLog(scanError, ELogStatus.Critical, true);
                 return;
             }
             if (result == null || result.Snapshot == null)
@@ -1000,7 +1000,7 @@ namespace CylaRen
 
             if (!doc.Add())
             {
-                AppLogs.MessageLog("Данные получены, сохранить документ не удалось", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Данные получены, сохранить документ не удалось", ELogStatus.Critical, true);
                 doc = null;
                 return false;
             }
@@ -1022,7 +1022,7 @@ namespace CylaRen
 
             if (!doc.Add())
             {
-                AppLogs.MessageLog("Данные получены, сохранить документ не удалось", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Данные получены, сохранить документ не удалось", ELogStatus.Critical, true);
                 doc = null;
                 return false;
             }
@@ -1036,7 +1036,7 @@ namespace CylaRen
             string error;
             if (!ExpirationSnapshot.TryLoad(row.FileData, out snapshot, out error))
             {
-                AppLogs.MessageLog(error, ELogStatus.Stop, true);
+                AppLogs.MessageLog(error, ELogStatus.Critical, true);
                 return;
             }
 
@@ -1052,7 +1052,7 @@ namespace CylaRen
             string error;
             if (!BalanceSnapshot.TryLoad(row.FileData, out snapshot, out error))
             {
-                AppLogs.MessageLog(error, ELogStatus.Stop, true);
+                AppLogs.MessageLog(error, ELogStatus.Critical, true);
                 return;
             }
 
@@ -1082,7 +1082,7 @@ namespace CylaRen
         {
             if (curObject == null)
             {
-                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Stop, true);
+                AppLogs.MessageLog("Объект не выбран. Продолжение невозможно", ELogStatus.Critical, true);
                 return;
             }
 

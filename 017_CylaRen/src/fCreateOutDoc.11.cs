@@ -88,7 +88,7 @@ namespace CylaRen {
                 // load here.
                 return template != null;
             } catch (Exception exception) {
-                AppLogs.MessageLog(exception, "Method [UpdTemplate.TryLoad]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(exception, "Method [UpdTemplate.TryLoad]", ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -105,7 +105,7 @@ namespace CylaRen {
                 File.WriteAllText(filePath, json);
                 return true;
             } catch (Exception exception) {
-                AppLogs.MessageLog(exception, "Method [UpdTemplate.Save]", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(exception, "Method [UpdTemplate.Save]", ELogStatus.Critical, false, true);
                 return false;
             }
         }

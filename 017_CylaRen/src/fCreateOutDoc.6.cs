@@ -461,8 +461,8 @@ namespace CylaRen
                 // alphabetically.
                 List<Good_v3> goods = CurrentSettings_v2.FastSearchGoodFront == 2
                     //в диалоге создания документа лимит 100, нет смысла возвращать ВСЕ товары, таких запросов должно быть мало, в любом случае будут вызываться события кнопок вверх, вниз и Esc
-                    ? TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.DELETED && (g.DisplayName.ToLower().Contains(textSearch) || g.Code.ToLower().Contains(textSearch))).Take(100).OrderBy(g => g.DisplayName).ToList()
-                    : TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.DELETED &&
+                    ? TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden && (g.DisplayName.ToLower().Contains(textSearch) || g.Code.ToLower().Contains(textSearch))).Take(100).OrderBy(g => g.DisplayName).ToList()
+                    : TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden &&
                         (g.DisplayName.ToLower().Contains(textSearch) || g.Code.ToLower().Contains(textSearch)))
                     .Take(100)
                     .OrderBy(g => g.DisplayName).ToList();
@@ -518,7 +518,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [Name.CreateFastSearchWithList]", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "Method [Name.CreateFastSearchWithList]", ELogStatus.Critical);
             }
         }
 
@@ -627,7 +627,7 @@ namespace CylaRen
             {
                 TypeData = (int)ECodeDataType.Goods,
                 PriceGroupID = opData.PriceGroupID,
-                TypeChange = (int)TypesChanges.Edit,
+                TypeChange = (int)TypesChanges.Change,
                 ObjectID = opData.Object.ID,
                 TypeOperation = opData.TypeOperation,
                 IsFilterQuantity = isFilterQuantity,

@@ -491,8 +491,8 @@ namespace CylaRen
 
             FDictionary f = new FDictionary()
             {
-                TypeData = (int)ECodeDataType.Organization,
-                TypeChange = (int)ECodeDataType.Organization
+                TypeData = (int)ECodeDataType.Organizations,
+                TypeChange = (int)ECodeDataType.Organizations
             };
             if (f.ShowDialog(this) != DialogResult.OK)
             {

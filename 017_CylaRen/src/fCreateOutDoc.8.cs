@@ -213,7 +213,7 @@ namespace CylaRen
             else
             {
                 // A missing check method is only logged, and the page switch goes ahead.
-                AppLogs.MessageLog($"Метод с именем {methodName} не найден, продолжение невозможно", ELogStatus.MistakeTolerably);
+                AppLogs.MessageLog($"Метод с именем {methodName} не найден, продолжение невозможно", ELogStatus.Warning);
                 return;
             }
 

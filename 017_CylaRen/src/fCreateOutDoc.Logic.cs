@@ -177,7 +177,7 @@ namespace CylaRen
 			if (!flag)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", text, text2);
-				AppLogs.MessageLog(text, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(text, ELogStatus.Warning, activeMessage: false);
 			}
 			return flag;
 		}
@@ -280,7 +280,7 @@ namespace CylaRen
 			if (!flag)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", text, text2);
-				AppLogs.MessageLog(text, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(text, ELogStatus.Warning, activeMessage: false);
 			}
 			return flag;
 		}
@@ -362,7 +362,7 @@ namespace CylaRen
 			if (!flag)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", text, text2);
-				AppLogs.MessageLog(text, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(text, ELogStatus.Warning, activeMessage: false);
 			}
 			return flag;
 		}
@@ -457,7 +457,7 @@ namespace CylaRen
 			if (!flag)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", text, text2);
-				AppLogs.MessageLog(text, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(text, ELogStatus.Warning, activeMessage: false);
 			}
 			return flag;
 		}
@@ -532,7 +532,7 @@ namespace CylaRen
 			if (!flag)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", text, text2);
-				AppLogs.MessageLog(text, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(text, ELogStatus.Warning, activeMessage: false);
 			}
 			return flag;
 		}
@@ -583,7 +583,7 @@ namespace CylaRen
 			if (!result)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", text, text2);
-				AppLogs.MessageLog(text, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(text, ELogStatus.Warning, activeMessage: false);
 			}
 			return result;
 		}
@@ -644,7 +644,7 @@ namespace CylaRen
 			if (!flag)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", text, text2);
-				AppLogs.MessageLog(text, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(text, ELogStatus.Warning, activeMessage: false);
 			}
 			return flag;
 		}
@@ -665,7 +665,7 @@ namespace CylaRen
 			if (!result)
 			{
 				MessageExtra.ShowWarning(this, "Внимание!", message, text);
-				AppLogs.MessageLog(message, ELogStatus.Предупреждение, activeMessage: false);
+				AppLogs.MessageLog(message, ELogStatus.Warning, activeMessage: false);
 			}
 			return result;
 		}

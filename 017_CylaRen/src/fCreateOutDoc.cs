@@ -48,7 +48,7 @@ namespace CylaRen
             decimal TotalSum = 0;
 
             opData.CurrentDocDate = DateTime.Now;
-            OperationHelper helper = new OperationHelper().Init(ECodeOperationType.SaleOutDoc, opData);
+            OperationHelper helper = new OperationHelper().Init(ECodeOperationType.OutUPD, opData);
             docNumber = helper.DocNumber;
 
             // Цикл по строчкам документа
@@ -93,7 +93,7 @@ namespace CylaRen
                 SaveBaseWithoutOp();
             }
             else
-                AppLogs.MessageLog("Сохранение операции в базу данных прошло неуспешно", ELogStatus.Error);
+                AppLogs.MessageLog("Сохранение операции в базу данных прошло неуспешно", ELogStatus.Critical);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace CylaRen
             if (SaveBase())
                 DialogResult = System.Windows.Forms.DialogResult.OK;
             else
-                LormeVan.BusinesLogic.AppLogs.MessageLog("Сохранение документа в базу данных прошло неуспешно", ELogStatus.Error);
+                LormeVan.BusinesLogic.AppLogs.MessageLog("Сохранение документа в базу данных прошло неуспешно", ELogStatus.Critical);
         }
 
         private bool SaveBase()
@@ -256,7 +256,7 @@ namespace CylaRen
             Partner_v3.GetAll();
             Organization_v3.GetOrganizations();
 
-            opData.TypeOperation = (int)ECodeOperationType.SaleOutDoc;
+            opData.TypeOperation = (int)ECodeOperationType.OutUPD;
 
             // Removing the handler before adding it keeps the handler from being attached twice.
             opData.ChangeResponse -= OpData_ChangeResponse;
@@ -285,7 +285,7 @@ namespace CylaRen
 
             if (this.baseDoc is null)
             {
-                int docNumber = Operations.MaxDocNumber(CurrentSettings_v2.EDOObject.ID, (int)ECodeOperationType.SaleOutDoc);
+                int docNumber = Operations.MaxDocNumber(CurrentSettings_v2.EDOObject.ID, (int)ECodeOperationType.OutUPD);
 
                 ktbDocNumber.Text = docNumber.ToString();
                 this.baseDoc = new BaseOutDoc();

@@ -153,7 +153,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog("Метод [GetDocPlatforma]\n" + "Запрос формализованных " + "документов" + "\n" + ex.Message + "\n\n" + methods.documentsJson + "\n", ELogStatus.Error);
+                AppLogs.MessageLog("Метод [GetDocPlatforma]\n" + "Запрос формализованных " + "документов" + "\n" + ex.Message + "\n\n" + methods.documentsJson + "\n", ELogStatus.Critical);
             }
 
             // This runs even when the formal block failed. Its errors are logged separately, with
@@ -236,7 +236,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog("Метод [GetDocPlatforma]\n" + "Запрос неформализованных " + "документов" + "\n" + ex.Message + "\n\n" + methods.documentsJson + "\n", ELogStatus.Error);
+                AppLogs.MessageLog("Метод [GetDocPlatforma]\n" + "Запрос неформализованных " + "документов" + "\n" + ex.Message + "\n\n" + methods.documentsJson + "\n", ELogStatus.Critical);
             }
         }
 
@@ -306,7 +306,7 @@ namespace CylaRen
 
             if (TeltaRexData.GoodsGroups.FirstOrDefault(x => x.ID == goodGroup) == null)
             {
-                AppLogs.MessageLog($"Группа товаров с ID= {goodGroup} не была найдена. Новые товары будут созданы в группу с названием [\"ЭДО\"]", ELogStatus.Error);
+                AppLogs.MessageLog($"Группа товаров с ID= {goodGroup} не была найдена. Новые товары будут созданы в группу с названием [\"ЭДО\"]", ELogStatus.Critical);
                 goodGroup = 0;
             }
                 

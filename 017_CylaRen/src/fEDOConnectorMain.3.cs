@@ -77,7 +77,7 @@ namespace CylaRen
                 // in the switch below is never reached from this path.
                 if(CurrentSettings_v2.EDOProvider == (int)EnumEdo.Potok)
                 {
-                    AppLogs.MessageLog("В настоящий момент функционал находится в разработке. Обратитесь к своему автоматизатору для получения дополнительных сведений", ELogStatus.Activity, true);
+                    AppLogs.MessageLog("В настоящий момент функционал находится в разработке. Обратитесь к своему автоматизатору для получения дополнительных сведений", ELogStatus.Information, true);
                     return;
                 }
                 object currentRow = bsUnFormalDocs.Current;
@@ -99,7 +99,7 @@ namespace CylaRen
                 // to save or open, so the method stops before creating any folder or file.
                 if(methods.documentContentByte.Length == 0)
                 {
-                    AppLogs.MessageLog("Открытие данного документа невозможно.", ELogStatus.Error, true);
+                    AppLogs.MessageLog("Открытие данного документа невозможно.", ELogStatus.Critical, true);
                     return;
                 }
 
@@ -129,7 +129,7 @@ namespace CylaRen
                 }
                 if (string.IsNullOrWhiteSpace(extention))
                 {
-                    AppLogs.MessageLog("Расширение файла не было опознано, файл сохранен без расширения." + methods.documentContentType, ELogStatus.Activity, false);
+                    AppLogs.MessageLog("Расширение файла не было опознано, файл сохранен без расширения." + methods.documentContentType, ELogStatus.Information, false);
                 }
                 // The file name is the document id, so saving the same document again overwrites
                 // the earlier file in the same folder instead of adding a copy.
@@ -173,7 +173,7 @@ namespace CylaRen
                 // to the log and only a short message is shown to the user.
                 if (!fOpenDoc.SerializeDoc())
                 {
-                    AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Activity, true);
+                    AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Information, true);
                     return;
                 }
                 fOpenDoc.ShowDialog();
@@ -238,7 +238,7 @@ namespace CylaRen
             var docContent = methods.documentContent;
             if (string.IsNullOrWhiteSpace(docContent))
             {
-                AppLogs.MessageLog("Невозможно открыть документ, попробуйте обновить данные по документу И открыть его заново\nПравый клик мыши - обновить документ", ELogStatus.Activity, true);
+                AppLogs.MessageLog("Невозможно открыть документ, попробуйте обновить данные по документу И открыть его заново\nПравый клик мыши - обновить документ", ELogStatus.Information, true);
                 return;
             };
             // LoadXml runs only after the emptiness check above. Content that is not well-formed
@@ -251,7 +251,7 @@ namespace CylaRen
             fOpenDoc fOpenDoc = new fOpenDoc(xmlDoc, NumberDoc, typeDocOpen, StatusBaseInt, idDoc.ToString(), invoice_num, mainForm, String.Empty, edoset);
             if (!fOpenDoc.SerializeDoc())
             {
-                AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Activity, true);
+                AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Information, true);
                 return;
             };
 
@@ -394,7 +394,7 @@ namespace CylaRen
             if (!methods.GetEdoLiteContent((row as ItemDocumentsEdoLite).OperatorId) ||
                 string.IsNullOrWhiteSpace(methods.documentContent))
             {
-                AppLogs.MessageLog("Невозможно открыть документ. Подробности в лог-файле.", ELogStatus.Activity, true);
+                AppLogs.MessageLog("Невозможно открыть документ. Подробности в лог-файле.", ELogStatus.Information, true);
                 return;
             }
             XmlDocument xmlDoc = new XmlDocument();
@@ -407,7 +407,7 @@ namespace CylaRen
 
             if (!fOpenDoc.SerializeDoc())
             {
-                AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Activity, true);
+                AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Information, true);
                 return;
             }
 
@@ -453,20 +453,20 @@ namespace CylaRen
             var docContent = methods.documentContent;
             if (string.IsNullOrWhiteSpace(docContent))
             {
-                AppLogs.MessageLog("Невозможно открыть документ, попробуйте обновить данные по документу И открыть его заново\nПравый клик мыши - обновить документ", ELogStatus.Activity, true);
+                AppLogs.MessageLog("Невозможно открыть документ, попробуйте обновить данные по документу И открыть его заново\nПравый клик мыши - обновить документ", ELogStatus.Information, true);
                 return;
             };
 
             // The full document content is written to the activity log before parsing, without
             // showing it to the user.
-            AppLogs.MessageLog(docContent, ELogStatus.Activity, false);
+            AppLogs.MessageLog(docContent, ELogStatus.Information, false);
 
             xmlDoc.LoadXml(docContent);
             int StatusBaseInt = row == null ? 0 : row.StatusBaseInt;
             fOpenDoc fOpenDoc = new fOpenDoc(xmlDoc, NumberDoc, typeDocOpen, StatusBaseInt, idDoc.ToString(), invoice_num, mainForm, String.Empty, edoset);
             if (!fOpenDoc.SerializeDoc())
             {
-                AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Activity, true);
+                AppLogs.MessageLog("Открытие документа невозможно. Подробности в лог-файле.", ELogStatus.Information, true);
                 return;
             };
 
@@ -496,7 +496,7 @@ namespace CylaRen
             var row = bsFormalDocs.Current;
             if (!UpdateDoc(row))
             {
-                AppLogs.MessageLog("Во время обновления документа произошла ошибка. Подробности в лог файле.", ELogStatus.Activity, true);
+                AppLogs.MessageLog("Во время обновления документа произошла ошибка. Подробности в лог файле.", ELogStatus.Information, true);
             }
         }
 

@@ -23,7 +23,7 @@ namespace CylaRen
                 {
                     AppLogs.MessageLog(
                         "Не удалось обновить документ с Платформы ЭДО. Закройте модуль ЭДО и откройте снова, затем повторите действие.",
-                        ELogStatus.Error,
+                        ELogStatus.Critical,
                         true);
                     return false;
                 }
@@ -34,7 +34,7 @@ namespace CylaRen
                 {
                     AppLogs.MessageLog(
                         FormatPlatformaApiError(methods.documentsJson),
-                        ELogStatus.Error,
+                        ELogStatus.Critical,
                         true);
                     return false;
                 }
@@ -82,7 +82,7 @@ namespace CylaRen
             {
                 AppLogs.MessageLog(
                     "Не удалось обновить документ с Платформы ЭДО.\n" + ex.Message,
-                    ELogStatus.Error,
+                    ELogStatus.Critical,
                     true);
                 return false;
             }
@@ -266,7 +266,7 @@ namespace CylaRen
             }
             if (methods.documentContentByte == null || methods.documentContentByte.Length == 0)
             {
-                AppLogs.MessageLog("Формирование печатной формы для данного документа невозможно.", ELogStatus.Error, true);
+                AppLogs.MessageLog("Формирование печатной формы для данного документа невозможно.", ELogStatus.Critical, true);
                 return;
             }
             var pathOut = Paths.GetPathEdo + "PDFDocs\\";

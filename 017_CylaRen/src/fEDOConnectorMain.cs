@@ -185,7 +185,7 @@ namespace CylaRen
             if (edoDevice == null || !edoDevice.Any())
             {
                 AppLogs.MessageLog("В программе не настроена работа с ЭДО или ЭТО отмечен выключенным. Продолжение невозможно.",
-                    ELogStatus.Error, true);
+                    ELogStatus.Critical, true);
 
                 using (FDictionaryDevices devices = new FDictionaryDevices())
                 {
@@ -262,7 +262,7 @@ namespace CylaRen
             {
                 LormeVan.BusinesLogic.AppLogs
                     .MessageLog("Не удалось получить информацию по объекту. Проверьте объект в настройках оборудования ЭДО.",
-                            ELogStatus.Error, true);
+                            ELogStatus.Critical, true);
 
                 return false;
             }

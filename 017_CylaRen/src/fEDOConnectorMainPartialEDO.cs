@@ -40,7 +40,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка сериализации формы ЭДО.", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "Ошибка сериализации формы ЭДО.", ELogStatus.Critical);
             }
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Ошибка десериализации формы ЭДО.", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "Ошибка десериализации формы ЭДО.", ELogStatus.Critical);
             }
         }
         private void subItemDgvColunVisible_Opening(object sender, System.ComponentModel.CancelEventArgs e)
@@ -163,14 +163,14 @@ namespace CylaRen
         private void fEDOConnectorMain_Load(object sender, EventArgs e)
         {
             FormLoad();
-            AppLogs.MessageLog($"Открыт модуль работы с ЭДО", ELogStatus.Error);
+            AppLogs.MessageLog($"Открыт модуль работы с ЭДО", ELogStatus.Critical);
             // Runs after FormLoad, so the object restored here is not the one FormLoad used to
             // read the database documents.
             Deserializing();
         }
         private void FormLoad()
         {
-            AppLogs.MessageLog("Фильтрация и получение документов...", ELogStatus.Error);
+            AppLogs.MessageLog("Фильтрация и получение документов...", ELogStatus.Critical);
 
             dgvFormalDocs.AutoGenerateColumns = false;
             dgvUnFormalDocs.AutoGenerateColumns = false;
@@ -284,7 +284,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭДО Лайт: загрузка входящих документов.", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "ЭДО Лайт: загрузка входящих документов.", ELogStatus.Critical);
             }
         }
 
@@ -312,12 +312,12 @@ namespace CylaRen
             // one.
             if (methods.documentsJson.Length < 5)
             {
-                AppLogs.MessageLog("Нет документов для отображения", ELogStatus.Warn);
+                AppLogs.MessageLog("Нет документов для отображения", ELogStatus.Warning);
                 return;
             }
             else if (methods.documentsJson == "Error")
             {
-                AppLogs.MessageLog("Во время запроса Документов произошла ошибка.", ELogStatus.Warn);
+                AppLogs.MessageLog("Во время запроса Документов произошла ошибка.", ELogStatus.Warning);
                 return;
             }
 
@@ -456,7 +456,7 @@ namespace CylaRen
 
                     if (certs.Length == 0)
                     {
-                        AppLogs.MessageLog("Нет действующих личных сертификатов.", ELogStatus.Warn, true);
+                        AppLogs.MessageLog("Нет действующих личных сертификатов.", ELogStatus.Warning, true);
                         return false;
                     }
 
@@ -480,7 +480,7 @@ namespace CylaRen
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Выбор сертификата ЭДО.", ELogStatus.Warn);
+                AppLogs.MessageLog(ex, "Выбор сертификата ЭДО.", ELogStatus.Warning);
                 return false;
             }
         }

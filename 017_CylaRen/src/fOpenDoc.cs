@@ -1452,7 +1452,7 @@ namespace CylaRen
             }
 
             // Создаем новый объект операции
-            OperationHelper op_helper = new OperationHelper().Init(ECodeOperationType.Purchase, Od, docNumberNew, EDocStatusType.OPENED);
+            OperationHelper op_helper = new OperationHelper().Init(ECodeOperationType.Purchase, Od, docNumberNew, EDocStatusType.Draft);
 
             foreach (ViewDocModel doc in bsGoods)
             {
@@ -1528,7 +1528,7 @@ namespace CylaRen
             {
                 Tag = PaySum,
                 Text = $"Редакция документа №{docNumberNew} (Прихода)",
-                DocStatus = (int)EDocStatusType.OPENED
+                DocStatus = (int)EDocStatusType.Draft
             };
             if (selectedDocument != null) frmDocs.DraftDocPaySum = selectedDocument.PaySum;
             frmDocs.opData.CurrentDoc = docNumberNew;
@@ -1712,7 +1712,7 @@ namespace CylaRen
                 {
                     optDlg.isSelect = true;
                     optDlg.Text = Lang.ГруппыНДС;
-                    optDlg.TypeData = ECodeDataType.ГруппаНДС;
+                    optDlg.TypeData = ECodeDataType.VatsGroups;
                     if (optDlg.ShowDialog(this) != DialogResult.OK) return;
                     VAT ndsValue = TeltaRexData.VATs.FirstOrDefault(v => v.ID == optDlg.selectId);
                     if (ndsValue == null) return;
@@ -1858,7 +1858,7 @@ namespace CylaRen
                 kcmiIgnoreGTIN.Enabled = true;
 
                 isSelectGoodEAN = true;
-                ApplicationLog.AddRecord("Включена настройка [Определение товара по штрихкоду]", ELogStatus.Success, "TeltaRex ЭДО");
+                ApplicationLog.AddRecord("Включена настройка [Определение товара по штрихкоду]", ELogStatus.Information, "TeltaRex ЭДО");
                 foreach (ViewDocModel todo in bsGoods)
                 {
                     todo.isSelectGoodEAN = true;
@@ -1885,7 +1885,7 @@ namespace CylaRen
                         MessageBoxIcon.Question) != DialogResult.Yes) return;
                 kcmiIgnoreGTIN.Checked = true;
                 isIgnoreGTIN = true;
-                ApplicationLog.AddRecord("Включена настройка [Игнорирование GTIN при поиске товара по штрихкоду]", ELogStatus.Success, "TeltaRex ЭДО");
+                ApplicationLog.AddRecord("Включена настройка [Игнорирование GTIN при поиске товара по штрихкоду]", ELogStatus.Information, "TeltaRex ЭДО");
                 foreach (ViewDocModel todo in bsGoods)
                 {
                     todo.isIgnoreGtin = true;

@@ -111,7 +111,7 @@ namespace CylaRen
             {
                 // Any failure during lookup or field filling is logged and reported as false.
                 // Fields filled before the failure keep their values.
-                AppLogs.MessageLog(ex, "", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
                 
                 return false;
             }

@@ -93,7 +93,7 @@ namespace CylaRen
             // 
             this.bshgCheckMarks.Edge = Krypton.Toolkit.PaletteRelativeEdgeAlign.Near;
             this.bshgCheckMarks.Enabled = Krypton.Toolkit.ButtonEnabled.True;
-            this.bshgCheckMarks.HeaderLocation = Krypton.Toolkit.HeaderLocation.Secondary;
+            this.bshgCheckMarks.HeaderLocation = Krypton.Toolkit.HeaderLocation.SecondaryHeader;
             this.bshgCheckMarks.Style = Krypton.Toolkit.PaletteButtonStyle.Standalone;
             this.bshgCheckMarks.Text = "Проверка марок";
             this.bshgCheckMarks.UniqueName = "93635b98682d42a484364208520a9aff";

@@ -166,7 +166,7 @@ namespace CylaRen
                 // reaches the service query.
                 if (listWrite.Any(x => x.Cis == beerTap.Mark))
                 {
-                    AppLogs.MessageLog("Данная марка уже добавлена в документ, повторное добавление не требуется", ELogStatus.Info, true);
+                    AppLogs.MessageLog("Данная марка уже добавлена в документ, повторное добавление не требуется", ELogStatus.Information, true);
                     return;
                 }
 
@@ -183,12 +183,12 @@ namespace CylaRen
                         }
                         AppLogs.MessageLog(
                             $"Пользователь добавил марку [{beerTap.Mark}] в статусе [На кране] в документ списания",
-                             ELogStatus.Info, false);
+                             ELogStatus.Information, false);
                         // Once the user confirms, a mark still on a tap is added the same way as a
                         // new one.
                         goto default;
-                    case EStatusExcise.SendToGIS:
-                        AppLogs.MessageLog("Данная марка уже была отправлена в ГИС МТ, продолжение невозможно", ELogStatus.Info, true);
+                    case EStatusExcise.WriteBeerTap:
+                        AppLogs.MessageLog("Данная марка уже была отправлена в ГИС МТ, продолжение невозможно", ELogStatus.Information, true);
                         return;
                     case EStatusExcise.New://0
                     case EStatusExcise.Google://12

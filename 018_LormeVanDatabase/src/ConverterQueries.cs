@@ -58,7 +58,7 @@ namespace LormeVan.Database
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(Lang.НетСоединенияСБазойДанных + " " + ex.Message, ELogStatus.Error);
+                AppLogs.MessageLog(Lang.НетСоединенияСБазойДанных + " " + ex.Message, ELogStatus.Critical);
                 return false;
             }
         }

@@ -133,7 +133,7 @@ namespace LormeVan.Database
         {
             if (!Get(CurrentModel).TestSpecial())
             {
-                AppLogs.MessageLog(Lang.НетСоединенияСБазойДанных, ELogStatus.Error);
+                AppLogs.MessageLog(Lang.НетСоединенияСБазойДанных, ELogStatus.Critical);
                 return false;
             }
             AppLogs.Info(Lang.СоединениеСБазойДанныхУспешноУстановлено);
@@ -143,7 +143,7 @@ namespace LormeVan.Database
         {
             if (!Get(CurrentModel).Test())
             {
-                AppLogs.MessageLog(Lang.НетСоединенияСБазойДанных, ELogStatus.Error);
+                AppLogs.MessageLog(Lang.НетСоединенияСБазойДанных, ELogStatus.Critical);
                 return false;
             }
             AppLogs.Info(Lang.СоединениеСБазойДанныхУспешноУстановлено);

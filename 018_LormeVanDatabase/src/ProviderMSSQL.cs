@@ -105,7 +105,7 @@ namespace LormeVan.Database
                     AppLogs.Warning(Resources.Lang.НеУдаётсяУстановитьСоединениеСSQLServerУказанНеВерныйЛогинИлиПарольИлиУчетнаяЗаписьПользователяЗаблокирована);
                     return false;
                 }
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 // The service is started only when the server name points at this machine. A
                 // remote server's service cannot be controlled from here, so any other connection
                 // failure returns false.
@@ -165,7 +165,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 return false;
             }
         }
@@ -244,7 +244,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
             }
             finally
             {
@@ -340,7 +340,7 @@ namespace LormeVan.Database
             }
             catch (SqlException e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 return false;
             }
         }
@@ -462,12 +462,12 @@ namespace LormeVan.Database
             }
             catch (SqlException e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 return false;
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 return false;
             }
         }
@@ -647,12 +647,12 @@ namespace LormeVan.Database
             }
             catch (SqlException e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 return false;
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 return false;
             }
             finally
@@ -773,7 +773,7 @@ namespace LormeVan.Database
                         cmd.Parameters.AddWithValue("@UserID", 0);
                         cmd.Parameters.AddWithValue("@AppName", "LormeVan");
                         cmd.ExecuteNonQuery();
-                        AppLogs.MessageLog(string.Format(Resources.Lang.УспешноДобавленаЗаписьОНомереВерсииБазыДанных, 261201), ELogStatus.Info, false);
+                        AppLogs.MessageLog(string.Format(Resources.Lang.УспешноДобавленаЗаписьОНомереВерсииБазыДанных, 261201), ELogStatus.Information, false);
                         DatabaseManager.CurrentVersionDB = 261201;
                         return true;
                     }
@@ -785,7 +785,7 @@ namespace LormeVan.Database
             catch (Exception e)
             {
 
-                AppLogs.MessageLog(e, Resources.Lang.ПроверкаНаВерсиюБазыДанныхЗавершиласьНеУспешноРекомендуемОбратитьсяКСпециалисту, ELogStatus.Error, true, true);
+                AppLogs.MessageLog(e, Resources.Lang.ПроверкаНаВерсиюБазыДанныхЗавершиласьНеУспешноРекомендуемОбратитьсяКСпециалисту, ELogStatus.Critical, true, true);
                 return false;
             }
             finally
@@ -808,12 +808,12 @@ namespace LormeVan.Database
                     cmd.Parameters.AddWithValue("@KeyValue", 261201);
                     cmd.ExecuteNonQuery();
                 }
-                ApplicationLog.Add(AppLogs.MessageLog(string.Format("Успешно обновлена запись о номере версии [{0}] базы данных.", 261201), ELogStatus.Info, false));
+                ApplicationLog.Add(AppLogs.MessageLog(string.Format("Успешно обновлена запись о номере версии [{0}] базы данных.", 261201), ELogStatus.Information, false));
                 return true;
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Обновление номера версии базы данных завершилось не успешно. Рекомендуем обратиться к специалисту", ELogStatus.Error, true, true);
+                AppLogs.MessageLog(e, "Обновление номера версии базы данных завершилось не успешно. Рекомендуем обратиться к специалисту", ELogStatus.Critical, true, true);
                 return false;
             }
             finally
@@ -854,7 +854,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.GetLastSync]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.GetLastSync]", ELogStatus.Information, false, true);
                 return false;
             }
             finally
@@ -886,7 +886,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.GetLastBackup]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.GetLastBackup]", ELogStatus.Information, false, true);
                 return false;
             }
             finally
@@ -917,7 +917,7 @@ namespace LormeVan.Database
             catch (Exception e)
             {
                 AppLogs.MessageLog(e, "Method [ProviderMSSQL.GetAverageIndexes]",
-                    ELogStatus.Info, false, true);
+                    ELogStatus.Information, false, true);
             }
             finally
             {
@@ -956,17 +956,17 @@ namespace LormeVan.Database
                         // several indexes is processed once per index row.
                         string queryRebilding = tableIndex <= 30 ? @"ALTER INDEX ALL ON " + tableSchema + "." + tableName + " REORGANIZE" : @"ALTER INDEX ALL ON " + tableSchema + "." + tableName + " REBUILD";
                         new SqlCommand(queryRebilding, connection) { CommandTimeout = 300 }.ExecuteNonQuery();
-                        AppLogs.MessageLog(string.Format(@"Выполнено перестроение/реорганизация индексов для таблицы: {0} с фрагментацией {1:F3}", tableName, tableIndex), ELogStatus.Info, false);
+                        AppLogs.MessageLog(string.Format(@"Выполнено перестроение/реорганизация индексов для таблицы: {0} с фрагментацией {1:F3}", tableName, tableIndex), ELogStatus.Information, false);
                         // Statistics are refreshed with a full scan after each rebuild. Each
                         // statement may take up to 300 seconds.
                         new SqlCommand(@"UPDATE STATISTICS " + tableSchema + "." + tableName + " WITH FULLSCAN", connection) { CommandTimeout = 300 }.ExecuteNonQuery();
-                        AppLogs.MessageLog(@"Выполнено обновление статистики для таблицы: " + tableName, ELogStatus.Info, false);
+                        AppLogs.MessageLog(@"Выполнено обновление статистики для таблицы: " + tableName, ELogStatus.Information, false);
                     }
                 }
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.RebuildIndexes]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.RebuildIndexes]", ELogStatus.Information, false, true);
             }
         }
         /// <summary>
@@ -995,7 +995,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.Backup]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.Backup]", ELogStatus.Information, false, true);
                 AppLogs.MessageLog(@"Не удалось выполнить резервное копирование базы данных, смотрите подробности в журнале событий (логе).", ELogStatus.Warning, true);
                 return false;
             }
@@ -1021,14 +1021,14 @@ namespace LormeVan.Database
                         string fileName = string.Format(@"{0}_{1:yyyyMMdd_HHmmss}.bak", database, DateTime.Now);
                         string nameBackup = database + "-Полная База данных Резервное копирование";
                         new SqlCommand(@"BACKUP DATABASE [" + database + @"] TO DISK = N'" + fileName + @"' WITH NOFORMAT, NOINIT, NAME = N'" + nameBackup + @"', SKIP, NOREWIND, NOUNLOAD, STATS = 10", connection).ExecuteScalar();
-                        AppLogs.MessageLog(nameBackup, ELogStatus.Info, false);
+                        AppLogs.MessageLog(nameBackup, ELogStatus.Information, false);
                     }
                     return true;
                 }
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.BackupServices]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.BackupServices]", ELogStatus.Information, false, true);
                 AppLogs.MessageLog(@"Не удалось выполнить резервное копирование системных баз данных, смотрите подробности в журнале событий (логе).", ELogStatus.Warning, true);
                 return false;
             }
@@ -1133,7 +1133,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Information, false, true);
                 return false;
             }
         }
@@ -1183,7 +1183,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.GetRetentionReplication]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.GetRetentionReplication]", ELogStatus.Information, false, true);
                 // If the retention cannot be read, 14 days is used so the sync warning still has a
                 // period to measure against.
                 return 14;
@@ -1271,7 +1271,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.IsIncludeTableReplication]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.IsIncludeTableReplication]", ELogStatus.Information, false, true);
                 return false;
             }
             finally
@@ -1301,7 +1301,7 @@ namespace LormeVan.Database
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Method [ProviderMSSQL.CheckHealth]", ELogStatus.Info, false, true);
+                AppLogs.MessageLog(e, "Method [ProviderMSSQL.CheckHealth]", ELogStatus.Information, false, true);
                 return false;
             }
         }

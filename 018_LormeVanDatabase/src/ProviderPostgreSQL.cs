@@ -593,7 +593,7 @@ namespace LormeVan.Database
             }
             catch (Exception messageError)
             {
-                AppLogs.MessageLog(messageError, Lang.ПроверкаНаВерсиюБазыДанныхЗавершиласьНеУспешноРекомендуемОбратитьсяКСпециалисту, ELogStatus.Error, true);
+                AppLogs.MessageLog(messageError, Lang.ПроверкаНаВерсиюБазыДанныхЗавершиласьНеУспешноРекомендуемОбратитьсяКСпециалисту, ELogStatus.Critical, true);
 
                 return false;
             }
@@ -627,7 +627,7 @@ namespace LormeVan.Database
             }
             catch (Exception messageError)
             {
-                AppLogs.MessageLog(messageError, "Обновление номера версии базы данных завершилось не успешно. Рекомендуем обратиться к специалисту", ELogStatus.Error, true);
+                AppLogs.MessageLog(messageError, "Обновление номера версии базы данных завершилось не успешно. Рекомендуем обратиться к специалисту", ELogStatus.Critical, true);
 
                 return false;
             }

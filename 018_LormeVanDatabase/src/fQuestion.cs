@@ -32,7 +32,7 @@ namespace LormeVan.Database
             if(isInformation)
             {
                 this.tlpMain.RowStyles[3].Height = 0;
-                this.lblInfoUpdate.Text = Lang.ТекущаяВерсияБазыДанныхСтаршеПоддерживаемойПрограммойВерсии.MessageLog(ELogStatus.Info);
+                this.lblInfoUpdate.Text = Lang.ТекущаяВерсияБазыДанныхСтаршеПоддерживаемойПрограммойВерсии.MessageLog(ELogStatus.Information);
                 btnCancel.Visible = false;
                 btnApply.Text = Lang.Закрыть;
                 // Widens the Apply button to the right edge of the hidden Cancel button, so the

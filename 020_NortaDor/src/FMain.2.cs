@@ -315,7 +315,7 @@ INNER JOIN Objects ob ON p.ObjectID = ob.ID;");
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex.ToString(), ELogStatus.Error, false);
+                AppLogs.MessageLog(ex.ToString(), ELogStatus.Critical, false);
                 throw;
             }
         }
@@ -668,7 +668,7 @@ INNER JOIN Objects ob ON p.ObjectID = ob.ID;");
                 }
                 catch (Exception ex)
                 {
-                    AppLogs.MessageLog("Предпросмотр объёма не выполнен: " + ex.Message, ELogStatus.Error, false);
+                    AppLogs.MessageLog("Предпросмотр объёма не выполнен: " + ex.Message, ELogStatus.Critical, false);
                     previewMic = "Не удалось оценить объём данных.";
                 }
                 SetMessageProgress("");
@@ -719,7 +719,7 @@ INNER JOIN Objects ob ON p.ObjectID = ob.ID;");
                 }
                 catch (Exception ex)
                 {
-                    AppLogs.MessageLog("Предпросмотр объёма не выполнен: " + ex.Message, ELogStatus.Error, false);
+                    AppLogs.MessageLog("Предпросмотр объёма не выполнен: " + ex.Message, ELogStatus.Critical, false);
                     previewMid = "Не удалось оценить объём данных.";
                 }
                 SetMessageProgress("");
@@ -733,7 +733,7 @@ INNER JOIN Objects ob ON p.ObjectID = ob.ID;");
 
                 AppLogs.MessageLog(
                     $"Начата конвертация базы данных {cbDBNameOut.Text} в базу данных {cbDBNameIn.Text}\nВыбраны для переноса: \n{sbMidSelected}",
-                    ELogStatus.Error, false);
+                    ELogStatus.Critical, false);
 
                 bool isAllIn = chbAllInMid.Checked;
                 bool isStore = false;

@@ -91,26 +91,26 @@ namespace NortaDor
             if (dtCheckIgnore.Rows.Count > 0)
             {
                 isCheckStatus = false;
-                AppLogs.MessageLog("-----", ELogStatus.Complete, false);
-                AppLogs.MessageLog("Ошибки, которые в некоторых случаях можно игнорировать:", ELogStatus.Complete, false);
-                AppLogs.MessageLog("Для анализа ситуации откройте соответствующий документ (операцию или оплату) и проверьте введенное значение", ELogStatus.Complete, false);
-                AppLogs.MessageLog("-----", ELogStatus.Complete, false);
+                AppLogs.MessageLog("-----", ELogStatus.Information, false);
+                AppLogs.MessageLog("Ошибки, которые в некоторых случаях можно игнорировать:", ELogStatus.Information, false);
+                AppLogs.MessageLog("Для анализа ситуации откройте соответствующий документ (операцию или оплату) и проверьте введенное значение", ELogStatus.Information, false);
+                AppLogs.MessageLog("-----", ELogStatus.Information, false);
                 foreach (DataRow row in dtCheckIgnore.Rows)
                 {
-                    AppLogs.MessageLog($"{row["Name"]}. \nТекущее значение: {row["Current"]} \n{row["ID"]} {row["Description"]}", ELogStatus.Complete, false);
+                    AppLogs.MessageLog($"{row["Name"]}. \nТекущее значение: {row["Current"]} \n{row["ID"]} {row["Description"]}", ELogStatus.Information, false);
                 }
             }
 
             if (dtCheckNotIgnore.Rows.Count > 0)
             {
                 isCheckStatus = false;
-                AppLogs.MessageLog("-----", ELogStatus.Complete, false);
-                AppLogs.MessageLog("Ошибки, которые нельзя игнорировать:", ELogStatus.Complete, false);
-                AppLogs.MessageLog("Для исправления ситуации откройте соответствующую номенклатуру (товар, партнёр, объект или организации) и проверьте введенное значение", ELogStatus.Complete, false);
-                AppLogs.MessageLog("-----", ELogStatus.Complete, false);
+                AppLogs.MessageLog("-----", ELogStatus.Information, false);
+                AppLogs.MessageLog("Ошибки, которые нельзя игнорировать:", ELogStatus.Information, false);
+                AppLogs.MessageLog("Для исправления ситуации откройте соответствующую номенклатуру (товар, партнёр, объект или организации) и проверьте введенное значение", ELogStatus.Information, false);
+                AppLogs.MessageLog("-----", ELogStatus.Information, false);
                 foreach (DataRow row in dtCheckNotIgnore.Rows)
                 {
-                    AppLogs.MessageLog($"{row["Name"]}. \nТекущее значение: {row["Current"]} \n{row["ID"]} {row["Description"]}", ELogStatus.Complete, false);
+                    AppLogs.MessageLog($"{row["Name"]}. \nТекущее значение: {row["Current"]} \n{row["ID"]} {row["Description"]}", ELogStatus.Information, false);
                 }
             }
             return isCheckStatus;
@@ -510,14 +510,14 @@ SELECT @TextProduct = @TextProduct
                     ProgressStep($"Перенос таблицы «{SetColumnType1}»");
                     if (modelIn.DatabaseType == 2)
                     {
-                        AppLogs.MessageLog(SetColumnType1, ELogStatus.Complete, false);
+                        AppLogs.MessageLog(SetColumnType1, ELogStatus.Information, false);
                         // The last argument is false here and true for stock operations, which are
                         // inserted without their identity values.
                         BulkInsertPostgres(queryDataTable, SetColumnType1, modelIn.ConnectionString, false);
                     }
                     else
                     {
-                        AppLogs.MessageLog(SetColumnType1, ELogStatus.Complete, false);
+                        AppLogs.MessageLog(SetColumnType1, ELogStatus.Information, false);
                         BulkIns(queryDataTable, SetColumnType1, modelIn.ConnectionString);
                     }
                 }
@@ -544,7 +544,7 @@ SELECT @TextProduct = @TextProduct
 
                     AppLogs.MessageLog(
                         $"Остатки: объектов с остатками на источнике — {dtStoreOut.Rows.Count}",
-                        ELogStatus.Complete, false);
+                        ELogStatus.Information, false);
 
                     if (dtStoreOut.Rows.Count == 0)
                         AppLogs.MessageLog(
@@ -683,7 +683,7 @@ SELECT @TextProduct = @TextProduct
 
                     AppLogs.MessageLog(
                         $"Остатки: позиций — {storeGoodsInserted}, строк Operations — {storeOperationRows}",
-                        ELogStatus.Complete, false);
+                        ELogStatus.Information, false);
 
                     // The target store is refreshed only when operations were actually inserted.
                     if (inIsPostgres && storeOperationRows > 0)
@@ -740,7 +740,7 @@ SELECT @TextProduct = @TextProduct
                     "Выполнена конвертация базы данных [TeltaRex -> TeltaRex]. " +
                     "Версия базы данных " + versionbase + ". " +
                     "Версия программы [" + CurrentSettings_v2.SoftwareVersion + "]",
-                    ELogStatus.Complete,
+                    ELogStatus.Information,
                     "TeltaRex Commerce");
 
                 ShowConvertSuccessUi("TeltaRex Converter");
@@ -751,7 +751,7 @@ SELECT @TextProduct = @TextProduct
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex.ToString(), ELogStatus.Complete, false);
+                AppLogs.MessageLog(ex.ToString(), ELogStatus.Information, false);
                 throw;
             }
         }

@@ -286,7 +286,7 @@ namespace NortaDor
             string message = convertProgressActive && convertProgressTotal > 0
                 ? string.Format("Шаг {0} из {1} — {2}", convertProgressStep, convertProgressTotal, title)
                 : title;
-            AppLogs.MessageLog(message, ELogStatus.Info);
+            AppLogs.MessageLog(message, ELogStatus.Information);
             ReportConvertProgress(message);
         }
 
@@ -297,7 +297,7 @@ namespace NortaDor
             string message = convertProgressActive && convertProgressTotal > 0 && convertProgressStep > 0
                 ? string.Format("Шаг {0} из {1} — {2}", convertProgressStep, convertProgressTotal, title)
                 : title;
-            AppLogs.MessageLog(message, ELogStatus.Info);
+            AppLogs.MessageLog(message, ELogStatus.Information);
             ReportConvertProgress(message);
         }
 
@@ -384,7 +384,7 @@ namespace NortaDor
             else if (e.Error != null)
             {
                 SetMessageProgress("Ошибка конвертации");
-                AppLogs.MessageLog(e.Error.ToString(), ELogStatus.Info);
+                AppLogs.MessageLog(e.Error.ToString(), ELogStatus.Information);
                 TryWriteFailureReport(e.Error.ToString());
                 MessageBox.Show(e.Error.ToString(), "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 OfferOpenReportAfterFailure("Ошибка конвертации");
@@ -414,7 +414,7 @@ namespace NortaDor
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog("Не удалось сохранить отчёт после сбоя: " + ex.Message, ELogStatus.Info);
+                AppLogs.MessageLog("Не удалось сохранить отчёт после сбоя: " + ex.Message, ELogStatus.Information);
             }
         }
 

@@ -99,7 +99,7 @@ namespace NortaDor
             var problems = FindIdentityProblems();
             if (problems.Count == 0)
             {
-                AppLogs.MessageLog("Проверка identity/sequence: OK", ELogStatus.Info, false);
+                AppLogs.MessageLog("Проверка identity/sequence: OK", ELogStatus.Information, false);
                 if (convertReport != null)
                 {
                     convertReport.IdentityCheckOk   = true;
@@ -108,9 +108,9 @@ namespace NortaDor
                 return;
             }
 
-            AppLogs.MessageLog("Проверка identity/sequence: найдены проблемы, повторная синхронизация:", ELogStatus.Info, false);
+            AppLogs.MessageLog("Проверка identity/sequence: найдены проблемы, повторная синхронизация:", ELogStatus.Information, false);
             foreach (var p in problems)
-                AppLogs.MessageLog("  " + p, ELogStatus.Info, false);
+                AppLogs.MessageLog("  " + p, ELogStatus.Information, false);
 
             ProgressStatus("Повторная синхронизация identity/sequence");
             // The repair runs on a new connection of its own, outside any transaction, so whatever
@@ -148,7 +148,7 @@ namespace NortaDor
             problems = FindIdentityProblems();
             if (problems.Count == 0)
             {
-                AppLogs.MessageLog("Проверка identity/sequence после повторной синхронизации: OK", ELogStatus.Info, false);
+                AppLogs.MessageLog("Проверка identity/sequence после повторной синхронизации: OK", ELogStatus.Information, false);
                 if (convertReport != null)
                 {
                     convertReport.IdentityCheckOk   = true;
@@ -157,9 +157,9 @@ namespace NortaDor
                 return;
             }
 
-            AppLogs.MessageLog("Проверка identity/sequence: проблемы остались после повторной синхронизации:", ELogStatus.Info, false);
+            AppLogs.MessageLog("Проверка identity/sequence: проблемы остались после повторной синхронизации:", ELogStatus.Information, false);
             foreach (var p in problems)
-                AppLogs.MessageLog("  " + p, ELogStatus.Info, false);
+                AppLogs.MessageLog("  " + p, ELogStatus.Information, false);
             if (convertReport != null)
             {
                 convertReport.IdentityCheckOk   = false;
@@ -311,7 +311,7 @@ namespace NortaDor
                 {
                     cmd.CommandTimeout = 0;
                     cmd.ExecuteNonQuery();
-                    AppLogs.MessageLog("Остатки: REFRESH MATERIALIZED VIEW store на " + whereLabel, ELogStatus.Info, false);
+                    AppLogs.MessageLog("Остатки: REFRESH MATERIALIZED VIEW store на " + whereLabel, ELogStatus.Information, false);
                 }
             }
         }
@@ -472,7 +472,7 @@ namespace NortaDor
                 // A missing version record is only logged, because conversion can still go ahead
                 // without it.
                 if (!createManager.GetVersionDatabase())
-                    AppLogs.MessageLog("База создана, но запись SupportVersionDB не проставлена. Конвертацию можно продолжить.", ELogStatus.Info, false);
+                    AppLogs.MessageLog("База создана, но запись SupportVersionDB не проставлена. Конвертацию можно продолжить.", ELogStatus.Information, false);
 
                 modelIn = createModel;
                 providerIn = createManager;
@@ -500,7 +500,7 @@ namespace NortaDor
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex.ToString(), ELogStatus.Info, false);
+                AppLogs.MessageLog(ex.ToString(), ELogStatus.Information, false);
                 MessageBox.Show("Ошибка при создании базы:\n" + ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -375,7 +375,7 @@ namespace LormeVan.Modules.FrontOffice
             teltaRexNumPad1.Size = new Size(194, 258);
             teltaRexNumPad1.SizeButtons = 64;
             teltaRexNumPad1.TabIndex = 14;
-            teltaRexNumPad1.TypeNumPad = TeltaRexNumPad.ETypeNumPad.Decimal;
+            teltaRexNumPad1.TypeNumPad = TeltaRexNumPad.ETypeNumPad.Numeric;
             // 
             // FDeviceManager
             // 

@@ -26,9 +26,9 @@ namespace LormeVan.Modules.FrontOffice
             // adds scales too, so scale loading is offered only at the front. Only devices with
             // Status true appear in either list.
             var listdevices = isBackOffice
-                ? DevicesRegistry.AllDevices.Where(d => d.Status && (d.GroupID == EDeviceType.Report ||
+                ? DevicesRegistry.AllDevices.Where(d => d.Status && (d.GroupID == EDeviceType.FiscalPrint ||
                                                                      (d as PosDevice) != null && !(d as PosDevice).IsSbp)).ToList()
-                : DevicesRegistry.AllDevices.Where(d => d.Status && (d.GroupID == EDeviceType.Report ||
+                : DevicesRegistry.AllDevices.Where(d => d.Status && (d.GroupID == EDeviceType.FiscalPrint ||
                                                                      (d as PosDevice) != null && !(d as PosDevice).IsSbp ||
                                                                      d.GroupID == EDeviceType.Scale)).ToList();
 
@@ -86,7 +86,7 @@ namespace LormeVan.Modules.FrontOffice
             // runtime type disagree shows buttons that do nothing.
             switch (device.GroupID)
             {
-                case EDeviceType.Report:
+                case EDeviceType.FiscalPrint:
                     pMoneyInOut.Visible = true;
                     btnReportX.Visible = true;
                     btnReportZ.Visible = true;
@@ -94,7 +94,7 @@ namespace LormeVan.Modules.FrontOffice
                     // a report device is picked.
                     tbSum.Focus();
                     break;
-                case EDeviceType.PosTerminal:
+                case EDeviceType.POS:
                     btnTerminalControlReport.Visible = true;
                     btnTerminalReportX.Visible = true;
                     btnTerminalReportZ.Visible = true;
@@ -192,7 +192,7 @@ namespace LormeVan.Modules.FrontOffice
                         CurrentSettings_v2.IsFiscalReportPrintResult = false;
                 var data = new DataTemplate {opData = opData, Response = device.Name + ": " + Lang.ВыполняетсяПечатьXОтчёта};
                 MessageFront.ShowInfo(data.Response, opData, device.Name);
-                var result = await PrinterService.PrintReportAsync(device, data, EReceiptType.XReport);
+                var result = await PrinterService.PrintReportAsync(device, data, EReceiptType.ReportX);
 
                 if (!result)
                 {
@@ -271,7 +271,7 @@ namespace LormeVan.Modules.FrontOffice
                 var data = new DataTemplate {opData = opData, Response = device.Name + ": " + Lang.ВыполняетсяПечатьZОтчёта};
                 MessageFront.ShowInfo(data.Response, opData, device.Name);
 
-                var result = await PrinterService.PrintReportAsync(device, data, EReceiptType.ZReport);
+                var result = await PrinterService.PrintReportAsync(device, data, EReceiptType.ReportZ);
                 if (!result)
                 {
                     MessageFront.CloseInfo(opData);
@@ -409,7 +409,7 @@ namespace LormeVan.Modules.FrontOffice
                 data.Response = AppLogs.MessageLog(Lang.НачатаПроцедураПечатиСверкиИтоговПоТерминалуНа + fiscalPrint.Name);
                 MessageFront.ShowInfo(data.Response, opData, fiscalPrint.Name);
                 var r = await PrinterService.PrintServiceDocAsync(fiscalPrint, data,
-                    EReceiptTemplateType.BankTerminalClosingReport);
+                    EReceiptTemplateType.BankSlipReport);
 
                 if (!r)
                 {
@@ -459,7 +459,7 @@ namespace LormeVan.Modules.FrontOffice
                 // reconciliation. The content comes from whatever the terminal call stored in
                 // data.
                 var r = await PrinterService.PrintServiceDocAsync(fiscalPrint, data,
-                    EReceiptTemplateType.BankTerminalClosingReport);
+                    EReceiptTemplateType.BankSlipReport);
 
                 if (!r)
                 {
@@ -503,7 +503,7 @@ namespace LormeVan.Modules.FrontOffice
                 MessageFront.ShowInfo(data.Response, opData, fiscalPrint.Name);
                 // The full report also prints through the BankTerminalClosingReport template.
                 var r = await PrinterService.PrintServiceDocAsync(fiscalPrint, data,
-                    EReceiptTemplateType.BankTerminalClosingReport);
+                    EReceiptTemplateType.BankSlipReport);
 
                 if (!r)
                 {

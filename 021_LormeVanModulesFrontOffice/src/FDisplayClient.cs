@@ -654,7 +654,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FDisplayClient.Serializing]", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(ex, "Method [FDisplayClient.Serializing]", ELogStatus.Critical, false, true);
             }
         }
 
@@ -687,7 +687,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FDisplayClient.Deserializing]", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(ex, "Method [FDisplayClient.Deserializing]", ELogStatus.Critical, false, true);
             }
         }
 
@@ -917,7 +917,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
             }
         }
 
@@ -1290,7 +1290,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, Lang.ОшибкаПриОбработкеМедиаМатериаловНаВторомЭкране, ELogStatus.WARN, false, false);
+                AppLogs.MessageLog(ex, Lang.ОшибкаПриОбработкеМедиаМатериаловНаВторомЭкране, ELogStatus.Warning, false, false);
             }
         }        
 
@@ -1358,11 +1358,11 @@ namespace LormeVan.Modules.FrontOffice
 
                 switch (status)
                 {
-                    case EOrderStatus.NEW:
-                    case EOrderStatus.SAVE:
+                    case EOrderStatus.New:
+                    case EOrderStatus.Preparing:
                         CheckOrderWait(order);
                         break;
-                    case EOrderStatus.PAY:
+                    case EOrderStatus.Close:
                         break;
                     default:
                         CheckOrderFinish(order);

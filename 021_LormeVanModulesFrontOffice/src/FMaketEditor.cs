@@ -102,7 +102,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, $"Ошибка сериализация {this.Text} приложения", ELogStatus.ERROR);
+                AppLogs.MessageLog(ex, $"Ошибка сериализация {this.Text} приложения", ELogStatus.Critical);
             }
         }
         /// <summary>
@@ -185,7 +185,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, $"Ошибка десериализация {this.Text} приложения.", ELogStatus.ERROR);
+                AppLogs.MessageLog(ex, $"Ошибка десериализация {this.Text} приложения.", ELogStatus.Critical);
             }
         }
         /// <summary>
@@ -324,7 +324,7 @@ namespace LormeVan.Modules.FrontOffice
                 // plan.
                 if (maket.Tables.FirstOrDefault(t => t.ID == table.ID) != null)
                 {
-                    AppLogs.MessageLog($"{String.Format(Lang.УжеДобавленНаСхему, table.DisplayName, maket.Location)}", ELogStatus.ERROR, true);
+                    AppLogs.MessageLog($"{String.Format(Lang.УжеДобавленНаСхему, table.DisplayName, maket.Location)}", ELogStatus.Critical, true);
                     return false;
                 }
                 // The location check runs inside the loop, so it is applied only when at least one
@@ -334,7 +334,7 @@ namespace LormeVan.Modules.FrontOffice
                 {
                     case true: break;
                     default:
-                        AppLogs.MessageLog($"{table.DisplayName} [{table.Location}] не принадлежит к выбранному расположению.", ELogStatus.ERROR, true);
+                        AppLogs.MessageLog($"{table.DisplayName} [{table.Location}] не принадлежит к выбранному расположению.", ELogStatus.Critical, true);
                         return false;
                 }
             }
@@ -373,7 +373,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, $"Метод [FMakeEditor.LoadBackground]", ELogStatus.ERROR);
+                AppLogs.MessageLog(ex, $"Метод [FMakeEditor.LoadBackground]", ELogStatus.Critical);
             }
         }
 
@@ -501,7 +501,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, String.Empty, ELogStatus.ERROR);
+                AppLogs.MessageLog(ex, String.Empty, ELogStatus.Critical);
             }
         }
 
@@ -509,7 +509,7 @@ namespace LormeVan.Modules.FrontOffice
         {
             if (pCenter.BackgroundImage == null)
             {
-                AppLogs.MessageLog(Lang.НетФоновогоИзображенияДляУдаления, ELogStatus.ERROR, true);
+                AppLogs.MessageLog(Lang.НетФоновогоИзображенияДляУдаления, ELogStatus.Critical, true);
                 return;
             }
             switch (MessageBox.Show(this, Lang.ВыДействительноХотитеУдалитьФоновоеИзображение, Lang.УдалениеФона, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -693,7 +693,7 @@ namespace LormeVan.Modules.FrontOffice
             // kept transparent.
             if (chbIsImageButton.Checked)
             {
-                AppLogs.MessageLog("Цвет стола можно изменить только если не используется изображение для стола.", ELogStatus.ERROR, true);
+                AppLogs.MessageLog("Цвет стола можно изменить только если не используется изображение для стола.", ELogStatus.Critical, true);
                 return;
             }
             this.cdMain.Color = this.btnTableColor.BackColor;

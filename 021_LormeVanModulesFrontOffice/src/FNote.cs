@@ -21,7 +21,7 @@ namespace LormeVan.Modules.FrontOffice
 
 		#region Constructor
 
-        public FNote(string Note, ENoteType eNoteType = ENoteType.Note)
+        public FNote(string Note, ENoteType eNoteType = ENoteType.Default)
 		{
             this.Note = Note;
 			this.eNoteType = eNoteType;
@@ -38,12 +38,12 @@ namespace LormeVan.Modules.FrontOffice
 
 			switch (eNoteType)
 			{
-				case ENoteType.DiscountChange:
+				case ENoteType.Discount:
 					lblCaption.Text = "Причина изменения цены/скидки";
 					lblNote.Text = Lang.Причина;
 					break;
 
-				case ENoteType.PositionDelete:
+				case ENoteType.DeletePosition:
 					lblCaption.Text = Lang.ПричинаУдаленияПозиции;
 					lblNote.Text = Lang.Причина;
 
@@ -62,18 +62,18 @@ namespace LormeVan.Modules.FrontOffice
 					lblNote.Text = Lang.Ответ;
 					break;
 
-				case ENoteType.ProductNote:
+				case ENoteType.Position:
 					lblCaption.Text = Lang.ПримечаниеКПозиции;
 					lblNote.Text = Lang.Примечание;
 					break;
 
-				case ENoteType.NameProduct:
+				case ENoteType.ChangeText:
 					lblCaption.Text = Lang.НазваниеТовара;
 					lblNote.Text = Lang.Название + ":";
 					btnEmpty.Text = this.Note;
 					break;
 
-				case ENoteType.Note:
+				case ENoteType.Default:
 					// A non-blank NoteMask swaps the plain box for the masked box. Exactly one of
 					// the two is shown.
 					mtbNote.Visible = !string.IsNullOrWhiteSpace(CurrentSettings_v2.NoteMask);
@@ -133,9 +133,9 @@ namespace LormeVan.Modules.FrontOffice
 
 				switch (eNoteType)
 				{
-					case ENoteType.PositionDelete:
-					case ENoteType.DiscountChange:
-					case ENoteType.NameProduct:
+					case ENoteType.DeletePosition:
+					case ENoteType.Discount:
+					case ENoteType.ChangeText:
 						// The key is the form name plus the type, for example
 						// "FNoteDiscountChange", so each of these types keeps its own list.
 						Serializing_v2.Save($"{Name}{eNoteType}", sData, false);
@@ -167,13 +167,13 @@ namespace LormeVan.Modules.FrontOffice
 
 				switch (eNoteType)
 				{
-					case ENoteType.DiscountChange:
-					case ENoteType.NameProduct:
+					case ENoteType.Discount:
+					case ENoteType.ChangeText:
 						if (!Serializing_v2.Load($"{Name}{eNoteType}", out sData))
 							return;
 						break;
 
-					case ENoteType.PositionDelete:
+					case ENoteType.DeletePosition:
 						// A configured ';'-separated list replaces the saved one. Blank or
 						// "NotConf" means it is not configured. In that case LastNote stays unset.
 						string deletePositionNotes = Configuration_v2.Get("DeletePositionNotes", 0);
@@ -210,7 +210,7 @@ namespace LormeVan.Modules.FrontOffice
 				}
 
 				cbNote.DataSource = sData.FormNote.ListNotes;
-				if (eNoteType == ENoteType.ProductNote && !string.IsNullOrWhiteSpace(Note))
+				if (eNoteType == ENoteType.Position && !string.IsNullOrWhiteSpace(Note))
 				{
 					// A product note arrives as parts joined by '|'. multiNote holds every part so
 					// AddButton can pre-select those buttons. The combo shows only the first part.
@@ -279,7 +279,7 @@ namespace LormeVan.Modules.FrontOffice
 
 			switch (eNoteType)
 			{
-				case ENoteType.PositionDelete:
+				case ENoteType.DeletePosition:
 					// A deletion needs a reason. A blank one cancels and logs nothing.
 					if (string.IsNullOrWhiteSpace(note))
 					{
@@ -289,7 +289,7 @@ namespace LormeVan.Modules.FrontOffice
 					ApplicationLog.Add(Lang.ПричинаУдаленияПозицииИзЧека0, note);
 					break;
 
-				case ENoteType.DiscountChange:
+				case ENoteType.Discount:
 					ApplicationLog.Add(Lang.ПричинаИзмененияСкидкиИлиЦены0, note);
 					break;
 
@@ -297,13 +297,13 @@ namespace LormeVan.Modules.FrontOffice
 					ApplicationLog.Add(Lang.ОпросКлиентаИЕгоОтвет0, note);
 					break;
 
-				case ENoteType.NameProduct:
+				case ENoteType.ChangeText:
 					if (string.IsNullOrWhiteSpace(tbNote.Text))
 						tbNote.Text = note;
 					Note = tbNote.Text;
 					break;
 
-				case ENoteType.ProductNote:
+				case ENoteType.Position:
 					if (multiNote.Count > 0)
 					{
 						if (!string.IsNullOrWhiteSpace(tbNote.Text))
@@ -345,7 +345,7 @@ namespace LormeVan.Modules.FrontOffice
 				, Cursor = System.Windows.Forms.Cursors.Hand,
 			};
 
-			if (eNoteType == ENoteType.ProductNote)
+			if (eNoteType == ENoteType.Position)
 			{
 				// Tag holds the button's on/off state as a bool. btnNote_Click casts it, so it
 				// must never be null.
@@ -423,7 +423,7 @@ namespace LormeVan.Modules.FrontOffice
 
 			// Other types apply and close on a single tap. Product notes toggle instead, so
 			// several can be combined.
-			if (eNoteType != ENoteType.ProductNote)
+			if (eNoteType != ENoteType.Position)
 				Apply();
 			else
 			{

@@ -166,8 +166,8 @@ namespace LormeVan.Modules.FrontOffice
 
             // Only administrators see the log viewer. Administrators always see the support
             // button. Other users see it only when a support chat ID is set.
-            btnOpenLogs.Visible = CurrentSettings_v2.ActiveUser.Role == ERoleName.Administrator;
-            if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Administrator)
+            btnOpenLogs.Visible = CurrentSettings_v2.ActiveUser.Role == ERoleName.Администратор;
+            if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Администратор)
                 btnSendSupport.Visible = true;
             else
                 btnSendSupport.Visible = !string.IsNullOrWhiteSpace(CurrentSettings_v2.SupportTelegramChatID);
@@ -178,7 +178,7 @@ namespace LormeVan.Modules.FrontOffice
             switch ((EFrontMode)CurrentSettings_v2.FrontMode)
             {
                 // Any mode not listed here, such as Retail, adds no mode-specific buttons.
-                case EFrontMode.Operative:
+                case EFrontMode.Shop:
                     {
                         //Отображение кнопок, которые доступны только при оператвной торговле
                         if (Configuration_v2.GetBool("DeliveryWork", true))
@@ -205,7 +205,7 @@ namespace LormeVan.Modules.FrontOffice
                         btnEmployee.Text = Lang.Гостей;
                         break;
                     }
-                case EFrontMode.Doner:
+                case EFrontMode.AtGame:
                     {
                         //Отображение кнопок, которые доступны только при Донерном интерфейсе
                         if (Configuration_v2.GetBool("GoodsStopList", false))
@@ -242,7 +242,7 @@ namespace LormeVan.Modules.FrontOffice
             if (Configuration_v2.GetBool("ReceiptExpense", false))
                 btnReceiptExpense.Visible = true;
             // Контроль кранов
-            if (TeltaRexData.BeerTaps.Any(b => b.EStatus == EDictionaryStatus.Activity && b.ObjectID == opData.Object.ID))
+            if (TeltaRexData.BeerTaps.Any(b => b.EStatus == EDictionaryStatus.Available && b.ObjectID == opData.Object.ID))
                 btnBeerTapControl.Visible = true;
 
             // Расчет в панели
@@ -273,7 +273,7 @@ namespace LormeVan.Modules.FrontOffice
 
             // Если заказы открыты и тип выбранной операции "Розничная торговля"
             // Блокируем кнопки которые не нужны
-            if (isOrdersOpen && CurrentSettings_v2.FrontMode == (int)EFrontMode.Retail)
+            if (isOrdersOpen && CurrentSettings_v2.FrontMode == (int)EFrontMode.OnDelivery)
             {
                 btnDeleteRow.Enabled = false;
                 btnClearOperation.Enabled = false;
@@ -304,7 +304,7 @@ namespace LormeVan.Modules.FrontOffice
             // missing file, so existence is checked before Process.Start.
             if (!new FileInfo(CurrentSettings_v2.HelpMePath).Exists)
             {
-                AppLogs.MessageLog(Lang.ПрограммаУдалённогоДоступаНеДоступнаПоУказанномуПутиПроверьтеПутьВНастройкахПрограммы, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.ПрограммаУдалённогоДоступаНеДоступнаПоУказанномуПутиПроверьтеПутьВНастройкахПрограммы, ELogStatus.Critical, true);
                 return;
             }
             Process.Start(CurrentSettings_v2.HelpMePath);
@@ -329,7 +329,7 @@ namespace LormeVan.Modules.FrontOffice
             {
                 switch (eAdvPanelAction)
                 {
-                    case EAdvPanelAction.OperationClear:
+                    case EAdvPanelAction.ClearOperation:
                         if (serData.FormShopStatic.IsClearOperation)
                         {
                             btn.BackColor = Color.Tomato;
@@ -368,7 +368,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsChangeUser = true;
                         }
                         break;
-                    case EAdvPanelAction.DocumentManager:
+                    case EAdvPanelAction.OpenDocuments:
                         if (serData.FormShopStatic.IsDocuments)
                         {
                             btn.BackColor = Color.Tomato;
@@ -381,7 +381,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsDocuments = true;
                         }
                         break;
-                    case EAdvPanelAction.OperationRefund:
+                    case EAdvPanelAction.RefundClient:
                         if (serData.FormShopStatic.IsRefundClient)
                         {
                             btn.BackColor = Color.Tomato;
@@ -394,7 +394,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsRefundClient = true;
                         }
                         break;
-                    case EAdvPanelAction.GoodReceipt:
+                    case EAdvPanelAction.PrintGoodReceipt:
                         if (serData.FormShopStatic.IsPrintGoodReceipt)
                         {
                             btn.BackColor = Color.Tomato;
@@ -407,7 +407,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsPrintGoodReceipt = true;
                         }
                         break;
-                    case EAdvPanelAction.Employee:
+                    case EAdvPanelAction.OpenEmployee:
                         if (serData.FormShopStatic.IsEmployee)
                         {
                             btn.BackColor = Color.Tomato;
@@ -420,7 +420,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsEmployee = true;
                         }
                         break;
-                    case EAdvPanelAction.DeferReceipts:
+                    case EAdvPanelAction.OpenDeferReceipts:
                         if (serData.FormShopStatic.IsDeferReceipt)
                         {
                             btn.BackColor = Color.Tomato;
@@ -433,7 +433,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsDeferReceipt = true;
                         }
                         break;
-                    case EAdvPanelAction.Note:
+                    case EAdvPanelAction.OpenNote:
                         if (serData.FormShopStatic.IsNote)
                         {
                             btn.BackColor = Color.Tomato;
@@ -446,7 +446,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsNote = true;
                         }
                         break;
-                    case EAdvPanelAction.Reports:
+                    case EAdvPanelAction.OpenReports:
                         if (serData.FormShopStatic.IsReports)
                         {
                             btn.BackColor = Color.Tomato;
@@ -459,7 +459,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsReports = true;
                         }
                         break;
-                    case EAdvPanelAction.LoyaltySystem:
+                    case EAdvPanelAction.ApplyLoyalitySystem:
                         if (serData.FormShopStatic.IsLoyalitySystem)
                         {
                             btn.BackColor = Color.Tomato;
@@ -472,7 +472,7 @@ namespace LormeVan.Modules.FrontOffice
                             serData.FormShopStatic.IsLoyalitySystem = true;
                         }
                         break;
-                    case EAdvPanelAction.Keyboard:
+                    case EAdvPanelAction.OpenKeyboard:
                         {
                             if (serData.FormShopStatic.IsKeyboard)
                             {
@@ -487,7 +487,7 @@ namespace LormeVan.Modules.FrontOffice
                             }
                             break;
                         }
-                    case EAdvPanelAction.SetsWork:
+                    case EAdvPanelAction.CreateSet:
                         if (serData.FormShopStatic.IsOpenSets)
                         {
                             btn.BackColor = Color.Tomato;
@@ -506,7 +506,7 @@ namespace LormeVan.Modules.FrontOffice
                         btn.BackColor = serData.FormShopStatic.IsOpenOrders ? Color.Tomato : Color.YellowGreen;
                         serData.FormShopStatic.IsOpenOrders = !serData.FormShopStatic.IsOpenOrders;
                         break;
-                    case EAdvPanelAction.Information:
+                    case EAdvPanelAction.OpenInformation:
                         btn.BackColor = serData.FormShopStatic.IsOpenInformation ? Color.Tomato : Color.YellowGreen;
                         serData.FormShopStatic.IsOpenInformation = !serData.FormShopStatic.IsOpenInformation;
                         break;

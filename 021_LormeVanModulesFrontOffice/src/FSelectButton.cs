@@ -257,7 +257,7 @@
                 // set up here instead.
                 btnMultiAction.Text = Lang.Добавить;
                 btnMultiAction.Cursor = Cursors.Hand;
-                ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораМодификатора, ELogStatus.Complete);
+                ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораМодификатора, ELogStatus.Information);
             }
 
             private void LoadData(string caption)
@@ -265,13 +265,13 @@
                 switch (startType)
                 {
                     case 0:
-                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораСтола, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораСтола, ELogStatus.Information);
                         lblCaption.Text = string.IsNullOrWhiteSpace(caption) ? LormeVan.Resources.Lang.ВыберитеСтол : caption;
                         Deserializing();
                         LoadTables();
                         break;
                     case 1:
-                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораКонсультанта, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораКонсультанта, ELogStatus.Information);
                         lblCaption.Text = Lang.ВыберитеКонсультанта;
                         LoadUsers();
                         btnMultiAction.Enabled = true;
@@ -281,7 +281,7 @@
                         isSelected = true;
                         break;
                     case 2:
-                        ApplicationLog.AddRecord(Lang.ОткрытыОтложенныеЧеки, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытыОтложенныеЧеки, ELogStatus.Information);
                         lblCaption.Text = Lang.ОтложенныеЧеки;
                         btnMultiAction.Enabled = true;
                         btnMultiAction.BackColor = Color.Silver;
@@ -290,7 +290,7 @@
                         LoadDeferReceipts();
                         break;
                     case 3:
-                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораПартнёра, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораПартнёра, ELogStatus.Information);
                         lblCaption.Text = Lang.ВыберитеКлиента;
                         LoadPartners();
                         btnMultiAction.Enabled = true;
@@ -299,26 +299,26 @@
                         btnMultiAction.Cursor = Cursors.Hand;
                         break;
                     case 4:
-                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораСтола, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораСтола, ELogStatus.Information);
                         lblCaption.Text = string.IsNullOrWhiteSpace(caption) ? LormeVan.Resources.Lang.ВыберитеСтол : caption;
                         Deserializing();
                         LoadTables();
                         break;
                     case 5:
-                        ApplicationLog.AddRecord(Lang.ОткрытыГотовыеЗаказы, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытыГотовыеЗаказы, ELogStatus.Information);
                         lblCaption.Text = Lang.ГотовыеЗаказы;
                         btnMultiAction.Visible = false;
                         LoadOrderDone();
                         break;
                     case 18:
-                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораКрана, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораКрана, ELogStatus.Information);
                         lblCaption.Text = Lang.ВыберитеКран;
                         LoadBeerTaps();
                         btnMultiAction.Enabled = false;
                         isSelected = true;
                         break;
                     case 99:
-                        ApplicationLog.AddRecord(Lang.ОткрытоОкноОтображенияУведомлений, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытоОкноОтображенияУведомлений, ELogStatus.Information);
                         lblCaption.Text = Lang.Уведомления;
                         btnMultiAction.Visible = true;
                         btnMultiAction.Enabled = true;
@@ -327,7 +327,7 @@
                         LoadNotifications();
                         break;
                     case 102:
-                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораГотовыхНаборов, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОткрытоОкноВыбораГотовыхНаборов, ELogStatus.Information);
                         lblCaption.Text = Lang.ВыберитеНабор;
                         LoadSets();
                         break;
@@ -414,7 +414,7 @@
                 flpMain.SuspendLayout();
 
                 // Only enabled taps tied to the good passed in as recordId are listed.
-                foreach (var item in TeltaRexData.BeerTaps.Where(b => b.EStatus == EDictionaryStatus.Enabled && b.GoodID == recordID))
+                foreach (var item in TeltaRexData.BeerTaps.Where(b => b.EStatus == EDictionaryStatus.Available && b.GoodID == recordID))
                 {
                     var btn = new TeltaRexBeerTap(item, false)
                     {
@@ -701,7 +701,7 @@
                 // Bookings are fetched only when none were passed in; only today's booking tasks
                 // for the current object are used, and every table button below is checked against
                 // this list.
-                bookings = bookings ?? Scheduler.GetTasks(ETypeTask.Booking, DateTime.Now.Date, DateTime.Now.Date, opData.Object.ID);
+                bookings = bookings ?? Scheduler.GetTasks(ETypeTask.Other, DateTime.Now.Date, DateTime.Now.Date, opData.Object.ID);
 
                 var locations = ((List<Table>)opData.BsTables.DataSource).GroupBy(p => p.Location).Select(g => new
                 {
@@ -863,7 +863,7 @@
                         // The current hall is saved only after a table is accepted, so the next
                         // opening starts on the same hall.
                         Serializing();
-                        ApplicationLog.AddRecord(action, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(action, ELogStatus.Information);
                         break;
 
                     case 4:
@@ -939,20 +939,20 @@
                 // with no matching member get the generic cancel entry.
                 switch ((ECodeDataType)startType)
                 {
-                    case ECodeDataType.User:
-                        ApplicationLog.AddRecord(Lang.ОтменаВыбораКонсультанта, ELogStatus.Complete);
+                    case ECodeDataType.Users:
+                        ApplicationLog.AddRecord(Lang.ОтменаВыбораКонсультанта, ELogStatus.Information);
                         break;
-                    case ECodeDataType.Table:
-                        ApplicationLog.AddRecord(Lang.ОтменаВыбораСтола, ELogStatus.Complete);
+                    case ECodeDataType.Tables:
+                        ApplicationLog.AddRecord(Lang.ОтменаВыбораСтола, ELogStatus.Information);
                         break;
-                    case ECodeDataType.Set:
-                        ApplicationLog.AddRecord(Lang.ОтменаВыбораНабора, ELogStatus.Complete);
+                    case ECodeDataType.Sets:
+                        ApplicationLog.AddRecord(Lang.ОтменаВыбораНабора, ELogStatus.Information);
                         break;
-                    case ECodeDataType.Modifer:
-                        ApplicationLog.AddRecord(Lang.ОтменаВыбораМодификаторов, ELogStatus.Complete);
+                    case ECodeDataType.Modifiers:
+                        ApplicationLog.AddRecord(Lang.ОтменаВыбораМодификаторов, ELogStatus.Information);
                         break;
                     default:
-                        ApplicationLog.AddRecord(Lang.ОтменаВыбора, ELogStatus.Complete);
+                        ApplicationLog.AddRecord(Lang.ОтменаВыбора, ELogStatus.Information);
                         break;
                 }
                 DialogResult = DialogResult.Cancel;
@@ -997,7 +997,7 @@
                         }
                         break;
                     case 3:
-                        using (FCreatePartner f = new FCreatePartner(EBonusesService.No, "", "", ""))
+                        using (FCreatePartner f = new FCreatePartner(EBonusesService.None, "", "", ""))
                         {
                             // Closing the new partner form without OK leaves this dialog open; on
                             // OK the new partner's ID becomes the result.

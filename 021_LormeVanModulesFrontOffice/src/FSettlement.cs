@@ -428,7 +428,7 @@ namespace LormeVan.Modules.FrontOffice
                                {
                                    DocNumber = doc.DocNumber,
                                    ObjectID = doc.ObjectID,
-                                   OperType = ECodeOperationType.Sales,
+                                   OperType = ECodeOperationType.Sale,
                                    MachineName = doc.MachineName
                                };
             if (!document.Get() || document.Items.Count == 0)
@@ -477,7 +477,7 @@ namespace LormeVan.Modules.FrontOffice
                                {
                                    DocNumber = doc.DocNumber,
                                    ObjectID = doc.ObjectID,
-                                   OperType = ECodeOperationType.Sales,
+                                   OperType = ECodeOperationType.Sale,
                                    MachineName = doc.MachineName
                                };
             if (!document.Get() || document.Items.Count == 0) return null;
@@ -627,7 +627,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception error)
             {
-                AppLogs.MessageLog(error, string.Empty, ELogStatus.WARN);
+                AppLogs.MessageLog(error, string.Empty, ELogStatus.Warning);
             }
         }
 
@@ -640,7 +640,7 @@ namespace LormeVan.Modules.FrontOffice
             }
             catch (Exception error)
             {
-                AppLogs.MessageLog(error, string.Empty, ELogStatus.WARN);
+                AppLogs.MessageLog(error, string.Empty, ELogStatus.Warning);
                 // If setting the owner fails, TopMost is used instead, so the window still stays
                 // visible.
                 form.TopMost = true;

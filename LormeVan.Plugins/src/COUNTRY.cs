@@ -38,32 +38,11 @@ namespace LormeVan.BusinesLogic
         /// РесурсыМиДаз is -1: a plug-in for every country.
         /// </summary>
         РесурсыМиДаз = -1,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        RU = Россия,
-        Russia = Россия,
-        BY = Беларусь,
-        Belorus = Беларусь,
-        KZ = Казахстан,
-        Kazakhstan = Казахстан,
-        UZ = Узбекистан,
-        KG = Кыргызстан,
         Украина = 7,
-        Ukraine = Украина,
         Молдова = 8,
         ОАЭ = 9,
         Armenia = 10,
         Abkhazia = 11,
         Другое = 12,
-        Other = Другое,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
-        Belarus = Беларусь,
-        Bulgaria = Болгария,
-        Georgia = Грузия,
-        Kazahstan = Казахстан,
-        Russian = Россия,
     }
 }

@@ -25,8 +25,8 @@ namespace Modules.Tests
             Assert.True(item.Add("Проверка"));
             Price_v3.ChangePrice(good.ID, 800m, 2, -1, "Продажная цена", item.ID);
             var opData = new OperationData { Object = TeltaRexData.Objects.First(o => o.ID == 1), CurrentDocDate = DateTime.Now, DocInDate = DateTime.Now, DocInNote = string.Empty };
-            var writeOff = new OperationHelper().Init(ECodeOperationType.WriteOff, opData, 0, EDocStatusType.Current);
-            writeOff.AddRow(new Operation { Good = good, Attribute = item, AttributeID = item.ID, Quantity = 1, Sign = GetSign.SignDoc((int)ECodeOperationType.WriteOff, 0, 1), Status = (int)EDocStatusType.Current });
+            var writeOff = new OperationHelper().Init(ECodeOperationType.WriteOff, opData, 0, EDocStatusType.NotDefined);
+            writeOff.AddRow(new Operation { Good = good, Attribute = item, AttributeID = item.ID, Quantity = 1, Sign = GetSign.SignDoc((int)ECodeOperationType.WriteOff, 0, 1), Status = (int)EDocStatusType.NotDefined });
             Assert.True(writeOff.Save());
 
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));

@@ -113,7 +113,7 @@ namespace UI.Tests
                 Dialogs.Find<Control>(card, "tbDisplayName").Text = "Кассир Смирнова";
                 Dialogs.Find<Control>(card, "tbPrintName").Text = "Смирнова А.";
                 Dialogs.Find<Control>(card, "mtbPassword").Text = "7351";
-                Dialogs.Find<ComboBox>(card, "cbRoles").SelectedValue = (int)ERoleName.Cashier;
+                Dialogs.Find<ComboBox>(card, "cbRoles").SelectedValue = (int)ERoleName.Оператор;
                 Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
             }))
             using (var form = Open(ECodeDataType.Users))
@@ -131,7 +131,7 @@ namespace UI.Tests
                 Assert.Equal(DialogResult.OK, login.DialogResult);
                 User_v3 user = TeltaRexData.Users.Single(u => u.ID == login.AccessUserID);
                 Assert.Equal("Кассир Смирнова", user.DisplayName);
-                Assert.Equal((int)ERoleName.Cashier, login.AccessRoleID);
+                Assert.Equal((int)ERoleName.Оператор, login.AccessRoleID);
             }
         }
 

@@ -87,7 +87,7 @@ namespace UI.Tests
                 Dialogs.Find<Control>(card, "tbVatValue").Text = typed[1];
                 Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
             }))
-            using (var form = new FDictionarySpecial { TypeData = ECodeDataType.VATGroup })
+            using (var form = new FDictionarySpecial { TypeData = ECodeDataType.VatsGroups })
             {
                 form.Show();
                 Application.DoEvents();

@@ -53,7 +53,7 @@ namespace UI.Tests
             FGoodsEdit form = FGoodsEdit.Instance;
             try
             {
-                form.Init(good, TypesChanges.Add);
+                form.Init(good, TypesChanges.Создание);
                 form.Show();
                 Application.DoEvents();
                 Field<Control>(form, "ktbDisplayName").Text = "Сок яблочный";
@@ -67,7 +67,7 @@ namespace UI.Tests
 
                 // A second opening, as the dictionary does it: the goods reloaded and the saved one edited.
                 TeltaRexData.LoadGoods();
-                form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
+                form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Change);
                 form.Show();
                 Application.DoEvents();
                 Assert.Equal("4600000000017", Field<Control>(form, "ktbBarcodeMain").Text);
@@ -102,7 +102,7 @@ namespace UI.Tests
                     DocumentMenuJobsTests.Pick(picker, supplier.ID);
                 }))
                 {
-                    form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
+                    form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Change);
                     form.Show();
                     Open(form, "knMain", "kpMain");
                     var code = Field<TextBox>(form, "ktbCode");
@@ -117,7 +117,7 @@ namespace UI.Tests
                 form.Hide();
 
                 TeltaRexData.LoadGoods();
-                form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Edit);
+                form.Init(TeltaRexData.Goods.Single(g => g.ID == good.ID), TypesChanges.Change);
                 form.Show();
                 Open(form, "knMain", "kpMain");
                 Open(form, "knCommon", "kpAdvanced");
@@ -134,7 +134,7 @@ namespace UI.Tests
         public void PartnerCardSavesNewPartner()
         {
             var partner = new Partner_v3();
-            using (var form = new FPartnersEdit(partner, TypesChanges.Add))
+            using (var form = new FPartnersEdit(partner, TypesChanges.Создание))
             {
                 form.Show();
                 Application.DoEvents();

@@ -84,8 +84,8 @@ namespace UI.Tests
                         Postgres = "SELECT g.displayname AS good, SUM(o.quantity) AS quantity FROM operations o JOIN goods g ON g.id = o.goodid WHERE o.opertype = 2 @DateStart @DateEnd GROUP BY g.displayname",
                         Filters = new[]
                         {
-                            new { Name = "DateStart", Caption = "С", Type = (int)EFilterType.DateStart, Value = "AND o.createddatetime >= '@DateStart'" },
-                            new { Name = "DateEnd", Caption = "По", Type = (int)EFilterType.DateEnd, Value = "AND o.createddatetime <= '@DateEnd'" },
+                            new { Name = "DateStart", Caption = "С", Type = (int)EFilterType.StartDateType, Value = "AND o.createddatetime >= '@DateStart'" },
+                            new { Name = "DateEnd", Caption = "По", Type = (int)EFilterType.EndDateType, Value = "AND o.createddatetime <= '@DateEnd'" },
                         }
                     }
                 }

@@ -433,10 +433,10 @@ namespace IxvaTo.ABCAnaliz {
 
                     string fileName = saveFileDialog.FileName;
                     workbook.SaveAs(fileName);
-                    AppLogs.MessageLog("Файл отчёта успешно сохранён." + "\n" + fileName, ELogStatus.Successful, activeMessage: true);
+                    AppLogs.MessageLog("Файл отчёта успешно сохранён." + "\n" + fileName, ELogStatus.Information, activeMessage: true);
                 }
             } catch ( Exception ex ) {
-                AppLogs.MessageLog(ex, "Возникла проблема при сохранении отчета. Обратитесь к специалисту.", ELogStatus.Error, activeMessage: true);
+                AppLogs.MessageLog(ex, "Возникла проблема при сохранении отчета. Обратитесь к специалисту.", ELogStatus.Critical, activeMessage: true);
             }
 		}
 		

@@ -857,8 +857,7 @@ namespace LormeVan.UI.Components
             /// <summary>Узкий вертикальный блок с кнопками весов, количества, цены и скидок.</summary>
             SlimVertical = 8,
             /// <summary>Только цифровые кнопки для ввода PIN.</summary>
-            PIN = 9,
-            Decimal = Numeric, // название в LormeVan.Modules.FrontOffice
+            PIN = 9
         }
 
         #region --- Свойства ---

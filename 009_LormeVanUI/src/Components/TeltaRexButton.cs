@@ -196,10 +196,10 @@ namespace LormeVan.UI.Components
             Good_v3 good = (Good_v3)this.Tag;
             switch ((EDictionaryStatus)good.Status)
             {
-                case EDictionaryStatus.Invisible:
+                case EDictionaryStatus.Hidden:
                     this.Visible = false;
                     return;
-                case EDictionaryStatus.Favorite:
+                case EDictionaryStatus.Favourites:
                     this.Visible = isFavorite;
                     return;
             }

@@ -33,10 +33,10 @@ namespace LormeVan.UI.Components
             var good = (Good_v3)this.Tag;
             switch ((EDictionaryStatus)good.Status)
             {
-                case EDictionaryStatus.DELETED:
+                case EDictionaryStatus.Hidden:
                     this.Visible = false;
                     break;
-                case EDictionaryStatus.OUT_PRODUCTION:
+                case EDictionaryStatus.Favourites:
                     this.Visible = isFavorite;
                     break;
                 default:

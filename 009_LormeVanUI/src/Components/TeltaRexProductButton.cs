@@ -196,10 +196,10 @@ namespace LormeVan.UI.Components
             var good = (Good_v3)this.Tag;
             switch ((EDictionaryStatus)good.Status)
             {
-                case EDictionaryStatus.Удалён:
+                case EDictionaryStatus.Hidden:
                     this.Visible = false;
                     return;
-                case EDictionaryStatus.Избранный:
+                case EDictionaryStatus.Favourites:
                     this.Visible = isFavorite;
                     return;
             }

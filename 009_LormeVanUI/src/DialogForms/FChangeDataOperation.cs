@@ -67,7 +67,7 @@ namespace LormeVan.UI.DialogForms
 			}
 			// Only outgoing documents allow a consultant. For other types the empty employee's ID
 			// is still sent on save.
-			if (this.document.OperType == ECodeOperationType.Outgoing)
+			if (this.document.OperType == ECodeOperationType.Sale)
 			{
 				this.employee = this.document.Employee ?? new User_v3();
 				this.ktbEmployee.Text = this.document.Employee?.DisplayName;
@@ -77,14 +77,14 @@ namespace LormeVan.UI.DialogForms
 			// fields disabled, but their values are still loaded and saved.
 			switch (this.document.OperType)
 			{
-				case ECodeOperationType.Outgoing:
+				case ECodeOperationType.Sale:
 				case ECodeOperationType.SetCost:
 					this.lblDocInNote.Text = Lang.ИсходящийТТН;
 					this.lblDocInDate.Text = Lang.ОтгрузитьДо;
 					this.kdtpDocInDate.Enabled = true;
 					this.ktbDocInNote.Enabled = true;
 					break;
-				case ECodeOperationType.Incoming:
+				case ECodeOperationType.Purchase:
 					this.kdtpDocInDate.Enabled = true;
 					this.ktbDocInNote.Enabled = true;
 					break;
@@ -101,7 +101,7 @@ namespace LormeVan.UI.DialogForms
 			FDictionary fDictionary = new("", "", false)
 			{
 				TypeData = (int)ECodeDataType.Partners
-				, TypeChange = (int)TypesChanges.SelectOne
+				, TypeChange = (int)TypesChanges.multiply
 			};
 			if (fDictionary.ShowDialog(this) != DialogResult.OK)
 			{
@@ -127,7 +127,7 @@ namespace LormeVan.UI.DialogForms
 			FDictionary fDictionary = new("", "", false)
 			{
 				TypeData = (int)ECodeDataType.Users
-				, TypeChange = (int)TypesChanges.SelectOne
+				, TypeChange = (int)TypesChanges.multiply
 			};
 			if (fDictionary.ShowDialog(this) != DialogResult.OK)
 			{
@@ -162,7 +162,7 @@ namespace LormeVan.UI.DialogForms
 			FDictionary fDictionary = new("", "", false)
 			{
 				TypeData = (int)ECodeDataType.Organizations
-				, TypeChange = (int)TypesChanges.SelectOne
+				, TypeChange = (int)TypesChanges.multiply
 			};
 			if (fDictionary.ShowDialog(this) != DialogResult.OK)
 			{

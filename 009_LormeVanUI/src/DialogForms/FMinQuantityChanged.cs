@@ -582,7 +582,7 @@ namespace LormeVan.UI.DialogForms
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, $"{nameof(FMinQuantityChanged)}.{nameof(Serializing)}", ELogStatus.Exception);
+                AppLogs.MessageLog(ex, $"{nameof(FMinQuantityChanged)}.{nameof(Serializing)}", ELogStatus.Critical);
             }
         }
 
@@ -627,7 +627,7 @@ namespace LormeVan.UI.DialogForms
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, $"{nameof(FMinQuantityChanged)}.{nameof(Deserializing)}", ELogStatus.Exception);
+                AppLogs.MessageLog(ex, $"{nameof(FMinQuantityChanged)}.{nameof(Deserializing)}", ELogStatus.Critical);
             }
         }
 
@@ -974,8 +974,8 @@ namespace LormeVan.UI.DialogForms
             using (FDictionary frm = new FDictionary(string.Empty, string.Empty, false))
             {
                 frm.TypeData = (int)ECodeDataType.Partners;
-                frm.TypeChange = (int)TypesChanges.SelectOne;
-                frm.TypeOperation = (int)ECodeOperationType.PurchaseRequest;
+                frm.TypeChange = (int)TypesChanges.multiply;
+                frm.TypeOperation = (int)ECodeOperationType.RequestSupplier;
                 if (frm.ShowDialog(this) != DialogResult.OK)
                 {
                     return false;
@@ -1002,7 +1002,7 @@ namespace LormeVan.UI.DialogForms
             using (FDictionary frm = new FDictionary(string.Empty, string.Empty, false))
             {
                 frm.TypeData = (int)ECodeDataType.Objects;
-                frm.TypeChange = (int)TypesChanges.SelectOne;
+                frm.TypeChange = (int)TypesChanges.multiply;
                 if (frm.ShowDialog(this) != DialogResult.OK)
                 {
                     return false;
@@ -1207,13 +1207,13 @@ namespace LormeVan.UI.DialogForms
                     BusinesLogic.Object_v3 destinationObject = objGroup.First().Object;
                     OperationData op = new OperationData
                     {
-                        TypeOperation = (int)ECodeOperationType.PurchaseRequest,
+                        TypeOperation = (int)ECodeOperationType.RequestSupplier,
                         Partner = partner,
                         Object = destinationObject,
                         CurrentDocDate = DateTime.Now
                     };
 
-                    OperationHelper opH = new OperationHelper().Init(ECodeOperationType.PurchaseRequest, op);
+                    OperationHelper opH = new OperationHelper().Init(ECodeOperationType.RequestSupplier, op);
                     foreach (BusinesLogic.MinQuantity item in objGroup)
                     {
                         // Goods that cannot be loaded, or whose TypeID is not 1, are left out of
@@ -1283,7 +1283,7 @@ namespace LormeVan.UI.DialogForms
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, Lang.ErrorFailedCreateOrderDocument, ELogStatus.Error);
+                AppLogs.MessageLog(ex, Lang.ErrorFailedCreateOrderDocument, ELogStatus.Critical);
                 MessageExtra.ShowWarning(this, "Автозаказ", Lang.ErrorFailedCreateOrderDocument, ex.Message);
             }
         }

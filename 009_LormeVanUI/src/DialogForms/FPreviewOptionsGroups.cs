@@ -135,7 +135,7 @@ namespace LormeVan.UI.DialogForms
             {
                 // Errors are logged and not rethrown, so the dialog stays open with whatever the
                 // grid holds.
-                AppLogs.MessageLog(ex, "Method [FPreviewOptionsGroups.LoadGroups]", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "Method [FPreviewOptionsGroups.LoadGroups]", ELogStatus.Critical);
             }
         }
 

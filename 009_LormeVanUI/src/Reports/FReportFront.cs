@@ -175,11 +175,11 @@ namespace LormeVan.UI.Reports
                 }
                 else if (dtStart.Date == dtPrev)
                 {
-                    dt.FormReportFront.DayStart = EDayOffset.Prev;
+                    dt.FormReportFront.DayStart = EDayOffset.Yesterday;
                 }
                 else if (dtStart.Date == dtNext)
                 {
-                    dt.FormReportFront.DayStart = EDayOffset.Next;
+                    dt.FormReportFront.DayStart = EDayOffset.Tomorrow;
                 }
                 else
                 {
@@ -192,11 +192,11 @@ namespace LormeVan.UI.Reports
                 }
                 else if (dtEnd.Date == dtPrev)
                 {
-                    dt.FormReportFront.DayEnd = EDayOffset.Prev;
+                    dt.FormReportFront.DayEnd = EDayOffset.Yesterday;
                 }
                 else if (dtEnd.Date == dtNext)
                 {
-                    dt.FormReportFront.DayEnd = EDayOffset.Next;
+                    dt.FormReportFront.DayEnd = EDayOffset.Tomorrow;
                 }
                 else
                 {
@@ -228,7 +228,7 @@ namespace LormeVan.UI.Reports
                     if (dt.FormReportFront.DayEnd == null) return;
                     switch ((int) dt.FormReportFront.DayEnd)
                     {
-                        case (int)EDayOffset.Prev:
+                        case (int)EDayOffset.Yesterday:
                             // The restored date takes the current time of day. BuildQuery later
                             // drops the time, because it formats only the date part.
                             dtEnd = DateTime.Now.AddDays(-1);
@@ -236,7 +236,7 @@ namespace LormeVan.UI.Reports
                         case (int)EDayOffset.Today:
                             dtEnd = DateTime.Now;
                             break;
-                        case (int)EDayOffset.Next:
+                        case (int)EDayOffset.Tomorrow:
                             dtEnd = DateTime.Now.AddDays(1);
                             break;
                     }
@@ -244,13 +244,13 @@ namespace LormeVan.UI.Reports
                     if (dt.FormReportFront.DayStart == null) return;
                     switch ((int)dt.FormReportFront.DayStart)
                     {
-                        case (int)EDayOffset.Prev:
+                        case (int)EDayOffset.Yesterday:
                             dtStart = DateTime.Now.AddDays(-1);
                             break;
                         case (int)EDayOffset.Today:
                             dtStart = DateTime.Now;
                             break;
-                        case (int)EDayOffset.Next:
+                        case (int)EDayOffset.Tomorrow:
                             dtStart = DateTime.Now.AddDays(1);
                             break;
                     }
@@ -341,7 +341,7 @@ namespace LormeVan.UI.Reports
                 exception.MessageLog(@"Возникла ошибка при формировании печатной формы отчёта");
                 // Only an admin is offered the designer after a layout failure. Other users see
                 // only the logged error.
-                if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Admin)
+                if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Администратор)
                 {
                     if (MessageBox.Show("Возникла ошибка при формировании печатной формы, хотите запустить дизайнер отчетов?",
                             "Внимание",
@@ -407,19 +407,19 @@ namespace LormeVan.UI.Reports
 
                     switch ((EFilterType) filter.Type)
                     {
-                        case EFilterType.DateStart:
+                        case EFilterType.StartDateType:
                             // The start date is widened to the start of the day and the end date
                             // to 23:59:59, so both boundary days are included whole.
                             spl = $"{dtStart:yyyy-MM-ddT00:00:00}";
                             break;
-                        case EFilterType.DateEnd:
+                        case EFilterType.EndDateType:
                             spl = $"{dtEnd:yyyy-MM-ddT23:59:59}";
                             break;
-                        case EFilterType.TimeStart:
+                        case EFilterType.StartTimeType:
                             // The stored times carry no seconds, so ":00" is appended.
                             spl = dtStartTime + ":00";
                             break;
-                        case EFilterType.TimeEnd:
+                        case EFilterType.EndTimeType:
                             spl = dtEndTime + ":00";
                             break;
                         case EFilterType.CatalogGood:
@@ -487,13 +487,13 @@ namespace LormeVan.UI.Reports
 
                 switch ((EFilterType) filter.Type)
                 {
-                    case EFilterType.DateStart:
-                    case EFilterType.DateEnd:
+                    case EFilterType.StartDateType:
+                    case EFilterType.EndDateType:
                         count++;
                         count++;
                         break;
-                    case EFilterType.TimeStart:
-                    case EFilterType.TimeEnd:
+                    case EFilterType.StartTimeType:
+                    case EFilterType.EndTimeType:
                         count++;
                         break;
                     case EFilterType.CatalogArea:

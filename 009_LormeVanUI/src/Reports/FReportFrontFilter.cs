@@ -79,7 +79,7 @@ namespace LormeVan.UI.Reports
             InitializeComponent();
             // Users who are neither SuperUser nor Admin get the user checkbox locked in the
             // checked state, which limits them to their own data.
-            if (CurrentSettings_v2.ActiveUser.Role != ERoleName.SuperUser && CurrentSettings_v2.ActiveUser.Role != ERoleName.Admin)
+            if (CurrentSettings_v2.ActiveUser.Role != ERoleName.Поддержка && CurrentSettings_v2.ActiveUser.Role != ERoleName.Администратор)
             {
                 isUser = true;
                 lblUsers.Enabled = false;
@@ -100,7 +100,7 @@ namespace LormeVan.UI.Reports
         private void lblUsers_Click(object sender, EventArgs e)
         {
             User_v3 User_v3 = new User_v3();
-            using (FDictionaryBig fd = new FDictionaryBig(ECodeDataType.User))
+            using (FDictionaryBig fd = new FDictionaryBig(ECodeDataType.Users))
             {
                 if (fd.ShowDialog(this) != DialogResult.OK)
                 {
@@ -148,7 +148,7 @@ namespace LormeVan.UI.Reports
                     switch ((EFilterType)TemplateFilter.Type)
                     {
 
-                        case EFilterType.DateStart:
+                        case EFilterType.StartDateType:
                             {
                                 lblDateStart.Visible = true;
                                 lblDateStartTxt.Visible = true;
@@ -162,7 +162,7 @@ namespace LormeVan.UI.Reports
                                 break;
                             }
 
-                        case EFilterType.DateEnd:
+                        case EFilterType.EndDateType:
                             {
                                 lblDateEnd.Visible = true;
                                 lblDateEndTxt.Visible = true;
@@ -174,7 +174,7 @@ namespace LormeVan.UI.Reports
                                 break;
                             }
 
-                        case EFilterType.TimeStart:
+                        case EFilterType.StartTimeType:
                             {
                                 lblTimeStart.Visible = true;
                                 lblTimeStartTxt.Visible = true;
@@ -184,7 +184,7 @@ namespace LormeVan.UI.Reports
                                 break;
                             }
 
-                        case EFilterType.TimeEnd:
+                        case EFilterType.EndTimeType:
                             {
                                 lblTimeEnd.Visible = true;
                                 lblTimeEndTxt.Visible = true;
@@ -489,7 +489,7 @@ namespace LormeVan.UI.Reports
         private void lblObjects_Click(object sender, EventArgs e)
         {
             Object_v3 Object = new Object_v3();
-            using (FDictionaryBig fd = new FDictionaryBig(ECodeDataType.Object))
+            using (FDictionaryBig fd = new FDictionaryBig(ECodeDataType.Objects))
             {
                 if (fd.ShowDialog(this) != DialogResult.OK)
                 {
@@ -506,7 +506,7 @@ namespace LormeVan.UI.Reports
         /// </summary>
         private void lblGoodGroup_Click(object sender, EventArgs e)
         {
-            FDictionaryGroups fd = new FDictionaryGroups(ECodeDataType.GoodsGroups, goodGroupID)
+            FDictionaryGroups fd = new FDictionaryGroups(ECodeDataType.Goods, goodGroupID)
             {
                 TopMost = true
             };
@@ -576,7 +576,7 @@ namespace LormeVan.UI.Reports
         private void lblPartner_Click(object sender, EventArgs e)
         {
             Partner_v3 Partner = new Partner_v3();
-            using (FDictionaryBig fd = new FDictionaryBig(ECodeDataType.Partner))
+            using (FDictionaryBig fd = new FDictionaryBig(ECodeDataType.Partners))
             {
                 if (fd.ShowDialog(this) != DialogResult.OK)
                 {

@@ -233,7 +233,7 @@ namespace LormeVan.UI.Reports
             catch (Exception ex)
             {
                 // On error the nodes added so far stay in the tree.
-                AppLogs.MessageLog(ex, "", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
             }
         }
     
@@ -317,7 +317,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Метод [ReportFilterOpen_Click]", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(ex, "Метод [ReportFilterOpen_Click]", ELogStatus.Critical, false, true);
             }
         }
 
@@ -366,7 +366,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "", ELogStatus.ERROR, false, true);
+                AppLogs.MessageLog(e, "", ELogStatus.Critical, false, true);
             }
         }
 

@@ -58,7 +58,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, activeMessage: true);
+                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.Critical, activeMessage: true);
             }
         }
 
@@ -78,7 +78,7 @@ namespace LormeVan.UI.Reports
                             var result = command.ExecuteScalar();
                             if (result == null)
                             {
-                                AppLogs.MessageLog(new Exception("Не удалось выполнить запрос"), "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, activeMessage: true);
+                                AppLogs.MessageLog(new Exception("Не удалось выполнить запрос"), "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.Critical, activeMessage: true);
                                 // This leaves dsReport as the empty DataSet created above.
                                 return;
                             }
@@ -104,7 +104,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.ERROR, activeMessage: true);
+                AppLogs.MessageLog(e, "Не удается сформировать отчёт. Пожалуйста обратитесь к специалисту.", ELogStatus.Critical, activeMessage: true);
             }
         }
 

@@ -212,7 +212,7 @@ namespace LormeVan.UI.Reports
             {
                 // Failures are logged and not rethrown, so closing or switching reports is not
                 // interrupted.
-                AppLogs.MessageLog(e, "Ошибка сериализация формы прeдпросмотра отчета.", ELogStatus.Alert, false, true);
+                AppLogs.MessageLog(e, "Ошибка сериализация формы прeдпросмотра отчета.", ELogStatus.Warning, false, true);
             }
         }
 
@@ -268,7 +268,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Ошибка сериализация формы прeдпросмотра отчета.", ELogStatus.Alert, false, true);
+                AppLogs.MessageLog(e, "Ошибка сериализация формы прeдпросмотра отчета.", ELogStatus.Warning, false, true);
             }
         }
         private void SerializeDataFilter(TableLayoutPanel tlp, ref TypeReport currentTypeRep)
@@ -443,7 +443,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception e)
             {
-                AppLogs.MessageLog(e, "Ошибка десериализация формы прeдпросмотра отчета.", ELogStatus.Alert, false, true);
+                AppLogs.MessageLog(e, "Ошибка десериализация формы прeдпросмотра отчета.", ELogStatus.Warning, false, true);
             }
         }
         private void DeserializingFilter()

@@ -104,7 +104,7 @@ namespace LormeVan.UI.Reports
             int additionalRow = 1;
 
             // Checkboxes get no separate label.
-            if (filter.Type != (int)EFilterType.CheckBox)
+            if (filter.Type != (int)EFilterType.CheckBoxType)
                 CreateLabel(filter, row, "");
 
             // True when the filter has a lookup query for either database.
@@ -112,74 +112,74 @@ namespace LormeVan.UI.Reports
 
             switch ((EFilterType)filter.Type)
             {
-                case EFilterType.Text:
+                case EFilterType.TextBoxType:
                     CreateTextBoxButton(filter, row, index, false, boolFl);
                     break;
-                case EFilterType.Number:
+                case EFilterType.TextBoxNumericType:
                     CreateTextBoxNumeric(filter, row, index);
                     break;
-                case EFilterType.NumberEquality:
+                case EFilterType.TextBoxNumericEqualityType:
                     CreateTextBoxNumericEquality(filter, row, index);
                     break;
-                case EFilterType.NumberSmallOrBig:
+                case EFilterType.NumericType:
                     CreateNumeric(filter, row, index);
                     break;
-                case EFilterType.Date:
-                case EFilterType.DateAndTime:
+                case EFilterType.StartDateType:
+                case EFilterType.EndDateType:
                     CreateDateBox(filter, row, index);
                     break;
-                case EFilterType.Kvartal:
+                case EFilterType.Period:
                     CreateKvartalBox(filter, row, index);
                     additionalRow = 6;
                     break;
                 case EFilterType.Year:
                     CreateDateBoxYear(filter, row, index);
                     break;
-                case EFilterType.Time:
-                case EFilterType.TimeWithSeconds:
+                case EFilterType.StartTimeType:
+                case EFilterType.EndTimeType:
                     CreateTimeBox(filter, row, index);
                     break;
-                case EFilterType.Combobox:
+                case EFilterType.ComboBoxType:
                     CreateComboBoxType(filter, row, index);
                     break;
-                case EFilterType.Combobox2:
+                case EFilterType.ComboBoxTypeQuery:
                     CreateComboBoxTypeQuery(filter, row, index);
                     break;
-                case EFilterType.CheckBox:
+                case EFilterType.CheckBoxType:
                     CreateCheckBox(filter, row, 1, index);
                     break;
-                case EFilterType.Organization:
-                case EFilterType.Organization2:
-                case EFilterType.OrganizationStructure:
-                case EFilterType.OrganizationStructure2:
-                case EFilterType.Employee:
-                case EFilterType.Employee2:
-                case EFilterType.CashFlowArticle:
-                case EFilterType.CashFlowArticle2:
-                case EFilterType.Users:
-                case EFilterType.Users2:
-                case EFilterType.Supplier:
-                case EFilterType.Supplier2:
+                case EFilterType.OrganizationTypeOne:
+                case EFilterType.OrganizationsGroupsType:
+                case EFilterType.ObjectTypeOne:
+                case EFilterType.ObjectsGroupsType:
+                case EFilterType.TableTypeOne:
+                case EFilterType.TablesGroupsType:
+                case EFilterType.GoodTypeOne:
+                case EFilterType.GoodsGroupsType:
+                case EFilterType.UserTypeOne:
+                case EFilterType.UsersGroupsType:
+                case EFilterType.PartnerTypeOne:
+                case EFilterType.PartnersGroupsType:
                     CreateTextBoxButton(filter, row, index, true, boolFl);
                     break;
-                case EFilterType.OrganizationMulty:
-                case EFilterType.OrganizationStructureMulty:
-                case EFilterType.OrganizationStructureMulty2:
-                case EFilterType.EmployeeMulty:
-                case EFilterType.CashFlowArticleMulty:
-                case EFilterType.UsersMulty:
-                case EFilterType.SupplierMulty:
+                case EFilterType.OrganizationType:
+                case EFilterType.ObjectType:
+                case EFilterType.GoodTags:
+                case EFilterType.TableType:
+                case EFilterType.GoodType:
+                case EFilterType.UserType:
+                case EFilterType.PartnerType:
                     CreateTextBoxButton(filter, row, index, true, boolFl);
                     break;
-                case EFilterType.ComboboxData:
-                case EFilterType.Combobox2Data:
-                case EFilterType.ComboboxData2:
+                case EFilterType.ComboBoxTypePriceGroup:
+                case EFilterType.ComboBoxTypeOperType:
+                case EFilterType.ComboBoxTypePayType:
                     CreateComboBoxTypeData(filter, row, index);
                     break;
             }
 
             // Date-and-time inputs get a taller row, 50 instead of 30.
-            if (filter.Type == (int)EFilterType.DateAndTime)
+            if (filter.Type == (int)EFilterType.EndDateType)
             {
                 EnsureFilterRowStyle(tlp, row, 50);
             }

@@ -42,7 +42,7 @@ namespace LormeVan.UI.Reports
             if (Position == -1)
             {
                 AppLogs.MessageLog("Не найдены допустимые действия для выбранного фильтра. Обратитесь пожалуйста к специалисту.",
-                    ELogStatus.WARNING);
+                    ELogStatus.Warning);
                 return;
             }
 
@@ -56,7 +56,7 @@ namespace LormeVan.UI.Reports
                 // Multi-select picker. The value stored is the chosen IDs joined by commas, for
                 // example IDs 3 and 7 give "3,7". The text box shows the display names in the same
                 // order. An empty selection stores an empty string.
-                case EFilterType._500:
+                case EFilterType.OrganizationType:
                     {
                         Organization_v3.GetOrganizations();
                         using (var fdict = new FDictionary("", ""))
@@ -86,7 +86,7 @@ namespace LormeVan.UI.Reports
                     }
                 // Single-select picker. Only RecordID and RecordDisplayName are used, so the
                 // stored value holds one ID rather than a comma list.
-                case EFilterType._502:
+                case EFilterType.OrganizationTypeOne:
                     {
                         Organization_v3.GetOrganizations();
                         using (var fdict = new FDictionary("", ""))
@@ -104,7 +104,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._400:
+                case EFilterType.ObjectType:
                     {
                         Object_v3.GetObjects();
                         using (var fdict = new FDictionary("", ""))
@@ -124,7 +124,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._402:
+                case EFilterType.ObjectTypeOne:
                     {
                         Object_v3.GetObjects();
                         using (var fdict = new FDictionary("", ""))
@@ -145,12 +145,12 @@ namespace LormeVan.UI.Reports
                 // Group picker. The row is located before the dialog opens because the filter's
                 // current value is passed in as the starting selection. The value stored
                 // afterwards is whatever GroupsID returns.
-                case EFilterType._401:
+                case EFilterType.ObjectsGroupsType:
                     {
                         Position = bsVariables.Find("Name", sName);
                         if (Position == -1) return;
                         bsVariables.Position = Position;
-                        using (var f = new FDictionaryGroups(ECodeDataType.OBJECTS,
+                        using (var f = new FDictionaryGroups(ECodeDataType.Objects,
                                    ((DataRowView)bsVariables.Current)["Value"].ToString()))
                         {
                             if (f.ShowDialog() != DialogResult.OK) return;
@@ -161,7 +161,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._300:
+                case EFilterType.UserType:
                     {
                         User_v3.GetUsers();
                         using (var fdict = new FDictionary("", ""))
@@ -181,7 +181,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._302:
+                case EFilterType.UserTypeOne:
                     {
                         User_v3.GetUsers();
                         using (var fdict = new FDictionary("", ""))
@@ -199,12 +199,12 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._301:
+                case EFilterType.UsersGroupsType:
                     {
                         Position = bsVariables.Find("Name", sName);
                         if (Position == -1) return;
                         bsVariables.Position = Position;
-                        using (var f = new FDictionaryGroups(ECodeDataType.USER,
+                        using (var f = new FDictionaryGroups(ECodeDataType.Users,
                                    ((DataRowView)bsVariables.Current)["Value"].ToString()))
                         {
                             if (f.ShowDialog() != DialogResult.OK) return;
@@ -215,7 +215,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._100:
+                case EFilterType.PartnerType:
                     {
                         Partner_v3.GetAll();
                         using (var fdict = new FDictionary("", ""))
@@ -235,7 +235,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._102:
+                case EFilterType.PartnerTypeOne:
                     {
                         Partner_v3.GetAll();
                         using (var fdict = new FDictionary("", ""))
@@ -253,12 +253,12 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._101:
+                case EFilterType.PartnersGroupsType:
                     {
                         Position = bsVariables.Find("Name", sName);
                         if (Position == -1) return;
                         bsVariables.Position = Position;
-                        using (var f = new FDictionaryGroups(ECodeDataType.PARTNERS,
+                        using (var f = new FDictionaryGroups(ECodeDataType.Partners,
                                    ((DataRowView)bsVariables.Current)["Value"].ToString()))
                         {
                             if (f.ShowDialog() != DialogResult.OK) return;
@@ -269,7 +269,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._600:
+                case EFilterType.TableType:
                     {
                         Table.GetTables_v2();
                         using (var fdict = new FDictionary("", ""))
@@ -289,7 +289,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._602:
+                case EFilterType.TableTypeOne:
                     {
                         Table.GetTables_v2();
                         using (var fdict = new FDictionary("", ""))
@@ -307,12 +307,12 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._601:
+                case EFilterType.TablesGroupsType:
                     {
                         Position = bsVariables.Find("Name", sName);
                         if (Position == -1) return;
                         bsVariables.Position = Position;
-                        using (var f = new FDictionaryGroups(ECodeDataType.TABLES,
+                        using (var f = new FDictionaryGroups(ECodeDataType.Tables,
                                    ((DataRowView)bsVariables.Current)["Value"].ToString()))
                         {
                             if (f.ShowDialog() != DialogResult.OK) return;
@@ -323,7 +323,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._200:
+                case EFilterType.GoodType:
                     {
                         TeltaRexData.LoadGoods(2);
                         using (var fdict = new FDictionary("", ""))
@@ -343,7 +343,7 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._202:
+                case EFilterType.GoodTypeOne:
                     {
                         TeltaRexData.LoadGoods(2);
                         using (var fdict = new FDictionary("", ""))
@@ -361,12 +361,12 @@ namespace LormeVan.UI.Reports
 
                         break;
                     }
-                case EFilterType._201:
+                case EFilterType.GoodsGroupsType:
                     {
                         Position = bsVariables.Find("Name", sName);
                         if (Position == -1) return;
                         bsVariables.Position = Position;
-                        using (var f = new FDictionaryGroups(ECodeDataType.GOODS,
+                        using (var f = new FDictionaryGroups(ECodeDataType.Goods,
                                    ((DataRowView)bsVariables.Current)["Value"].ToString()))
                         {
                             if (f.ShowDialog() != DialogResult.OK) return;
@@ -379,7 +379,7 @@ namespace LormeVan.UI.Reports
                     }
                 // Unlike the other group cases, this one loads goods first and uses the
                 // constructor without a data type.
-                case EFilterType._203:
+                case EFilterType.GoodTags:
                     {
                         TeltaRexData.LoadGoods(2);
                         Position = bsVariables.Find("Name", sName);

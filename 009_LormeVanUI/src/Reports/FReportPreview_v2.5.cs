@@ -549,7 +549,7 @@ namespace LormeVan.UI.Reports
             // variable.
             if (filter.Query == null)
             {
-                AppLogs.MessageLog("Обнаружен недействительный фильтр. Формирование отчёта невозможно.", ELogStatus.ERROR, true);
+                AppLogs.MessageLog("Обнаружен недействительный фильтр. Формирование отчёта невозможно.", ELogStatus.Critical, true);
                 return;
             }
             // A failed query makes ComboBoxSource return null, which leaves the list empty, but
@@ -587,7 +587,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FReportPreview_v2.ComboBoxSource]", ELogStatus.INFO, false, true);
+                AppLogs.MessageLog(ex, "Method [FReportPreview_v2.ComboBoxSource]", ELogStatus.Information, false, true);
                 return null;
             }
         }

@@ -253,7 +253,7 @@ namespace LormeVan.UI.Reports
                     | PreviewButtons.PageSetup | PreviewButtons.Navigator;
 
                 // The Edit button is offered only to the Administrator and Director roles.
-                if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Administrator || CurrentSettings_v2.ActiveUser.Role == ERoleName.Director)
+                if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Администратор || CurrentSettings_v2.ActiveUser.Role == ERoleName.Собственник)
                     preview.Buttons = preview.Buttons | PreviewButtons.Edit;
 
                 preview.Dock = DockStyle.Fill;
@@ -646,7 +646,7 @@ namespace LormeVan.UI.Reports
             catch (Exception ex)
             {
                 // Errors are logged, not thrown, so the chart can be left partly configured.
-                AppLogs.MessageLog(ex, "", ELogStatus.NoInfo, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
             }
         }
 
@@ -707,7 +707,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "", ELogStatus.NoInfo, false, true);
+                AppLogs.MessageLog(ex, "", ELogStatus.Critical, false, true);
             }
         }
 
@@ -778,7 +778,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "FReportPreview.LoadImage", ELogStatus.NoInfo, false, true);
+                AppLogs.MessageLog(ex, "FReportPreview.LoadImage", ELogStatus.Critical, false, true);
             }
         }
     }

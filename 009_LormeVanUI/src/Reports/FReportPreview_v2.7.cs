@@ -90,7 +90,7 @@ namespace LormeVan.UI.Reports
             string BaseSQLQuery = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? template.Postgres : template.SQL;
             if (string.IsNullOrWhiteSpace(BaseSQLQuery))
             {
-                AppLogs.MessageLog("Данный отчёт не предназначен для выбранного типа базы данных.", ELogStatus.Error, true);
+                AppLogs.MessageLog("Данный отчёт не предназначен для выбранного типа базы данных.", ELogStatus.Critical, true);
                 return string.Empty;
             }
 
@@ -134,24 +134,24 @@ namespace LormeVan.UI.Reports
 
                     switch ((EFilterType)filter.Type)
                     {
-                        case EFilterType.ComboBox:
-                        case EFilterType.ComboBoxExt:
+                        case EFilterType.ComboBoxType:
+                        case EFilterType.ComboBoxTypePriceGroup:
                             valueFilter = ((ComboBox)ctrl).SelectedValue.ToString();
                             break;
-                        case EFilterType.CheckComboBoxIgnor:
-                        case EFilterType.CheckedComboBoxIntersect:
+                        case EFilterType.ComboBoxTypeOperType:
+                        case EFilterType.ComboBoxTypePayType:
                             FindControl(name);
                             int.TryParse(((ComboBox)ctrl).SelectedValue.ToString(), out int codeValue);
                             valueFilter = codeValue == 0 ? string.Empty : ((ComboBox)ctrl).SelectedValue.ToString();
                             break;
-                        case EFilterType.ComboBoxString:
+                        case EFilterType.ComboBoxTypeQuery:
                             valueFilter = ((ComboBox)ctrl).Text.ToString();
                             break;
-                        case EFilterType.TextBox:
-                        case EFilterType.CleanTextBox:
+                        case EFilterType.TextBoxType:
+                        case EFilterType.TextBoxNumericType:
                             valueFilter = ((KryptonTextBox)ctrl).Text;
                             break;
-                        case EFilterType.WeighTextBox:
+                        case EFilterType.TextBoxNumericEqualityType:
                             valueFilter = ((KryptonTextBox)ctrl).Text;
                             string prefix = ((ButtonSpec)((KryptonTextBox)ctrl).ButtonSpecs[0]).Tag.ToString();
                             if (valueFilter != string.Empty)
@@ -159,26 +159,26 @@ namespace LormeVan.UI.Reports
                                 valueFilter = string.Format("{0} {1}", prefix, valueFilter.Replace(",", "."));
                             }
                             break;
-                        case EFilterType.NumericUpDown:
+                        case EFilterType.NumericType:
                             decimal val = ((NumericUpDown)ctrl).Value;
                             valueFilter = val.ToString();
                             break;
-                        case EFilterType.DateTimePickerStart:
+                        case EFilterType.StartDateType:
                             valueFilter = ((DateTimePicker)ctrl).Checked ? ((DateTimePicker)ctrl).Value.ToString("yyyy-MM-ddT00:00:00") : string.Empty;
                             break;
-                        case EFilterType.DateTimePickerEnd:
+                        case EFilterType.EndDateType:
                             valueFilter = ((DateTimePicker)ctrl).Checked ? ((DateTimePicker)ctrl).Value.ToString("yyyy-MM-ddT23:59:59") : string.Empty;
                             break;
-                        case EFilterType.DateTimePickerYear:
+                        case EFilterType.Year:
                             valueFilter = ((DateTimePicker)ctrl).Checked ? ((DateTimePicker)ctrl).Value.Year.ToString() : string.Empty;
                             break;
-                        case EFilterType.DateTimePickerTimeStart:
+                        case EFilterType.StartTimeType:
                             valueFilter = ((DateTimePicker)ctrl).Value.ToString("HH:mm:ss");
                             break;
-                        case EFilterType.DateTimePickerTimeEnd:
+                        case EFilterType.EndTimeType:
                             valueFilter = ((DateTimePicker)ctrl).Value.ToString("HH:mm:ss");
                             break;
-                        case EFilterType.DateTimePickerPeriod:
+                        case EFilterType.Period:
 
                             foreach (Control cnt in ((TableLayoutPanel)ctrl).Controls)
                             {
@@ -200,27 +200,27 @@ namespace LormeVan.UI.Reports
 
 
                             break;
-                        case EFilterType.SimpleTextBox:
-                        case EFilterType.GetTextBox:
-                        case EFilterType.GetComboBox:
-                        case EFilterType.SimpleCheckBox:
-                        case EFilterType.TextBoxSuggestAndID:
-                        case EFilterType.GetTextBoxEmpty:
-                        case EFilterType.GetTextBoxNull:
-                        case EFilterType.SimpleTextBoxData:
-                        case EFilterType.SimpleTextBoxDataEmpty:
-                        case EFilterType.SimpleTextBoxDataNull:
-                        case EFilterType.SimpleCheckBoxData:
-                        case EFilterType.SimpleCheckBoxDataEmpty:
-                        case EFilterType.SimpleCheckBoxDataNull:
-                        case EFilterType.SimpleTextBoxFullData:
-                        case EFilterType.SimpleTextBoxFullDataEmpty:
-                        case EFilterType.SimpleTextBoxFullDataNull:
-                        case EFilterType.SimpleCheckBoxFullData:
-                        case EFilterType.SimpleCheckBoxFullDataEmpty:
-                        case EFilterType.SimpleCheckBoxFullDataNull:
+                        case EFilterType.PartnerType:
+                        case EFilterType.PartnersGroupsType:
+                        case EFilterType.PartnerTypeOne:
+                        case EFilterType.GoodType:
+                        case EFilterType.GoodsGroupsType:
+                        case EFilterType.GoodTypeOne:
+                        case EFilterType.GoodTags:
+                        case EFilterType.UserType:
+                        case EFilterType.UsersGroupsType:
+                        case EFilterType.UserTypeOne:
+                        case EFilterType.ObjectTypeOne:
+                        case EFilterType.ObjectsGroupsType:
+                        case EFilterType.ObjectType:
+                        case EFilterType.OrganizationType:
+                        case EFilterType.OrganizationsGroupsType:
+                        case EFilterType.OrganizationTypeOne:
+                        case EFilterType.TableType:
+                        case EFilterType.TablesGroupsType:
+                        case EFilterType.TableTypeOne:
                             valueFilter = string.IsNullOrWhiteSpace(((KryptonTextBox)ctrl).Text) ? string.Empty : row[nameof(TemplateFilters.Value)].ToString();
-                            objName = filter.Type == (int)EFilterType.SimpleCheckBoxData || filter.Type == (int)EFilterType.SimpleCheckBoxDataNull ? ((KryptonTextBox)ctrl).Text : objName;
+                            objName = filter.Type == (int)EFilterType.ObjectTypeOne || filter.Type == (int)EFilterType.ObjectType ? ((KryptonTextBox)ctrl).Text : objName;
                             break;
                     }
 
@@ -324,7 +324,7 @@ namespace LormeVan.UI.Reports
                     {
                         if (required)
                         {
-                            AppLogs.MessageLog("Поле [" + filter.CaptionValue + "] является обязательным для заполнения", ELogStatus.Error, true);
+                            AppLogs.MessageLog("Поле [" + filter.CaptionValue + "] является обязательным для заполнения", ELogStatus.Critical, true);
                             return string.Empty;
                         }
                         BaseSQLQuery = MethodsReports.ReplaceWholeWord(BaseSQLQuery, sqlParam, string.Empty);
@@ -332,7 +332,7 @@ namespace LormeVan.UI.Reports
                         continue;
                     }
 
-                    if (filter.Type == (int)EFilterType.GetTextBoxNull)
+                    if (filter.Type == (int)EFilterType.GoodTags)
                     {
                         fieldValue = MethodsReports.ReplaceWholeWord_Words(fieldValue, sqlParam, valueFilter);
                         BaseSQLQuery = MethodsReports.ReplaceWholeWord(BaseSQLQuery, sqlParam, fieldValue);
@@ -432,7 +432,7 @@ namespace LormeVan.UI.Reports
 
         private bool RequestAccess()
         {
-            if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Administrator)
+            if (CurrentSettings_v2.ActiveUser.Role == ERoleName.Администратор)
             {
                 return true;
             }
@@ -448,7 +448,7 @@ namespace LormeVan.UI.Reports
             }
             if (roleId != 1)
             {
-                AppLogs.MessageLog("Не достаточно прав для запуска #$%^&", ELogStatus.Error, true);
+                AppLogs.MessageLog("Не достаточно прав для запуска #$%^&", ELogStatus.Critical, true);
                 return false;
             }
             return true;
@@ -490,7 +490,7 @@ namespace LormeVan.UI.Reports
 
                         if (string.IsNullOrWhiteSpace(query))
                         {
-                            AppLogs.MessageLog("Запрос пуст. Сформируйте отчёт или проверьте фильтры.", ELogStatus.Error, true);
+                            AppLogs.MessageLog("Запрос пуст. Сформируйте отчёт или проверьте фильтры.", ELogStatus.Critical, true);
                             return;
                         }
 
@@ -500,7 +500,7 @@ namespace LormeVan.UI.Reports
 
                         if (!System.IO.File.Exists(consolePath))
                         {
-                            AppLogs.MessageLog("Не найден файл консоли: " + consolePath, ELogStatus.Error, true);
+                            AppLogs.MessageLog("Не найден файл консоли: " + consolePath, ELogStatus.Critical, true);
                             return;
                         }
 
@@ -522,7 +522,7 @@ namespace LormeVan.UI.Reports
                         AppLogs.MessageLog(
                             ex,
                             "Не удалось открыть консоль с запросом отчёта.",
-                            ELogStatus.Crash, false, true);
+                            ELogStatus.Critical, false, true);
                     }
                 }
                 else if (res == DialogResult.None)

@@ -303,7 +303,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Возникла проблема при формировании экспорта. Пожалуйста обратитесь к специалисту.", ELogStatus.Error, true, true);
+                AppLogs.MessageLog(ex, "Возникла проблема при формировании экспорта. Пожалуйста обратитесь к специалисту.", ELogStatus.Critical, true, true);
             }
         }
 
@@ -327,7 +327,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Возникла проблема при формировании экспорта. Пожалуйста обратитесь к специалисту.", ELogStatus.Error, true, true);
+                AppLogs.MessageLog(ex, "Возникла проблема при формировании экспорта. Пожалуйста обратитесь к специалисту.", ELogStatus.Critical, true, true);
             }
         }
 
@@ -436,7 +436,7 @@ namespace LormeVan.UI.Reports
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "Возникла проблема при сохранении отчета. Обратитесь к специалисту.", ELogStatus.Error, true, true);
+                AppLogs.MessageLog(ex, "Возникла проблема при сохранении отчета. Обратитесь к специалисту.", ELogStatus.Critical, true, true);
             }
         }
 
@@ -647,7 +647,7 @@ namespace LormeVan.UI.Reports
             // Each card checks the user's permission key before any data is loaded.
             if (!Configuration_v2.GetBool("tsmiPartners"))
             {
-                AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Critical, true);
                 return;
             }
 
@@ -676,7 +676,7 @@ namespace LormeVan.UI.Reports
 
             if (!Configuration_v2.GetBool("tsmiObjects"))
             {
-                AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Critical, true);
                 return;
             }
 
@@ -702,7 +702,7 @@ namespace LormeVan.UI.Reports
 
             if (!Configuration_v2.GetBool("tsmiOrganizations"))
             {
-                AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Critical, true);
                 return;
             }
 

@@ -36,7 +36,7 @@ namespace LormeVan.UI.Reports
 
                 // BeginEdit is paired with CancelEdit on any non-OK result and EndEdit on OK.
                 user.BeginEdit();
-                using (FUsersEdit fe = new FUsersEdit(user, TypesChanges.Edit))
+                using (FUsersEdit fe = new FUsersEdit(user, TypesChanges.Change))
                 {
                     if (fe.ShowDialog(this) != DialogResult.OK)
                     {
@@ -49,7 +49,7 @@ namespace LormeVan.UI.Reports
             }
             catch(Exception ex)
             {
-                AppLogs.MessageLog(ex, "Method [FReportPreview.OpenUser]", ELogStatus.Error, false);
+                AppLogs.MessageLog(ex, "Method [FReportPreview.OpenUser]", ELogStatus.Critical, false);
             }
         }
 
@@ -68,7 +68,7 @@ namespace LormeVan.UI.Reports
             // The form comes from Instance rather than being constructed, so it is not wrapped in
             // using. Init hands it this good before each show.
             FGoodsEdit goodEdit = FGoodsEdit.Instance;
-            goodEdit.Init(good, TypesChanges.Edit);
+            goodEdit.Init(good, TypesChanges.Change);
             if (goodEdit.ShowDialog(this) != DialogResult.OK)
             {
                 good.CancelEdit();
@@ -332,7 +332,7 @@ namespace LormeVan.UI.Reports
                 using (FDictionary fd = new FDictionary("", "", false))
                 {
                     fd.TypeData = 3;
-                    fd.TypeChange = (int)TypesChanges.SelectOne;
+                    fd.TypeChange = (int)TypesChanges.multiply;
                     if (fd.ShowDialog() == DialogResult.OK)
                         partner = (Partner_v3)fd.selectedItems.FirstOrDefault();
                 }
@@ -349,7 +349,7 @@ namespace LormeVan.UI.Reports
                 using (FDictionary fd = new FDictionary("", "", false))
                 {
                     fd.TypeData = (int)ECodeDataType.Objects;
-                    fd.TypeChange = (int)TypesChanges.SelectOne;
+                    fd.TypeChange = (int)TypesChanges.multiply;
                     if (fd.ShowDialog() == DialogResult.OK)
                         objId = ((Object_v3)fd.selectedItems.FirstOrDefault()).ID;
                 }

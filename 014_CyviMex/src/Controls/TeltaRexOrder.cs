@@ -64,14 +64,14 @@ namespace CyviMex.Controls
             {
                 // Only positions that are neither Отменен nor Подан are listed, at most five,
                 // while lblCount sums Quantity over all positions, cancelled and served included.
-                var poss = ((Order)Tag).Positions.Where(x => x.Status != (int)EOrderItemStatus.Отменен && x.Status != (int)EOrderItemStatus.Подан).ToList();
+                var poss = ((Order)Tag).Positions.Where(x => x.Status != (int)EOrderItemStatus.Cancel && x.Status != (int)EOrderItemStatus.Issued).ToList();
 
                 // Order events can be raised off the UI thread, so the grid source, labels and
                 // height are updated through BeginInvoke; a failure inside the delegate is not
                 // caught by the surrounding try.
                 BeginInvoke(new Action(() =>
                 {
-                    items.DataSource = ((Order)Tag).Positions.Where(x => x.Status != (int)EOrderItemStatus.Отменен && x.Status != (int)EOrderItemStatus.Подан).Take(5).ToList();
+                    items.DataSource = ((Order)Tag).Positions.Where(x => x.Status != (int)EOrderItemStatus.Cancel && x.Status != (int)EOrderItemStatus.Issued).Take(5).ToList();
                     lblCount.Text = ((Order)Tag).Positions.Sum(o => o.Quantity).ToString();
 
 
@@ -130,7 +130,7 @@ namespace CyviMex.Controls
 
             lblDateTime.Text = order.CreatedDateTime.ToString("HH:mm");
 
-            items.DataSource = order.Positions.Where(x => x.Status != (int)EOrderItemStatus.Отменен && x.Status != (int)EOrderItemStatus.Подан).Take(5).ToList();
+            items.DataSource = order.Positions.Where(x => x.Status != (int)EOrderItemStatus.Cancel && x.Status != (int)EOrderItemStatus.Issued).Take(5).ToList();
 
             lblCount.Text = order.Positions.Sum(o => o.Quantity).ToString();
 
@@ -188,16 +188,16 @@ namespace CyviMex.Controls
 
             switch ((EOrderStatus)order.Status)
             {
-                case EOrderStatus.Открыта:
+                case EOrderStatus.New:
                     commonColor = Color.DarkOrange;
                     break;
-                case EOrderStatus.ВРаботе:
+                case EOrderStatus.Preparing:
                     commonColor = Color.ForestGreen;
                     break;
-                case EOrderStatus.ГотоваККвыдаче:
+                case EOrderStatus.PreparingEnd:
                     commonColor = Color.SeaGreen;
                     break;
-                case EOrderStatus.Отменена:
+                case EOrderStatus.Cancel:
                     commonColor = Color.Tomato;
                     break;
                 case EOrderStatus.Хутор:
@@ -206,7 +206,7 @@ namespace CyviMex.Controls
                 case EOrderStatus.Кухня:
                     commonColor = Color.SteelBlue;
                     break;
-                case EOrderStatus.Выдана:
+                case EOrderStatus.Close:
                     break;
                 default:
                     break;

@@ -47,9 +47,9 @@ namespace CylaRen.Methods
                 LogInfo("[" + methodName + "] transport error: " + transportError);
             if (!httpAlreadyLogged)
                 LogHttp(methodName, null, response);
-            AppLogs.MessageLog("[" + methodName + "] ошибка API", ELogStatus.Error);
+            AppLogs.MessageLog("[" + methodName + "] ошибка API", ELogStatus.Critical);
             if (showToUser)
-                AppLogs.MessageLog(GetApiUserMessage(methodName) + LogDetailsHint, ELogStatus.Error, true);
+                AppLogs.MessageLog(GetApiUserMessage(methodName) + LogDetailsHint, ELogStatus.Critical, true);
             return false;
         }
         #endregion
@@ -79,7 +79,7 @@ namespace CylaRen.Methods
         public ItemDocumentsBidmart doc;
         public BidmartByMethods()
         {
-            AppLogs.MessageLog("Вход в систему...", ELogStatus.Info);
+            AppLogs.MessageLog("Вход в систему...", ELogStatus.Information);
             if (!GetTocken()) return;
             GetUser();
             GetOrganization();
@@ -98,7 +98,7 @@ namespace CylaRen.Methods
         {
             try
             {
-                AppLogs.MessageLog("Получение uuid...", ELogStatus.Info);
+                AppLogs.MessageLog("Получение uuid...", ELogStatus.Information);
                 var client = new RestClient(string.Format(urlEdo.urlGetUUID));
                 var request = new RestRequest();
                 request.AddHeader("Content-Type", "application/json");
@@ -118,12 +118,12 @@ namespace CylaRen.Methods
                 AuthorizationAnswer tocken = JsonConvert.DeserializeObject<AuthorizationAnswer>(content);
                 uuid = tocken.uuid;
 
-                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetTocken]" + "\n" + " " + content, ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetTocken]" + "\n" + " " + content, ELogStatus.Information); }
                 return true;
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("BidmartByMethods.GetTocken \n {0}", ex.Message), ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, string.Format("BidmartByMethods.GetTocken \n {0}", ex.Message), ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -132,7 +132,7 @@ namespace CylaRen.Methods
         {
             try
             {
-                AppLogs.MessageLog("Получение OrganizationProfile...", ELogStatus.Info);
+                AppLogs.MessageLog("Получение OrganizationProfile...", ELogStatus.Information);
                 var client = new RestClient(string.Format(urlEdo.OrganizationProfile));
                 var request = new RestRequest();
                 request.AddHeader("Content-Type", "application/json");
@@ -145,12 +145,12 @@ namespace CylaRen.Methods
                 orgEdo = organization.name;
                 idOrgEdo = organization.accountNumber;
                 idEdo = organization.id;
-                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetOrganization]" + "\n" + " " + content, ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetOrganization]" + "\n" + " " + content, ELogStatus.Information); }
                 return true;
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("BidmartByMethods.GetOrganization \n {0}", ex.Message), ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, string.Format("BidmartByMethods.GetOrganization \n {0}", ex.Message), ELogStatus.Critical, false, true);
                 return false;
             }
 
@@ -160,7 +160,7 @@ namespace CylaRen.Methods
         {
             try
             {
-                AppLogs.MessageLog("Получение UserProfile...", ELogStatus.Info);
+                AppLogs.MessageLog("Получение UserProfile...", ELogStatus.Information);
                 var client = new RestClient(string.Format(urlEdo.UserProfile));
                 var request = new RestRequest();
                 request.AddHeader("Content-Type", "application/json");
@@ -172,12 +172,12 @@ namespace CylaRen.Methods
                 UserProfile user = JsonConvert.DeserializeObject<UserProfile>(content);
                 userEdo = user.firstName;
 
-                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetUser]" + "\n" + " " + content, ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetUser]" + "\n" + " " + content, ELogStatus.Information); }
                 return true;
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("BidmartByMethods.GetUser \n {0}", ex.Message), ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, string.Format("BidmartByMethods.GetUser \n {0}", ex.Message), ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -192,7 +192,7 @@ namespace CylaRen.Methods
         {
             try
             {
-                AppLogs.MessageLog("Получение Документов...", ELogStatus.Info);
+                AppLogs.MessageLog("Получение Документов...", ELogStatus.Information);
                 var client = new RestClient(string.Format(urlEdo.GetDocs(typeDoc)));
                 var request = new RestRequest();
                 request.AddHeader("Content-Type", "application/json");
@@ -231,7 +231,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "BidmartByMethods.GetDocuments \n " + ex.Message, ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "BidmartByMethods.GetDocuments \n " + ex.Message, ELogStatus.Critical, false, true);
             }
         }
 
@@ -240,7 +240,7 @@ namespace CylaRen.Methods
         {
             try
             {
-                AppLogs.MessageLog("Получение Документов...", ELogStatus.Info);
+                AppLogs.MessageLog("Получение Документов...", ELogStatus.Information);
                 var client = new RestClient(string.Format(urlEdo.GetDocs_list(typeDoc)));
                 var request = new RestRequest();
                 request.AddHeader("Content-Type", "application/json");
@@ -269,7 +269,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "BidmartByMethods.GetDocumentList \n " + ex.Message, ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "BidmartByMethods.GetDocumentList \n " + ex.Message, ELogStatus.Critical, false, true);
             }
         }
 
@@ -278,7 +278,7 @@ namespace CylaRen.Methods
         {
             try
             {
-                AppLogs.MessageLog("Получение Документов...", ELogStatus.Info);
+                AppLogs.MessageLog("Получение Документов...", ELogStatus.Information);
                 var client = new RestClient(string.Format(urlEdo.GetOneDoc(typeDoc, idDoc)));
                 var request = new RestRequest();
                 request.AddHeader("Content-Type", "application/json");
@@ -297,11 +297,11 @@ namespace CylaRen.Methods
                     return;
                 }
                 documentsJson = content;
-                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetOneDocument]" + "\n" + " " + content, ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetOneDocument]" + "\n" + " " + content, ELogStatus.Information); }
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "BidmartByMethods.GetOneDocument \n " + ex.Message, ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "BidmartByMethods.GetOneDocument \n " + ex.Message, ELogStatus.Critical, false, true);
             }
         }
         #endregion
@@ -340,7 +340,7 @@ namespace CylaRen.Methods
                     return;
                 }
                 documentsJson = content;
-                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetJsonDocDraft]" + "\n" + " " + content, ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetJsonDocDraft]" + "\n" + " " + content, ELogStatus.Information); }
             }
             catch (Exception ex)
             {
@@ -370,7 +370,7 @@ namespace CylaRen.Methods
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     return FailApi("GetJsonDocDraftINWaybill", response, showToUser: true);
                 documentsJson = content;
-                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetJsonDocDraftINWaybill]" + "\n" + " " + content, ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetJsonDocDraftINWaybill]" + "\n" + " " + content, ELogStatus.Information); }
                 Belarus_Doc_EWAYBILL docEWAYBILL;
                 try
                 {
@@ -421,7 +421,7 @@ namespace CylaRen.Methods
                     LogInfo("В документе указан получатель: " + docEWAYBILL.shipTo.contact + ". Окно ввода не будет открыто.");
                     documentsJson = content;
                 }
-                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[ВОТ ЭТОТ ДОКУМЕНТ Я БУДУ ПРОБОВАТЬ ОТПРАВИТЬ]" + "\n" + " " + documentsJson, ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[ВОТ ЭТОТ ДОКУМЕНТ Я БУДУ ПРОБОВАТЬ ОТПРАВИТЬ]" + "\n" + " " + documentsJson, ELogStatus.Information); }
                 return true;
             }
             catch (Exception ex)
@@ -455,7 +455,7 @@ namespace CylaRen.Methods
                 return;
             }
             documentsJson = content;
-            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetXMLByteOutDoc]" + "\n" + " " + content, ELogStatus.Info); }
+            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetXMLByteOutDoc]" + "\n" + " " + content, ELogStatus.Information); }
         }
         /// <summary>ЗАГРУЗИТЬ РАСШИФРОВКУ</summary>
         private bool DraftWaybillPrepareSigningXml(string typeDoc, int idDoc)
@@ -485,7 +485,7 @@ namespace CylaRen.Methods
             }
 
             LogAndShow("[DraftWaybillPrepareSigningXml] не удалось получить XML из findXml.",
-                "Не удалось подготовить документ к подписанию.", ELogStatus.Error);
+                "Не удалось подготовить документ к подписанию.", ELogStatus.Critical);
             return false;
         }
 
@@ -868,7 +868,7 @@ namespace CylaRen.Methods
             if (string.IsNullOrWhiteSpace(sigBase64) || sigBytes == null || sigBytes.Count == 0)
             {
                 LogAndShow("[validateAndSaveSigned] пустая подпись от SCCrypto (нет ResultB64/Result).",
-                    "Не удалось отправить ответ на документ.", ELogStatus.Error);
+                    "Не удалось отправить ответ на документ.", ELogStatus.Critical);
                 return false;
             }
 
@@ -926,7 +926,7 @@ namespace CylaRen.Methods
                 FailApi("GetXMLByteInDoc", response, showToUser: true);
                 return;
             }
-            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetXMLByteInDoc]" + "\n" + " " + content, ELogStatus.Info); }
+            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetXMLByteInDoc]" + "\n" + " " + content, ELogStatus.Information); }
             documentsJson = content;
         }
         #endregion
@@ -939,19 +939,19 @@ namespace CylaRen.Methods
         {
             try
             {
-                AppLogs.MessageLog("Получение JSON\n\n\n\n", ELogStatus.Info);
+                AppLogs.MessageLog("Получение JSON\n\n\n\n", ELogStatus.Information);
                 GetJsonDocDraft(typeDoc, idDoc, true);
-                AppLogs.MessageLog("Получение XML\n\n\n\n", ELogStatus.Info);
+                AppLogs.MessageLog("Получение XML\n\n\n\n", ELogStatus.Information);
                 // The outgoing XML request posts the draft JSON loaded just before as its body and
                 // replaces documentsJson with the answer, so the order of these calls matters.
                 GetXMLByteOutDoc(typeDoc, idDoc);
-                AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Info);
+                AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
                 if (!SignDoc(idDoc))
                     return false;
-                AppLogs.MessageLog("Сохранение черновика\n\n\n\n", ELogStatus.Info);
+                AppLogs.MessageLog("Сохранение черновика\n\n\n\n", ELogStatus.Information);
                 if (!SaveSignedDraft(idDoc, typeDoc))
                     return false;
-                AppLogs.MessageLog("Отправка черновика \n\n\n\n", ELogStatus.Info);
+                AppLogs.MessageLog("Отправка черновика \n\n\n\n", ELogStatus.Information);
                 return SendDraft(idDoc, typeDoc);
             }
             catch (Exception ex)
@@ -964,12 +964,12 @@ namespace CylaRen.Methods
         //ПОДПИСАНИЕ ВХОДЯЩЕГО СЧЕТ-ФАКТУРЫ
         private bool SignInvoice(string typeDoc, int idDoc)
         {
-            AppLogs.MessageLog("Получение XML\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("Получение XML\n\n\n\n", ELogStatus.Information);
             GetJsonDocDraft(typeDoc, idDoc, false);
-            AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
             if (!SignDoc(idDoc))
                 return false;
-            AppLogs.MessageLog("Отправка черновика \n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("Отправка черновика \n\n\n\n", ELogStatus.Information);
             return SendResponse(idDoc, typeDoc);
         }
 
@@ -984,17 +984,17 @@ namespace CylaRen.Methods
                 // TRANSFERRED — подтверждение получения (извещение 2650).
                 if (docTmp.StatusidEdo == "TRANSFERRED")
                 {
-                    AppLogs.MessageLog("Подтверждение получения\n\n\n\n", ELogStatus.Info);
+                    AppLogs.MessageLog("Подтверждение получения\n\n\n\n", ELogStatus.Information);
                     // When the acknowledgement already exists, SignDoc and the save are skipped.
                     // The code still waits for the RECEIVED status.
                     if (!Create2650OnEwaybill(typeDoc, idDoc, out bool ackAlreadyExists))
                         return false;
                     if (!ackAlreadyExists)
                     {
-                        AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Info);
+                        AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
                         if (!SignDoc(idDoc))
                             return false;
-                        AppLogs.MessageLog("Сохранение подписанного подтверждения\n\n\n\n", ELogStatus.Info);
+                        AppLogs.MessageLog("Сохранение подписанного подтверждения\n\n\n\n", ELogStatus.Information);
                         if (!SaveSigned2650OnEwaybillAndSendByActiveMq(typeDoc, idDoc))
                             return false;
                     }
@@ -1018,7 +1018,7 @@ namespace CylaRen.Methods
                 // RECEIVED — создаём черновик ответа и обрабатываем его.
                 if (docTmp.StatusidEdo == "RECEIVED")
                 {
-                    AppLogs.MessageLog("Обработка документа\n\n\n\n", ELogStatus.Info);
+                    AppLogs.MessageLog("Обработка документа\n\n\n\n", ELogStatus.Information);
                     if (!SaveBasedOnEwaybill(typeDoc, idDoc, out int draftId))
                         return false;
                     return ProcessDraftWaybillResponse(typeDoc, draftId, docTmp.messageType);
@@ -1031,7 +1031,7 @@ namespace CylaRen.Methods
                 // FINALLY_SIGNED_DRAFT — подтвержденый черновик, который нужно отправить.
                 if (docTmp.StatusidEdo == "FINALLY_SIGNED_DRAFT")
                 {
-                    AppLogs.MessageLog("Отправка подписанного черновика\n\n\n\n", ELogStatus.Info);
+                    AppLogs.MessageLog("Отправка подписанного черновика\n\n\n\n", ELogStatus.Information);
                     if (!GetJsonDocDraftINWaybill(typeDoc, idDoc))
                         return false;
                     // The FINALLY_SIGNED_DRAFT branch only loads the draft and sends it. No new
@@ -1046,10 +1046,10 @@ namespace CylaRen.Methods
 
                 AppLogs.MessageLog(
                     $"SignWaybill: подписание не продолжено, статус [{docTmp.StatusidEdo} / {statusLabel}].",
-                    ELogStatus.Info);
+                    ELogStatus.Information);
                 AppLogs.MessageLog(
                     $"Подписание недоступно для текущего статуса документа: «{statusLabel}».",
-                    ELogStatus.Info,
+                    ELogStatus.Information,
                     activeMessage: true);
                 return true;
             }
@@ -1065,7 +1065,7 @@ namespace CylaRen.Methods
         {
             docTmp = null;
             GetDocumentList(typeDoc);
-            AppLogs.MessageLog(documentsJsonTmp, ELogStatus.Info);
+            AppLogs.MessageLog(documentsJsonTmp, ELogStatus.Information);
             var docs = JsonConvert.DeserializeObject<DocumentsBidmart>(documentsJsonTmp);
             if (docs?.content != null && docs.content.Count > 0)
             {
@@ -1100,7 +1100,7 @@ namespace CylaRen.Methods
                 catch (Exception parseEx)
                 {
                     AppLogs.MessageLog(parseEx,
-                        "TryGetWaybillItem GetOneDocument parse: " + parseEx.Message, ELogStatus.Error, false, true);
+                        "TryGetWaybillItem GetOneDocument parse: " + parseEx.Message, ELogStatus.Critical, false, true);
                 }
             }
             if (docTmp == null || docTmp.id == 0)
@@ -1108,7 +1108,7 @@ namespace CylaRen.Methods
                 LogAndShow(
                     $"SignWaybill: документ не найден (id={idDoc}). Response: {documentsJsonTmp}",
                     "Не удалось найти документ для подписания.",
-                    ELogStatus.Error);
+                    ELogStatus.Critical);
                 return false;
             }
             return true;
@@ -1128,14 +1128,14 @@ namespace CylaRen.Methods
                     return true;
                 AppLogs.MessageLog(
                     $"Ожидание статуса [{expectedStatus}], сейчас [{docTmp.StatusidEdo} / {docTmp.StatusEdo}] (попытка {i + 1}/{attempts}).",
-                    ELogStatus.Info);
+                    ELogStatus.Information);
             }
             return false;
         }
 
         private bool ProcessDraftWaybillResponse(string typeDoc, int draftId, string messageType = null)
         {
-            AppLogs.MessageLog("GetJsonDocDraftINWaybill\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("GetJsonDocDraftINWaybill\n\n\n\n", ELogStatus.Information);
             if (!GetJsonDocDraftINWaybill(typeDoc, draftId))
                 return false;
 
@@ -1151,12 +1151,12 @@ namespace CylaRen.Methods
             // Without it the edited shipTo would not reach the server before validation.
             if (draftResponseNeedsSave)
             {
-                AppLogs.MessageLog("DraftWaybillSaveResponse (isValidate=false)\n\n\n\n", ELogStatus.Info);
+                AppLogs.MessageLog("DraftWaybillSaveResponse (isValidate=false)\n\n\n\n", ELogStatus.Information);
                 if (!DraftWaybillPostResponseUpdate(typeDoc, draftId, isValidate: false, out var draftSigned))
                     return false;
                 if (draftSigned)
                     return TrySendFinallySignedDraftResponse(typeDoc, draftId, messageType);
-                AppLogs.MessageLog("FetchDraftWaybillJson (перед isValidate=true)\n\n\n\n", ELogStatus.Info);
+                AppLogs.MessageLog("FetchDraftWaybillJson (перед isValidate=true)\n\n\n\n", ELogStatus.Information);
                 if (!FetchDraftWaybillJson(typeDoc, draftId))
                     return false;
             }
@@ -1164,7 +1164,7 @@ namespace CylaRen.Methods
             // An empty or whitespace receiverSealNumber is removed before validation, so the field
             // is sent either with a value or not at all.
             documentsJson = StripEmptyReceiverSealNumber(documentsJson);
-            AppLogs.MessageLog("DraftWaybillSaveSignedIsValidate (isValidate=true)\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("DraftWaybillSaveSignedIsValidate (isValidate=true)\n\n\n\n", ELogStatus.Information);
             bool alreadySignedAfterValidate = false;
             const int validateAttempts = 6;
             for (int validateAttempt = 1; validateAttempt <= validateAttempts; validateAttempt++)
@@ -1194,22 +1194,22 @@ namespace CylaRen.Methods
 
             // Certificate and password are settled before findXml is fetched. The dialog then
             // cannot delay the step between fetching the XML and signing it.
-            AppLogs.MessageLog("EnsureCredentials (до findXml)\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("EnsureCredentials (до findXml)\n\n\n\n", ELogStatus.Information);
             if (!GetSertificate(out var dtCertificates))
                 return false;
             if (!EnsureSignCredentials(dtCertificates))
                 return false;
 
-            AppLogs.MessageLog("DraftWaybillPrepareSigningXml\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("DraftWaybillPrepareSigningXml\n\n\n\n", ELogStatus.Information);
             if (!DraftWaybillPrepareSigningXml(typeDoc, draftId))
                 return false;
 
-            AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
             // Passing typeDoc makes SignDoc fetch findXml once more right before signing. The 2650
             // path calls SignDoc without it and signs the XML it already loaded.
             if (!SignDoc(draftId, typeDoc))
                 return false;
-            AppLogs.MessageLog("validateAndSaveSigned\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("validateAndSaveSigned\n\n\n\n", ELogStatus.Information);
             if (!SendResponse(draftId, typeDoc))
                 return false;
 
@@ -1228,14 +1228,14 @@ namespace CylaRen.Methods
                 string sendMsgType = ResolveResponseMsgType(messageType, TryGetDraftMsgType());
                 if (IsFinallySignedDraftStatus(statusId, TryGetDraftProcessingStatusName()))
                 {
-                    AppLogs.MessageLog("Отправка черновика (FINALLY_SIGNED_DRAFT)\n\n\n\n", ELogStatus.Info);
+                    AppLogs.MessageLog("Отправка черновика (FINALLY_SIGNED_DRAFT)\n\n\n\n", ELogStatus.Information);
                     // When the list and the draft give no usable message type, it is taken from
                     // the draft read in this iteration, falling back to BLRWBR.
                     return SendDraft(draftId, typeDoc, isWithSign: true, msgType: sendMsgType);
                 }
                 AppLogs.MessageLog(
                     $"Ожидание FINALLY_SIGNED_DRAFT для черновика {draftId}, сейчас [{statusId}] (попытка {attempt + 1}/{statusPollAttempts}).",
-                    ELogStatus.Info);
+                    ELogStatus.Information);
             }
             NotifyIncompleteWorkflow($"Черновик ответа {draftId} отправлен, финальный статус пока не получен.");
             return true;
@@ -1265,7 +1265,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "FetchDraftWaybillJson: " + ex.Message, ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "FetchDraftWaybillJson: " + ex.Message, ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -1361,7 +1361,7 @@ namespace CylaRen.Methods
             string statusName = TryGetDraftProcessingStatusName();
             string sendMsgType = ResolveResponseMsgType(messageType, TryGetDraftMsgType());
             LogInfo($"Черновик {draftId} подписан ранее, статус [{statusId} / {statusName}], отправка.");
-            AppLogs.MessageLog("Отправка подписанного черновика (activemq/send)\n\n\n\n", ELogStatus.Info);
+            AppLogs.MessageLog("Отправка подписанного черновика (activemq/send)\n\n\n\n", ELogStatus.Information);
             return SendDraft(draftId, typeDoc, isWithSign: true, msgType: sendMsgType);
         }
 
@@ -1381,7 +1381,7 @@ namespace CylaRen.Methods
         {
             try
             {
-                if (isTestLogs) { AppLogs.MessageLog($"SignInDoc {typeDoc} {idDoc}", ELogStatus.Info); }
+                if (isTestLogs) { AppLogs.MessageLog($"SignInDoc {typeDoc} {idDoc}", ELogStatus.Information); }
                 switch (typeDoc)
                 {
                     case "EINVOICE":
@@ -1431,7 +1431,7 @@ namespace CylaRen.Methods
                         response.ErrorMessage,
                         content),
                     "Не удалось получить список сертификатов. Убедитесь, что SC CryptoProxy запущен.",
-                    ELogStatus.Error);
+                    ELogStatus.Critical);
                 return false;
             }
             var certificates = JsonConvert.DeserializeObject<AllCerificates>(content);
@@ -1439,7 +1439,7 @@ namespace CylaRen.Methods
             {
                 LogAndShow("GetSertificate: пустой ответ.\nResponse: " + content,
                     "Список сертификатов пуст. Проверьте установку ЭЦП и SC CryptoProxy.",
-                    ELogStatus.Error);
+                    ELogStatus.Critical);
                 return false;
             }
             foreach (var it in certificates.Certificates)
@@ -1467,8 +1467,8 @@ namespace CylaRen.Methods
             {
                 if (!TryLoadXmlInfoForSigning(documentsJson, out xmlInfo, out findXmlBodyForSubmit))
                 {
-                    AppLogs.MessageLog("SignDoc: пустой или некорректный XML документа.", ELogStatus.Error);
-                    AppLogs.MessageLog("Не удалось подготовить документ к подписанию. Подробности — в лог-файле.", ELogStatus.Error, activeMessage: true);
+                    AppLogs.MessageLog("SignDoc: пустой или некорректный XML документа.", ELogStatus.Critical);
+                    AppLogs.MessageLog("Не удалось подготовить документ к подписанию. Подробности — в лог-файле.", ELogStatus.Critical, activeMessage: true);
                     return false;
                 }
             }
@@ -1493,7 +1493,7 @@ namespace CylaRen.Methods
                     || !FinalizeWaybillSigningXmlFromFindXml(idDoc, "findXml/refresh-before-signd"))
                 {
                     LogAndShow("[SignDoc] не удалось обновить findXml перед signd.",
-                        "Не удалось подготовить документ к подписанию.", ELogStatus.Error);
+                        "Не удалось подготовить документ к подписанию.", ELogStatus.Critical);
                     return false;
                 }
             }
@@ -1502,9 +1502,9 @@ namespace CylaRen.Methods
                 : xmlInfo.xmlBody?.Trim();
             if (!TryBuildSignInfoForSignd(certificate, password, submitBody, out signInfo, out string signDLog))
             {
-                AppLogs.MessageLog("SignDoc: не удалось подготовить данные для signd.", ELogStatus.Error);
+                AppLogs.MessageLog("SignDoc: не удалось подготовить данные для signd.", ELogStatus.Critical);
                 AppLogs.MessageLog("Не удалось подготовить документ к подписанию. Подробности — в лог-файле.",
-                    ELogStatus.Error, activeMessage: true);
+                    ELogStatus.Critical, activeMessage: true);
                 return false;
             }
             LogInfo("[SignDoc/SCCrypto] " + signDLog);
@@ -1535,7 +1535,7 @@ namespace CylaRen.Methods
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
-                LogAndShow("[SignDoc/SCCrypto] ошибка HTTP", "Не удалось подписать документ. Проверьте SC CryptoProxy и выбранный сертификат.", ELogStatus.Error);
+                LogAndShow("[SignDoc/SCCrypto] ошибка HTTP", "Не удалось подписать документ. Проверьте SC CryptoProxy и выбранный сертификат.", ELogStatus.Critical);
                 return false;
             }
             // A 200 answer still fails here unless the body carries a non-empty signature in
@@ -1551,7 +1551,7 @@ namespace CylaRen.Methods
                     RejectSignCredentials();
                 LogAndShow("[SignDoc/SCCrypto] " + signError, invalidPassword
                     ? "Неверный пароль к сертификату ЭЦП. Введите пароль заново."
-                    : "Не удалось подписать документ. Проверьте SC CryptoProxy и выбранный сертификат.", ELogStatus.Error);
+                    : "Не удалось подписать документ. Проверьте SC CryptoProxy и выбранный сертификат.", ELogStatus.Critical);
                 return false;
             }
             cryptoSignatureBase64 = cryptoSigB64;
@@ -1596,7 +1596,7 @@ namespace CylaRen.Methods
             }
 
             documentsJson = respContent;
-            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[SaveSignedDraft]" + "\n" + " " + respContent, ELogStatus.Info); }
+            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[SaveSignedDraft]" + "\n" + " " + respContent, ELogStatus.Information); }
             return true;
         }
 
@@ -1752,9 +1752,9 @@ namespace CylaRen.Methods
                 }
                 return FailApi("Create2650OnEwaybill", response, showToUser: true);
             }
-            AppLogs.MessageLog(respContent, ELogStatus.Info);
+            AppLogs.MessageLog(respContent, ELogStatus.Information);
             documentsJson = respContent;
-            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[Create2650OnEwaybill]" + "\n" + " " + respContent, ELogStatus.Info); }
+            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[Create2650OnEwaybill]" + "\n" + " " + respContent, ELogStatus.Information); }
 
             // The XML state of any earlier step is cleared, so the 2650 that SignDoc signs comes
             // only from this response.
@@ -1763,7 +1763,7 @@ namespace CylaRen.Methods
             if (!TryLoadXmlInfoForSigning(documentsJson, out xmlInfo, out findXmlBodyForSubmit))
             {
                 LogAndShow("[Create2650OnEwaybill] не удалось разобрать XML 2650.",
-                    "Не удалось разобрать XML подтверждения получения (2650).", ELogStatus.Error);
+                    "Не удалось разобрать XML подтверждения получения (2650).", ELogStatus.Critical);
                 return false;
             }
             return true;
@@ -1790,7 +1790,7 @@ namespace CylaRen.Methods
                 return FailApi("SaveSigned2650OnEwaybillAndSendByActiveMq", resp, showToUser: true);
             }
             documentsJson = respContent;
-            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[SaveSigned2650OnEwaybillAndSendByActiveMq]" + "\n" + " " + respContent, ELogStatus.Info); }
+            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[SaveSigned2650OnEwaybillAndSendByActiveMq]" + "\n" + " " + respContent, ELogStatus.Information); }
             return true;
         }
 
@@ -1821,7 +1821,7 @@ namespace CylaRen.Methods
             if (idToken == null || !int.TryParse(idToken.ToString(), out draftId) || draftId == 0)
             {
                 LogAndShow("SaveBasedOnEwaybill: некорректный id черновика.\nResponse: " + respContent,
-                    "Не удалось создать черновик ответа на накладную.", ELogStatus.Error);
+                    "Не удалось создать черновик ответа на накладную.", ELogStatus.Critical);
                 return false;
             }
             return true;
@@ -1858,7 +1858,7 @@ namespace CylaRen.Methods
             request.AddHeader("Accept", "*/*");
             IRestResponse response = client.Options(request);
             string content = response.Content;
-            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[CryptoOptions]" + "\n" + " " + content, ELogStatus.Info); }
+            if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[CryptoOptions]" + "\n" + " " + content, ELogStatus.Information); }
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 LogAndShow(
@@ -1868,7 +1868,7 @@ namespace CylaRen.Methods
                         response.ErrorMessage,
                         content),
                     "Не удалось подключиться к SC CryptoProxy. Запустите сервис криптографии и повторите подписание.",
-                    ELogStatus.Error);
+                    ELogStatus.Critical);
                 return false;
             }
             return true;
@@ -1916,7 +1916,7 @@ namespace CylaRen.Methods
         {
             if (string.IsNullOrWhiteSpace(message))
                 return;
-            AppLogs.MessageLog(message, ELogStatus.Info);
+            AppLogs.MessageLog(message, ELogStatus.Information);
             ApplicationLog.AddWithSource(message, "LormeVan ЭДО");
         }
 
@@ -1933,13 +1933,13 @@ namespace CylaRen.Methods
             string s = string.IsNullOrWhiteSpace(sent) ? "(пусто)" : sent;
             AppLogs.MessageLog(
                 $"Адрес: {a}\nОтправили:\n{s}\nОтвет:\n{status}\n{answer}",
-                ELogStatus.Info);
+                ELogStatus.Information);
         }
 
         /// <summary>
         /// Every user-facing message gets the hint pointing to the log file appended.
         /// </summary>
-        private void LogAndShow(string logMessage, string userMessage, ELogStatus status = ELogStatus.Error)
+        private void LogAndShow(string logMessage, string userMessage, ELogStatus status = ELogStatus.Critical)
         {
             AppLogs.MessageLog(logMessage, status);
             AppLogs.MessageLog(userMessage + LogDetailsHint, status, activeMessage: true);
@@ -1947,8 +1947,8 @@ namespace CylaRen.Methods
 
         private void LogAndShow(Exception ex, string logMessage, string userMessage)
         {
-            AppLogs.MessageLog(logMessage, ELogStatus.Error);
-            AppLogs.MessageLog(ex, userMessage + LogDetailsHint, ELogStatus.Error, activeMessage: true);
+            AppLogs.MessageLog(logMessage, ELogStatus.Critical);
+            AppLogs.MessageLog(ex, userMessage + LogDetailsHint, ELogStatus.Critical, activeMessage: true);
         }
 
         /// <summary>
@@ -1958,8 +1958,8 @@ namespace CylaRen.Methods
         private void NotifyIncompleteWorkflow(string logDetail = null)
         {
             if (!string.IsNullOrWhiteSpace(logDetail))
-                AppLogs.MessageLog(logDetail, ELogStatus.Info);
-            AppLogs.MessageLog(IncompleteWorkflowMsg, ELogStatus.Info, activeMessage: true);
+                AppLogs.MessageLog(logDetail, ELogStatus.Information);
+            AppLogs.MessageLog(IncompleteWorkflowMsg, ELogStatus.Information, activeMessage: true);
         }
 
         private static string Sha256Hex(byte[] data)

@@ -30,7 +30,7 @@ namespace CylaRen.Methods
 
         public CttByMethods()
         {
-            AppLogs.MessageLog("Вход в систему...", ELogStatus.Info);
+            AppLogs.MessageLog("Вход в систему...", ELogStatus.Information);
             if (!GetTocken()) return;
             GetUser();
             GetOrganization();
@@ -108,7 +108,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "CttByMethods.SignInDoc\n" + ex.Message, ELogStatus.Error, activeMessage: true);
+                AppLogs.MessageLog(ex, "CttByMethods.SignInDoc\n" + ex.Message, ELogStatus.Critical, activeMessage: true);
                 return false;
             }
         }
@@ -137,7 +137,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "CttByMethods.SignOutDoc\n" + ex.Message, ELogStatus.Error, activeMessage: true);
+                AppLogs.MessageLog(ex, "CttByMethods.SignOutDoc\n" + ex.Message, ELogStatus.Critical, activeMessage: true);
                 return false;
             }
         }
@@ -188,7 +188,7 @@ namespace CylaRen.Methods
 
         private bool Fail(string message, IRestResponse response)
         {
-            AppLogs.MessageLog($"{message}\n{(int)response.StatusCode} {response.Content} {response.ErrorMessage}", ELogStatus.Error, true);
+            AppLogs.MessageLog($"{message}\n{(int)response.StatusCode} {response.Content} {response.ErrorMessage}", ELogStatus.Critical, true);
             return false;
         }
 

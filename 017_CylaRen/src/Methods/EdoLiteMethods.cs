@@ -98,7 +98,7 @@ namespace CylaRen.Methods
                 catch (Exception ex)
                 {
                     AppLogs.MessageLog(ex, "ЭДО Лайт: не удалось разобрать список входящих.",
-                                       ELogStatus.Error, false, true);
+                                       ELogStatus.Critical, false, true);
                     return false;
                 }
 
@@ -170,13 +170,13 @@ namespace CylaRen.Methods
             if (row.Kind == EdoLiteKind.Ukd)
             {
                 AppLogs.MessageLog("УКД в ЭДО Лайт не подписывается: открытие этого типа в модуле не поддерживается.",
-                                   ELogStatus.Error, true);
+                                   ELogStatus.Critical, true);
                 return false;
             }
             if (row.Kind != EdoLiteKind.Upd)
             {
                 AppLogs.MessageLog("Подписание этого типа документа в ЭДО Лайт не поддерживается.",
-                                   ELogStatus.Error, true);
+                                   ELogStatus.Critical, true);
                 return false;
             }
             // A closed row counts as success and nothing is sent. IsClosed is set by ApplyClosed
@@ -371,7 +371,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
                 AppLogs.MessageLog(ex, "ЭДО Лайт: не удалось прочитать архив документа.",
-                                   ELogStatus.Error, false, true);
+                                   ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -501,7 +501,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭДО Лайт: отправка документа.", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭДО Лайт: отправка документа.", ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -527,7 +527,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭДО Лайт: подпись квитанции.", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭДО Лайт: подпись квитанции.", ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -610,7 +610,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭДО Лайт: авторизация.", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭДО Лайт: авторизация.", ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -651,7 +651,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭДО Лайт: чтение сертификата.", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭДО Лайт: чтение сертификата.", ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -692,7 +692,7 @@ namespace CylaRen.Methods
                 if (!accepted)
                 {
                     AppLogs.MessageLog("Подписание отменено: должность не указана",
-                                       ELogStatus.Error, false);
+                                       ELogStatus.Critical, false);
                     return false;
                 }
                 position = dlg.Position;
@@ -731,7 +731,7 @@ namespace CylaRen.Methods
                 if (string.IsNullOrWhiteSpace(text.Text))
                 {
                     AppLogs.MessageLog("Подписание отменено: не указан текст уточнения.",
-                                       ELogStatus.Error, true);
+                                       ELogStatus.Critical, true);
                     return null;
                 }
                 return text.Text.Trim();
@@ -797,7 +797,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭДО Лайт: подпись КриптоПро.", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭДО Лайт: подпись КриптоПро.", ELogStatus.Critical, false, true);
                 return null;
             }
             finally
@@ -837,7 +837,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭДО Лайт: " + url, ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭДО Лайт: " + url, ELogStatus.Critical, false, true);
                 return false;
             }
         }

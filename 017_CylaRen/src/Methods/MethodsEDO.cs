@@ -80,7 +80,7 @@ namespace CylaRen.Methods
                     // here leaves idUserEdo, tarif and selectCert at their previous values.
                     if (string.IsNullOrWhiteSpace(Methods.tocken))
                     {
-                        AppLogs.MessageLog("Произошла ошибка при соединении с оператором. Обратитесь к автоматизатору.", ELogStatus.Error, true);
+                        AppLogs.MessageLog("Произошла ошибка при соединении с оператором. Обратитесь к автоматизатору.", ELogStatus.Critical, true);
                         return false;
                     }
 

@@ -94,7 +94,7 @@ namespace CylaRen.Methods
                 var answer = JsonConvert.DeserializeObject<TockenAnswer>(response.Content ?? string.Empty);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK || answer == null || string.IsNullOrWhiteSpace(answer.access_token))
                 {
-                    AppLogs.MessageLog($"PlatformaMethods.GetTocken: {(int)response.StatusCode} {answer?.error} {answer?.error_description} {response.ErrorMessage}", ELogStatus.Error, true);
+                    AppLogs.MessageLog($"PlatformaMethods.GetTocken: {(int)response.StatusCode} {answer?.error} {answer?.error_description} {response.ErrorMessage}", ELogStatus.Critical, true);
                     return false;
                 }
                 tocken = answer.access_token;
@@ -102,7 +102,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "PlatformaMethods.GetTocken \n " + ex.Message, ELogStatus.Error, activeMessage: false);
+                AppLogs.MessageLog(ex, "PlatformaMethods.GetTocken \n " + ex.Message, ELogStatus.Critical, activeMessage: false);
                 return false;
             }
         }
@@ -219,7 +219,7 @@ namespace CylaRen.Methods
                 IRestResponse response = Send(urlEdo.urlGetDoc + doc.id + "/receipts", request);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
-                    AppLogs.MessageLog($"Не удалось создать ответный титул: {(int)response.StatusCode} {response.Content}", ELogStatus.Error, true);
+                    AppLogs.MessageLog($"Не удалось создать ответный титул: {(int)response.StatusCode} {response.Content}", ELogStatus.Critical, true);
                     return false;
                 }
                 var receipt = JsonConvert.DeserializeObject<Models.ModelsPlatforma.Receipt>(response.Content);
@@ -232,14 +232,14 @@ namespace CylaRen.Methods
                 IRestResponse signed = Send(urlEdo.urlGetDoc + doc.id + "/receipts/" + receipt.id + "/signature", signRequest);
                 if (signed.StatusCode != System.Net.HttpStatusCode.OK)
                 {
-                    AppLogs.MessageLog($"Оператор не принял подпись титула: {(int)signed.StatusCode} {signed.Content}", ELogStatus.Error, true);
+                    AppLogs.MessageLog($"Оператор не принял подпись титула: {(int)signed.StatusCode} {signed.Content}", ELogStatus.Critical, true);
                     return false;
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "PlatformaMethods.SignDoc \n " + ex.Message, ELogStatus.Error, activeMessage: true);
+                AppLogs.MessageLog(ex, "PlatformaMethods.SignDoc \n " + ex.Message, ELogStatus.Critical, activeMessage: true);
                 return false;
             }
         }
@@ -267,7 +267,7 @@ namespace CylaRen.Methods
                 IRestResponse response = Send(urlEdo.urlPostDoc, request);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
-                    AppLogs.MessageLog($"Документ не отправлен: {(int)response.StatusCode} {response.Content}", ELogStatus.Error, true);
+                    AppLogs.MessageLog($"Документ не отправлен: {(int)response.StatusCode} {response.Content}", ELogStatus.Critical, true);
                     return false;
                 }
                 // Номер документа у оператора (по нему «Обновить статус») сохраняется с новым статусом
@@ -277,7 +277,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "PlatformaMethods.SignOutDoc \n " + ex.Message, ELogStatus.Error, activeMessage: true);
+                AppLogs.MessageLog(ex, "PlatformaMethods.SignOutDoc \n " + ex.Message, ELogStatus.Critical, activeMessage: true);
                 return false;
             }
         }
@@ -332,7 +332,7 @@ namespace CylaRen.Methods
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 userID = "Проблемы с регистрацией. Обратитесь к специалисту";
-                AppLogs.MessageLog($"Регистрация пользователя ЭДО: {(int)response.StatusCode} {answer?.message} {answer?.error}", ELogStatus.Error, true);
+                AppLogs.MessageLog($"Регистрация пользователя ЭДО: {(int)response.StatusCode} {answer?.message} {answer?.error}", ELogStatus.Critical, true);
                 return false;
             }
             userID = Newtonsoft.Json.Linq.JObject.Parse(response.Content)["id"]?.ToString();

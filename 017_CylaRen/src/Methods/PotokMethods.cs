@@ -154,7 +154,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("Potok.GetCertificate \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
+                AppLogs.MessageLog(ex, string.Format("Potok.GetCertificate \n {0}", ex.Message), ELogStatus.Information, activeMessage: false);
                 return null;
 
             }
@@ -251,7 +251,7 @@ namespace CylaRen.Methods
 
                 if (answeAuthorizationStamp.status.code != 0)
                 {
-                    AppLogs.MessageLog(string.Format("Запрос токена невозможен \n {0}", answeAuthorizationStamp.status.message), ELogStatus.Indetifiable);
+                    AppLogs.MessageLog(string.Format("Запрос токена невозможен \n {0}", answeAuthorizationStamp.status.message), ELogStatus.Information);
                     return false;
                 }
                 string sign = answeAuthorizationStamp.result;
@@ -275,7 +275,7 @@ namespace CylaRen.Methods
 
                 if (authAnswer.status.code != 0)
                 {
-                    AppLogs.MessageLog(string.Format("Запрос токена невозможен \n {0}", authAnswer.status.message), ELogStatus.Indetifiable);
+                    AppLogs.MessageLog(string.Format("Запрос токена невозможен \n {0}", authAnswer.status.message), ELogStatus.Information);
                     return false;
                 }
 
@@ -285,11 +285,11 @@ namespace CylaRen.Methods
                 // The time is stored one minute earlier than now, which shortens the 10-minute
                 // reuse window checked at the top.
                 lifeTocken = DateTime.Now.AddMinutes(-1);
-                AppLogs.MessageLog(string.Format("Получен токен"), ELogStatus.Indetifiable);
+                AppLogs.MessageLog(string.Format("Получен токен"), ELogStatus.Information);
 
                 if (string.IsNullOrWhiteSpace(tocken))
                 {
-                    AppLogs.MessageLog(string.Format("Предпринята повторная попытка получения токена."), ELogStatus.Indetifiable);
+                    AppLogs.MessageLog(string.Format("Предпринята повторная попытка получения токена."), ELogStatus.Information);
                     // The result of the retry is not used. This call still returns true even when
                     // the token stays blank.
                     GetTocken();
@@ -300,7 +300,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.GetTocken \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.GetTocken \n {0}", ex.Message), ELogStatus.Information, activeMessage: false);
                 return false;
             }
         }
@@ -571,7 +571,7 @@ namespace CylaRen.Methods
 
                 if (answeStatus.status.code != 0)
                 {
-                    AppLogs.MessageLog(string.Format("Ошибка отправки ИОП \n {0}", answeStatus.status.message), ELogStatus.Indetifiable);
+                    AppLogs.MessageLog(string.Format("Ошибка отправки ИОП \n {0}", answeStatus.status.message), ELogStatus.Information);
                     return false;
                 }
 
@@ -580,7 +580,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendIOP \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendIOP \n {0}", ex.Message), ELogStatus.Information, activeMessage: false);
                 return false;
             }
         }
@@ -618,7 +618,7 @@ namespace CylaRen.Methods
 
                 if (answeStatus.status.code != 0)
                 {
-                    AppLogs.MessageLog(string.Format("Ошибка отправки Титула покупателя \n {0}", answeStatus.status.message), ELogStatus.Indetifiable);
+                    AppLogs.MessageLog(string.Format("Ошибка отправки Титула покупателя \n {0}", answeStatus.status.message), ELogStatus.Information);
                     return false;
                 }
 
@@ -627,7 +627,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendTitul \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.SendTitul \n {0}", ex.Message), ELogStatus.Information, activeMessage: false);
                 return false;
             }
         }
@@ -648,7 +648,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(string.Format("PotokMethods.Sign \n {0}", ex.Message), ELogStatus.Indetifiable);
+                AppLogs.MessageLog(string.Format("PotokMethods.Sign \n {0}", ex.Message), ELogStatus.Information);
                 return false;
             }
         }
@@ -706,7 +706,7 @@ namespace CylaRen.Methods
 
                 if (answeStatus.status.code != 0)
                 {
-                    AppLogs.MessageLog(string.Format("Ошибка в создании ИОП \n {0}", answeStatus.status.message), ELogStatus.Indetifiable);
+                    AppLogs.MessageLog(string.Format("Ошибка в создании ИОП \n {0}", answeStatus.status.message), ELogStatus.Information);
                     AppLogs.MessageLog(responseAuthorizationIOP.Content, ELogStatus.Warning);
                     return false;
                 }
@@ -724,7 +724,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateIOP \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateIOP \n {0}", ex.Message), ELogStatus.Information, activeMessage: false);
                 return false;
             }
         }
@@ -784,7 +784,7 @@ namespace CylaRen.Methods
 
                 if (answeStatus.status.code != 0)
                 {
-                    AppLogs.MessageLog(string.Format("Ошибка в создании Титула покупателя \n {0}", answeStatus.status.message), ELogStatus.Indetifiable);
+                    AppLogs.MessageLog(string.Format("Ошибка в создании Титула покупателя \n {0}", answeStatus.status.message), ELogStatus.Information);
                     return false;
                 }
 
@@ -802,7 +802,7 @@ namespace CylaRen.Methods
             catch (Exception ex)
             {
 
-                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateTitul \n {0}", ex.Message), ELogStatus.Indetifiable, activeMessage: false);
+                AppLogs.MessageLog(ex, string.Format("PotokMethods.CreateTitul \n {0}", ex.Message), ELogStatus.Information, activeMessage: false);
                 return false;
             }
         }
@@ -924,7 +924,7 @@ namespace CylaRen.Methods
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(string.Format("GetFormalDoc() \n {0}", ex.Message), ELogStatus.Indetifiable);
+                AppLogs.MessageLog(string.Format("GetFormalDoc() \n {0}", ex.Message), ELogStatus.Information);
                 return;
             }
         }

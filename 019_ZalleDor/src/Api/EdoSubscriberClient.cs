@@ -193,7 +193,7 @@ namespace ZalleDor.Api
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭПД: FetchTariffText", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭПД: FetchTariffText", ELogStatus.Critical, false, true);
                 return new EpdApiResult<string>
                 {
                     Ok = false,

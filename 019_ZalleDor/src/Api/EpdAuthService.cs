@@ -183,7 +183,7 @@ namespace ZalleDor.Api
             catch (Exception ex)
             {
                 error = "Ошибка чтения хранилища сертификатов: " + ex.Message;
-                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.LoadCertificate", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.LoadCertificate", ELogStatus.Critical, false, true);
                 return false;
             }
         }
@@ -271,7 +271,7 @@ namespace ZalleDor.Api
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.SignAttached", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.SignAttached", ELogStatus.Critical, false, true);
                 return null;
             }
         }
@@ -290,7 +290,7 @@ namespace ZalleDor.Api
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.SignDetached", ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.SignDetached", ELogStatus.Critical, false, true);
                 return null;
             }
         }
@@ -330,7 +330,7 @@ namespace ZalleDor.Api
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.PostSignatureToken " + url, ELogStatus.Error, false, true);
+                AppLogs.MessageLog(ex, "ЭПД: EpdAuthService.PostSignatureToken " + url, ELogStatus.Critical, false, true);
                 return EpdApiResult.Fail(ex.Message, url);
             }
         }

@@ -32,7 +32,7 @@ namespace ZalleDor.Api
             }
             catch (System.Exception ex)
             {
-                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: CMS SignedCms", LormeVan.BusinesLogic.ELogStatus.Error, false, true);
+                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: CMS SignedCms", LormeVan.BusinesLogic.ELogStatus.Critical, false, true);
                 return null;
             }
         }
@@ -115,7 +115,7 @@ namespace ZalleDor.Api
             }
             catch (System.Exception ex)
             {
-                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: CMS csptest", LormeVan.BusinesLogic.ELogStatus.Error, false, true);
+                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: CMS csptest", LormeVan.BusinesLogic.ELogStatus.Critical, false, true);
                 return null;
             }
             finally
@@ -190,7 +190,7 @@ namespace ZalleDor.Api
             }
             catch (System.Exception ex)
             {
-                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: поиск КриптоПро в реестре", LormeVan.BusinesLogic.ELogStatus.Error, false, true);
+                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: поиск КриптоПро в реестре", LormeVan.BusinesLogic.ELogStatus.Critical, false, true);
             }
 
             return null;

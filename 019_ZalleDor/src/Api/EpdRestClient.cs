@@ -212,7 +212,7 @@ namespace ZalleDor.Api
             {
                 // Transport and serialization exceptions become a Fail result; this method never
                 // throws to callers.
-                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: HTTP " + method + " " + url, LormeVan.BusinesLogic.ELogStatus.Error, false, true);
+                LormeVan.BusinesLogic.AppLogs.MessageLog(ex, "ЭПД: HTTP " + method + " " + url, LormeVan.BusinesLogic.ELogStatus.Critical, false, true);
                 return ZalleDor.Models.EpdApiResult.Fail(ex.Message, url);
             }
         }

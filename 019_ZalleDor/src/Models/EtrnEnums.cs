@@ -19,7 +19,6 @@ namespace ZalleDor.Models {
 
 	public enum EtrnPartyRole {
 		Unknown = 0,
-		None = Unknown,
 		Shipper = 1,
 		Carrier = 2,
 		Consignee = 3,

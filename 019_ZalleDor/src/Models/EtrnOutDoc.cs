@@ -223,7 +223,7 @@ namespace ZalleDor.Models
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "EtrnOutDoc.Insert", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "EtrnOutDoc.Insert", ELogStatus.Critical);
                 return false;
             }
         }
@@ -257,7 +257,7 @@ namespace ZalleDor.Models
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "EtrnOutDoc.Update", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "EtrnOutDoc.Update", ELogStatus.Critical);
                 return false;
             }
         }
@@ -319,7 +319,7 @@ namespace ZalleDor.Models
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "EtrnOutDoc.LoadAll", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "EtrnOutDoc.LoadAll", ELogStatus.Critical);
             }
 
             return result;
@@ -349,7 +349,7 @@ namespace ZalleDor.Models
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, "EtrnOutDoc.AssignNextDocNumber", ELogStatus.Error);
+                AppLogs.MessageLog(ex, "EtrnOutDoc.AssignNextDocNumber", ELogStatus.Critical);
                 return false;
             }
         }

@@ -447,7 +447,7 @@ namespace ZalleDor.Models
                 if (LocalDoc != null && LocalDoc.ID > 0 && LocalDoc.IsIncoming)
                     return true;
                 // A platform-only row with an undetermined role is shown as incoming.
-                if (IsPlatformOnly && OurRole == EtrnPartyRole.None)
+                if (IsPlatformOnly && OurRole == EtrnPartyRole.Unknown)
                     return true; // роль на платформе не определена
                 return false;
             }

@@ -226,7 +226,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 				{
 					return;
 				}
-				if (eDeferReceiptPath == EDeferReceiptPath.REMOVE)
+				if (eDeferReceiptPath == EDeferReceiptPath.New)
 				{
 					return;
 				}
@@ -238,7 +238,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 					Current = null;
 					return;
 				}
-				string text = ((eDeferReceiptPath == EDeferReceiptPath.BACKUP) ? Paths.GetPathBackupDeferReceipt : Paths.GetPathRemovedDeferReceipt);
+				string text = ((eDeferReceiptPath == EDeferReceiptPath.Backup) ? Paths.GetPathBackupDeferReceipt : Paths.GetPathRemovedDeferReceipt);
 				string text2 = text + docNumber + fileInfo.Name;
 				FileInfo fileInfo2 = new FileInfo(text2);
 				if (fileInfo2.Exists)

@@ -105,13 +105,13 @@ namespace LormeVan.Modules.FrontOffice.Models
 
             switch (dlgResult)
             {
-                case EDialogResult.Action1:
+                case EDialogResult.Yes:
                     // The position index given by the caller is removed directly; the total is
                     // then recalculated so the display matches the basket.
                     bsCurrentOperation.RemoveAt(position);
                     CalcTotal();
                     break;
-                case EDialogResult.Action2:
+                case EDialogResult.OK:
                     ChangeQuantity();
                     break;
                 default: return;
@@ -122,7 +122,7 @@ namespace LormeVan.Modules.FrontOffice.Models
         {
             Object_v3.GetObjects();
             Partner_v3.GetAll();
-            opData.TypeOperation = (int)ECodeOperationType.ReceiptSale;
+            opData.TypeOperation = (int)ECodeOperationType.Sale;
             VAT.GetAll();
 
             int defaultPartner = Configuration_v2.GetInt("DefaultClient", 0);
@@ -227,7 +227,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             DeviceResponseHost deviceResponse = new DeviceResponseHost();
 
             Form d;
-            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Default)
+            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Horizontal)
             {
                 d = new FClientPay(deviceResponse, opData, data);
             }
@@ -284,7 +284,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             catch (Exception ex)
             {
                 AppLogs.MessageLog(ex,
-                    "Method [SelfServiceBase.SaveOperationDB]", ELogStatus.Error);
+                    "Method [SelfServiceBase.SaveOperationDB]", ELogStatus.Critical);
                 return false;
             }
         }
@@ -304,7 +304,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             if (oper == null) return;
             
             using (FCheckPrice frm = new FCheckPrice(
-                       ETypeEnterValue.DecimalValue, 
+                       ETypeEnterValue.Decimal, 
                        true, "", null, 0M, 0M))
             {
                 if (_uiService.ShowDialog(frm) != DialogResult.OK) return;
@@ -322,7 +322,7 @@ namespace LormeVan.Modules.FrontOffice.Models
         {
             ageByMax = false;
             ageFlags = null;
-            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Default)
+            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Horizontal)
             {
                 using (FRequestAge frm = new FRequestAge(true, false, verificationDetails))
                 using (BarcodeInput_v2.EnterDeliveryScope(frm))
@@ -349,7 +349,7 @@ namespace LormeVan.Modules.FrontOffice.Models
         {
             if (!CurrentSettings_v2.IsAskBenefitMAX) return false;
             if (CurrentSettings_v2.Country != (int)COUNTRY.Россия) return false;
-            if (opData.OperType != ECodeOperationType.ReceiptSale) return false;
+            if (opData.OperType != ECodeOperationType.Sale) return false;
             return MaxBenefitSettings.Load().HasOpenRule(DateTime.Now, BenefitGroupIds());
         }
 
@@ -403,7 +403,7 @@ namespace LormeVan.Modules.FrontOffice.Models
         private bool ShowBenefitDialog(out MaxBenefitFlags flags)
         {
             flags = null;
-            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Default)
+            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Horizontal)
             {
                 using (FRequestAge frm = new FRequestAge(true, true, false))
                 using (BarcodeInput_v2.EnterDeliveryScope(frm))
@@ -547,7 +547,7 @@ namespace LormeVan.Modules.FrontOffice.Models
         {
             code = String.Empty;
 
-            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Default)
+            if (CurrentSettings_v2.SelfServiceStyle == (int)ESelfServiceStyle.Horizontal)
             {
                 using (FRequiredMarkMessage frm = new FRequiredMarkMessage())
                 {
@@ -578,7 +578,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             catch (Exception ex)
             {
                 AppLogs.MessageLog(ex,
-                    "Method [SelfServiceBase.CheckMarkChZ]", ELogStatus.Error);
+                    "Method [SelfServiceBase.CheckMarkChZ]", ELogStatus.Critical);
                 MessageFront.Show("Возникла неопознанная ошибка.", "Товары не прошли проверку", "", "Понятно");
                 return false;
             }
@@ -595,7 +595,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             catch (Exception ex)
             {
                 AppLogs.MessageLog(ex,
-                    "Method [SelfServiceBase.IsCheckingMarkBeforeAdding]", ELogStatus.Error);
+                    "Method [SelfServiceBase.IsCheckingMarkBeforeAdding]", ELogStatus.Critical);
                 return false;
             }
         }
@@ -674,7 +674,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             opData.CurrentDocDate = DateTime.Now;
 
             OperationHelper operHelper = new OperationHelper(dtOperations)
-                .Init(ECodeOperationType.ReceiptSale, opData, 0, EDocStatusType.Executed);
+                .Init(ECodeOperationType.Sale, opData, 0, EDocStatusType.NotDefined);
 
             maxDocNumber = operHelper.DocNumber;
             opData.CurrentDoc = maxDocNumber;
@@ -692,10 +692,10 @@ namespace LormeVan.Modules.FrontOffice.Models
                 // Собираем таблицу с товаром
                 switch (opData.OperType)
                 {
-                    case ECodeOperationType.ReceiptSale:
+                    case ECodeOperationType.Sale:
                         operHelper.AddRowSale(op, ref totalSum);
                         break;
-                    case ECodeOperationType.ReceiptRefundClient:
+                    case ECodeOperationType.RefundClient:
                         operHelper.AddRowRefundClient(op, ref totalSum);
                         break;
                 }
@@ -723,7 +723,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             }
 
             // Проверяем: у товара с хар. нет хар. - отказ
-            if (item.Good.TypeID == (int)EGoodType.ServiceGoodWithHar && item.Attribute == null)
+            if (item.Good.TypeID == (int)EGoodType.GoodWithAttributes && item.Attribute == null)
             {
                 PlaySound.GetErrorSound();
                 MessageFront.Show(Lang.ПожалуйсаОтложитеТоварВСторонуЕгоНельзяДобавитьВКорзинуТоварНеСодержитХарактеристику, Lang.ТоварНельзяДобавить, "", "Понятно");

@@ -11,7 +11,7 @@ namespace Krypton.Toolkit
         TopLeft = Top | Left, TopRight = Top | Right, BottomLeft = Bottom | Left, BottomRight = Bottom | Right,
         TopBottomLeft = Top | Bottom | Left, TopBottomRight = Top | Bottom | Right,
         TopLeftRight = Top | Left | Right, BottomLeftRight = Bottom | Left | Right,
-        All = Top | Bottom | Left | Right, TopBottomLeftRight = All,
+        All = Top | Bottom | Left | Right,
         Inherit = 16
     }
 
@@ -39,7 +39,7 @@ namespace Krypton.Toolkit
     public enum TabStyle { HighProfile, StandardProfile, LowProfile, OneNote, Dock, DockAutoHidden, Custom1, Custom2, Custom3 }
     public enum TabBorderStyle { SquareEqualSmall, SquareEqualMedium, SquareEqualLarge, SquareOutsizeSmall, SquareOutsizeMedium, SquareOutsizeLarge, RoundedEqualSmall, RoundedEqualMedium, RoundedEqualLarge, RoundedOutsizeSmall, RoundedOutsizeMedium, RoundedOutsizeLarge, SlantEqualNear, SlantEqualFar, SlantEqualBoth, SlantOutsizeNear, SlantOutsizeFar, SlantOutsizeBoth, OneNote, SmoothEqual, SmoothOutsize, DockEqual, DockOutsize }
     public enum VisualOrientation { Top, Bottom, Left, Right }
-    public enum HeaderLocation { PrimaryHeader, SecondaryHeader, Secondary = SecondaryHeader }
+    public enum HeaderLocation { PrimaryHeader, SecondaryHeader }
     public enum ButtonEnabled { Container, True, False }
     public enum ButtonCheckState { NotCheckButton, Unchecked, Checked, CheckedNoChangeColors }
     public enum SeparatorStyle { LowProfile, HighProfile, HighInternalProfile, Custom1 }

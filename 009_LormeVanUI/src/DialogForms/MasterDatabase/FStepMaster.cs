@@ -27,7 +27,7 @@ namespace LormeVan.UI.DialogForms.MasterDatabase
                 return;
             }
             organization.BeginEdit();
-            using (var form = new FOrganizationsEdit(organization, TypesChanges.Edit))
+            using (var form = new FOrganizationsEdit(organization, TypesChanges.Change))
             {
                 if (form.ShowDialog(this) != DialogResult.OK)
                 {
@@ -46,7 +46,7 @@ namespace LormeVan.UI.DialogForms.MasterDatabase
                 return;
             }
             objectDict.BeginEdit();
-            using (var form = new FObjectsEdit(objectDict, TypesChanges.Edit))
+            using (var form = new FObjectsEdit(objectDict, TypesChanges.Change))
             {
                 if (form.ShowDialog(this) != DialogResult.OK)
                 {
@@ -65,7 +65,7 @@ namespace LormeVan.UI.DialogForms.MasterDatabase
                 return;
             }
             user.BeginEdit();
-            using (var form = new FUsersEdit(user, TypesChanges.Edit))
+            using (var form = new FUsersEdit(user, TypesChanges.Change))
             {
                 if (form.ShowDialog(this) != DialogResult.OK)
                 {

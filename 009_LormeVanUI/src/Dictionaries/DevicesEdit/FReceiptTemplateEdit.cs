@@ -125,7 +125,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
         {
             // When no matching record exists, a placeholder is used so the preview still has a
             // partner, organization and object.
-            var partner = TeltaRexData.Partners.FirstOrDefault(p => p.Status != (int)EDictionaryStatus.DELETED && p.TypeID == 1) ?? new Partner_v3 { Code = "111", DisplayName = "Покупатель", PrintName = "Покупатель" };
+            var partner = TeltaRexData.Partners.FirstOrDefault(p => p.Status != (int)EDictionaryStatus.Hidden && p.TypeID == 1) ?? new Partner_v3 { Code = "111", DisplayName = "Покупатель", PrintName = "Покупатель" };
             var organizations = TeltaRexData.Organizations.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ?? new Organization_v3 { Code = "222", DisplayName = "TeltaRex", PrintName = "TeltaRex" };
             var objekt = TeltaRexData.Objects.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ?? new Object_v3 { Code = "333", DisplayName = "Магазин", PrintName = "Магазин" };
 
@@ -433,7 +433,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
                 // print does not change the template being edited.
                 var template = (TemplateReceipt)this.template.Clone();
                 PreparingTemplate(template);
-                template.Type = EReceiptTemplateType.ПробнаяПечать;
+                template.Type = EReceiptTemplateType.Test;
 
                 // The test print uses the sample data built in PreparingData.
                 await PrinterService.PrintServiceDocAsync(device, data, template);
@@ -583,14 +583,14 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kbSave.OverrideDefault.Back.Color2 = Color.White;
             kbSave.OverrideDefault.Back.ImageStyle = PaletteImageStyle.Inherit;
             kbSave.OverrideDefault.Border.Color1 = Color.Gainsboro;
-            kbSave.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kbSave.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.All;
             kbSave.OverrideDefault.Border.ImageStyle = PaletteImageStyle.Inherit;
             kbSave.Size = new Size(202, 44);
             kbSave.StateCommon.Back.Color1 = Color.White;
             kbSave.StateCommon.Back.Color2 = Color.White;
             kbSave.StateCommon.Back.ImageStyle = PaletteImageStyle.Inherit;
             kbSave.StateCommon.Border.Color1 = Color.Gainsboro;
-            kbSave.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kbSave.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             kbSave.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             kbSave.StateCommon.Border.Rounding = 20F;
             kbSave.StateCommon.Content.ShortText.Font = new Font("Segoe UI Variable Display", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 204);
@@ -601,7 +601,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kbSave.StateTracking.Back.Color1 = Color.Transparent;
             kbSave.StateTracking.Back.ImageStyle = PaletteImageStyle.Inherit;
             kbSave.StateTracking.Border.Color1 = Color.DarkOrange;
-            kbSave.StateTracking.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kbSave.StateTracking.Border.DrawBorders = PaletteDrawBorders.All;
             kbSave.StateTracking.Border.ImageStyle = PaletteImageStyle.Inherit;
             kbSave.StateTracking.Border.Rounding = 20F;
             kbSave.TabIndex = 21;
@@ -618,7 +618,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kbClose.OverrideDefault.Back.Color2 = Color.Transparent;
             kbClose.OverrideDefault.Back.ImageStyle = PaletteImageStyle.Inherit;
             kbClose.OverrideDefault.Border.Color1 = Color.Gainsboro;
-            kbClose.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kbClose.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.All;
             kbClose.OverrideDefault.Border.ImageStyle = PaletteImageStyle.Inherit;
             kbClose.OverrideDefault.Border.Rounding = 20F;
             kbClose.Size = new Size(94, 44);
@@ -626,7 +626,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kbClose.StateCommon.Back.Color2 = Color.Transparent;
             kbClose.StateCommon.Back.ImageStyle = PaletteImageStyle.Inherit;
             kbClose.StateCommon.Border.Color1 = Color.Gainsboro;
-            kbClose.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kbClose.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             kbClose.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             kbClose.StateCommon.Border.Rounding = 20F;
             kbClose.StateCommon.Content.ShortText.Font = new Font("Segoe UI Variable Display", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 204);
@@ -637,7 +637,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kbClose.StateTracking.Back.Color1 = Color.Transparent;
             kbClose.StateTracking.Back.ImageStyle = PaletteImageStyle.Inherit;
             kbClose.StateTracking.Border.Color1 = Color.Firebrick;
-            kbClose.StateTracking.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kbClose.StateTracking.Border.DrawBorders = PaletteDrawBorders.All;
             kbClose.StateTracking.Border.ImageStyle = PaletteImageStyle.Inherit;
             kbClose.StateTracking.Border.Rounding = 20F;
             kbClose.TabIndex = 22;
@@ -655,7 +655,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kdbPreset.OverrideDefault.Back.Color2 = Color.White;
             kdbPreset.OverrideDefault.Back.ImageStyle = PaletteImageStyle.Inherit;
             kdbPreset.OverrideDefault.Border.Color1 = Color.Gainsboro;
-            kdbPreset.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kdbPreset.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.All;
             kdbPreset.OverrideDefault.Border.ImageStyle = PaletteImageStyle.Inherit;
             kdbPreset.Size = new Size(196, 44);
             kdbPreset.Splitter = false;
@@ -663,7 +663,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kdbPreset.StateCommon.Back.Color2 = Color.White;
             kdbPreset.StateCommon.Back.ImageStyle = PaletteImageStyle.Inherit;
             kdbPreset.StateCommon.Border.Color1 = Color.Gainsboro;
-            kdbPreset.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kdbPreset.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             kdbPreset.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             kdbPreset.StateCommon.Border.Rounding = 20F;
             kdbPreset.StateCommon.Content.ShortText.Font = new Font("Segoe UI Variable Display", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 204);
@@ -674,7 +674,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kdbPreset.StateTracking.Back.Color1 = Color.Transparent;
             kdbPreset.StateTracking.Back.ImageStyle = PaletteImageStyle.Inherit;
             kdbPreset.StateTracking.Border.Color1 = Color.DarkOrange;
-            kdbPreset.StateTracking.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kdbPreset.StateTracking.Border.DrawBorders = PaletteDrawBorders.All;
             kdbPreset.StateTracking.Border.ImageStyle = PaletteImageStyle.Inherit;
             kdbPreset.StateTracking.Border.Rounding = 20F;
             kdbPreset.TabIndex = 23;
@@ -685,7 +685,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kcmPreset.Items.AddRange(new KryptonContextMenuItemBase[] { khPresetSale, kcmItemsSale, khPresetService, kcmItemsService });
             kcmPreset.StateCommon.ControlInner.Back.Color1 = Color.White;
             kcmPreset.StateCommon.ControlInner.Back.Color2 = Color.White;
-            kcmPreset.StateCommon.ControlOuter.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kcmPreset.StateCommon.ControlOuter.Border.DrawBorders = PaletteDrawBorders.All;
             kcmPreset.StateCommon.ControlOuter.Border.Rounding = 8F;
             kcmPreset.StateCommon.ItemImageColumn.Border.Draw = InheritBool.False;
             // 
@@ -774,7 +774,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kgbFooter.StateCommon.Back.Color1 = Color.White;
             kgbFooter.StateCommon.Back.ImageStyle = PaletteImageStyle.Inherit;
             kgbFooter.StateCommon.Border.Color1 = Color.Gainsboro;
-            kgbFooter.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kgbFooter.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             kgbFooter.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             kgbFooter.StateCommon.Border.Rounding = 4F;
             kgbFooter.TabIndex = 5;
@@ -790,7 +790,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             khgFooter.Panel.Controls.Add(tbFooter);
             khgFooter.Size = new Size(379, 142);
             khgFooter.StateCommon.Border.Draw = InheritBool.False;
-            khgFooter.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            khgFooter.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             khgFooter.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             khgFooter.StateCommon.HeaderPrimary.Border.DrawBorders = PaletteDrawBorders.Bottom;
             khgFooter.StateCommon.HeaderPrimary.Border.ImageStyle = PaletteImageStyle.Inherit;
@@ -837,7 +837,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kgbDetail.StateCommon.Back.Color1 = Color.White;
             kgbDetail.StateCommon.Back.ImageStyle = PaletteImageStyle.Inherit;
             kgbDetail.StateCommon.Border.Color1 = Color.Gainsboro;
-            kgbDetail.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kgbDetail.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             kgbDetail.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             kgbDetail.StateCommon.Border.Rounding = 4F;
             kgbDetail.TabIndex = 4;
@@ -853,7 +853,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             khgDetail.Panel.Controls.Add(tbDetails);
             khgDetail.Size = new Size(379, 140);
             khgDetail.StateCommon.Border.Draw = InheritBool.False;
-            khgDetail.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            khgDetail.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             khgDetail.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             khgDetail.StateCommon.HeaderPrimary.Border.DrawBorders = PaletteDrawBorders.Bottom;
             khgDetail.StateCommon.HeaderPrimary.Border.ImageStyle = PaletteImageStyle.Inherit;
@@ -894,7 +894,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kgbPreview.StateCommon.Back.Color1 = Color.White;
             kgbPreview.StateCommon.Back.ImageStyle = PaletteImageStyle.Inherit;
             kgbPreview.StateCommon.Border.Color1 = Color.Gainsboro;
-            kgbPreview.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kgbPreview.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             kgbPreview.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             kgbPreview.StateCommon.Border.Rounding = 4F;
             kgbPreview.TabIndex = 2;
@@ -910,16 +910,16 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             khgPreview.Panel.Controls.Add(wbPreview);
             khgPreview.Size = new Size(379, 446);
             khgPreview.StateCommon.Border.Draw = InheritBool.False;
-            khgPreview.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            khgPreview.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             khgPreview.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             khgPreview.StateCommon.HeaderPrimary.Border.Draw = InheritBool.False;
-            khgPreview.StateCommon.HeaderPrimary.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            khgPreview.StateCommon.HeaderPrimary.Border.DrawBorders = PaletteDrawBorders.All;
             khgPreview.StateCommon.HeaderPrimary.Border.ImageStyle = PaletteImageStyle.Inherit;
             khgPreview.StateCommon.HeaderPrimary.Content.ShortText.Font = new Font("Century Gothic", 12F, FontStyle.Regular, GraphicsUnit.Point, 204);
             khgPreview.StateCommon.HeaderPrimary.Content.ShortText.ImageStyle = PaletteImageStyle.Inherit;
             khgPreview.StateCommon.HeaderPrimary.Content.ShortText.Trim = PaletteTextTrim.Inherit;
             khgPreview.StateCommon.HeaderSecondary.Border.Draw = InheritBool.False;
-            khgPreview.StateCommon.HeaderSecondary.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            khgPreview.StateCommon.HeaderSecondary.Border.DrawBorders = PaletteDrawBorders.All;
             khgPreview.StateCommon.HeaderSecondary.Border.ImageStyle = PaletteImageStyle.Inherit;
             khgPreview.TabIndex = 0;
             khgPreview.ValuesPrimary.Heading = "Предпросмотр";
@@ -979,7 +979,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             kgbHeader.StateCommon.Back.Color1 = Color.White;
             kgbHeader.StateCommon.Back.ImageStyle = PaletteImageStyle.Inherit;
             kgbHeader.StateCommon.Border.Color1 = Color.Gainsboro;
-            kgbHeader.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            kgbHeader.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             kgbHeader.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             kgbHeader.StateCommon.Border.Rounding = 4F;
             kgbHeader.TabIndex = 3;
@@ -995,7 +995,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             khgTemplate.Panel.Controls.Add(tbHeader);
             khgTemplate.Size = new Size(379, 140);
             khgTemplate.StateCommon.Border.Draw = InheritBool.False;
-            khgTemplate.StateCommon.Border.DrawBorders = PaletteDrawBorders.TopBottomLeftRight;
+            khgTemplate.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
             khgTemplate.StateCommon.Border.ImageStyle = PaletteImageStyle.Inherit;
             khgTemplate.StateCommon.HeaderPrimary.Border.DrawBorders = PaletteDrawBorders.Bottom;
             khgTemplate.StateCommon.HeaderPrimary.Border.ImageStyle = PaletteImageStyle.Inherit;

@@ -39,12 +39,12 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
                 var dublicate = TeltaRexData.Alcohols.FirstOrDefault(a => good.ID != 0 && a.GoodID != good.ID && a.AlcoCode.Equals(alcoCode));
                 if (dublicate != null)
                 {
-                    AppLogs.MessageLog(string.Format(Lang.АлкокодУжеПривязанКДругомуТовару, alcoCode), ELogStatus.Error, true);
+                    AppLogs.MessageLog(string.Format(Lang.АлкокодУжеПривязанКДругомуТовару, alcoCode), ELogStatus.Critical, true);
                     return;
                 }
                 if (alcoCode.Length != 19)
                 {
-                    AppLogs.MessageLog(String.Format(Lang.ДлинаАлкоКодаДолжнаБытьСимволов, 19), ELogStatus.Error, true);
+                    AppLogs.MessageLog(String.Format(Lang.ДлинаАлкоКодаДолжнаБытьСимволов, 19), ELogStatus.Critical, true);
                     return;
                 }                
             }
@@ -55,14 +55,14 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
             long.TryParse(ktbProducer.Text, out long producer);
             if ((ktbProducer.Text.Length != 12) && producer > 0)
             {
-                AppLogs.MessageLog(String.Format(Lang.ДлинаФСРАРИДПроизводителяДолжнаБытьСимволов, 12), ELogStatus.Error, true);
+                AppLogs.MessageLog(String.Format(Lang.ДлинаФСРАРИДПроизводителяДолжнаБытьСимволов, 12), ELogStatus.Critical, true);
                 return;
             }
 
             long.TryParse(ktbImporter.Text, out long importer);
             if ((ktbImporter.Text.Length != 12) && importer > 0)
             {
-                AppLogs.MessageLog(String.Format(Lang.ДлинаФСРАРИДИмпортёраДолжнаБытьСимволов, 12), ELogStatus.Error, true);
+                AppLogs.MessageLog(String.Format(Lang.ДлинаФСРАРИДИмпортёраДолжнаБытьСимволов, 12), ELogStatus.Critical, true);
                 return;
             }
 
@@ -167,14 +167,14 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
             var partner = TeltaRexData.Partners.FirstOrDefault(p => p.UniqueCode == uniqueCode);
             if (partner == null)
             {
-                AppLogs.MessageLog(Lang.ПроизводительСУказаннымЗначениемНеНайден, ELogStatus.Error, true);
+                AppLogs.MessageLog(Lang.ПроизводительСУказаннымЗначениемНеНайден, ELogStatus.Critical, true);
                 return;
             }
 
             // CancelEdit runs when the dialog returns anything but OK. EndEdit runs only after OK,
             // once the form is disposed.
             partner.BeginEdit();
-            using (var frmNewEditPartner = new FPartnersEdit(partner, TypesChanges.Update))
+            using (var frmNewEditPartner = new FPartnersEdit(partner, TypesChanges.Change))
             {
                 if (frmNewEditPartner.ShowDialog(this) != DialogResult.OK)
                 {

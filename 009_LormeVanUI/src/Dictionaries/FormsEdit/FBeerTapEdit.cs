@@ -67,7 +67,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
             //proof of marking
             if (!String.IsNullOrWhiteSpace(beerTap.Mark))
             {
-                AppLogs.MessageLog("Нельзя изменить товар если марка закреплена за краном", ELogStatus.Error);
+                AppLogs.MessageLog("Нельзя изменить товар если марка закреплена за краном", ELogStatus.Critical);
                 return;
             }
 
@@ -89,7 +89,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
                 Good_v3 good = (Good_v3)fd.selectedItems[0];
                 if (good.Property.GoodSubType != EGoodSubType.Beer && good.Property.GoodSubType != EGoodSubType.NonAlcohol)
                 {
-                    AppLogs.MessageLog($"Нельзя добавить товар, который не имеет тип [{Lang.DraftBeer}] или [{Lang.DraftNonAlcohol}]", ELogStatus.Error);
+                    AppLogs.MessageLog($"Нельзя добавить товар, который не имеет тип [{Lang.DraftBeer}] или [{Lang.DraftNonAlcohol}]", ELogStatus.Critical);
                     return;
                 }
 
@@ -97,7 +97,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
                 // trimmed, so "л " is rejected.
                 if (!good.MeasureMain.Equals("л.", StringComparison.OrdinalIgnoreCase) && !good.MeasureMain.Equals("литр", StringComparison.OrdinalIgnoreCase) && !good.MeasureMain.Equals("л", StringComparison.OrdinalIgnoreCase))
                 {
-                    AppLogs.MessageLog($"Нельзя добавить товар с единицей измерения отличающейся от \"литра\"", ELogStatus.Error);
+                    AppLogs.MessageLog($"Нельзя добавить товар с единицей измерения отличающейся от \"литра\"", ELogStatus.Critical);
                     return;
                 }
 
@@ -116,7 +116,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
             // A GoodID of 0 means no product has been picked.
             if (beerTap.GoodID == 0)
             {
-                AppLogs.MessageLog("Не выбран товар для привязки к крану", ELogStatus.Error);
+                AppLogs.MessageLog("Не выбран товар для привязки к крану", ELogStatus.Critical);
                 return;
             }
             // With exactly one location it is always assigned, overriding any choice. With none or
@@ -127,7 +127,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
             }
             else if (beerTap.ObjectID == 0)
             {
-                AppLogs.MessageLog("Не выбран объект для привязки к крану", ELogStatus.Error);
+                AppLogs.MessageLog("Не выбран объект для привязки к крану", ELogStatus.Critical);
                 return;
             }
             // On failure the dialog stays open. DialogResult is set, closing the form, only after
@@ -145,7 +145,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
             //proof of marking
             if (!String.IsNullOrWhiteSpace(beerTap.Mark))
             {
-                AppLogs.MessageLog("Нельзя изменить объект если марка закреплена за краном", ELogStatus.Error);
+                AppLogs.MessageLog("Нельзя изменить объект если марка закреплена за краном", ELogStatus.Critical);
                 return;
             }
 
