@@ -98,6 +98,22 @@ namespace CylaRen.Tests
             Assert.Equal("2", fixture.Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND goodid IN (@k, @n)", ("k", known.ID), ("n", int.Parse(newGood))));
         }
 
+        /// <summary>An opened incoming UPD shows its date and VAT in the header after their captions.</summary>
+        [Fact]
+        public void IncomingUpd_HeaderShowsItsValues()
+        {
+            var xmlDoc = new XmlDocument();
+            xmlDoc.LoadXml(Upd("78", ("Сидр грушевый", "4600000000031", 2, 60)));
+            using (var main = new Form())
+            using (var open = new fOpenDoc(xmlDoc, 0, "UTD", 0, "78", "78", main, string.Empty, new EdoSetings { Group = 1, GroupNoMark = 1 }))
+            {
+                Assert.True(open.SerializeDoc());
+                var shown = Dialogs.All(open).OfType<Button>().Select(b => b.Text).ToList();
+                Assert.Contains("Дата документа: 05.03.2024", shown);
+                Assert.Contains("Сумма НДС: Без НДС", shown);
+            }
+        }
+
         /// <summary>
         /// K5: an outgoing UPD is made from a sale chosen in the document manager; the document is
         /// stored among the outgoing documents and written as an XML file.

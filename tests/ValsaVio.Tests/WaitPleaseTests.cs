@@ -34,7 +34,7 @@ namespace ValsaVio.Tests
 
             WaitPlease.Close();
             Assert.True(WaitFor(() => OpenForm() == null), "close");
-            Assert.True(form.IsDisposed || !form.Visible);
+            Assert.True(WaitFor(() => form.IsDisposed || !form.Visible), "gone");
         }
 
         /// <summary>As a goods or partner card opens: the wait window comes up, the card shows as a dialog of the

@@ -15,6 +15,7 @@ namespace Krypton.Toolkit
     public class ButtonSpec : Component
     {
         private string text = string.Empty;
+        private string extraText = string.Empty;
         private Image image;
         private bool visible = true;
         private ButtonEnabled enabled = ButtonEnabled.Container;
@@ -30,7 +31,7 @@ namespace Krypton.Toolkit
         internal bool CollapseHooked;
 
         public string Text { get => text; set { text = value ?? string.Empty; OnChanged(); } }
-        public string ExtraText { get; set; } = string.Empty;
+        public string ExtraText { get => extraText; set { extraText = value ?? string.Empty; OnChanged(); } }
         public Image Image { get => image; set { image = value; OnChanged(); } }
         public Color ImageTransparentColor { get; set; } = Color.Empty;
         public CheckButtonImageStates ImageStates => imageStates ??= new CheckButtonImageStates();
@@ -173,7 +174,7 @@ namespace Krypton.Toolkit
     {
     }
 
-    /// <summary>Places one small WinForms button per visible spec in a host control.</summary>
+    /// <summary>Places one small WinForms button per visible spec in a host control; its text is the spec's text followed by its extra text.</summary>
     internal static class ButtonSpecView
     {
         public static void Show(Control host, IEnumerable<ButtonSpec> specs)
@@ -216,11 +217,12 @@ namespace Krypton.Toolkit
                     button.Click += (s, e) => spec.RaiseClick(owner);
                     host.Controls.Add(button);
                 }
-                button.Text = string.IsNullOrEmpty(spec.Text) && spec.Image == null ? spec.GlyphText() : spec.Text;
+                var text = string.IsNullOrEmpty(spec.ExtraText) ? spec.Text : (spec.Text + " " + spec.ExtraText).Trim();
+                button.Text = string.IsNullOrEmpty(text) && spec.Image == null ? spec.GlyphText() : text;
                 button.Image = spec.Checked == ButtonCheckState.Checked && spec.ImageStates.ImageCheckedNormal != null
                     ? spec.ImageStates.ImageCheckedNormal : spec.Image;
                 button.Enabled = spec.Enabled != ButtonEnabled.False;
-                button.AutoSize = !string.IsNullOrEmpty(spec.Text);
+                button.AutoSize = !string.IsNullOrEmpty(text);
                 button.Dock = spec.Edge == PaletteRelativeEdgeAlign.Near ? DockStyle.Left : DockStyle.Right;
             }
             host.ResumeLayout(true);
