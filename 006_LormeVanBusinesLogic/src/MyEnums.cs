@@ -677,9 +677,6 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [Description("Фиктивный контроллер")]
         MiDaysController = 3,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         LogicBoy = 4,
         MetkaChecker = 5,
     }
@@ -1075,9 +1072,6 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         [Description("Фиктивный дислей")]
         MiDaysDisplay = 4,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         CD5220 = 100,
         CD7220 = 101,
         FPrint_VFD220 = 102,
@@ -1356,9 +1350,6 @@ namespace LormeVan.BusinesLogic
         /// BackOffice
         /// </summary>
         BackOffice,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         Preview = 3,
     }
 
@@ -1380,9 +1371,6 @@ namespace LormeVan.BusinesLogic
         /// LabelManager - менеджер печати этикеток
         /// </summary>
         LabelManager,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         ReceiptReturn = 3,
         Selected = 4, OnlyForSelect = 5, // назначения списка документов в CylaRen (выбор документа)
     }
@@ -1487,9 +1475,6 @@ namespace LormeVan.BusinesLogic
         Jewelry = 16,
         // 83 - Произвольный код
         Common = 83,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         EAN_8 = 200,
         EAN_13 = 201,
         EAN_14 = 202,
@@ -2710,9 +2695,6 @@ namespace LormeVan.BusinesLogic
         /// EnabledForm is 999, the highest value.
         /// </summary>
         EnabledForm = 999,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         DialogOpen = 8,
     }
 
@@ -3259,9 +3241,6 @@ namespace LormeVan.BusinesLogic
         /// ЭДОЛайт is 5.
         /// </summary>
         ЭДОЛайт = 5,
-        /// <summary>
-        /// Другие названия, под которыми значения используются в интерфейсе (LormeVan.UI)
-        /// </summary>
         Diadoc = 6,
         FourKontur = 7,
         Sberbox = 8,

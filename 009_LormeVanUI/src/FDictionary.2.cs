@@ -51,7 +51,7 @@ namespace LormeVan.UI
                         pbPreview.Visible = false;
 
                         // This compares role numbers, so every role whose RoleID is at or below
-                        // the Admin value sees the button.
+                        // the Администратор value sees the button.
                         kbUserAccess.Visible = CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Администратор;
                         break;
 

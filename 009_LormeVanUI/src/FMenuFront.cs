@@ -834,7 +834,7 @@ namespace LormeVan.UI
             }
             catch(Exception ex)
             {
-                // Export and file errors are logged with ELogStatus.Info and no notification
+                // Export and file errors are logged with ELogStatus.Information and no notification
                 // window.
                 AppLogs.MessageLog(ex, "", ELogStatus.Information, activeMessage: false, IsSendMailException: true);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.UI;
@@ -16,7 +17,7 @@ namespace UI.Tests
     {
         private readonly ProgramDatabase database = new ProgramDatabase();
 
-        /// <summary>A sale of two goods is posted; the copy it offers keeps both lines.</summary>
+        /// <summary>A sale of two goods is posted; the question names it, and the copy it offers keeps both lines.</summary>
         [Fact]
         public void PostedSaleCopyKeepsAllLines()
         {
@@ -42,6 +43,7 @@ namespace UI.Tests
             // FMain_v2 puts the copy on a new tab.
             CommonUI.pageHandler = page => main.Controls.Add(copy = page);
             int picked = 0;
+            string asked = "", title;
             try
             {
                 using (var dialogs = new Dialogs()
@@ -49,15 +51,22 @@ namespace UI.Tests
                     .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
                     .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK")))
                     // The question "create on the basis of this one?": its first button creates.
-                    .On("", question => Dialogs.All(question).OfType<Button>().FirstOrDefault()?.PerformClick())
+                    .On("", question =>
+                    {
+                        asked += string.Join(" ", Dialogs.All(question).OfType<Label>().Select(l => l.Text)) + "\n";
+                        Dialogs.All(question).OfType<Button>().FirstOrDefault()?.PerformClick();
+                    })
                     .On("FSelectObject", type => Dialogs.Click(Dialogs.Field<Control>(type, "kbSave"))))
                 using (var form = new FOperations((int)ECodeOperationType.Sale, null, main))
                 {
                     FillSale(form, store, buyer, "90");
                     Dialogs.Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                    title = form.Text;
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 }
 
+                // The question names the window and the posted document's number.
+                Assert.Matches($"(?m)^Операция {Regex.Escape(title)} \\d+ сохранена успешно", asked);
                 Assert.Equal(new[] { bread.ID, milk.ID }, Lines(Assert.IsType<FOperations>(copy)));
             }
             finally

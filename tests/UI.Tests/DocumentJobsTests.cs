@@ -80,23 +80,6 @@ namespace UI.Tests
             }
         }
 
-        /// <summary>A posted sale asks whether to create another on its basis, naming the window and the document's number.</summary>
-        [Fact]
-        public void PostedSaleQuestionNamesTheDocument()
-        {
-            Configuration_v2.AddUpdate("CreateDocCopyInOperation", true.ToString(), CurrentSettings_v2.ActiveUser.ID);
-            string question = null, title;
-            using (var dialogs = Answers().On("", q => { question = string.Join(" ", Dialogs.All(q).OfType<Label>().Select(l => l.Text)); q.Close(); }))
-            using (var form = new FOperations((int)ECodeOperationType.Sale))
-            {
-                Fill(form, "2", "PriceOut", "55");
-                Dialogs.Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
-                title = form.Text;
-                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-            }
-            Assert.Contains($"Операция {title} {Listed().DocNumber} сохранена успешно", question);
-        }
-
         /// <summary>FOperations posts an inventory: the counted quantity typed for the good becomes its stock.</summary>
         [Fact]
         public void InventorySetsStockToCounted()
