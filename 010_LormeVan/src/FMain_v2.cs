@@ -61,16 +61,17 @@ namespace LormeVan
             AddDialog(dictionaries, "tsmiRates", "Тарифы", () => new FRates());
 
             var documents = AddGroup("tsmiDocuments", "Документы");
-            AddPage(documents, "tsmiPurchase", "Поступление", () => new FOperations((int)ECodeOperationType.Purchase, null, this));
-            AddPage(documents, "tsmiSale", "Реализация", () => new FOperations((int)ECodeOperationType.Sale, null, this));
-            AddPage(documents, "tsmiWriteOff", "Списание", () => new FOperations((int)ECodeOperationType.WriteOff, null, this));
-            AddPage(documents, "tsmiInventory", "Инвентаризация", () => new FOperations((int)ECodeOperationType.Inventory, null, this));
-            AddPage(documents, "tsmiTransfer", "Перемещение", () => new FOperations((int)ECodeOperationType.Transfer, null, this));
-            AddPage(documents, "tsmiRequestSupplier", "Заказ поставщику", () => new FOperations((int)ECodeOperationType.RequestSupplier, null, this));
-            AddPage(documents, "tsmiOrderClient", "Заказ клиента", () => new FOperations((int)ECodeOperationType.OrderClient, null, this));
-            AddPage(documents, "tsmiRefundClient", "Возврат от клиента", () => new FOperations((int)ECodeOperationType.RefundClient, null, this));
-            AddPage(documents, "tsmiRefundSupplier", "Возврат поставщику", () => new FOperations((int)ECodeOperationType.RefundSupplier, null, this));
-            AddPage(documents, "tsmiPriceChange", "Изменение цен", () => new FOperations((int)ECodeOperationType.PriceChange, null, this));
+            Func<ECodeOperationType, Form> document = type => new FOperations((int)type, null, this) { Text = Resources.Translate_v2.Get(type.ToString()) };
+            AddPage(documents, "tsmiPurchase", "Поступление", () => document(ECodeOperationType.Purchase));
+            AddPage(documents, "tsmiSale", "Реализация", () => document(ECodeOperationType.Sale));
+            AddPage(documents, "tsmiWriteOff", "Списание", () => document(ECodeOperationType.WriteOff));
+            AddPage(documents, "tsmiInventory", "Инвентаризация", () => document(ECodeOperationType.Inventory));
+            AddPage(documents, "tsmiTransfer", "Перемещение", () => document(ECodeOperationType.Transfer));
+            AddPage(documents, "tsmiRequestSupplier", "Заказ поставщику", () => document(ECodeOperationType.RequestSupplier));
+            AddPage(documents, "tsmiOrderClient", "Заказ клиента", () => document(ECodeOperationType.OrderClient));
+            AddPage(documents, "tsmiRefundClient", "Возврат от клиента", () => document(ECodeOperationType.RefundClient));
+            AddPage(documents, "tsmiRefundSupplier", "Возврат поставщику", () => document(ECodeOperationType.RefundSupplier));
+            AddPage(documents, "tsmiPriceChange", "Изменение цен", () => document(ECodeOperationType.PriceChange));
             AddDialog(documents, "tsmiAutoRequest", "Автозаказ", () => new FAutoRequest());
             AddDialog(documents, "tsmiGlobalProduction", "Производство", () => new FGlobalProduction());
             AddDialog(documents, "tsmiChangeDataOperation", "Изменение данных документа", () => PickDocument() is Document d ? new LormeVan.UI.DialogForms.FChangeDataOperation(d) : null);

@@ -48,6 +48,7 @@ namespace UI.Tests
             {
                 main.Show();
                 var form = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiTransfer");
+                Assert.Equal("Перемещение", Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Text);
                 Application.DoEvents();
                 Type(form, "ktbObject", store.DisplayName);
                 Assert.True(Dialogs.Field<Control>(form, "ktbTransferObject").Visible);
