@@ -43,7 +43,7 @@ namespace Krypton.Toolkit
             Visible ? Items.CreateItems(menu) : Enumerable.Empty<ToolStripItem>();
     }
 
-    /// <summary>Menu item; Click fires when the user picks it.</summary>
+    /// <summary>Menu item; Click fires when the user picks it, and with AutoClose false the menu stays open after it.</summary>
     public class KryptonContextMenuItem : KryptonContextMenuItemBase
     {
         private bool isChecked;
@@ -121,7 +121,7 @@ namespace Krypton.Toolkit
             foreach (var sub in Items.CreateItems(menu))
                 item.DropDownItems.Add(sub);
             if (item.DropDownItems.Count == 0 || SplitSubMenu)
-                item.Click += (s, e) => OnClick(EventArgs.Empty);
+                item.Click += (s, e) => { OnClick(EventArgs.Empty); item.Checked = Checked; };
             yield return item;
         }
     }
@@ -291,7 +291,7 @@ namespace Krypton.Toolkit
     [ToolboxItem(false)]
     public class KryptonContextMenu : Component
     {
-        private ContextMenuStrip strip;
+        private Strip strip;
 
         /// <summary>Raised before the menu opens; setting Cancel keeps it closed.</summary>
         public event CancelEventHandler Opening;
@@ -309,10 +309,13 @@ namespace Krypton.Toolkit
             if (e.Cancel)
                 return false;
             strip?.Dispose();
-            strip = new ContextMenuStrip();
+            strip = new Strip();
             strip.Items.AddRange(Items.CreateItems(this).ToArray());
             if (strip.Items.Count == 0)
                 return false;
+            KryptonContextMenuItem clicked = null;
+            strip.ItemClicked += (s, a) => clicked = a.ClickedItem.Tag as KryptonContextMenuItem;
+            strip.Closing += (s, a) => a.Cancel = ((Strip)s).KeepOpen = a.CloseReason == ToolStripDropDownCloseReason.ItemClicked && clicked?.AutoClose == false;
             strip.Closed += (s, a) => Closed?.Invoke(this, a);
             strip.Show(screenPt);
             return true;
@@ -323,6 +326,18 @@ namespace Krypton.Toolkit
             if (disposing)
                 strip?.Dispose();
             base.Dispose(disposing);
+        }
+
+        /// <summary>Strip of the menu: Mono hides it when the mouse is let go on an item, without closing it; a menu kept open stays shown.</summary>
+        private sealed class Strip : ContextMenuStrip
+        {
+            internal bool KeepOpen;
+
+            protected override void SetVisibleCore(bool visible)
+            {
+                if (visible || !KeepOpen)
+                    base.SetVisibleCore(visible);
+            }
         }
     }
 }
