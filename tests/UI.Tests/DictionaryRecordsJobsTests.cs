@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Krypton.Toolkit;
+using LormeVan;
 using LormeVan.BusinesLogic;
 using LormeVan.UI;
 using Npgsql;
@@ -105,6 +106,50 @@ namespace UI.Tests
             DataRow group = VATGood.GetVATGroups().Rows[1];
             Assert.Equal("НДС 18%", group["displayname"]);
             Assert.Equal(18m, group["vatvalue"]);
+        }
+
+        /// <summary>
+        /// «Тарифы» of FMain_v2's «Справочники» adds a rate for the table picked in its row's list (not the first one
+        /// listed); opened again, the rate shows that table's name and is stored with it.
+        /// </summary>
+        [Fact]
+        public void RateTakesPickedTable()
+        {
+            Assert.True(new Table { Code = "1", DisplayName = "Стол у окна", PrintName = "Стол у окна", Status = 1 }.Add());
+            Assert.True(new Table { Code = "2", DisplayName = "Барная стойка", PrintName = "Барная стойка", Status = 1 }.Add());
+            Table.GetTables_v2();
+            Table picked = null;
+            string shown = null;
+            using (var main = new FMain_v2())
+            {
+                main.Show();
+                foreach (bool adding in new[] { true, false })
+                    using (var dialogs = new Dialogs().On("FRates", rates =>
+                    {
+                        var grid = Dialogs.Field<DataGridView>(rates, "dgvRates");
+                        if (adding)
+                        {
+                            Dialogs.Click(Dialogs.Field<Control>(rates, "btnAdd"));
+                            Dialogs.Type(grid.Rows[0].Cells["colName"], "Вечер");
+                            grid.CurrentCell = grid.Rows[0].Cells["colTable"];
+                            grid.BeginEdit(true);
+                            var tables = (ComboBox)grid.EditingControl;
+                            tables.SelectedIndex = tables.Items.Count - 1;
+                            picked = (Table)tables.SelectedItem;
+                        }
+                        shown = grid.Rows[0].Cells["colTable"].FormattedValue as string;
+                        Dialogs.Click(Dialogs.Field<Control>(rates, "btnOK"));
+                    }))
+                    {
+                        Dialogs.All(main).OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDictionaries")
+                            .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiRates").PerformClick();
+                        Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    }
+                main.Close();
+            }
+            Assert.Equal(picked.DisplayName, shown);
+            Rate.GetAll();
+            Assert.Equal(picked.ID, Assert.Single(TeltaRexData.Rates).TableID);
         }
 
         /// <summary>

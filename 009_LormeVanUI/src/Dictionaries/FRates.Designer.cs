@@ -101,6 +101,8 @@ namespace LormeVan.UI.Dictionaries
             this.dgvRates.DataSource = this.bsRates;
             this.dgvRates.Name = "dgvRates";
             this.dgvRates.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvRates_DataError);
+            this.dgvRates.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvRates_CellFormatting);
+            this.dgvRates.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvRates_EditingControlShowing);
             // 
             // colName
             // 

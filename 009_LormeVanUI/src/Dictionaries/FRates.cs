@@ -50,8 +50,28 @@ namespace LormeVan.UI.Dictionaries
             }
         }
 
+        // Mono's combo cells neither show their item by DisplayMember, nor open the editor on it, nor take the picked
+        // item back by ValueMember: the table column shows the table's name, its editor opens on the rate's table, and
+        // the table picked there goes into the cell when Mono cannot read the name back.
+        private void dgvRates_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == colTable.Index && e.Value is int id)
+                e.Value = TeltaRexData.Tables.FirstOrDefault(t => t.ID == id)?.DisplayName;
+        }
+
+        private void dgvRates_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox box)
+                box.SelectedValue = dgvRates.CurrentCell.Value;
+        }
+
         private void dgvRates_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
+            if (e.ColumnIndex == colTable.Index && dgvRates.EditingControl is ComboBox box && box.SelectedValue is int id)
+            {
+                dgvRates.CancelEdit();
+                dgvRates[e.ColumnIndex, e.RowIndex].Value = id;
+            }
         }
     }
 }
