@@ -719,7 +719,7 @@
             this.kbRates.Name = "kbRates";
             this.kbRates.Size = new System.Drawing.Size(110, 44);
             this.kbRates.TabIndex = 1;
-            this.kbRates.Values.Text = "Курсы валют";
+            this.kbRates.Values.Text = "Тарифы";
             this.kbRates.Visible = false;
             this.kbRates.Click += new System.EventHandler(this.tsmiRates_Click);
             // 
