@@ -104,7 +104,7 @@ namespace LormeVan.BusinesLogic
                         { if (CurrentSettings_v2.ActiveUser.RoleID <= (int)ERoleName.Оператор) return true; }
                     }
                     break;
-                // Posting documents and operations are always allowed, whatever the role.
+                // The equipment and beer-tap dictionaries are always allowed, whatever the role.
                 case (int)ETypeData.ПроведениеДокументов:
                 case (int)ETypeData.Операции:
                     return true;

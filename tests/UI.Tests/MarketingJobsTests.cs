@@ -18,16 +18,33 @@ namespace UI.Tests
     {
         private readonly ProgramDatabase database = new ProgramDatabase();
 
-        /// <summary>FBeerTapControl connects a scanned keg mark to the tap of its good; the tap keeps the mark.</summary>
+        /// <summary>
+        /// «Пивные краны» → «Создать»: FBeerTapEdit saves a tap of a beer picked in the goods dictionary at the only store;
+        /// FBeerTapControl lists it and connects a scanned keg mark to it; the tap keeps the mark.
+        /// </summary>
         [Fact]
         public void BeerTapConnectsScannedKeg()
         {
-            var beer = new Good_v3 { DisplayName = "Пиво светлое разливное", Barcode = "4600000000017" };
+            CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First(u => u.ID == 1);
+            var beer = new Good_v3 { DisplayName = "Пиво светлое разливное", Barcode = "4600000000017", MeasureMain = "л" };
             Assert.True(beer.Add());
-            var bar = TeltaRexData.Objects.FirstOrDefault(o => o.Status == 1) ?? new Object_v3 { DisplayName = "Бар", Status = 1 };
-            Assert.True(bar.ID > 0 || bar.Add());
-            var tap = new BeerTap { DisplayName = "Кран 1", GoodID = beer.ID, ObjectID = bar.ID };
-            Assert.True(tap.Add());
+            GoodProperty_v3.AddUpdate(beer.ID, ((int)EGoodSubType.Beer).ToString(), (int)EPropertyType.GoodType);
+            using (var dialogs = new Dialogs()
+                .On("FBeerTapEdit", card =>
+                {
+                    Dialogs.Find<Control>(card, "ktbName").Text = "Кран 1";
+                    Dialogs.Invoke(card, "bsaOpenGoods_Click", null, EventArgs.Empty);
+                    Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+                    if (card.DialogResult != DialogResult.OK) card.Close();
+                })
+                .On("FDictionary", goods => { if (goods.Modal) DocumentMenuJobsTests.Pick(goods, beer.ID); }))
+            using (var taps = DictionaryJobsTests.Open(ECodeDataType.BeerTaps))
+            {
+                Dialogs.Click(Dialogs.Field<Control>(taps, "kdbAdd"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            BeerTap tap = TeltaRexData.BeerTaps.Single();
+            Assert.Equal((beer.ID, TeltaRexData.Objects.Single().ID), (tap.GoodID, tap.ObjectID));
             string mark = "0104600000000017215Abc1De\u001d93XyZ1";
 
             using (var dialogs = new Dialogs().On("FBeerTapOpenClose", keg => Dialogs.Invoke(keg, "btnApply_Click", null, EventArgs.Empty)))
@@ -35,6 +52,7 @@ namespace UI.Tests
             {
                 form.Show();
                 Application.DoEvents();
+                Assert.Equal(new[] { tap.ID }, Dialogs.Field<FlowLayoutPanel>(form, "flpBeerTaps").Controls.Cast<Control>().Select(c => ((BeerTap)c.Tag).ID));
                 Dialogs.Field<Control>(form, "ktbSearch").Text = mark;
                 Dialogs.Invoke(form, "btnSearch_Click", null, EventArgs.Empty);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
