@@ -502,7 +502,7 @@ namespace LormeVan.BusinesLogic
                dbCommand.AddParameter( "Quantity", Quantity );
                dbCommand.AddParameter( "TypeID", TypeID );
                dbCommand.AddParameter( "GroupID", GroupID );
-               dbCommand.AddParameter( "Status", Status );
+               dbCommand.AddParameter( "Status", (int)Status );
 
                // Both dialects return the new identity as a scalar; a value that does not convert
                // to a positive int counts as failure.
@@ -569,7 +569,7 @@ namespace LormeVan.BusinesLogic
                dbCommand.AddParameter( "Quantity", Quantity );
                dbCommand.AddParameter( "TypeID", TypeID );
                dbCommand.AddParameter( "GroupID", GroupID );
-               dbCommand.AddParameter( "Status", Status );
+               dbCommand.AddParameter( "Status", (int)Status );
 
                return dbCommand.ExecuteNonQuery() > 0;
             }

@@ -61,7 +61,10 @@ namespace LormeVan.UI
             dtpStartDate.DataBindings.Add("Value", this.equipment, "StartDate", false, DataSourceUpdateMode.OnPropertyChanged);
             dtpEndDate.DataBindings.Add("Value", this.equipment, "EndDate", false, DataSourceUpdateMode.OnPropertyChanged);
             nudQuantity.DataBindings.Add("Value", this.equipment, "Quantity", false, DataSourceUpdateMode.OnPropertyChanged);
-            cbStatus.DataBindings.Add("SelectedIndex", this.equipment, "Status", false, DataSourceUpdateMode.OnPropertyChanged);
+            // Status is an enum: the list's index is turned into it before the binding writes it back.
+            var status = new Binding("SelectedIndex", this.equipment, "Status", false, DataSourceUpdateMode.OnPropertyChanged);
+            status.Parse += (s, a) => a.Value = (EDictionaryStatus)(int)a.Value;
+            cbStatus.DataBindings.Add(status);
             cbType.DataBindings.Add("SelectedIndex", this.equipment, "TypeID", false, DataSourceUpdateMode.OnPropertyChanged);
             // Owner and partner are not bound; the form shows their display names, and the pickers
             // write only the IDs.

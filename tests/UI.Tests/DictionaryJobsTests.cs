@@ -10,7 +10,7 @@ namespace UI.Tests
 {
     /// <summary>
     /// The dictionary jobs of FDictionary (search, group tree, copy, hide and delete) and of the cards it
-    /// opens (users, stores, fast goods creation), each on a database of its own, driven through the forms'
+    /// opens (users, stores, equipment, fast goods creation), each on a database of its own, driven through the forms'
     /// own handlers as FMain_v2's dictionary menu opens them.
     /// </summary>
     public sealed class DictionaryJobsTests : IDisposable
@@ -102,6 +102,54 @@ namespace UI.Tests
             Object_v3.GetObjects();
             Assert.Equal(0, TeltaRexData.Objects.Single(o => o.ID == copy.ID).Status);
             Assert.DoesNotContain(TeltaRexData.Objects, o => o.ID == store.ID);
+        }
+
+        /// <summary>
+        /// «Оборудование» → «Создать»: FEquipmentEdit saves a cash register (type, serial number, model, warranty date,
+        /// status «Скрытый»); the dictionary lists it, and «Изменить» opens the card with those values and saves a new model.
+        /// </summary>
+        [Fact]
+        public void EquipmentCreatedAndReopened()
+        {
+            string shown = null;
+            using (var dialogs = new Dialogs().On("FEquipmentEdit", card =>
+            {
+                var type = Dialogs.Find<ComboBox>(card, "cbType");
+                var status = Dialogs.Find<ComboBox>(card, "cbStatus");
+                var model = Dialogs.Find<Control>(card, "tbModel");
+                var warranty = Dialogs.Find<DateTimePicker>(card, "dtpWarrantyDate");
+                if (model.Text.Length == 0)
+                {
+                    type.SelectedIndex = (int)EEquipmentType.KKT;
+                    Dialogs.Invoke(card, "cbType_SelectionChangeCommitted", type, EventArgs.Empty);
+                    Dialogs.Find<Control>(card, "tbSerialNumber").Text = "0001234567";
+                    model.Text = "АТОЛ 30Ф";
+                    warranty.Value = new DateTime(2027, 5, 1);
+                    status.SelectedIndex = 0;
+                }
+                else
+                {
+                    shown = $"{type.SelectedIndex}|{Dialogs.Find<Control>(card, "tbSerialNumber").Text}|{model.Text}|{warranty.Value:dd.MM.yyyy}|{status.SelectedIndex}";
+                    model.Text = "АТОЛ 55Ф";
+                }
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+                if (card.DialogResult != DialogResult.OK) card.Close();
+            }))
+            using (var form = Open(ECodeDataType.Equipment))
+            {
+                Dialogs.Click(Dialogs.Field<Control>(form, "kdbAdd"));
+                var grid = Dialogs.Field<DataGridView>(form, "dgwDictionary");
+                Assert.Equal("АТОЛ 30Ф", grid.Rows.Cast<DataGridViewRow>().Single().Cells["Model"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["Model"];
+                Dialogs.Click(Dialogs.Field<Control>(form, "kbEdit"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+            }
+
+            Assert.Equal("1|0001234567|АТОЛ 30Ф|01.05.2027|0", shown);
+            Equipment.GetAll();
+            Equipment stored = TeltaRexData.Equipment.Single();
+            Assert.Equal(("АТОЛ 55Ф", EDictionaryStatus.Hidden, new DateTime(2027, 5, 1)), (stored.Model, stored.Status, stored.WarrantyDate));
         }
 
         /// <summary>FUsersEdit, opened by the users dictionary's add button, saves a cashier whose password then signs in.</summary>
