@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
+using System.Text.RegularExpressions;
 
 namespace StandIns.Tests
 {
@@ -22,13 +23,16 @@ namespace StandIns.Tests
             File.WriteAllText(Path.Combine(workDir, "req.cnf"),
                 "oid_section = oids\n[oids]\ninnle = 1.2.643.100.4\n[req]\ndistinguished_name = dn\nprompt = no\nstring_mask = utf8only\nutf8 = yes\n" +
                 "[dn]\n" + subject + "\ninnle = " + inn + "\n");
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -config req.cnf -days 30");
+            // Mono reads a key whose private exponent is shorter than its modulus without its CRT values and can't
+            // sign with it ("Incomplete private key - missing CRT"); openssl makes such a key about once in twenty.
+            do Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -config req.cnf -days 30");
+            while (Regex.Replace(Regex.Match(Run("openssl", "rsa -in key.pem -noout -text"), @"privateExponent:([\s0-9a-f:]*)").Groups[1].Value, "[^0-9a-f]", "").TrimStart('0').Length < 511);
             Run("openssl", "pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -in cert.pem -inkey key.pem -out cert.pfx -passout pass:test");
             Run("certmgr", "-add -c -p test My cert.pfx");
             Certificate = new X509Certificate2(Path.Combine(workDir, "cert.pem"));
         }
 
-        private void Run(string file, string arguments)
+        private string Run(string file, string arguments)
         {
             var psi = new ProcessStartInfo(file, arguments) { WorkingDirectory = workDir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (var process = Process.Start(psi))
@@ -37,6 +41,7 @@ namespace StandIns.Tests
                 process.WaitForExit();
                 if (process.ExitCode != 0)
                     throw new InvalidOperationException(file + " " + arguments + "\n" + text);
+                return text;
             }
         }
 
