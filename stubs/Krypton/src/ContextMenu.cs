@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Krypton.Toolkit
@@ -328,7 +329,10 @@ namespace Krypton.Toolkit
             base.Dispose(disposing);
         }
 
-        /// <summary>Strip of the menu: Mono hides it when the mouse is let go on an item, without closing it; a menu kept open stays shown.</summary>
+        /// <summary>
+        /// Strip of the menu: Mono hides it when the mouse is let go on an item, without closing it, and lets go of it as
+        /// its open drop-down; a menu kept open stays shown and takes it again, so a click elsewhere or Esc closes it.
+        /// </summary>
         private sealed class Strip : ContextMenuStrip
         {
             internal bool KeepOpen;
@@ -337,6 +341,8 @@ namespace Krypton.Toolkit
             {
                 if (visible || !KeepOpen)
                     base.SetVisibleCore(visible);
+                else
+                    typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(this, true);
             }
         }
     }
