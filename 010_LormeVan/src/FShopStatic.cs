@@ -267,6 +267,7 @@ namespace LormeVan
                 case EAdvPanelAction.RefreshData:
                     Partner_v3.GetAll();
                     TeltaRexData.LoadGoods();
+                    BeerTap.GetAll();
                     opData.store = GoodStore.GetQuantities(opData.Object.ID);
                     break;
                 case EAdvPanelAction.ApplyLoyalitySystem:

@@ -100,6 +100,7 @@ namespace LormeVan
             Table.GetTables_v2();
             TeltaRexData.LoadConfiguration();
             TeltaRexData.LoadGoods();
+            BeerTap.GetAll();
 
             if (!LicenseAPI.CheckLicense())
             {

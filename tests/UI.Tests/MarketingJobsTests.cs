@@ -20,7 +20,8 @@ namespace UI.Tests
 
         /// <summary>
         /// «Пивные краны» → «Создать»: FBeerTapEdit saves a tap of a beer picked in the goods dictionary at the only store;
-        /// FBeerTapControl lists it and connects a scanned keg mark to it; the tap keeps the mark.
+        /// the cash desk, started as the program starts, offers «Контроль кранов» in «Ещё», whose FBeerTapControl lists
+        /// the tap and connects a scanned keg mark to it; the tap keeps the mark.
         /// </summary>
         [Fact]
         public void BeerTapConnectsScannedKeg()
@@ -47,14 +48,31 @@ namespace UI.Tests
             Assert.Equal((beer.ID, TeltaRexData.Objects.Single().ID), (tap.GoodID, tap.ObjectID));
             string mark = "0104600000000017215Abc1De\u001d93XyZ1";
 
-            using (var dialogs = new Dialogs().On("FBeerTapOpenClose", keg => Dialogs.Invoke(keg, "btnApply_Click", null, EventArgs.Empty)))
-            using (var form = new FBeerTapControl())
+            // The cash desk is a program of its own: it starts with no taps in memory and stops at the licence check.
+            TeltaRexData.BeerTaps.Clear();
+            TeltaRexData.BeerTaps.OriginalList.Clear();
+            using (new Dialogs())
+                Assert.False(Program.Start(new[] { "/DravobexMode" }));
+            using (var dialogs = new Dialogs()
+                .On("FPanelAdv", panel =>
+                {
+                    var button = Dialogs.Find<Button>(panel, "btnBeerTapControl");
+                    Assert.True(button.Visible, "«Контроль кранов» is not in the panel");
+                    Dialogs.Click(button);
+                })
+                .On("FBeerTapControl", form =>
+                {
+                    Assert.Equal(new[] { tap.ID }, Dialogs.Field<FlowLayoutPanel>(form, "flpBeerTaps").Controls.Cast<Control>().Select(c => ((BeerTap)c.Tag).ID));
+                    Dialogs.Field<Control>(form, "ktbSearch").Text = mark;
+                    Dialogs.Invoke(form, "btnSearch_Click", null, EventArgs.Empty);
+                    form.Close();
+                })
+                .On("FBeerTapOpenClose", keg => Dialogs.Invoke(keg, "btnApply_Click", null, EventArgs.Empty)))
+            using (var shop = new FShopStatic())
             {
-                form.Show();
+                shop.Show();
                 Application.DoEvents();
-                Assert.Equal(new[] { tap.ID }, Dialogs.Field<FlowLayoutPanel>(form, "flpBeerTaps").Controls.Cast<Control>().Select(c => ((BeerTap)c.Tag).ID));
-                Dialogs.Field<Control>(form, "ktbSearch").Text = mark;
-                Dialogs.Invoke(form, "btnSearch_Click", null, EventArgs.Empty);
+                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
             }
 

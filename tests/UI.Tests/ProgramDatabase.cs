@@ -37,6 +37,8 @@ namespace UI.Tests
             if (!DatabaseManager.Get(model).Create("uitest_" + Guid.NewGuid().ToString("N").Substring(0, 12)))
                 throw new InvalidOperationException("The test database was not created.");
             DatabaseManager.Init(model);
+            // The settings name the database as the database wizard saves them, so the program's own start finds it.
+            DatabaseManager.Save(model);
 
             Configuration_v2.GetAll();
             Setting.PreparingGlobalOptions();
