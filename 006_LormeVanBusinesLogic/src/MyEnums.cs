@@ -2231,8 +2231,6 @@ namespace LormeVan.BusinesLogic
         /// Tap is 18, not 6. Values 6 through 17 have no name.
         /// </summary>
         Tap = 18,
-        Принтер_чеков = 6,
-        Смарт_карта_кассира = 7,
     }
 
     /// <summary>

@@ -39,10 +39,10 @@ namespace LormeVan.UI
             cbType.Items.Clear();
             // Items must stay in the numeric order of EEquipmentType, because SelectedIndex is
             // bound to TypeID and ChangeType casts the index straight to the enum.
-            cbType.Items.AddRange(new object[] { Translate_v2.Get(EEquipmentType.Смарт_карта_кассира.ToString()),
+            cbType.Items.AddRange(new object[] { Translate_v2.Get(EEquipmentType.Other.ToString()),
                                                    Translate_v2.Get(EEquipmentType.KKT.ToString()),
                                                    Translate_v2.Get(EEquipmentType.FN.ToString()),
-                                                   Translate_v2.Get(EEquipmentType.Принтер_чеков.ToString()),
+                                                   Translate_v2.Get(EEquipmentType.Soft.ToString()),
                                                    Translate_v2.Get(EEquipmentType.eSignature.ToString()),
                                                    Translate_v2.Get(EEquipmentType.EDI.ToString()) });
         }
@@ -154,7 +154,7 @@ namespace LormeVan.UI
                     mtbPassword.Visible = false;
                     kpEquipment.Visible = false;
                     break;
-                case EEquipmentType.Принтер_чеков:
+                case EEquipmentType.Soft:
                     kpPartner.Visible = false;
                     lblWarrantyDate.Text = "Действует до";
                     lblFirmware.Text = "Версия ПО";
@@ -178,7 +178,7 @@ namespace LormeVan.UI
                     lblFirmware.Text = "Версия ПО";
                     kpEquipment.Visible = false;
                     break;
-                // This covers Смарт_карта_кассира and any type value without its own case.
+                // This covers Other and any type value without its own case.
                 default:
                     kpPartner.Visible = false;
                     lblLicenseDate.Text = "Доп. дата";

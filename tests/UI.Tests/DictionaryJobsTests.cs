@@ -105,8 +105,9 @@ namespace UI.Tests
         }
 
         /// <summary>
-        /// «Оборудование» → «Создать»: FEquipmentEdit saves a cash register (type, serial number, model, warranty date,
-        /// status «Скрытый»); the dictionary lists it, and «Изменить» opens the card with those values and saves a new model.
+        /// «Оборудование» → «Создать»: FEquipmentEdit saves a receipt printer (type, serial number, model, warranty date,
+        /// status «Скрытый»); the dictionary lists it, and «Изменить» opens the card with those values and the printer's
+        /// layout and saves a new model.
         /// </summary>
         [Fact]
         public void EquipmentCreatedAndReopened()
@@ -120,7 +121,7 @@ namespace UI.Tests
                 var warranty = Dialogs.Find<DateTimePicker>(card, "dtpWarrantyDate");
                 if (model.Text.Length == 0)
                 {
-                    type.SelectedIndex = (int)EEquipmentType.KKT;
+                    type.SelectedIndex = (int)EEquipmentType.Soft;
                     Dialogs.Invoke(card, "cbType_SelectionChangeCommitted", type, EventArgs.Empty);
                     Dialogs.Find<Control>(card, "tbSerialNumber").Text = "0001234567";
                     model.Text = "АТОЛ 30Ф";
@@ -129,7 +130,7 @@ namespace UI.Tests
                 }
                 else
                 {
-                    shown = $"{type.SelectedIndex}|{Dialogs.Find<Control>(card, "tbSerialNumber").Text}|{model.Text}|{warranty.Value:dd.MM.yyyy}|{status.SelectedIndex}";
+                    shown = $"{type.SelectedIndex}|{Dialogs.Find<Control>(card, "tbSerialNumber").Text}|{model.Text}|{warranty.Value:dd.MM.yyyy}|{status.SelectedIndex}|{Dialogs.Find<Control>(card, "lblWarrantyDate").Text}";
                     model.Text = "АТОЛ 55Ф";
                 }
                 Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
@@ -146,7 +147,7 @@ namespace UI.Tests
                 Assert.Empty(dialogs.Messages);
             }
 
-            Assert.Equal("1|0001234567|АТОЛ 30Ф|01.05.2027|0", shown);
+            Assert.Equal("3|0001234567|АТОЛ 30Ф|01.05.2027|0|Действует до", shown);
             Equipment.GetAll();
             Equipment stored = TeltaRexData.Equipment.Single();
             Assert.Equal(("АТОЛ 55Ф", EDictionaryStatus.Hidden, new DateTime(2027, 5, 1)), (stored.Model, stored.Status, stored.WarrantyDate));
