@@ -206,9 +206,8 @@ namespace LormeVan.UI
                         return;
                     }
                     break;
-                case ECodeOperationType.ИнвентаризацияЗарактеризованный:
-                case ECodeOperationType.ИнвентаризацияНеЗарактеризованный:
-                case ECodeOperationType.АктОприходывания:
+                case ECodeOperationType.Inventory:
+                case ECodeOperationType.PriceChange:
                     if (opData.Object == null || opData.Object?.ID == 0)
                     {
                         ktbObject.Focus();
@@ -216,7 +215,8 @@ namespace LormeVan.UI
                         return;
                     }
                     break;
-                case ECodeOperationType.ИнвентаризацияПоМестамХранения:
+                case ECodeOperationType.Production:
+                case ECodeOperationType.Cutting:
                     if (opData.Object == null || opData.Object?.ID == 0)
                     {
                         ktbObject.Focus();

@@ -176,7 +176,7 @@ namespace LormeVan.UI
                         printOP4.Sign = GetSign.SignDoc(8, 2, op.TypeID);
                         printData.Operations.Add(printOP4);
                         break;
-                    case ECodeOperationType.CorrectingPriceIn: // Корректировка цены прихода
+                    case ECodeOperationType.PriceChange: // Корректировка цены прихода
                         if (op.PriceIn != op.PriceInNotEdit)
                         {
                             priceIn = opData.Currency.ID == 1 ? Price_v3.CalcPriceIn(op,allStore) : Price_v3.CalcPriceIn(op,allStore) * opData.Currency.Value;
@@ -314,7 +314,7 @@ namespace LormeVan.UI
 
             // Init gets document number 0. The link to the main document comes only through
             // WithParentDoc.
-            OperationHelper helper = new OperationHelper(dtOperations).Init(ECodeOperationType.CorrectingPriceIn, opData, 0, EDocStatusType.NotDefined).WithParentDoc(opData.BaseOperType, opData.Object.DocPrefix, docNumer);
+            OperationHelper helper = new OperationHelper(dtOperations).Init(ECodeOperationType.PriceChange, opData, 0, EDocStatusType.NotDefined).WithParentDoc(opData.BaseOperType, opData.Object.DocPrefix, docNumer);
 
             foreach (Operation op in this.bsOpWithRules)
             {

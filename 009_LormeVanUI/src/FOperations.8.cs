@@ -614,7 +614,7 @@ namespace LormeVan.UI
             switch ((ECodeOperationType)opData.TypeOperation)
             {
                 case ECodeOperationType.Invoice:
-                case ECodeOperationType.Сorrection:
+                case ECodeOperationType.PriceChange:
                 case ECodeOperationType.Transfer:
                 case ECodeOperationType.DocumentBinding:
                 case ECodeOperationType.ChangeDocuments:

@@ -71,10 +71,10 @@ namespace LormeVan.UI
 
             switch (opData.OperType)
             {
-                case ECodeOperationType.MakingIn:
-                case ECodeOperationType.MakingOut:
+                case ECodeOperationType.Production:
                 case ECodeOperationType.Inventory:
-                case ECodeOperationType.CutMove:
+                case ECodeOperationType.Cutting:
+                case ECodeOperationType.PriceChange:
                     if (opData.Object == null || opData.Object.ID == 0)
                     {
                         BusinesLogic.AppLogs.MessageLog("Не выбран объект в операции.", ELogStatus.Warning, true);
@@ -122,9 +122,9 @@ namespace LormeVan.UI
                     return false;
                 }
 
-                // Zero quantity rows are allowed only in production, inventory and cut moves.
-                if (op.Quantity == 0 && opData.OperType != MakingIn && opData.OperType != MakingOut
-                    && opData.OperType != Inventory && opData.OperType != CutMove)
+                // Zero quantity rows are allowed only in production, inventory and cutting.
+                if (op.Quantity == 0 && opData.OperType != Production
+                    && opData.OperType != Inventory && opData.OperType != Cutting)
                 {
                     BusinesLogic.AppLogs.MessageLog(Lang.ПрисутствуютТоварыСНулевымКоличествомПроведениеОперацииНеВозможно, ELogStatus.Warning, true);
                     return false;
@@ -182,7 +182,7 @@ namespace LormeVan.UI
             switch ((ECodeOperationType)opData.TypeOperation)
             {
                 case ECodeOperationType.Inventory:
-                case CutMove:
+                case Cutting:
                     break;
                 default:
                     // The check is on the sum, not on each row, so rows of 2 and -2 give 0 and are
@@ -479,15 +479,13 @@ namespace LormeVan.UI
 
             switch (opData.OperType)
             {
-                case MakingOut:
+                case Production:
                     if (bsOperation == bsCurrentOperation && item.Good.TypeID != (int)EGoodType.Recipe)
                     {
                         BusinesLogic.AppLogs.MessageLog(string.Format(Lang.ТоварНеДобавленВПроизводствоТакКакНеЯвляетсяРецептом, item.Good.DisplayName), ELogStatus.Warning, false);
                         return;
                     }
-                    break;
 
-                case MakingIn:
                     // In production intake a good may appear once among components and once among
                     // products, but not twice in either list.
                     if (bsOperation == bsSubOperation)

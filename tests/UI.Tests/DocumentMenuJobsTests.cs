@@ -99,6 +99,61 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>Документы → Инвентаризация: the store typed, two goods typed into the grid with the counted quantities; posted with F9 without a partner or payment, the stock is what was counted. With no lines posting is refused.</summary>
+        [Fact]
+        public void InventoryPostsCountedStock()
+        {
+            using (var dialogs = new Dialogs().On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick()))
+            using (var main = new FMain_v2())
+            {
+                main.Show();
+                var form = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiInventory");
+                Application.DoEvents();
+                Type(form, "ktbObject", store.DisplayName);
+                // With no lines «Провести» stays off and tells why.
+                Press(form, Keys.F9);
+                Assert.Equal(LormeVan.Resources.Lang.НетДанныхВОперацииИлиКоличестваНулевыеНеВозможноПровестиДокумент, Dialogs.Field<Krypton.Toolkit.KryptonButton>(form, "kbSaveApply").ToolTipValues.Description);
+                TypeLines(form, "Quantity", (bread, "7"), (milk, "9"));
+                Press(form, Keys.F9);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+                main.Close();
+            }
+
+            Assert.Equal(7m, GoodStore.Get(bread.ID, 0, store.ID));
+            Assert.Equal(9m, GoodStore.Get(milk.ID, 0, store.ID));
+        }
+
+        /// <summary>Документы → Изменение цен: the store typed, the goods typed into the grid with their new sale prices; posted with F9 without a partner or payment, the prices change, and the next price change takes the next number.</summary>
+        [Fact]
+        public void PriceChangeChangesSalePrices()
+        {
+            using (var dialogs = new Dialogs()
+                .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
+                // The payment window, should it open, is closed unpaid.
+                .On("FPay", pay => pay.Close()))
+            using (var main = new FMain_v2())
+            {
+                main.Show();
+                var form = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiPriceChange");
+                Application.DoEvents();
+                Type(form, "ktbObject", store.DisplayName);
+                TypeLines(form, "PriceOut", (bread, "45"), (milk, "89"));
+                Press(form, Keys.F9);
+                // The next price change in the same window.
+                Type(form, "ktbObject", store.DisplayName);
+                TypeLines(form, "PriceOut", (bread, "50"));
+                Press(form, Keys.F9);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+                main.Close();
+            }
+
+            Price_v3.GetAll();
+            Assert.Equal(new[] { 50m, 89m }, new[] { bread, milk }.Select(g => TeltaRexData.Prices.Single(p => p.GoodID == g.ID && p.PriceGroupID == (int)GroupPrice.BASIC).Price));
+            Assert.Equal("1,2", Scalar("SELECT string_agg(DISTINCT docnumber::text, ',' ORDER BY docnumber::text) FROM operations WHERE opertype = 101 AND objectid = @id", store.ID));
+        }
+
         /// <summary>Документы → Изменение данных документа: the saved sale is picked in the documents list and its partner changed in FChangeDataOperation.</summary>
         [Fact]
         public void HeaderChangeOpensOnPickedDocument()
@@ -214,6 +269,25 @@ namespace UI.Tests
             Application.DoEvents();
             var msg = new Message();
             form.GetType().GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { msg, key });
+        }
+
+        /// <summary>Presses a key on the document, as the form's own key handling (KeyPreview) takes it.</summary>
+        private static void Press(Form form, Keys key) =>
+            form.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(key) });
+
+        /// <summary>Types goods into the grid by name (Enter finds each), and a value into the given column of each line.</summary>
+        private static void TypeLines(Form form, string column, params (Good_v3 good, string value)[] lines)
+        {
+            var rows = Dialogs.Field<DataGridView>(form, "dgvOperation");
+            foreach (var (good, value) in lines)
+            {
+                int row = rows.CurrentCell.RowIndex;
+                rows.BeginEdit(true);
+                rows.EditingControl.Text = good.DisplayName;
+                Key(form, rows, Keys.Enter);
+                Dialogs.Type(rows.Rows[row].Cells[column], value);
+                Key(form, rows, Keys.Insert);
+            }
         }
 
         /// <summary>Types a store into a box of the document and presses Enter.</summary>

@@ -154,7 +154,8 @@ namespace UI.Tests
         }
 
         /// <summary>FOperations creates and posts a purchase: store and supplier typed, the good picked in the
-        /// dictionary, quantity and price entered, paid; the stock then shows in the store view.</summary>
+        /// dictionary, quantity and price entered, paid; done twice at new prices, the stock shows in the store view
+        /// and each purchase's price change is numbered on.</summary>
         [Fact]
         public void PurchaseDocumentPostsStock()
         {
@@ -177,18 +178,22 @@ namespace UI.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                var objectBox = Field<Control>(form, "ktbObject");
-                objectBox.Text = store.DisplayName;
-                Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
-                var partnerBox = Field<Control>(form, "ktbPartner");
-                partnerBox.Text = supplier.DisplayName;
-                Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+                // Two purchases at new prices.
+                foreach (var price in new[] { "40", "45" })
+                {
+                    var objectBox = Field<Control>(form, "ktbObject");
+                    objectBox.Text = store.DisplayName;
+                    Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
+                    var partnerBox = Field<Control>(form, "ktbPartner");
+                    partnerBox.Text = supplier.DisplayName;
+                    Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
 
-                var rows = Field<DataGridView>(form, "dgvOperation");
-                Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
-                Dialogs.Type(rows.Rows[0].Cells["Quantity"], "12");
-                Dialogs.Type(rows.Rows[0].Cells["PriceIn"], "40");
-                Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                    var rows = Field<DataGridView>(form, "dgvOperation");
+                    Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
+                    Dialogs.Type(rows.Rows[0].Cells["Quantity"], "12");
+                    Dialogs.Type(rows.Rows[0].Cells["PriceIn"], price);
+                    Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                }
 
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Empty(dialogs.Messages);
@@ -200,7 +205,10 @@ namespace UI.Tests
                 con.Open();
                 cmd.Parameters.AddWithValue("good", good.ID);
                 cmd.Parameters.AddWithValue("store", store.ID);
-                Assert.Equal(12m, Convert.ToDecimal(cmd.ExecuteScalar()));
+                Assert.Equal(24m, Convert.ToDecimal(cmd.ExecuteScalar()));
+                // Each purchase's price change is a document of its own.
+                cmd.CommandText = "SELECT string_agg(DISTINCT docnumber::text, ',' ORDER BY docnumber::text) FROM operations WHERE opertype = 101 AND objectid = @store";
+                Assert.Equal("1,2", cmd.ExecuteScalar());
             }
         }
 
