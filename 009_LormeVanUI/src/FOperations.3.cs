@@ -29,9 +29,9 @@ namespace LormeVan.UI
 
             if (opData.CurrentDoc > 0)
             {
-                // Only Created and Nullified documents can be edited. Every other status opens
-                // read-only.
-                if (DocStatus == (int)EDocStatusType.Draft || DocStatus == (int)EDocStatusType.Revoked)
+                // Only new (made on the basis of another) and draft documents can be edited. Every
+                // other status opens read-only.
+                if (DocStatus == (int)EDocStatusType.Draft || DocStatus == (int)EDocStatusType.New)
                 {
                     kbSave.Enabled = true;
                     kbSaveApply.Enabled = true;

@@ -17,7 +17,7 @@ namespace UI.Tests
     {
         private readonly ProgramDatabase database = new ProgramDatabase();
 
-        /// <summary>A sale of two goods is posted; the question names it, and the copy it offers keeps both lines.</summary>
+        /// <summary>A sale of two goods is posted; the question names it, and the copy it offers keeps both lines and can be edited.</summary>
         [Fact]
         public void PostedSaleCopyKeepsAllLines()
         {
@@ -68,6 +68,8 @@ namespace UI.Tests
                 // The question names the window and the posted document's number.
                 Assert.Matches($"(?m)^Операция {Regex.Escape(title)} \\d+ сохранена успешно", asked);
                 Assert.Equal(new[] { bread.ID, milk.ID }, Lines(Assert.IsType<FOperations>(copy)));
+                // The new document's lines can be edited.
+                Assert.False(Dialogs.Field<DataGridView>(copy, "dgvOperation").ReadOnly);
             }
             finally
             {
