@@ -14,7 +14,7 @@ namespace LormeVan.BusinesLogic
    /// every field at once; only OwnerID raises a change notification, for the derived Owner
    /// property.
    /// </summary>
-   public class Equipment : INotifyPropertyChanged
+   public class Equipment : IDictionary_v2, INotifyPropertyChanged
    {
       #region Вложенные типы
       /// <summary>
@@ -219,6 +219,15 @@ namespace LormeVan.BusinesLogic
          // key; an id with no enum member gives its digits as the key.
          get { return Translate_v2.Get( ((EEquipmentType)TypeID).ToString() ); }
       }
+
+      /// <summary>
+      /// The model: the name under which the dictionary hands back a picked record (the linked ФН);
+      /// the dictionary's status menu saves the record.
+      /// </summary>
+      public string DisplayName => Model;
+      int IDictionary_v2.Status { get => (int)Status; set => Status = (EDictionaryStatus)value; }
+      bool IDictionary_v2.IsChecked => false;
+      bool IDictionary_v2.UpdateStatus() => AddEdit();
 
       #endregion
       #region События

@@ -596,7 +596,6 @@ namespace LormeVan.BusinesLogic
         Pars = 10,
         AddForNew = 11,
         Clone = 12,
-        AnalogsGood = 13,
     }
 
     /// <summary>

@@ -859,6 +859,7 @@
             this.ktbSearch.Name = "ktbSearch";
             this.ktbSearch.TabIndex = 0;
             this.ktbSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbSearch_KeyDown);
+            this.ktbSearch.TextChanged += new System.EventHandler(this.tbSearch_TextChanged);
             // 
             // bsaSearch
             // 
@@ -1243,7 +1244,7 @@
             this.Controls.Add(this.tlpMain);
             this.Controls.Add(this.ssDictionary);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.KeyPreview = false;
+            this.KeyPreview = true;
             this.MinimumSize = new System.Drawing.Size(640, 400);
             this.Name = "FDictionary";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -200,7 +200,7 @@ namespace LormeVan.UI
         {
             partner = null;
             //выбор партнера
-            using (var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.Создание, selectedRecordId = partnerId })
+            using (var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.multiply, selectedRecordId = partnerId })
             {
                 // A cancel or an empty selection returns false with partner null, and the callers
                 // then leave the current ID unchanged.
@@ -257,7 +257,7 @@ namespace LormeVan.UI
         //Выбор вновь прикрепленного оборудования
         private void bsaOpenEquipment_Click(object sender, EventArgs e)
         {
-            var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Equipment, TypeChange = (int)TypesChanges.Создание, selectedRecordId = equipment.ID };
+            var f = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Equipment, TypeChange = (int)TypesChanges.multiply, selectedRecordId = equipment.ID };
 
             using (f)
             {

@@ -854,7 +854,7 @@ namespace LormeVan.UI
             using (FDictionary dicEdit = new FDictionary(string.Empty, string.Empty, false)
             {
                 TypeData = 2,
-                TypeChange = (int)TypesChanges.AnalogsGood,
+                TypeChange = (int)TypesChanges.multiply,
                 selectedRecordId = model == null ? 0 : model.AnalogID
             })
             {

@@ -128,7 +128,7 @@ namespace LormeVan.UI
         /// <param name="isTransfer">Это объект для перемещения?</param>
         private void OpenDictionaryObjects(bool isTransfer = false)
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Objects, TypeChange = (int)TypesChanges.Копирование })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Objects, TypeChange = (int)TypesChanges.multiply })
             {
                 // Only the first selected item is used, even when the dialog returns several.
                 if (optDlg.ShowDialog(this) != DialogResult.OK) return;
@@ -297,7 +297,7 @@ namespace LormeVan.UI
         /// </summary>
         private void OpenDictionaryUsers()
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Users, TypeChange = (int)TypesChanges.Копирование })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Users, TypeChange = (int)TypesChanges.multiply })
             {
                 if (optDlg.ShowDialog(this) != DialogResult.OK) return;
 
@@ -315,7 +315,7 @@ namespace LormeVan.UI
         /// </summary>
         private bool OpenDictionaryPartners()
         {
-            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.Копирование, TypeOperation = opData.TypeOperation })
+            using (FDictionary optDlg = new FDictionary() { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.multiply, TypeOperation = opData.TypeOperation })
             {
                 if (optDlg.ShowDialog(this) != DialogResult.OK)
                     return false;

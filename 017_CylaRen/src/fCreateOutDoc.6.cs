@@ -627,7 +627,7 @@ namespace CylaRen
             {
                 TypeData = (int)ECodeDataType.Goods,
                 PriceGroupID = opData.PriceGroupID,
-                TypeChange = (int)TypesChanges.Change,
+                TypeChange = (int)TypesChanges.multiply,
                 ObjectID = opData.Object.ID,
                 TypeOperation = opData.TypeOperation,
                 IsFilterQuantity = isFilterQuantity,

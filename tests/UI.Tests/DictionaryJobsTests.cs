@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Krypton.Toolkit;
 using LormeVan.BusinesLogic;
 using LormeVan.UI;
 using TeltaRexShop.Tests;
@@ -112,7 +113,13 @@ namespace UI.Tests
         public void EquipmentCreatedAndReopened()
         {
             string shown = null;
-            using (var dialogs = new Dialogs().On("FEquipmentEdit", card =>
+            // The owner and the linked ФН are picked in their dictionaries with Enter (the equipment dictionary itself is not modal).
+            var owner = new Partner_v3 { DisplayName = "ООО Сервис ККТ", PrintName = "ООО Сервис ККТ", GroupID = 1 };
+            var fn = new Equipment { TypeID = (int)EEquipmentType.FN, SerialNumber = "7380440700012345", Model = "ФН-1.1М" };
+            Assert.True(owner.Add() && fn.AddEdit());
+            Partner_v3.GetAll();
+            using (var dialogs = new Dialogs().On("FDictionary", picker => { if (picker.Modal)
+                DocumentDialogsJobsTests.Pick(picker, ((FDictionary)picker).TypeData == (int)ECodeDataType.Partners ? owner.ID : fn.ID, true); }).On("FEquipmentEdit", card =>
             {
                 var type = Dialogs.Find<ComboBox>(card, "cbType");
                 var status = Dialogs.Find<ComboBox>(card, "cbStatus");
@@ -126,6 +133,9 @@ namespace UI.Tests
                     model.Text = "АТОЛ 30Ф";
                     warranty.Value = new DateTime(2027, 5, 1);
                     status.SelectedIndex = 0;
+                    Dialogs.Field<ButtonSpecAny>(card, "bsaOpenOwners").PerformClick();
+                    Dialogs.Field<ButtonSpecAny>(card, "bsaOpenEquipment").PerformClick();
+                    Assert.Equal((owner.DisplayName, fn.Model), (Dialogs.Find<Control>(card, "tbOwner").Text, Dialogs.Find<Control>(card, "ktbEquipment").Text));
                 }
                 else
                 {
@@ -139,8 +149,9 @@ namespace UI.Tests
             {
                 Dialogs.Click(Dialogs.Field<Control>(form, "kdbAdd"));
                 var grid = Dialogs.Field<DataGridView>(form, "dgwDictionary");
-                Assert.Equal("АТОЛ 30Ф", grid.Rows.Cast<DataGridViewRow>().Single().Cells["Model"].Value);
-                grid.CurrentCell = grid.Rows[0].Cells["Model"];
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Equipment)r.DataBoundItem).ID != fn.ID);
+                Assert.Equal("АТОЛ 30Ф", row.Cells["Model"].Value);
+                grid.CurrentCell = row.Cells["Model"];
                 Dialogs.Click(Dialogs.Field<Control>(form, "kbEdit"));
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Empty(dialogs.Messages);
@@ -148,8 +159,8 @@ namespace UI.Tests
 
             Assert.Equal("1|0001234567|АТОЛ 30Ф|01.05.2027|0", shown);
             Equipment.GetAll();
-            Equipment stored = TeltaRexData.Equipment.Single();
-            Assert.Equal(("АТОЛ 55Ф", EDictionaryStatus.Hidden, new DateTime(2027, 5, 1)), (stored.Model, stored.Status, stored.WarrantyDate));
+            Equipment stored = TeltaRexData.Equipment.Single(e => e.ID != fn.ID);
+            Assert.Equal(("АТОЛ 55Ф", EDictionaryStatus.Hidden, new DateTime(2027, 5, 1), owner.ID, fn.ID), (stored.Model, stored.Status, stored.WarrantyDate, stored.OwnerID, stored.EquipmentID));
         }
 
         /// <summary>FUsersEdit, opened by the users dictionary's add button, saves a cashier whose password then signs in.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using LormeVan;
 using LormeVan.BusinesLogic;
 using LormeVan.Database;
 using LormeVan.DeviceManager.Models.Devices_v3;
@@ -132,6 +133,104 @@ namespace UI.Tests
             {
                 Execute($"DROP DATABASE IF EXISTS \"{other}\" WITH (FORCE)");
             }
+        }
+
+        /// <summary>
+        /// Документы → Поступление: the store is picked in its dictionary («...») with a double-click, the supplier (another
+        /// partner listed first) by typing part of its name in the search box and Enter; the goods picker then lists the
+        /// store's goods and the document posts with both.
+        /// </summary>
+        [Fact]
+        public void PurchasePicksStoreAndPartnerInDictionaries()
+        {
+            var store = new Object_v3 { DisplayName = "Склад на Речной", GroupID = 1, Status = 1 };
+            var supplier = new Partner_v3 { DisplayName = "ООО Хлебозавод", PrintName = "ООО Хлебозавод", GroupID = 1 };
+            var other = new Partner_v3 { DisplayName = "АО Альфа", PrintName = "АО Альфа", GroupID = 1 };
+            var good = new Good_v3 { DisplayName = "Батон", PrintName = "Батон" };
+            Assert.True(store.Add() && supplier.Add() && other.Add() && good.Add());
+            Object_v3.GetObjects();
+            Partner_v3.GetAll();
+            TeltaRexData.LoadGoods();
+            CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First(u => u.ID == 1);
+
+            using (var dialogs = new Dialogs()
+                .On("FDictionary", picker =>
+                {
+                    var type = (ECodeDataType)((FDictionary)picker).TypeData;
+                    if (type == ECodeDataType.Partners)
+                        Pick(picker, supplier.ID, true, "хлеб");
+                    else
+                        Pick(picker, type == ECodeDataType.Objects ? store.ID : good.ID, false);
+                })
+                // A double-click that opens the store's card instead of picking.
+                .On("FObjectsEdit", card => card.Close())
+                .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
+                .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK"))))
+            using (var main = new FMain_v2())
+            {
+                main.Show();
+                var form = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiPurchase");
+                Application.DoEvents();
+                Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(form, "bsaSelectObject").PerformClick();
+                Assert.Equal(store.DisplayName, Dialogs.Field<Control>(form, "ktbObject").Text);
+                Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(form, "bsaSelectPartner").PerformClick();
+                Assert.Equal(supplier.DisplayName, Dialogs.Field<Control>(form, "ktbPartner").Text);
+
+                var rows = Dialogs.Field<DataGridView>(form, "dgvOperation");
+                Dialogs.Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
+                Dialogs.Type(rows.Rows[0].Cells["Quantity"], "6");
+                Dialogs.Type(rows.Rows[0].Cells["PriceIn"], "35");
+                Dialogs.Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+                main.Close();
+            }
+
+            Assert.Equal(6m, GoodStore.Get(good.ID, 0, store.ID));
+            using (var con = new NpgsqlConnection(database.ConnectionString))
+            using (var cmd = new NpgsqlCommand("SELECT partnerid FROM operations WHERE goodid = @id", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("id", good.ID);
+                Assert.Equal(supplier.ID, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
+        }
+
+        /// <summary>
+        /// Picks a record in a dictionary as a user does: a double-click on its row, Enter on its row, or the typed part
+        /// of its name in the search box and Enter once the list is narrowed; a dictionary that did not pick is closed.
+        /// </summary>
+        internal static void Pick(Form dictionary, int id, bool enter, string typed = null)
+        {
+            if (!enter)
+                DocumentMenuJobsTests.Pick(dictionary, id);
+            else if (typed == null)
+            {
+                var grid = Dialogs.Field<DataGridView>(dictionary, "dgwDictionary");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((IDictionary_v2)r.DataBoundItem).ID == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Press(grid, "{ENTER}");
+            }
+            else
+            {
+                Dialogs.Field<Control>(dictionary, "ktbSearch").Text = typed;
+                // The list is narrowed a second after the last key.
+                for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end;)
+                    Application.DoEvents();
+                Press(Dialogs.Field<Control>(dictionary, "ktbSearch"), "{ENTER}");
+            }
+            if (dictionary.DialogResult != DialogResult.OK)
+                dictionary.Close();
+        }
+
+        /// <summary>Presses keys in a control, queued as the X server queues a user's keys for the window.</summary>
+        private static void Press(Control control, string keys)
+        {
+            control.Focus();
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            typeof(SendKeys).GetMethod("Parse", any).Invoke(null, new object[] { keys });
+            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", any)
+                .Invoke(null, new object[] { control.Handle, typeof(SendKeys).GetField("keys", any).GetValue(null) });
+            Application.DoEvents();
         }
 
         /// <summary>A posted sale of the first store to the buyer, paid in cash, as the document form saves it; returns its number.</summary>
