@@ -353,8 +353,9 @@ namespace LormeVan.UI
             bsModifiers.DataSource = null;
             dgvModifiers.DataSource = null;
 
-            bsAnalogs.DataSource = null;
+            // Under Mono the grid is unbound first: a list reset under it after a row was added throws.
             dgvAnalogs.DataSource = null;
+            bsAnalogs.DataSource = null;
 
             bsAttributes.DataSource = null;
             dgvAttributes.DataSource = null;

@@ -881,6 +881,10 @@ namespace LormeVan.UI
                     return false;
                 }
                 model.AnalogID = analog.ID;
+                // Under Mono the grid's reset below cancels the row still being added, or leaves it blank:
+                // the row is committed and left first.
+                bsAnalogs.EndEdit();
+                dgvAnalogs.CurrentCell = null;
                 // false refreshes the row values without rebuilding the bound columns.
                 bsAnalogs.ResetBindings(false);
                 return true;

@@ -81,20 +81,26 @@ namespace UI.Tests
 
         /// <summary>
         /// FGoodsEdit shows the whole code beside the code box's buttons, and its «Другие» page takes the supplier picked in the
-        /// dictionary; the saved good shows it there again.
+        /// dictionary; the saved good shows it there again. Its «Аналоги» page takes the good picked with Enter.
         /// </summary>
         [Fact]
         public void GoodsCardShowsWholeCodeAndSavesPickedPartner()
         {
             var good = new Good_v3 { DisplayName = "Сок яблочный", Code = "104" };
             var supplier = new Partner_v3 { DisplayName = "ООО Садовод Подмосковья", PrintName = "ООО Садовод Подмосковья" };
-            Assert.True(good.Add() && supplier.Add());
+            var analog = new Good_v3 { DisplayName = "Сок грушевый" };
+            Assert.True(good.Add() && supplier.Add() && analog.Add());
             TeltaRexData.LoadGoods();
             FGoodsEdit form = FGoodsEdit.Instance;
             try
             {
                 using (var dialogs = new Dialogs().On("FDictionary", picker =>
                 {
+                    if (((FDictionary)picker).TypeData == (int)ECodeDataType.Goods)
+                    {
+                        DocumentDialogsJobsTests.Pick(picker, analog.ID, true);
+                        return;
+                    }
                     // The picker shows the partners' names in full.
                     var grid = Field<DataGridView>(picker, "dgwDictionary");
                     int width = grid.Columns["DisplayName"].Width;
@@ -111,6 +117,11 @@ namespace UI.Tests
                     Assert.All(code.Controls.OfType<Button>(), b => Assert.True(b.Right <= start || b.Left >= end, b.Bounds + " over " + start + ".." + end));
                     Open(form, "knCommon", "kpAdvanced");
                     Invoke(form, "BsaOpenPartner_Click", null, EventArgs.Empty);
+                    Open(form, "knMain", "kpAnalogs");
+                    var analogs = Field<DataGridView>(form, "dgvAnalogs");
+                    analogs.CurrentCell = analogs.Rows[analogs.NewRowIndex].Cells["colAnalogOpen"];
+                    Invoke(form, "dgvAnalogs_CellContentClick", analogs, new DataGridViewCellEventArgs(analogs.Columns["colAnalogOpen"].Index, analogs.CurrentCell.RowIndex));
+                    Assert.Contains(analogs.Rows.Cast<DataGridViewRow>(), r => analog.DisplayName.Equals(r.Cells["colAnalogName"].Value));
                     Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 }
@@ -122,6 +133,7 @@ namespace UI.Tests
                 Open(form, "knMain", "kpMain");
                 Open(form, "knCommon", "kpAdvanced");
                 Assert.Equal(supplier.ToString(), Field<Control>(form, "ktbPartner").Text);
+                Assert.Contains(TeltaRexData.Analogs, a => a.GoodID == good.ID && a.AnalogID == analog.ID);
             }
             finally
             {
