@@ -854,7 +854,7 @@ namespace LormeVan.UI
             using (FDictionary dicEdit = new FDictionary(string.Empty, string.Empty, false)
             {
                 TypeData = 2,
-                TypeChange = (int)TypesChanges.AnalogsGood,
+                TypeChange = (int)TypesChanges.multiply,
                 selectedRecordId = model == null ? 0 : model.AnalogID
             })
             {
@@ -881,6 +881,10 @@ namespace LormeVan.UI
                     return false;
                 }
                 model.AnalogID = analog.ID;
+                // Under Mono the grid's reset below cancels the row still being added, or leaves it blank:
+                // the row is committed and left first.
+                bsAnalogs.EndEdit();
+                dgvAnalogs.CurrentCell = null;
                 // false refreshes the row values without rebuilding the bound columns.
                 bsAnalogs.ResetBindings(false);
                 return true;
