@@ -106,14 +106,14 @@ namespace UI.Tests
         }
 
         /// <summary>
-        /// «Оборудование» → «Создать»: FEquipmentEdit saves a receipt printer (type, serial number, model, warranty date,
-        /// status «Скрытый»); the dictionary lists it, and «Изменить» opens the card with those values and the printer's
-        /// layout and saves a new model.
+        /// «Оборудование» → «Создать»: FEquipmentEdit saves a cash register (type, serial number, model, warranty date,
+        /// status «Скрытый», owner and ФН); the dictionary lists it, and «Изменить» opens the card with those values and
+        /// saves a new model as a receipt printer, whose layout the card then shows.
         /// </summary>
         [Fact]
         public void EquipmentCreatedAndReopened()
         {
-            string shown = null;
+            string shown = null, layout = null;
             // The owner and the linked ФН are picked in their dictionaries with Enter (the equipment dictionary itself is not modal).
             var owner = new Partner_v3 { DisplayName = "ООО Сервис ККТ", PrintName = "ООО Сервис ККТ", GroupID = 1 };
             var fn = new Equipment { TypeID = (int)EEquipmentType.FN, SerialNumber = "7380440700012345", Model = "ФН-1.1М" };
@@ -128,7 +128,7 @@ namespace UI.Tests
                 var warranty = Dialogs.Find<DateTimePicker>(card, "dtpWarrantyDate");
                 if (model.Text.Length == 0)
                 {
-                    type.SelectedIndex = (int)EEquipmentType.Soft;
+                    type.SelectedIndex = (int)EEquipmentType.KKT;
                     Dialogs.Invoke(card, "cbType_SelectionChangeCommitted", type, EventArgs.Empty);
                     Dialogs.Find<Control>(card, "tbSerialNumber").Text = "0001234567";
                     model.Text = "АТОЛ 30Ф";
@@ -140,8 +140,11 @@ namespace UI.Tests
                 }
                 else
                 {
-                    shown = $"{type.SelectedIndex}|{Dialogs.Find<Control>(card, "tbSerialNumber").Text}|{model.Text}|{warranty.Value:dd.MM.yyyy}|{status.SelectedIndex}|{Dialogs.Find<Control>(card, "lblWarrantyDate").Text}";
+                    shown = $"{type.SelectedIndex}|{Dialogs.Find<Control>(card, "tbSerialNumber").Text}|{model.Text}|{warranty.Value:dd.MM.yyyy}|{status.SelectedIndex}";
                     model.Text = "АТОЛ 55Ф";
+                    type.SelectedIndex = (int)EEquipmentType.Soft;
+                    Dialogs.Invoke(card, "cbType_SelectionChangeCommitted", type, EventArgs.Empty);
+                    layout = Dialogs.Find<Control>(card, "lblWarrantyDate").Text;
                 }
                 Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
                 if (card.DialogResult != DialogResult.OK) card.Close();
@@ -158,10 +161,10 @@ namespace UI.Tests
                 Assert.Empty(dialogs.Messages);
             }
 
-            Assert.Equal("3|0001234567|АТОЛ 30Ф|01.05.2027|0|Действует до", shown);
+            Assert.Equal(("1|0001234567|АТОЛ 30Ф|01.05.2027|0", "Действует до"), (shown, layout));
             Equipment.GetAll();
             Equipment stored = TeltaRexData.Equipment.Single(e => e.ID != fn.ID);
-            Assert.Equal(("АТОЛ 55Ф", EDictionaryStatus.Hidden, new DateTime(2027, 5, 1), owner.ID, fn.ID), (stored.Model, stored.Status, stored.WarrantyDate, stored.OwnerID, stored.EquipmentID));
+            Assert.Equal(("АТОЛ 55Ф", 3, EDictionaryStatus.Hidden, new DateTime(2027, 5, 1), owner.ID, fn.ID), (stored.Model, stored.TypeID, stored.Status, stored.WarrantyDate, stored.OwnerID, stored.EquipmentID));
         }
 
         /// <summary>FUsersEdit, opened by the users dictionary's add button, saves a cashier whose password then signs in.</summary>
