@@ -49,9 +49,10 @@ namespace UI.Tests
             Table.GetTables_v2();
             TeltaRexData.LoadConfiguration();
             TeltaRexData.LoadGoods();
-            // A new database has no loyalty rules; the list of an earlier test's database is not reloaded when empty.
+            // A new database has no loyalty rules or analogs; the lists of an earlier test's database are not reloaded when empty.
             TeltaRexData.LoyaltyRules.Clear();
             TeltaRexData.LoyaltyRules.OriginalList.Clear();
+            TeltaRexData.Analogs.Clear();
         }
 
         public string ConnectionString => model.ConnectionString;
