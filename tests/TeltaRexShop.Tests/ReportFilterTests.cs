@@ -32,11 +32,7 @@ namespace TeltaRexShop.Tests
             Sell(coffee, buyer, DateTime.Now);
             Sell(tea, buyer, DateTime.Now.AddDays(-10));
 
-            // The manager lists BaseDirectory + "Reports\\"; the test host's BaseDirectory has no closing separator,
-            // so the shipped template is also put where the manager looks from here.
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Reports\\");
-            string listed = AppDomain.CurrentDomain.BaseDirectory + "Reports\\Sales.json";
-            File.Copy(Paths.ResolveReportFile("Sales.json"), listed, true);
+            string listed = ListSalesReport();
             string export = Path.Combine(Path.GetTempPath(), "report_" + tag + ".csv");
             string[] goods = null, partners = null, bars = null, lines = null;
             string tab = null;
@@ -48,25 +44,12 @@ namespace TeltaRexShop.Tests
                     Dialogs.Find<TextBox>(f, "tbPassword").Text = "6151";
                     Dialogs.Find<Button>(f, "btnOK").PerformClick();
                 })
-                .On("FDictionary", picker =>
-                {
-                    var grid = Dialogs.Field<DataGridView>(picker, "dgwDictionary");
-                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Partner_v3)r.DataBoundItem).ID == buyer.ID).Index;
-                    grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    Dialogs.Invoke(picker, "dgwDictionary_CellMouseDoubleClick", grid,
-                        new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
-                })
+                .On("FDictionary", picker => Pick(picker, buyer))
                 // The save dialog keeps the file name it was given; the user presses «Save».
                 .On("", save => Dialogs.All(save).OfType<Button>().Single(b => b.Text == "Save").PerformClick())
                 .On("FMain_v2", main =>
                 {
-                    Form manager = Dialogs.OpenFromMenu(main, "tsmiReports", "tsmiReportManager");
-                    TreeView tree = Dialogs.Field<TreeView>(manager, "tvReport");
-                    TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Продажи за период");
-                    node.EnsureVisible();
-                    Cursor.Position = tree.PointToScreen(new System.Drawing.Point(node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2));
-                    Dialogs.Invoke(manager, "tvReport_DoubleClick", tree, EventArgs.Empty);
-                    Form preview = Dialogs.Field<Panel>(manager, "pnlReport").Controls.OfType<Form>().Single();
+                    Form preview = OpenSalesReport(main);
 
                     Dialogs.Find<DateTimePicker>(preview, "DateStart").Value = DateTime.Today.AddDays(-1);
                     Dialogs.Find<DateTimePicker>(preview, "DateEnd").Value = DateTime.Today;
@@ -114,6 +97,110 @@ namespace TeltaRexShop.Tests
             File.Delete(export);
             Assert.Contains(tea.DisplayName, csv);
             Assert.DoesNotContain(coffee.DisplayName, csv);
+        }
+
+        /// <summary>M15: a row of «Продажи за период» opens its good's card, and «Создать операцию» makes a document of the goods of the rows selected.</summary>
+        [Fact]
+        public void SalesReportRowsOpenGoodAndMakeOperation()
+        {
+            var user = new User_v3 { DisplayName = "Отчёт по товарам", RoleID = 1, Status = 1, PasswordDecrypt = "6152" };
+            Assert.True(user.Add());
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Partner_v3 buyer = NewPartner("Покупатель " + tag);
+            Good_v3[] goods = { NewGood("Чай " + tag), NewGood("Кофе " + tag) };
+            foreach (Good_v3 good in goods)
+                Sell(good, buyer, DateTime.Now);
+            string listed = ListSalesReport();
+            int[] lines = null;
+            string card = null;
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "6152";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                // «Перенести количества?» is answered with its first button, the new document's type is the row's.
+                .On("", question => Dialogs.All(question).OfType<Button>().First().PerformClick())
+                .On("FSelectObject", type => Dialogs.Click(Dialogs.Field<Control>(type, "kbSave")))
+                .On("FDictionary", picker => Pick(picker, buyer))
+                .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
+                .On("FGoodsEdit", good =>
+                {
+                    card = Dialogs.Find<Control>(good, "ktbDisplayName").Text;
+                    good.Close();
+                })
+                .On("FMain_v2", main =>
+                {
+                    Form preview = OpenSalesReport(main);
+                    Dialogs.Find<KryptonTextBox>(preview, "Good").Text = tag;
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+
+                    // Ctrl+A selects both rows (each a sale of its own), and the menu of a right-click on one makes the new
+                    // document.
+                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+                    Choose(preview, grid, 0, "tsmiCreateOperations");
+                    Application.DoEvents();
+                    var document = (FOperations)Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0];
+                    lines = Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0).Select(o => o.Good.ID).ToArray();
+
+                    Choose(preview, grid, 0, "tsmiOpenGood");
+                    main.Close();
+                }))
+            {
+                Program.Run();
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            File.Delete(listed);
+            Assert.Equal(goods.Select(g => g.ID), lines.OrderBy(id => id));
+            Assert.Equal(goods[0].DisplayName, card);
+        }
+
+        /// <summary>A double-click on the partner in the partners' picker.</summary>
+        private static void Pick(Form picker, Partner_v3 partner)
+        {
+            var grid = Dialogs.Field<DataGridView>(picker, "dgwDictionary");
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Partner_v3)r.DataBoundItem).ID == partner.ID).Index;
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Dialogs.Invoke(picker, "dgwDictionary_CellMouseDoubleClick", grid,
+                new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+        }
+
+        /// <summary>A right-click on a row's date shows the report's menu, whose item is clicked.</summary>
+        private static void Choose(Form preview, DataGridView grid, int row, string item)
+        {
+            Dialogs.Invoke(preview, "dgvReport_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["date"].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            Application.DoEvents();
+            var menuItem = Dialogs.Field<ToolStripMenuItem>(preview, item);
+            Assert.True(menuItem.Available, item + " is not in the menu");
+            menuItem.PerformClick();
+        }
+
+        /// <summary>
+        /// The manager lists BaseDirectory + "Reports\\"; the test host's BaseDirectory has no closing separator,
+        /// so the shipped template is also put where the manager looks from here.
+        /// </summary>
+        private static string ListSalesReport()
+        {
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Reports\\");
+            string listed = AppDomain.CurrentDomain.BaseDirectory + "Reports\\Sales.json";
+            File.Copy(Paths.ResolveReportFile("Sales.json"), listed, true);
+            return listed;
+        }
+
+        /// <summary>Отчёты → «Менеджер отчётов», a double-click on «Продажи за период»: the report's preview.</summary>
+        private static Form OpenSalesReport(Form main)
+        {
+            Form manager = Dialogs.OpenFromMenu(main, "tsmiReports", "tsmiReportManager");
+            TreeView tree = Dialogs.Field<TreeView>(manager, "tvReport");
+            TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Продажи за период");
+            node.EnsureVisible();
+            Cursor.Position = tree.PointToScreen(new System.Drawing.Point(node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2));
+            Dialogs.Invoke(manager, "tvReport_DoubleClick", tree, EventArgs.Empty);
+            return Dialogs.Field<Panel>(manager, "pnlReport").Controls.OfType<Form>().Single();
         }
 
         private static Partner_v3 NewPartner(string name)

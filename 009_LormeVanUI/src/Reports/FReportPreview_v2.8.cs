@@ -124,7 +124,10 @@ namespace LormeVan.UI.Reports
             {
                 if (e.RowIndex != -1)
                 {
-                    dgvReport.CurrentCell = dgvReport[e.ColumnIndex, e.RowIndex];
+                    // Mono's grid selects the row anew even when the cell is already current, which drops the other
+                    // selected rows that «Создать операцию» takes.
+                    if (dgvReport.CurrentCell.RowIndex != e.RowIndex || dgvReport.CurrentCell.ColumnIndex != e.ColumnIndex)
+                        dgvReport.CurrentCell = dgvReport[e.ColumnIndex, e.RowIndex];
                     cmsMain.Show(Control.MousePosition);
                     return;
                 }
