@@ -21,7 +21,7 @@ namespace UI.Tests
         /// <summary>
         /// «Пивные краны» → «Создать»: FBeerTapEdit saves a tap of a beer picked in the goods dictionary at the only store;
         /// the cash desk, started as the program starts, offers «Контроль кранов» in «Ещё», whose FBeerTapControl lists
-        /// the tap and connects a scanned keg mark to it; the tap keeps the mark.
+        /// the tap and connects a scanned keg mark to it; the tap keeps the mark, and its tile shows the keg's 50 litres at once.
         /// </summary>
         [Fact]
         public void BeerTapConnectsScannedKeg()
@@ -53,6 +53,7 @@ namespace UI.Tests
             TeltaRexData.BeerTaps.OriginalList.Clear();
             using (new Dialogs())
                 Assert.False(Program.Start(new[] { "/DravobexMode" }));
+            string shown = null;
             using (var dialogs = new Dialogs()
                 .On("FPanelAdv", panel =>
                 {
@@ -65,6 +66,7 @@ namespace UI.Tests
                     Assert.Equal(new[] { tap.ID }, Dialogs.Field<FlowLayoutPanel>(form, "flpBeerTaps").Controls.Cast<Control>().Select(c => ((BeerTap)c.Tag).ID));
                     Dialogs.Field<Control>(form, "ktbSearch").Text = mark;
                     Dialogs.Invoke(form, "btnSearch_Click", null, EventArgs.Empty);
+                    shown = Dialogs.Field<Label>(Dialogs.Field<FlowLayoutPanel>(form, "flpBeerTaps").Controls[0], "lblInfo").Text;
                     form.Close();
                 })
                 .On("FBeerTapOpenClose", keg => Dialogs.Invoke(keg, "btnApply_Click", null, EventArgs.Empty)))
@@ -78,6 +80,7 @@ namespace UI.Tests
 
             BeerTap.GetAll();
             Assert.Equal(mark, TeltaRexData.BeerTaps.Single(b => b.ID == tap.ID).Mark);
+            Assert.Equal("50 / 50", shown);
         }
 
         /// <summary>FLoyalityRuleEdit saves a wizard rule "discount 15%"; with the rules on, FOperations' preview of a

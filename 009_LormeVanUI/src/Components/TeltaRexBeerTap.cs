@@ -1,6 +1,5 @@
 using LormeVan.BusinesLogic;
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -62,7 +61,9 @@ namespace LormeVan.UI.Components
             Controls.Add(lblGood);
             Controls.Add(lblName);
 
-            beerTap.PropertyChanged += BeerTap_PropertyChanged;
+            beerTap.ChangeMark += BeerTap_Changed;
+            beerTap.ChangeActive += BeerTap_Changed;
+            beerTap.RefreshQuantity += BeerTap_Changed;
             RefreshTap();
         }
 
@@ -76,12 +77,14 @@ namespace LormeVan.UI.Components
         {
             if (disposing)
             {
-                beerTap.PropertyChanged -= BeerTap_PropertyChanged;
+                beerTap.ChangeMark -= BeerTap_Changed;
+                beerTap.ChangeActive -= BeerTap_Changed;
+                beerTap.RefreshQuantity -= BeerTap_Changed;
             }
             base.Dispose(disposing);
         }
 
-        private void BeerTap_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        private void BeerTap_Changed(object sender, EventArgs e)
         {
             if (InvokeRequired)
             {
@@ -97,7 +100,7 @@ namespace LormeVan.UI.Components
         {
             lblName.Text = beerTap.DisplayName;
             lblGood.Text = beerTap.GoodName;
-            lblInfo.Text = string.IsNullOrWhiteSpace(beerTap.Mark) ? string.Empty : $"{beerTap.TotalQuantity - beerTap.QuantityWrittenOff:0.###} / {beerTap.Capacity:0.###}";
+            lblInfo.Text = string.IsNullOrWhiteSpace(beerTap.Mark) ? string.Empty : $"{beerTap.TotalQuantity:0.###} / {beerTap.Capacity:0.###}";
             BackColor = beerTap.IsActive ? Color.PaleGreen : (string.IsNullOrWhiteSpace(beerTap.Mark) ? Color.Gainsboro : Color.White);
         }
 
