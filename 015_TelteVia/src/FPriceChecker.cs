@@ -65,6 +65,10 @@ namespace TelteVia
             this.InitializeComponent();
 
             this.pbAdvertising.SizeMode = (PictureBoxSizeMode)imageSize;
+            // Mono's Label draws only whole lines, and the font Mono takes for a missing Century Gothic has a
+            // taller line than the price row leaves the prices: the row grows by what the line lacks.
+            if (Type.GetType("Mono.Runtime") != null)
+                this.tlpGoodInfo.RowStyles[3].Height += Math.Max(0, TextRenderer.MeasureText(this.lblPrice.Text, this.lblPrice.Font).Height - this.lblPrice.Height);
             // TelraTix
             Configuration_v2.GetAll();
 

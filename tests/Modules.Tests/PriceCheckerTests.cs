@@ -31,7 +31,12 @@ namespace Modules.Tests
                 Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
 
                 Assert.Equal("Сок яблочный 1 л", Dialogs.Field<Label>(checker, "lblPrintName").Text);
-                Assert.Equal(string.Format("{0:C2}", 89.90m), Dialogs.Field<Label>(checker, "lblPrice").Text);
+                var price = Dialogs.Field<Label>(checker, "lblPrice");
+                Assert.Equal(string.Format("{0:C2}", 89.90m), price.Text);
+                // Mono's Label draws only whole lines: a label lower than its font's line stays empty.
+                int line = TextRenderer.MeasureText(price.Text, price.Font).Height;
+                Assert.True(price.Height >= line, price.Height + " < " + line);
+                Assert.Contains(Dialogs.OnScreen(price), pixel => pixel != price.BackColor.ToArgb());
                 Assert.Equal(string.Empty, search.Text);
                 checker.Close();
             }
