@@ -290,10 +290,30 @@ namespace LormeVan
                         f.ShowDialog();
                     Show();
                     break;
+                case EAdvPanelAction.OpenOrderDone:
+                    IssueReadyDishes();
+                    break;
                 case EAdvPanelAction.ShutdownPC:
                     if (MessageFront.ShowBool(Lang.ShutdownPC + "?", "", Lang.ShutdownPC))
                         Process.Start(new ProcessStartInfo("shutdown", "/s /t 0") { CreateNoWindow = true, UseShellExecute = false });
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Выдача готовых блюд: готовые блюда открытых заказов объекта (без допов), отмеченные - «Выдан» вместе с их допами
+        /// </summary>
+        private void IssueReadyDishes()
+        {
+            var details = Order.GetOrders(opData, "1,2,6,8,10,11,12,13", false).SelectMany(o => o.CookDetails).ToList();
+            using (var f = new FSelectButton(new TeltaRexBindingList<OrderDetails>(details.Where(d => d.ReferenceID == 0 && d.Status == (int)EOrderItemStatus.Close).ToList())))
+            {
+                if (f.ShowDialog(this) != DialogResult.OK) return;
+                foreach (var dish in details.Where(d => d.Status != (int)EOrderItemStatus.Cancel && f.orderDetails.Any(o => o.ID == d.ID || o.ID == d.ReferenceID)))
+                {
+                    dish.Status = (int)EOrderItemStatus.Issued;
+                    dish.UpdateStatus();
+                }
             }
         }
 
