@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using CyviMex;
+using CyviMex.Controls;
 using LormeVan;
 using LormeVan.BusinesLogic;
 using LormeVan.Modules.FrontOffice;
@@ -34,6 +37,7 @@ namespace FrontOffice.Tests
         {
             shop?.Close();
             shop?.Dispose();
+            CurrentSettings_v2.FrontMode = (int)EFrontMode.Shop;
         }
 
         /// <summary>F4: «Очистка операции» chosen in FPanelAdv empties the receipt and moves its deferred file to the removed ones.</summary>
@@ -141,6 +145,59 @@ namespace FrontOffice.Tests
             OperationData sale = Dialogs.Field<OperationData>(shop, "opData");
             int docNumber = Operations.MaxDocNumber(sale.Object.ID, (int)ECodeOperationType.Sale) - 1;
             Assert.Equal(note, Document.GetDocument(sale.Object.DocPrefix, docNumber, sale.Object.ID, (int)ECodeOperationType.Sale, Environment.MachineName).Note);
+        }
+
+        /// <summary>
+        /// A dish made ready on the cook board is listed under «Ещё» → «Готовые блюда» without its add-on;
+        /// checked and confirmed, it is «Выдан» with its add-on.
+        /// </summary>
+        [Fact]
+        public void ReadyDishCheckedUnderReadyDishesIsIssuedWithItsAddOn()
+        {
+            Good_v3 soup = front.NewGood("Солянка", 320m);
+            Good_v3 cream = front.NewGood("Сметана", 40m);
+            CurrentSettings_v2.FrontMode = (int)EFrontMode.Restaurant;
+            shop = new FShopStatic();
+            shop.Show();
+            Application.DoEvents();
+            Object_v3 place = Dialogs.Field<OperationData>(shop, "opData").Object;
+            var order = new Order { Object = place, Table = new Table(), Partner = TeltaRexData.Partners.First(), User = CurrentSettings_v2.ActiveUser, Status = (int)EOrderStatus.Preparing };
+            Assert.True(order.AddOrder());
+            var dish = new Operation { Good = soup, Quantity = 1, PriceOut = 320m, Modifiers = { new Item { Good = cream, Quantity = 1 } } };
+            Assert.True(Order.AddUpdatePosition(order, dish, true));
+
+            // The cook opens the order on his board and marks it ready.
+            CurrentSettings_v2.CookMonitorObject = place.ID;
+            using (var dialogs = new Dialogs().On("fViewOrder", f => Dialogs.Click(Dialogs.Find<Button>(f, "btnOrderDone"))))
+            using (var board = new fCookBoard())
+            {
+                board.Show();
+                Application.DoEvents();
+                TeltaRexOrder card = Dialogs.Field<FlowLayoutPanel>(board, "flpOrders").Controls.OfType<TeltaRexOrder>().Single(c => ((Order)c.Tag).ID == order.ID);
+                Dialogs.Click(Dialogs.Field<Label>(card, "lblDocNumber"));
+                board.Close();
+                Assert.Null(dialogs.Error);
+            }
+
+            List<string> listed = null;
+            using (var dialogs = new Dialogs()
+                .On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Button>(f, "btnOrderDone")))
+                .On("FSelectButton", f =>
+                {
+                    List<CheckBox> dishes = Dialogs.Field<FlowLayoutPanel>(f, "flpMain").Controls.OfType<CheckBox>().ToList();
+                    listed = dishes.Select(c => c.Text).ToList();
+                    Dialogs.Click(dishes.Single(c => ((OrderDetails)c.Tag).ID == dish.ID));
+                    Dialogs.Click(Dialogs.Find<Button>(f, "btnOK"));
+                }))
+            {
+                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                Assert.Null(dialogs.Error);
+            }
+
+            Assert.Equal(new[] { "Солянка" }, listed);
+            Assert.True(order.GetCookDetails());
+            Assert.Equal(2, order.CookDetails.Count);
+            Assert.All(order.CookDetails, d => Assert.Equal((int)EOrderItemStatus.Issued, d.Status));
         }
 
         private void OpenShop()
