@@ -99,7 +99,11 @@ namespace TeltaRexShop.Tests
             Assert.DoesNotContain(coffee.DisplayName, csv);
         }
 
-        /// <summary>M15: a row of «Продажи за период» opens its good's card, and «Создать операцию» makes a document of the goods of the rows selected.</summary>
+        /// <summary>
+        /// M15: a row of «Продажи за период» opens its good's card; a right-click on one of the rows selected keeps them, so
+        /// «Создать операцию» makes a document of their goods with the report's quantities; a right-click on a column's
+        /// header opens the column's menu, whose colour goes to that column.
+        /// </summary>
         [Fact]
         public void SalesReportRowsOpenGoodAndMakeOperation()
         {
@@ -108,11 +112,13 @@ namespace TeltaRexShop.Tests
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             Partner_v3 buyer = NewPartner("Покупатель " + tag);
             Good_v3[] goods = { NewGood("Чай " + tag), NewGood("Кофе " + tag) };
-            foreach (Good_v3 good in goods)
-                Sell(good, buyer, DateTime.Now);
+            Sell(goods[0], buyer, DateTime.Now, 3);
+            Sell(goods[1], buyer, DateTime.Now, 2);
             string listed = ListSalesReport();
-            int[] lines = null;
+            string[] lines = null;
             string card = null;
+            int column = -1, menuColumn = -2;
+            System.Drawing.Color colour = System.Drawing.Color.Empty;
             using (var dialogs = new Dialogs()
                 .On("FAuthorization", f =>
                 {
@@ -136,16 +142,28 @@ namespace TeltaRexShop.Tests
                     Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
                     var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
 
-                    // Ctrl+A selects both rows (each a sale of its own), and the menu of a right-click on one makes the new
-                    // document.
+                    // Ctrl+A selects both rows (each a sale of its own), and the menu of a right mouse button pressed and let go
+                    // on one makes the new document.
                     typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
                     Choose(preview, grid, 0, "tsmiCreateOperations");
                     Application.DoEvents();
                     var document = (FOperations)Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0];
-                    lines = Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0).Select(o => o.Good.ID).ToArray();
+                    lines = Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0)
+                        .OrderBy(o => o.Good.ID).Select(o => o.Good.ID + " x" + o.Quantity.ToString("0.###")).ToArray();
 
                     Choose(preview, grid, 0, "tsmiOpenGood");
+
+                    // A right-click on the partner's header opens the column menu, whose red under «ЦветСтолбца» paints that column.
+                    column = grid.Columns["partner"].Index;
+                    RightClick(grid, grid.GetCellDisplayRectangle(column, -1, false));
+                    var menu = Dialogs.Field<ContextMenuStrip>(Dialogs.Field<KryptonContextMenu>(preview, "kcmColumnProp"), "strip");
+                    if (menu?.Visible == true)
+                    {
+                        menuColumn = grid.CurrentCell.ColumnIndex;
+                        menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Red").PerformClick();
+                        colour = grid.Columns[column].DefaultCellStyle.BackColor;
+                    }
                     main.Close();
                 }))
             {
@@ -155,8 +173,10 @@ namespace TeltaRexShop.Tests
             }
 
             File.Delete(listed);
-            Assert.Equal(goods.Select(g => g.ID), lines.OrderBy(id => id));
+            Assert.Equal(new[] { goods[0].ID + " x3", goods[1].ID + " x2" }, lines);
             Assert.Equal(goods[0].DisplayName, card);
+            Assert.Equal(column, menuColumn);
+            Assert.Equal(System.Drawing.Color.Red, colour);
         }
 
         /// <summary>A double-click on the partner in the partners' picker.</summary>
@@ -172,11 +192,24 @@ namespace TeltaRexShop.Tests
         /// <summary>A right-click on a row's date shows the report's menu, whose item is clicked.</summary>
         private static void Choose(Form preview, DataGridView grid, int row, string item)
         {
-            Dialogs.Invoke(preview, "dgvReport_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["date"].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            RightClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, row, false));
             Application.DoEvents();
             var menuItem = Dialogs.Field<ToolStripMenuItem>(preview, item);
             Assert.True(menuItem.Available, item + " is not in the menu");
             menuItem.PerformClick();
+        }
+
+        /// <summary>
+        /// The right mouse button pressed and let go in the middle of a place of the grid, as Mono's window gives them to the
+        /// grid (down, click, up), without the context-menu message it then sends on to the grid's parents.
+        /// </summary>
+        private static void RightClick(DataGridView grid, System.Drawing.Rectangle place)
+        {
+            var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
+            Cursor.Position = grid.PointToScreen(at);
+            var e = new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { e });
         }
 
         /// <summary>
@@ -218,7 +251,7 @@ namespace TeltaRexShop.Tests
             return good;
         }
 
-        private static void Sell(Good_v3 good, Partner_v3 buyer, DateTime date)
+        private static void Sell(Good_v3 good, Partner_v3 buyer, DateTime date, decimal quantity = 1)
         {
             var opData = new OperationData
             {
@@ -228,7 +261,7 @@ namespace TeltaRexShop.Tests
             };
             decimal roundSum = 0;
             var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData, 0, EDocStatusType.NotDefined);
-            helper.AddRowSale(new Operation { Good = good, Quantity = 1, PriceOut = 100m }, ref roundSum);
+            helper.AddRowSale(new Operation { Good = good, Quantity = quantity, PriceOut = 100m }, ref roundSum);
             Assert.True(helper.Save());
         }
     }

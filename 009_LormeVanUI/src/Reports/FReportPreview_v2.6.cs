@@ -511,6 +511,10 @@ namespace LormeVan.UI.Reports
 
                 #endregion
                 dgvReport.CellMouseClick += dgvReport_CellMouseClick;
+                dgvReport.CellMouseDown += dgvReport_CellMouseDown;
+                // Mono's grid raises only ColumnHeaderMouseClick for a click on a column header, where .NET raises
+                // CellMouseClick too.
+                if (Type.GetType("Mono.Runtime") != null) dgvReport.ColumnHeaderMouseClick += dgvReport_CellMouseClick;
                 dgvReport.DataBindingComplete += dgvReport_DataBindingComplete;
 
                 // A new BindingSource is created on every run, and each position change reloads

@@ -115,6 +115,17 @@ namespace LormeVan.UI.Reports
             }
         }
 
+        // Rows selected when the right mouse button goes down on one of them. Mono's grid selects on a mouse-down of any
+        // button, dropping the other selected rows, and selects the row again when its current cell is set; .NET leaves
+        // the selection to the left button, so the right-click's menu works on every selected row.
+        private DataGridViewRow[] rowsSelectedOnRightDown = new DataGridViewRow[0];
+
+        private void dgvReport_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            rowsSelectedOnRightDown = e.Button == MouseButtons.Right && e.RowIndex >= 0 && dgvReport.Rows[e.RowIndex].Selected
+                ? dgvReport.SelectedRows.Cast<DataGridViewRow>().ToArray() : new DataGridViewRow[0];
+        }
+
         private void dgvReport_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Nothing happens on an empty grid, because the header branch needs a current row.
@@ -124,10 +135,8 @@ namespace LormeVan.UI.Reports
             {
                 if (e.RowIndex != -1)
                 {
-                    // Mono's grid selects the row anew even when the cell is already current, which drops the other
-                    // selected rows that «Создать операцию» takes.
-                    if (dgvReport.CurrentCell.RowIndex != e.RowIndex || dgvReport.CurrentCell.ColumnIndex != e.ColumnIndex)
-                        dgvReport.CurrentCell = dgvReport[e.ColumnIndex, e.RowIndex];
+                    dgvReport.CurrentCell = dgvReport[e.ColumnIndex, e.RowIndex];
+                    foreach (DataGridViewRow row in rowsSelectedOnRightDown) row.Selected = true;
                     cmsMain.Show(Control.MousePosition);
                     return;
                 }
