@@ -323,6 +323,15 @@ namespace LormeVan
             form.Show();
         }
 
+        /// <summary>
+        /// Меню вкладок: правой кнопкой только на заголовках, внутри вкладки открывается лишь меню её формы
+        /// </summary>
+        private void tcPages_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && Enumerable.Range(0, tcPages.TabCount).Any(i => tcPages.GetTabRect(i).Contains(e.Location)))
+                cmsPages.Show(tcPages, e.Location);
+        }
+
         private void tsmiClosePage_Click(object sender, EventArgs e)
         {
             if (tcPages.SelectedTab == null || tcPages.SelectedTab.Controls.Count == 0)
@@ -375,12 +384,12 @@ namespace LormeVan
             // 
             // tcPages
             // 
-            tcPages.ContextMenuStrip = cmsPages;
             tcPages.Dock = DockStyle.Fill;
             tcPages.Location = new Point(0, 24);
             tcPages.Name = "tcPages";
             tcPages.SelectedIndex = 0;
             tcPages.Size = new Size(1024, 664);
+            tcPages.MouseUp += tcPages_MouseUp;
             // 
             // cmsPages
             // 

@@ -183,7 +183,7 @@ namespace TeltaRexShop.Tests
         /// The manager lists BaseDirectory + "Reports\\"; the test host's BaseDirectory has no closing separator,
         /// so the shipped template is also put where the manager looks from here.
         /// </summary>
-        private static string ListSalesReport()
+        internal static string ListSalesReport()
         {
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Reports\\");
             string listed = AppDomain.CurrentDomain.BaseDirectory + "Reports\\Sales.json";
@@ -192,7 +192,7 @@ namespace TeltaRexShop.Tests
         }
 
         /// <summary>Отчёты → «Менеджер отчётов», a double-click on «Продажи за период»: the report's preview.</summary>
-        private static Form OpenSalesReport(Form main)
+        internal static Form OpenSalesReport(Form main)
         {
             Form manager = Dialogs.OpenFromMenu(main, "tsmiReports", "tsmiReportManager");
             TreeView tree = Dialogs.Field<TreeView>(manager, "tvReport");
@@ -203,14 +203,14 @@ namespace TeltaRexShop.Tests
             return Dialogs.Field<Panel>(manager, "pnlReport").Controls.OfType<Form>().Single();
         }
 
-        private static Partner_v3 NewPartner(string name)
+        internal static Partner_v3 NewPartner(string name)
         {
             var partner = new Partner_v3 { DisplayName = name, TypeID = 1, Status = 1 };
             Assert.True(partner.Add());
             return partner;
         }
 
-        private static Good_v3 NewGood(string name)
+        internal static Good_v3 NewGood(string name)
         {
             var good = new Good_v3 { DisplayName = name, PrintName = name, MeasureMain = "шт", GroupID = 1, Status = 1 };
             good.Prices.First(p => p.PriceGroupID == 2).Price = 100m;
@@ -218,7 +218,7 @@ namespace TeltaRexShop.Tests
             return good;
         }
 
-        private static void Sell(Good_v3 good, Partner_v3 buyer, DateTime date)
+        internal static void Sell(Good_v3 good, Partner_v3 buyer, DateTime date)
         {
             var opData = new OperationData
             {
