@@ -179,6 +179,57 @@ namespace TeltaRexShop.Tests
             Assert.Equal(System.Drawing.Color.Red, colour);
         }
 
+        /// <summary>A right-click on a report row opens the row's menu alone; one on the tab's header opens «Закрыть вкладку», whose click closes the tab.</summary>
+        [Fact]
+        public void TabMenuOpensOnTabHeaderOnly()
+        {
+            var user = new User_v3 { DisplayName = "Меню вкладок", RoleID = 1, Status = 1, PasswordDecrypt = "6153" };
+            Assert.True(user.Add());
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Sell(NewGood("Чай " + tag), NewPartner("Покупатель " + tag), DateTime.Now);
+            string listed = ListSalesReport();
+            bool[] overRow = null, overHeader = null;
+            bool closed = false;
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "6153";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                .On("FMain_v2", main =>
+                {
+                    Form preview = OpenSalesReport(main);
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    var pages = Dialogs.Field<TabControl>(main, "tcPages");
+                    var rowMenu = Dialogs.Field<ContextMenuStrip>(preview, "cmsMain");
+                    var tabMenu = Dialogs.Field<ContextMenuStrip>(main, "cmsPages");
+                    TabPage page = pages.SelectedTab;
+
+                    RightClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, 0, false));
+                    overRow = new[] { rowMenu.Visible, tabMenu.Visible };
+                    rowMenu.Close();
+                    tabMenu.Close();
+
+                    RightClick(pages, pages.GetTabRect(pages.SelectedIndex));
+                    overHeader = new[] { rowMenu.Visible, tabMenu.Visible };
+                    Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
+                    Application.DoEvents();
+                    closed = !pages.TabPages.Contains(page);
+                    main.Close();
+                }))
+            {
+                Program.Run();
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            File.Delete(listed);
+            Assert.Equal(new[] { true, false }, overRow);
+            Assert.Equal(new[] { false, true }, overHeader);
+            Assert.True(closed);
+        }
+
         /// <summary>A double-click on the partner in the partners' picker.</summary>
         private static void Pick(Form picker, Partner_v3 partner)
         {
@@ -200,16 +251,19 @@ namespace TeltaRexShop.Tests
         }
 
         /// <summary>
-        /// The right mouse button pressed and let go in the middle of a place of the grid, as Mono's window gives them to the
-        /// grid (down, click, up), without the context-menu message it then sends on to the grid's parents.
+        /// A right-click in the middle of a place of a control as Mono's X11 driver delivers it: the pointer moves there,
+        /// then WM_RBUTTONDOWN (the right button held) and WM_RBUTTONUP go through the control's window procedure, whose
+        /// button-up handling sends WM_CONTEXTMENU on.
         /// </summary>
-        private static void RightClick(DataGridView grid, System.Drawing.Rectangle place)
+        private static void RightClick(Control control, System.Drawing.Rectangle place)
         {
             var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
-            Cursor.Position = grid.PointToScreen(at);
-            var e = new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0);
-            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
-                typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+            Cursor.Position = control.PointToScreen(at);
+            var lParam = (IntPtr)((at.Y << 16) | at.X);
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x204, (IntPtr)2, lParam) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, lParam) });
+            Application.DoEvents();
         }
 
         /// <summary>
