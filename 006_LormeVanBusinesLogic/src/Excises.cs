@@ -378,7 +378,7 @@ namespace LormeVan.BusinesLogic
                     using (IDbCommand com = db.CreateCommand(sql, CommandType.Text))
                     {
                         com.AddParameter("Excise", mark);
-                        com.AddParameter("Status", (int)EStatusExcise.OutWriteOffExcise);
+                        com.AddParameter("Status", (int)EStatusExcise.WrittenOff);
                         com.AddParameter("ObjectID", objectId);
                         com.AddParameter("GoodID", goodId);
                         return com.ExecuteScalar().ToDecimal();

@@ -408,6 +408,15 @@ namespace LormeVan
                 return false;
             }
 
+            // Разливной товар наливают из выбранного крана: марка кеги на кране - марка позиции
+            if (item.Mark == null && (item.Good.Property.GoodSubType == EGoodSubType.DraftBeer || item.Good.Property.GoodSubType == EGoodSubType.DraftNonAlcohol))
+                using (var f = new FSelectButton(18, item.Good.ID))
+                    if (f.ShowDialog(this) == DialogResult.OK && !string.IsNullOrWhiteSpace(f.selectedBeerTap?.Mark))
+                    {
+                        item.BeerTap = f.selectedBeerTap;
+                        item.Mark = new ItemMark(item.Good.ID, EMarkCodeType.Common, item.BeerTap.Mark);
+                    }
+
             // Маркированный товар без марки: марку сканируют в окне запроса
             if (item.IsRequiredMark && (item.Mark == null || string.IsNullOrWhiteSpace(item.Mark.Value)))
             {
@@ -442,10 +451,23 @@ namespace LormeVan
                 }
             }
 
-            Operation op = MethodsOperations.FindGroupedOperation(bsCurrentOperation, item);
+            // Модификаторы товара: отмеченные в окне выбора идут новой позицией
+            List<int> modifiers = TeltaRexData.Modifiers.Where(m => m.GoodID == item.Good.ID).Select(m => m.ModifierID).ToList();
+            if (modifiers.Count > 0)
+                using (var f = new FSelectButton(opData, modifiers))
+                    if (f.ShowDialog(this) != DialogResult.OK)
+                        modifiers.Clear();
+
+            Operation op = modifiers.Count > 0 ? null : MethodsOperations.FindGroupedOperation(bsCurrentOperation, item);
             bool isAddRow = op == null;
             if (isAddRow)
                 op = NewOperation(item.Good, item.PriceOut == 0 ? item.Good.PriceOut : item.PriceOut, opData.Partner?.Discount ?? 0);
+            op.BeerTap = op.BeerTap ?? item.BeerTap;
+            foreach (GoodModifier modifier in TeltaRexData.Modifiers.Where(m => m.GoodID == item.Good.ID && modifiers.Contains(m.ModifierID)))
+            {
+                Good_v3 good = TeltaRexData.Goods.First(g => g.ID == modifier.ModifierID);
+                op.Modifiers.Add(new Item(good) { Quantity = modifier.Quantity, PriceOut = good.PriceOut });
+            }
 
             // Запрет продажи алкоголя по датам (FAlcoholSaleBan)
             if (!methodsOperations.CheckAlcoholSaleDates(op, out string banMessage))
@@ -456,12 +478,13 @@ namespace LormeVan
             }
 
             op.Quantity += item.Quantity > 0 ? item.Quantity : 1;
-            if (item.Mark != null)
+            // Марка, уже стоящая на позиции (кега разливного при новом наливе), второй раз не ставится
+            if (item.Mark != null && op.Marks?.Any(m => m.Value == item.Mark.Value) != true)
             {
                 op.Marks = op.Marks ?? new List<ItemMark>();
                 op.Marks.Add(item.Mark);
             }
-            op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity);
+            op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, op.Discount, op.Quantity) + op.Modifiers.Sum(m => m.PriceOut * m.Quantity);
 
             if (isAddRow)
                 bsCurrentOperation.Add(op);
@@ -546,6 +569,8 @@ namespace LormeVan
                     operHelper.AddRowRefundClient(op, ref roundSum, opData.Note);
                 else
                     operHelper.AddRowSale(op, ref roundSum, opData.Note);
+                foreach (Item modifier in op.Modifiers)
+                    operHelper.AddRowModifier(op, ref roundSum, modifier, opData.Note);
             }
 
             var data = new DataTemplate();
@@ -557,7 +582,11 @@ namespace LormeVan
 
             opData.Rest(cash - total);
             if (operHelper.Save() && Payments.AddPayment(opData, docNumber, total, (int)payType))
+            {
+                // Проданные марки списываются: кега разливного - на количество позиции
+                methodsOperations.UpdateStatusExsice(opData, bsCurrentOperation);
                 ApplicationLog.Add(AppLogs.MessageLog(string.Format(Lang.ОперацияЗавершенаУспешно, docNumber)));
+            }
             else
                 AppLogs.Warning(Lang.ВозниклаПроблемаССохранениемОперацииВБазуДанных);
 
