@@ -66,6 +66,8 @@ namespace LormeVan
             CreateControls();
             Shown += FShopStatic_Shown;
             FormClosed += FShopStatic_FormClosed;
+            KeyPreview = true;
+            KeyDown += FShopStatic_KeyDown;
         }
 
         private void CreateControls()
@@ -165,6 +167,51 @@ namespace LormeVan
             e.SuppressKeyPress = true;
             AddGood(tbSearch.Text.Trim());
             tbSearch.Clear();
+        }
+
+        /// <summary>
+        /// Горячие клавиши кассы (KeyPreview): своя клавиша товара добавляет товар, клавиша действия кассы - действие
+        /// </summary>
+        private void FShopStatic_KeyDown(object sender, KeyEventArgs e)
+        {
+            var modifiers = e.Control ? HotKeyModifiers.Control : HotKeyModifiers.None;
+            modifiers |= e.Alt ? HotKeyModifiers.Alt : HotKeyModifiers.None;
+            modifiers |= e.Shift ? HotKeyModifiers.Shift : HotKeyModifiers.None;
+            string hotKey = HotKeyConverter.Keys2String(e.KeyCode, modifiers);
+            Good_v3 good = GoodHotKeyHelper.FindGoodByHotKey(hotKey);
+            if (good != null)
+            {
+                AddGood(good.Code);
+                return;
+            }
+            // Действия, которых у кассы нет, не обрабатываются
+            switch (HotKeysManager.FindByValue(hotKey)?.Action)
+            {
+                case "CashPay":
+                    btnPay_Click(this, EventArgs.Empty);
+                    break;
+                case "CreditCartPay":
+                    btnPayCard_Click(this, EventArgs.Empty);
+                    break;
+                case "DeletePosition":
+                    btnDeleteRow_Click(this, EventArgs.Empty);
+                    break;
+                case "OpenAdvPanel":
+                    btnPanelAdv_Click(this, EventArgs.Empty);
+                    break;
+                case "OpenAndNewDeferReceipt":
+                    DoAction(EAdvPanelAction.OpenDeferReceipts);
+                    break;
+                case "SelectPartner":
+                    using (var f = new FSelectButton(3, opData))
+                        if (f.ShowDialog(this) == DialogResult.OK)
+                            opData.Partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == f.recordID) ?? opData.Partner;
+                    break;
+                // Действие под именем действия панели - как из панели
+                case string action when Enum.TryParse(action, out EAdvPanelAction panelAction):
+                    DoAction(panelAction);
+                    break;
+            }
         }
 
         private void btnPay_Click(object sender, EventArgs e)

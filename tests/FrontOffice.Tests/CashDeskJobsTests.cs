@@ -20,7 +20,7 @@ namespace FrontOffice.Tests
     /// to their windows and devices, the online mark check.
     /// </summary>
     [Collection("Front")]
-    public sealed class CashDeskJobsTests : IClassFixture<StandInServer>, IDisposable
+    public sealed partial class CashDeskJobsTests : IClassFixture<StandInServer>, IDisposable
     {
         private readonly FrontFixture front;
         private readonly StandInServer server;

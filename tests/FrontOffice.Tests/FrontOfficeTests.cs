@@ -52,6 +52,7 @@ namespace FrontOffice.Tests
             Object_v3.GetObjects();
             Organization_v3.GetOrganizations();
             Partner_v3.GetAll();
+            TeltaRexData.LoadConfiguration();
             Assert.True(VAT.GetAll());
             Assert.True(PriceGroup.GetAll());
             CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First();

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LormeVan.BusinesLogic;
+using LormeVan.UI;
+using TeltaRexShop.Tests;
+using Xunit;
+
+namespace FrontOffice.Tests
+{
+    /// <summary>
+    /// The cash desk's keys as the start loads them: a good's own key and the desk's action keys, pressed at the desk.
+    /// </summary>
+    public sealed partial class CashDeskJobsTests
+    {
+        /// <summary>A good given Ctrl+G in the key box of its card is added to the receipt by Ctrl+G at the desk.</summary>
+        [Fact]
+        public void GoodsOwnKeyAddsTheGood()
+        {
+            Good_v3 juice = front.NewGood("Сок томатный", 95m);
+            FGoodsEdit card = FGoodsEdit.Instance;
+            try
+            {
+                card.Init(juice, TypesChanges.Change);
+                card.Show();
+                // The «Другие» page of the main page, as clicks on their tabs open them.
+                Dialogs.Field<Krypton.Navigator.KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<Krypton.Navigator.KryptonPage>(card, "kpMain");
+                Dialogs.Field<Krypton.Navigator.KryptonNavigator>(card, "knCommon").SelectedPage = Dialogs.Field<Krypton.Navigator.KryptonPage>(card, "kpAdvanced");
+                Application.DoEvents();
+                Press(Dialogs.Field<Control>(card, "ktbHotKey"), "^g");
+                Assert.Equal("Ctrl+G", Dialogs.Field<Control>(card, "ktbHotKey").Text);
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, card.DialogResult);
+            }
+            finally
+            {
+                card.Close();
+            }
+
+            Press(Dialogs.Field<Control>(shop, "tbSearch"), "^g");
+
+            Assert.Equal(juice.ID, Assert.Single(Receipt()).Good.ID);
+        }
+
+        /// <summary>F9 pays the receipt in cash.</summary>
+        [Fact]
+        public void F9PaysTheReceiptInCash()
+        {
+            Scan(front.NewGood("Мёд липовый", 420m).Barcode);
+
+            Press(Dialogs.Field<Control>(shop, "tbSearch"), Keys.F9);
+
+            Assert.Empty(Receipt());
+            Payment_v2 payment = Assert.Single(Payments.Get((int)ECodeOperationType.Sale, ObjectId(), LastDoc(ECodeOperationType.Sale)));
+            Assert.Equal((int)ECodeTypePay.Cash, payment.PayType);
+            Assert.Equal(420m, payment.PaySum);
+        }
+
+        /// <summary>Ctrl+P opens the client picker; the client picked with its button becomes the receipt's partner.</summary>
+        [Fact]
+        public void CtrlPSetsThePickedClient()
+        {
+            var client = new Partner_v3 { DisplayName = "Соколова Анна", PrintName = "Соколова Анна" };
+            Assert.True(client.Add());
+
+            using (var dialogs = new Dialogs().On("FSelectButton", f =>
+                Dialogs.Click(Dialogs.Find<Control>(f, "flpMain").Controls.Cast<Control>().Single(b => client.ID.Equals(b.Tag)))))
+            {
+                Press(Dialogs.Field<Control>(shop, "tbSearch"), "^p");
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Assert.Equal(client.ID, Dialogs.Field<OperationData>(shop, "opData").Partner.ID);
+        }
+
+        /// <summary>Presses keys in a control, queued as the X server queues a user's keys for the window.</summary>
+        private static void Press(Control control, string keys)
+        {
+            control.Focus();
+            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Static;
+            typeof(SendKeys).GetMethod("Parse", any).Invoke(null, new object[] { keys });
+            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", any)
+                .Invoke(null, new object[] { control.Handle, typeof(SendKeys).GetField("keys", any).GetValue(null) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses a key in a control as its key message; Mono's X11 keyboard takes the F keys SendKeys names for letters.</summary>
+        private static void Press(Control control, Keys key)
+        {
+            control.Focus();
+            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x0100), (IntPtr)(int)key, IntPtr.Zero });
+            Application.DoEvents();
+        }
+    }
+}
