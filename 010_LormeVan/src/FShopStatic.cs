@@ -545,8 +545,8 @@ namespace LormeVan
             }
 
             op.Quantity += item.Quantity > 0 ? item.Quantity : 1;
-            // Марка, уже стоящая на позиции (кега разливного при новом наливе), второй раз не ставится
-            if (item.Mark != null && op.Marks?.Any(m => m.Value == item.Mark.Value) != true)
+            // Марка кеги ставится на позицию разливного один раз, при первом наливе из крана
+            if (item.Mark != null && (item.BeerTap == null || op.Marks == null))
             {
                 op.Marks = op.Marks ?? new List<ItemMark>();
                 op.Marks.Add(item.Mark);
