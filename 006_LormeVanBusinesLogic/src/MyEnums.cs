@@ -3301,7 +3301,6 @@ namespace LormeVan.BusinesLogic
         Shoes = 1520,
         AlcoholATO = 20,
         AlcoholMarked = 21,
-        NonAlcohol = 22,
         EATABLE_WEIGHT = 23,
         EATABLE_FILLED_WEIGHT = 24,
         FurSkin = 25, ClFur = 26, TobaccoLine = 27, // подтипы маркировки меха и табака (LormeVan.Modules.FrontOffice)

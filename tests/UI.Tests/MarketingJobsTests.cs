@@ -19,7 +19,8 @@ namespace UI.Tests
         private readonly ProgramDatabase database = new ProgramDatabase();
 
         /// <summary>
-        /// «Пивные краны» → «Создать»: FBeerTapEdit saves a tap of a beer picked in the goods dictionary at the only store;
+        /// «Пивные краны» → «Создать»: FBeerTapEdit refuses a bottled beer and saves a tap of a draught beer picked in the goods
+        /// dictionary at the only store;
         /// the cash desk, started as the program starts, offers «Контроль кранов» in «Ещё», whose FBeerTapControl lists
         /// the tap and connects a scanned keg mark to it; the tap keeps the mark, and its tile shows the keg's 50 litres at once.
         /// </summary>
@@ -29,7 +30,11 @@ namespace UI.Tests
             CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First(u => u.ID == 1);
             var beer = new Good_v3 { DisplayName = "Пиво светлое разливное", Barcode = "4600000000017", MeasureMain = "л" };
             Assert.True(beer.Add());
-            GoodProperty_v3.AddUpdate(beer.ID, ((int)EGoodSubType.Beer).ToString(), (int)EPropertyType.GoodType);
+            GoodProperty_v3.AddUpdate(beer.ID, ((int)EGoodSubType.DraftBeer).ToString(), (int)EPropertyType.GoodType);
+            var bottled = new Good_v3 { DisplayName = "Пиво светлое бутылочное", Barcode = "4600000000024", MeasureMain = "л" };
+            Assert.True(bottled.Add());
+            GoodProperty_v3.AddUpdate(bottled.ID, ((int)EGoodSubType.Beer).ToString(), (int)EPropertyType.GoodType);
+            Good_v3 picked = bottled;
             using (var dialogs = new Dialogs()
                 .On("FBeerTapEdit", card =>
                 {
@@ -38,9 +43,13 @@ namespace UI.Tests
                     Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
                     if (card.DialogResult != DialogResult.OK) card.Close();
                 })
-                .On("FDictionary", goods => { if (goods.Modal) DocumentMenuJobsTests.Pick(goods, beer.ID); }))
+                .On("FDictionary", goods => { if (goods.Modal) DocumentMenuJobsTests.Pick(goods, picked.ID); }))
             using (var taps = DictionaryJobsTests.Open(ECodeDataType.BeerTaps))
             {
+                Dialogs.Click(Dialogs.Field<Control>(taps, "kdbAdd"));
+                BeerTap.GetAll();
+                Assert.Empty(TeltaRexData.BeerTaps);
+                picked = beer;
                 Dialogs.Click(Dialogs.Field<Control>(taps, "kdbAdd"));
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
             }

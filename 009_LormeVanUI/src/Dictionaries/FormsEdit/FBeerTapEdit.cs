@@ -87,7 +87,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
                 }
 
                 Good_v3 good = (Good_v3)fd.selectedItems[0];
-                if (good.Property.GoodSubType != EGoodSubType.Beer && good.Property.GoodSubType != EGoodSubType.NonAlcohol)
+                if (good.Property.GoodSubType != EGoodSubType.DraftBeer && good.Property.GoodSubType != EGoodSubType.DraftNonAlcohol)
                 {
                     AppLogs.MessageLog($"Нельзя добавить товар, который не имеет тип [{Lang.DraftBeer}] или [{Lang.DraftNonAlcohol}]", ELogStatus.Critical);
                     return;
