@@ -455,6 +455,12 @@ namespace LormeVan
                     if (good == null) continue;
                     Operation op = NewOperation(good, detail.PriceOut, detail.Discount, detail.Quantity);
                     op.Marks = detail.Marks;
+                    foreach (ReceiptModifier modifier in detail.Modifiers ?? new List<ReceiptModifier>())
+                    {
+                        Good_v3 modifierGood = TeltaRexData.Goods.First(g => g.ID == modifier.GoodID);
+                        op.Modifiers.Add(new Item(modifierGood) { Quantity = modifier.Quantity, PriceOut = modifierGood.PriceOut });
+                    }
+                    op.GoodTotal += op.Modifiers.Sum(m => m.PriceOut * m.Quantity);
                     bsCurrentOperation.Add(op);
                 }
                 CalcTotal();

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LormeVan;
 using LormeVan.BusinesLogic;
+using LormeVan.Modules.FrontOffice.Models;
 using TeltaRexShop.Tests;
 using Xunit;
 
@@ -86,6 +87,44 @@ namespace FrontOffice.Tests
             Assert.Equal(-1m, GoodStore.Get(latte.ID, 0, objectId));
             Assert.Equal(-1m, GoodStore.Get(caramel.ID, 0, objectId));
             Assert.Equal(0m, GoodStore.Get(vanilla.ID, 0, objectId));
+        }
+
+        /// <summary>F2: a good with a checked modifier put aside as a new receipt in the deferred receipts' picker, then taken back
+        /// with the receipt's button, comes back with its modifier and its total with it.</summary>
+        [Fact]
+        public void DeferredReceiptComesBackWithTheCheckedModifier()
+        {
+            Good_v3 coffee = front.NewGood("Кофе", 150m);
+            Good_v3 syrup = front.NewGood("Сироп", 30m);
+            Assert.True(new GoodModifier(coffee.ID, syrup.ID, 1m).Add());
+            Assert.True(GoodModifier.GetAll());
+            Control search = Dialogs.Field<Control>(shop, "tbSearch");
+            Operation before;
+            using (var dialogs = new Dialogs().On("FSelectButton", picker =>
+            {
+                Dialogs.Click(Dialogs.Find<FlowLayoutPanel>(picker, "flpMain").Controls.OfType<CheckBox>().Single());
+                Dialogs.Click(Dialogs.Find<Control>(picker, "btnMultiAction"));
+            }))
+            {
+                Scan(coffee.Barcode);
+                before = Receipt().Single();
+
+                dialogs.On("FSelectButton", picker => Dialogs.Click(Dialogs.Find<Control>(picker, "btnMultiAction")));
+                Press(search, Keys.F2);
+                Assert.Empty(Receipt());
+
+                dialogs.On("FSelectButton", picker => Dialogs.Click(Dialogs.Find<FlowLayoutPanel>(picker, "flpMain").Controls.Cast<Control>()
+                    .First(b => ((DeferReceipt)b.Tag).receiptDetails.Any(d => d.GoodID == coffee.ID))));
+                Press(search, Keys.F2);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Operation line = Receipt().Single();
+            Assert.Equal(180m, before.GoodTotal);
+            Assert.Equal(before.GoodTotal, line.GoodTotal);
+            Assert.Equal(before.Modifiers.Select(m => (m.Good.ID, m.Quantity)), line.Modifiers.Select(m => (m.Good.ID, m.Quantity)));
+            Assert.Equal(syrup.ID, line.Modifiers.Single().Good.ID);
+            Assert.Equal("180.00", Dialogs.Field<Label>(shop, "lblTotal").Text);
         }
     }
 }
