@@ -319,25 +319,32 @@ namespace LormeVan
                 ActiveControl = tcPages;
                 tcPages.TabPages.Remove(page);
                 page.Dispose();
+                // Mono оставляет выбранный номер вкладки прежним, не показывая вкладку, которая встала на место закрытой
+                tcPages.SelectedTab?.Show();
             };
             form.Show();
         }
 
         /// <summary>
-        /// Меню вкладок: правой кнопкой только на заголовках, внутри вкладки открывается лишь меню её формы
+        /// Меню вкладок: правой кнопкой только на заголовках, внутри вкладки открывается лишь меню её формы;
+        /// меню действует на вкладку, по заголовку которой щёлкнули
         /// </summary>
         private void tcPages_MouseUp(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && Enumerable.Range(0, tcPages.TabCount).Any(i => tcPages.GetTabRect(i).Contains(e.Location)))
+            TabPage page = Enumerable.Range(0, tcPages.TabCount).Where(i => tcPages.GetTabRect(i).Contains(e.Location)).Select(i => tcPages.TabPages[i]).FirstOrDefault();
+            if (e.Button == MouseButtons.Right && page != null)
+            {
+                cmsPages.Tag = page;
                 cmsPages.Show(tcPages, e.Location);
+            }
         }
 
         private void tsmiClosePage_Click(object sender, EventArgs e)
         {
-            if (tcPages.SelectedTab == null || tcPages.SelectedTab.Controls.Count == 0)
+            if (!(cmsPages.Tag is TabPage page) || page.Controls.Count == 0)
                 return;
 
-            ((Form)tcPages.SelectedTab.Controls[0]).Close();
+            ((Form)page.Controls[0]).Close();
         }
 
         #endregion

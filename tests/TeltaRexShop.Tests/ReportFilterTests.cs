@@ -179,7 +179,10 @@ namespace TeltaRexShop.Tests
             Assert.Equal(System.Drawing.Color.Red, colour);
         }
 
-        /// <summary>A right-click on a report row opens the row's menu alone; one on the tab's header opens «Закрыть вкладку», whose click closes the tab.</summary>
+        /// <summary>
+        /// A right-click on a report row opens the row's menu alone; one on a tab's header opens «Закрыть вкладку», whose click
+        /// closes that tab, and the tab selected then shows its form.
+        /// </summary>
         [Fact]
         public void TabMenuOpensOnTabHeaderOnly()
         {
@@ -189,7 +192,7 @@ namespace TeltaRexShop.Tests
             Sell(NewGood("Чай " + tag), NewPartner("Покупатель " + tag), DateTime.Now);
             string listed = ListSalesReport();
             bool[] overRow = null, overHeader = null;
-            bool closed = false;
+            bool closed = false, kept = false, shown = false;
             using (var dialogs = new Dialogs()
                 .On("FAuthorization", f =>
                 {
@@ -211,11 +214,23 @@ namespace TeltaRexShop.Tests
                     rowMenu.Close();
                     tabMenu.Close();
 
-                    RightClick(pages, pages.GetTabRect(pages.SelectedIndex));
+                    // The report's header is right-clicked while the scheduler's page is selected.
+                    Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    TabPage scheduler = pages.SelectedTab;
+                    RightClick(pages, pages.GetTabRect(0));
                     overHeader = new[] { rowMenu.Visible, tabMenu.Visible };
                     Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
                     Application.DoEvents();
                     closed = !pages.TabPages.Contains(page);
+                    kept = pages.TabPages.Contains(scheduler);
+
+                    // The first of two tabs, selected by a click on its header, is closed: the other one shows its form.
+                    Form goods = Dialogs.OpenFromMenu(main, "tsmiDictionaries", "tsmiGoods");
+                    LeftClick(pages, pages.GetTabRect(0));
+                    RightClick(pages, pages.GetTabRect(0));
+                    Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
+                    Application.DoEvents();
+                    shown = !pages.TabPages.Contains(scheduler) && goods.Visible;
                     main.Close();
                 }))
             {
@@ -228,6 +243,8 @@ namespace TeltaRexShop.Tests
             Assert.Equal(new[] { true, false }, overRow);
             Assert.Equal(new[] { false, true }, overHeader);
             Assert.True(closed);
+            Assert.True(kept);
+            Assert.True(shown);
         }
 
         /// <summary>A double-click on the partner in the partners' picker.</summary>
@@ -263,6 +280,18 @@ namespace TeltaRexShop.Tests
             var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x204, (IntPtr)2, lParam) });
             wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, lParam) });
+            Application.DoEvents();
+        }
+
+        /// <summary>A left click in the middle of a place of a control: WM_LBUTTONDOWN and WM_LBUTTONUP through its window procedure.</summary>
+        private static void LeftClick(Control control, System.Drawing.Rectangle place)
+        {
+            var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
+            Cursor.Position = control.PointToScreen(at);
+            var lParam = (IntPtr)((at.Y << 16) | at.X);
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x201, (IntPtr)1, lParam) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x202, IntPtr.Zero, lParam) });
             Application.DoEvents();
         }
 
