@@ -100,9 +100,9 @@ namespace TeltaRexShop.Tests
         }
 
         /// <summary>
-        /// M15: a row of «Продажи за период» opens its good's card; a right-click on one of the rows selected keeps them, so
-        /// «Создать операцию» makes a document of their goods with the report's quantities; a right-click on a column's
-        /// header opens the column's menu, whose colour goes to that column.
+        /// M15: a row of «Продажи за период» opens its good's card; a right-click on one of the rows selected, the current one
+        /// or another, keeps them, so «Создать операцию» makes a document of their goods with the report's quantities; a
+        /// right-click on a column's header opens the column's menu, whose colour goes to that column.
         /// </summary>
         [Fact]
         public void SalesReportRowsOpenGoodAndMakeOperation()
@@ -115,7 +115,7 @@ namespace TeltaRexShop.Tests
             Sell(goods[0], buyer, DateTime.Now, 3);
             Sell(goods[1], buyer, DateTime.Now, 2);
             string listed = ListSalesReport();
-            string[] lines = null;
+            string[] lines = null, linesOffCurrent = null;
             string card = null;
             int column = -1, menuColumn = -2;
             System.Drawing.Color colour = System.Drawing.Color.Empty;
@@ -143,14 +143,21 @@ namespace TeltaRexShop.Tests
                     var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
 
                     // Ctrl+A selects both rows (each a sale of its own), and the menu of a right mouse button pressed and let go
-                    // on one makes the new document.
-                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
-                    Choose(preview, grid, 0, "tsmiCreateOperations");
-                    Application.DoEvents();
-                    var document = (FOperations)Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0];
-                    lines = Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0)
-                        .OrderBy(o => o.Good.ID).Select(o => o.Good.ID + " x" + o.Quantity.ToString("0.###")).ToArray();
+                    // on one makes the new document: on the current row, and on the first row when Down has made the second current.
+                    var key = typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Func<string[]> make = () =>
+                    {
+                        Choose(preview, grid, 0, "tsmiCreateOperations");
+                        Application.DoEvents();
+                        var document = (FOperations)Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0];
+                        return Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0)
+                            .OrderBy(o => o.Good.ID).Select(o => o.Good.ID + " x" + o.Quantity.ToString("0.###")).ToArray();
+                    };
+                    key.Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+                    lines = make();
+                    key.Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) });
+                    key.Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+                    linesOffCurrent = make();
 
                     Choose(preview, grid, 0, "tsmiOpenGood");
 
@@ -174,6 +181,7 @@ namespace TeltaRexShop.Tests
 
             File.Delete(listed);
             Assert.Equal(new[] { goods[0].ID + " x3", goods[1].ID + " x2" }, lines);
+            Assert.Equal(new[] { goods[0].ID + " x3", goods[1].ID + " x2" }, linesOffCurrent);
             Assert.Equal(goods[0].DisplayName, card);
             Assert.Equal(column, menuColumn);
             Assert.Equal(System.Drawing.Color.Red, colour);

@@ -511,7 +511,7 @@ namespace LormeVan.UI.Reports
 
                 #endregion
                 dgvReport.CellMouseClick += dgvReport_CellMouseClick;
-                dgvReport.CellMouseDown += dgvReport_CellMouseDown;
+                dgvReport.MouseDown += dgvReport_MouseDown;
                 // Mono's grid raises only ColumnHeaderMouseClick for a click on a column header, where .NET raises
                 // CellMouseClick too.
                 if (Type.GetType("Mono.Runtime") != null) dgvReport.ColumnHeaderMouseClick += dgvReport_CellMouseClick;

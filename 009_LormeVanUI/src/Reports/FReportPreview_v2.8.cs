@@ -115,14 +115,16 @@ namespace LormeVan.UI.Reports
             }
         }
 
-        // Rows selected when the right mouse button goes down on one of them. Mono's grid selects on a mouse-down of any
-        // button, dropping the other selected rows, and selects the row again when its current cell is set; .NET leaves
-        // the selection to the left button, so the right-click's menu works on every selected row.
+        // Rows selected when the right mouse button goes down on one of them, taken on the grid's MouseDown: Mono's grid
+        // raises it before it selects on a mouse-down of any button, dropping the other selected rows (CellMouseDown comes
+        // after that), and selects the row again when its current cell is set; .NET leaves the selection to the left
+        // button, so the right-click's menu works on every selected row.
         private DataGridViewRow[] rowsSelectedOnRightDown = new DataGridViewRow[0];
 
-        private void dgvReport_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        private void dgvReport_MouseDown(object sender, MouseEventArgs e)
         {
-            rowsSelectedOnRightDown = e.Button == MouseButtons.Right && e.RowIndex >= 0 && dgvReport.Rows[e.RowIndex].Selected
+            int rowIndex = dgvReport.HitTest(e.X, e.Y).RowIndex;
+            rowsSelectedOnRightDown = e.Button == MouseButtons.Right && rowIndex >= 0 && dgvReport.Rows[rowIndex].Selected
                 ? dgvReport.SelectedRows.Cast<DataGridViewRow>().ToArray() : new DataGridViewRow[0];
         }
 
@@ -169,6 +171,8 @@ namespace LormeVan.UI.Reports
         {
             if (!isChangeColumn) return;
             dgvReport.Columns[dgvReport.CurrentCell.ColumnIndex].DefaultCellStyle.BackColor = kcmBackColor.SelectedColor;
+            // Mono's grid does not repaint a column when its style changes, .NET's does.
+            dgvReport.InvalidateColumn(dgvReport.CurrentCell.ColumnIndex);
         }
 
         private void kcmchbEnableAlternStyle_CheckedChanged(object sender, EventArgs e)
@@ -181,6 +185,7 @@ namespace LormeVan.UI.Reports
         {
             if (!isChangeColumn) return;
             dgvReport.Columns[dgvReport.CurrentCell.ColumnIndex].DefaultCellStyle.ForeColor = kcmFontColor.SelectedColor;
+            dgvReport.InvalidateColumn(dgvReport.CurrentCell.ColumnIndex);
         }
 
         private void BuildTotalPanel_v2()
