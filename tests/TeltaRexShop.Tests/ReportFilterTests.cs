@@ -163,7 +163,7 @@ namespace TeltaRexShop.Tests
 
                     // A right-click on the partner's header opens the column menu, whose red under «ЦветСтолбца» paints that column.
                     column = grid.Columns["partner"].Index;
-                    RightClick(grid, grid.GetCellDisplayRectangle(column, -1, false));
+                    MouseClick(grid, grid.GetCellDisplayRectangle(column, -1, false), MouseButtons.Right);
                     var menu = Dialogs.Field<ContextMenuStrip>(Dialogs.Field<KryptonContextMenu>(preview, "kcmColumnProp"), "strip");
                     if (menu?.Visible == true)
                     {
@@ -217,7 +217,7 @@ namespace TeltaRexShop.Tests
                     var tabMenu = Dialogs.Field<ContextMenuStrip>(main, "cmsPages");
                     TabPage page = pages.SelectedTab;
 
-                    RightClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, 0, false));
+                    MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, 0, false), MouseButtons.Right);
                     overRow = new[] { rowMenu.Visible, tabMenu.Visible };
                     rowMenu.Close();
                     tabMenu.Close();
@@ -225,7 +225,7 @@ namespace TeltaRexShop.Tests
                     // The report's header is right-clicked while the scheduler's page is selected.
                     Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
                     TabPage scheduler = pages.SelectedTab;
-                    RightClick(pages, pages.GetTabRect(0));
+                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
                     overHeader = new[] { rowMenu.Visible, tabMenu.Visible };
                     Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
                     Application.DoEvents();
@@ -234,8 +234,8 @@ namespace TeltaRexShop.Tests
 
                     // The first of two tabs, selected by a click on its header, is closed: the other one shows its form.
                     Form goods = Dialogs.OpenFromMenu(main, "tsmiDictionaries", "tsmiGoods");
-                    LeftClick(pages, pages.GetTabRect(0));
-                    RightClick(pages, pages.GetTabRect(0));
+                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Left);
+                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
                     Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
                     Application.DoEvents();
                     shown = !pages.TabPages.Contains(scheduler) && goods.Visible;
@@ -268,7 +268,7 @@ namespace TeltaRexShop.Tests
         /// <summary>A right-click on a row's date shows the report's menu, whose item is clicked.</summary>
         private static void Choose(Form preview, DataGridView grid, int row, string item)
         {
-            RightClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, row, false));
+            MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, row, false), MouseButtons.Right);
             Application.DoEvents();
             var menuItem = Dialogs.Field<ToolStripMenuItem>(preview, item);
             Assert.True(menuItem.Available, item + " is not in the menu");
@@ -276,30 +276,19 @@ namespace TeltaRexShop.Tests
         }
 
         /// <summary>
-        /// A right-click in the middle of a place of a control as Mono's X11 driver delivers it: the pointer moves there,
-        /// then WM_RBUTTONDOWN (the right button held) and WM_RBUTTONUP go through the control's window procedure, whose
-        /// button-up handling sends WM_CONTEXTMENU on.
+        /// A click in the middle of a place of a control as Mono's X11 driver delivers it: the pointer moves there, then the
+        /// button's down message (the button held) and its up message go through the control's window procedure, whose
+        /// right button-up handling sends WM_CONTEXTMENU on.
         /// </summary>
-        private static void RightClick(Control control, System.Drawing.Rectangle place)
+        private static void MouseClick(Control control, System.Drawing.Rectangle place, MouseButtons button)
         {
             var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
             Cursor.Position = control.PointToScreen(at);
             var lParam = (IntPtr)((at.Y << 16) | at.X);
+            int down = button == MouseButtons.Left ? 0x201 : 0x204;
             var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x204, (IntPtr)2, lParam) });
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, lParam) });
-            Application.DoEvents();
-        }
-
-        /// <summary>A left click in the middle of a place of a control: WM_LBUTTONDOWN and WM_LBUTTONUP through its window procedure.</summary>
-        private static void LeftClick(Control control, System.Drawing.Rectangle place)
-        {
-            var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
-            Cursor.Position = control.PointToScreen(at);
-            var lParam = (IntPtr)((at.Y << 16) | at.X);
-            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x201, (IntPtr)1, lParam) });
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x202, IntPtr.Zero, lParam) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), lParam) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down + 1, IntPtr.Zero, lParam) });
             Application.DoEvents();
         }
 
