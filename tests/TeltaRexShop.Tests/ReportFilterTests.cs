@@ -100,9 +100,9 @@ namespace TeltaRexShop.Tests
         }
 
         /// <summary>
-        /// M15: a row of «Продажи за период» opens its good's card; a right-click on one of the rows selected keeps them, so
-        /// «Создать операцию» makes a document of their goods with the report's quantities; a right-click on a column's
-        /// header opens the column's menu, whose colour goes to that column.
+        /// M15: a row of «Продажи за период» opens its good's card; a right-click on one of the rows selected, the current one
+        /// or another, keeps them, so «Создать операцию» makes a document of their goods with the report's quantities; a
+        /// right-click on a column's header opens the column's menu, whose colour goes to that column.
         /// </summary>
         [Fact]
         public void SalesReportRowsOpenGoodAndMakeOperation()
@@ -115,7 +115,7 @@ namespace TeltaRexShop.Tests
             Sell(goods[0], buyer, DateTime.Now, 3);
             Sell(goods[1], buyer, DateTime.Now, 2);
             string listed = ListSalesReport();
-            string[] lines = null;
+            string[] lines = null, linesOffCurrent = null;
             string card = null;
             int column = -1, menuColumn = -2;
             System.Drawing.Color colour = System.Drawing.Color.Empty;
@@ -143,20 +143,27 @@ namespace TeltaRexShop.Tests
                     var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
 
                     // Ctrl+A selects both rows (each a sale of its own), and the menu of a right mouse button pressed and let go
-                    // on one makes the new document.
-                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
-                    Choose(preview, grid, 0, "tsmiCreateOperations");
-                    Application.DoEvents();
-                    var document = (FOperations)Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0];
-                    lines = Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0)
-                        .OrderBy(o => o.Good.ID).Select(o => o.Good.ID + " x" + o.Quantity.ToString("0.###")).ToArray();
+                    // on one makes the new document: on the current row, and on the first row when Down has made the second current.
+                    var key = typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Func<string[]> make = () =>
+                    {
+                        Choose(preview, grid, 0, "tsmiCreateOperations");
+                        Application.DoEvents();
+                        var document = (FOperations)Dialogs.Field<TabControl>(main, "tcPages").SelectedTab.Controls[0];
+                        return Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0)
+                            .OrderBy(o => o.Good.ID).Select(o => o.Good.ID + " x" + o.Quantity.ToString("0.###")).ToArray();
+                    };
+                    key.Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+                    lines = make();
+                    key.Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) });
+                    key.Invoke(grid, new object[] { new KeyEventArgs(Keys.A | Keys.Control) });
+                    linesOffCurrent = make();
 
                     Choose(preview, grid, 0, "tsmiOpenGood");
 
                     // A right-click on the partner's header opens the column menu, whose red under «ЦветСтолбца» paints that column.
                     column = grid.Columns["partner"].Index;
-                    RightClick(grid, grid.GetCellDisplayRectangle(column, -1, false));
+                    MouseClick(grid, grid.GetCellDisplayRectangle(column, -1, false), MouseButtons.Right);
                     var menu = Dialogs.Field<ContextMenuStrip>(Dialogs.Field<KryptonContextMenu>(preview, "kcmColumnProp"), "strip");
                     if (menu?.Visible == true)
                     {
@@ -174,12 +181,16 @@ namespace TeltaRexShop.Tests
 
             File.Delete(listed);
             Assert.Equal(new[] { goods[0].ID + " x3", goods[1].ID + " x2" }, lines);
+            Assert.Equal(new[] { goods[0].ID + " x3", goods[1].ID + " x2" }, linesOffCurrent);
             Assert.Equal(goods[0].DisplayName, card);
             Assert.Equal(column, menuColumn);
             Assert.Equal(System.Drawing.Color.Red, colour);
         }
 
-        /// <summary>A right-click on a report row opens the row's menu alone; one on the tab's header opens «Закрыть вкладку», whose click closes the tab.</summary>
+        /// <summary>
+        /// A right-click on a report row opens the row's menu alone; one on a tab's header opens «Закрыть вкладку», whose click
+        /// closes that tab, and the tab selected then shows its form.
+        /// </summary>
         [Fact]
         public void TabMenuOpensOnTabHeaderOnly()
         {
@@ -189,7 +200,7 @@ namespace TeltaRexShop.Tests
             Sell(NewGood("Чай " + tag), NewPartner("Покупатель " + tag), DateTime.Now);
             string listed = ListSalesReport();
             bool[] overRow = null, overHeader = null;
-            bool closed = false;
+            bool closed = false, kept = false, shown = false;
             using (var dialogs = new Dialogs()
                 .On("FAuthorization", f =>
                 {
@@ -206,16 +217,28 @@ namespace TeltaRexShop.Tests
                     var tabMenu = Dialogs.Field<ContextMenuStrip>(main, "cmsPages");
                     TabPage page = pages.SelectedTab;
 
-                    RightClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, 0, false));
+                    MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, 0, false), MouseButtons.Right);
                     overRow = new[] { rowMenu.Visible, tabMenu.Visible };
                     rowMenu.Close();
                     tabMenu.Close();
 
-                    RightClick(pages, pages.GetTabRect(pages.SelectedIndex));
+                    // The report's header is right-clicked while the scheduler's page is selected.
+                    Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    TabPage scheduler = pages.SelectedTab;
+                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
                     overHeader = new[] { rowMenu.Visible, tabMenu.Visible };
                     Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
                     Application.DoEvents();
                     closed = !pages.TabPages.Contains(page);
+                    kept = pages.TabPages.Contains(scheduler);
+
+                    // The first of two tabs, selected by a click on its header, is closed: the other one shows its form.
+                    Form goods = Dialogs.OpenFromMenu(main, "tsmiDictionaries", "tsmiGoods");
+                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Left);
+                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
+                    Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
+                    Application.DoEvents();
+                    shown = !pages.TabPages.Contains(scheduler) && goods.Visible;
                     main.Close();
                 }))
             {
@@ -228,6 +251,8 @@ namespace TeltaRexShop.Tests
             Assert.Equal(new[] { true, false }, overRow);
             Assert.Equal(new[] { false, true }, overHeader);
             Assert.True(closed);
+            Assert.True(kept);
+            Assert.True(shown);
         }
 
         /// <summary>A double-click on the partner in the partners' picker.</summary>
@@ -243,7 +268,7 @@ namespace TeltaRexShop.Tests
         /// <summary>A right-click on a row's date shows the report's menu, whose item is clicked.</summary>
         private static void Choose(Form preview, DataGridView grid, int row, string item)
         {
-            RightClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, row, false));
+            MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, row, false), MouseButtons.Right);
             Application.DoEvents();
             var menuItem = Dialogs.Field<ToolStripMenuItem>(preview, item);
             Assert.True(menuItem.Available, item + " is not in the menu");
@@ -251,18 +276,19 @@ namespace TeltaRexShop.Tests
         }
 
         /// <summary>
-        /// A right-click in the middle of a place of a control as Mono's X11 driver delivers it: the pointer moves there,
-        /// then WM_RBUTTONDOWN (the right button held) and WM_RBUTTONUP go through the control's window procedure, whose
-        /// button-up handling sends WM_CONTEXTMENU on.
+        /// A click in the middle of a place of a control as Mono's X11 driver delivers it: the pointer moves there, then the
+        /// button's down message (the button held) and its up message go through the control's window procedure, whose
+        /// right button-up handling sends WM_CONTEXTMENU on.
         /// </summary>
-        private static void RightClick(Control control, System.Drawing.Rectangle place)
+        private static void MouseClick(Control control, System.Drawing.Rectangle place, MouseButtons button)
         {
             var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
             Cursor.Position = control.PointToScreen(at);
             var lParam = (IntPtr)((at.Y << 16) | at.X);
+            int down = button == MouseButtons.Left ? 0x201 : 0x204;
             var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x204, (IntPtr)2, lParam) });
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x205, IntPtr.Zero, lParam) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), lParam) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down + 1, IntPtr.Zero, lParam) });
             Application.DoEvents();
         }
 
