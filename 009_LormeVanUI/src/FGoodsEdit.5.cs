@@ -341,8 +341,9 @@ namespace LormeVan.UI
             lblWeightBrutto.Text = string.Format(Lang.ВесБрутто, 0);
             lblWeightNetto.Text = string.Format(Lang.ВесСУчётомПотерь, 0);
 
-            bsModifiers.DataSource = null;
+            // Under Mono the grid is unbound first: a list reset under it after a row was added throws.
             dgvModifiers.DataSource = null;
+            bsModifiers.DataSource = null;
 
             bsGoodsBarcodes.DataSource = null;
             dgvBarcodeList.DataSource = null;

@@ -70,6 +70,10 @@ namespace LormeVan.UI
                     }
                 }
 
+                // Under Mono the grid's reset below cancels the row still being added, or leaves it blank:
+                // the row is committed and left first.
+                bsModifiers.EndEdit();
+                dgvModifiers.CurrentCell = null;
                 // Refreshes the displayed values after the rows were changed in place.
                 bsModifiers.ResetBindings(false);
 

@@ -141,6 +141,48 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>
+        /// FGoodsEdit opened from the goods dictionary: its «Модификаторы» page shows the good picked through the row's «...» as one
+        /// row with its name and unit, and «Сохранить и закрыть» closes the card with the modifier stored.
+        /// </summary>
+        [Fact]
+        public void GoodsCardSavesPickedModifier()
+        {
+            var good = new Good_v3 { DisplayName = "Чай чёрный" };
+            var modifier = new Good_v3 { DisplayName = "Лимон долька", MeasureMain = "шт" };
+            Assert.True(good.Add() && modifier.Add());
+            TeltaRexData.LoadGoods();
+            Form card = null;
+            using (var dictionary = DictionaryJobsTests.Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs()
+                .On("FDictionary", picker => { if (picker != dictionary) Pick(picker, modifier.ID); })
+                .On("FGoodsEdit", form =>
+                {
+                    card = form;
+                    Open(form, "knMain", "kpModifiers");
+                    var grid = Field<DataGridView>(form, "dgvModifiers");
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["colModifierOpen"];
+                    Invoke(form, "dgvModifiers_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["colModifierOpen"].Index, grid.CurrentCell.RowIndex));
+                    var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => "Лимон долька".Equals(r.Cells["colModifierName"].FormattedValue));
+                    Assert.Equal("шт", row.Cells["colModifierMeasure"].FormattedValue);
+                    Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                }))
+            {
+                DictionaryJobsTests.Select(dictionary, good.ID);
+                Invoke(dictionary, "tsbEdit_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Assert.False(card.Visible);
+            using (var con = new Npgsql.NpgsqlConnection(database.ConnectionString))
+            using (var cmd = new Npgsql.NpgsqlCommand("SELECT modifierid FROM goodsmodifiers WHERE goodid = @good", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("good", good.ID);
+                Assert.Equal(modifier.ID, cmd.ExecuteScalar());
+            }
+        }
+
         /// <summary>FPartnersEdit saves a new partner with the names and phone typed into its card.</summary>
         [Fact]
         public void PartnerCardSavesNewPartner()

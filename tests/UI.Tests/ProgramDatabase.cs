@@ -49,10 +49,11 @@ namespace UI.Tests
             Table.GetTables_v2();
             TeltaRexData.LoadConfiguration();
             TeltaRexData.LoadGoods();
-            // A new database has no loyalty rules or analogs; the lists of an earlier test's database are not reloaded when empty.
+            // A new database has no loyalty rules, analogs or modifiers; the lists of an earlier test's database are not reloaded when empty.
             TeltaRexData.LoyaltyRules.Clear();
             TeltaRexData.LoyaltyRules.OriginalList.Clear();
             TeltaRexData.Analogs.Clear();
+            TeltaRexData.Modifiers.Clear();
         }
 
         public string ConnectionString => model.ConnectionString;
