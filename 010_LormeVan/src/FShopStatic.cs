@@ -348,6 +348,15 @@ namespace LormeVan
         }
 
         /// <summary>
+        /// Модификатор позиции: товар модификатора по его цене продажи
+        /// </summary>
+        private static Item NewModifier(int goodId, decimal quantity)
+        {
+            Good_v3 good = TeltaRexData.Goods.First(g => g.ID == goodId);
+            return new Item(good) { Quantity = quantity, PriceOut = good.PriceOut };
+        }
+
+        /// <summary>
         /// Выдача готовых блюд: готовые блюда открытых заказов объекта (без допов), отмеченные - «Выдан» вместе с их допами
         /// </summary>
         private void IssueReadyDishes()
@@ -456,10 +465,7 @@ namespace LormeVan
                     Operation op = NewOperation(good, detail.PriceOut, detail.Discount, detail.Quantity);
                     op.Marks = detail.Marks;
                     foreach (ReceiptModifier modifier in detail.Modifiers ?? new List<ReceiptModifier>())
-                    {
-                        Good_v3 modifierGood = TeltaRexData.Goods.First(g => g.ID == modifier.GoodID);
-                        op.Modifiers.Add(new Item(modifierGood) { Quantity = modifier.Quantity, PriceOut = modifierGood.PriceOut });
-                    }
+                        op.Modifiers.Add(NewModifier(modifier.GoodID, modifier.Quantity));
                     op.GoodTotal += op.Modifiers.Sum(m => m.PriceOut * m.Quantity);
                     bsCurrentOperation.Add(op);
                 }
@@ -537,10 +543,7 @@ namespace LormeVan
                 op = NewOperation(item.Good, item.PriceOut == 0 ? item.Good.PriceOut : item.PriceOut, opData.Partner?.Discount ?? 0);
             op.BeerTap = op.BeerTap ?? item.BeerTap;
             foreach (GoodModifier modifier in TeltaRexData.Modifiers.Where(m => m.GoodID == item.Good.ID && modifiers.Contains(m.ModifierID)))
-            {
-                Good_v3 good = TeltaRexData.Goods.First(g => g.ID == modifier.ModifierID);
-                op.Modifiers.Add(new Item(good) { Quantity = modifier.Quantity, PriceOut = good.PriceOut });
-            }
+                op.Modifiers.Add(NewModifier(modifier.ModifierID, modifier.Quantity));
 
             // Запрет продажи алкоголя по датам (FAlcoholSaleBan)
             if (!methodsOperations.CheckAlcoholSaleDates(op, out string banMessage))
