@@ -249,6 +249,8 @@ namespace LormeVan.UI
                 // navigation, despite its name.
                 bsDictionary.CurrentItemChanged -= BsDictionary_PositionChanged;
                 bsDictionary.CurrentItemChanged += BsDictionary_PositionChanged;
+                // Mono raises no CurrentItemChanged when the list gets its first row or is emptied.
+                bsDictionary.ListChanged += (s, e) => CheckButtons();
 
                 // These Krypton menu items reuse the tsmi* click handlers, so both menus run the
                 // same code.

@@ -106,18 +106,46 @@ namespace UI.Tests
         }
 
         /// <summary>
-        /// «Оборудование» → «Создать»: FEquipmentEdit saves a cash register (type, serial number, model, warranty date,
-        /// status «Скрытый», owner and ФН); the dictionary lists it, and «Изменить» opens the card with those values and
+        /// «Оборудование» → «Создать»: in the empty dictionary FEquipmentEdit saves a ФН, and «Изменить», enabled once it
+        /// is listed, opens its card. Then the card saves a cash register (type, serial number, model, warranty date,
+        /// status «Скрытый», owner and that ФН); the dictionary lists it, and «Изменить» opens the card with those values and
         /// saves a new model as a receipt printer, whose layout the card then shows.
         /// </summary>
         [Fact]
         public void EquipmentCreatedAndReopened()
         {
-            string shown = null, layout = null;
+            string shown = null, layout = null, fnShown = null;
+            using (var dialogs = new Dialogs().On("FEquipmentEdit", card =>
+            {
+                var model = Dialogs.Find<Control>(card, "tbModel");
+                if (model.Text.Length > 0)
+                {
+                    fnShown = model.Text;
+                    card.Close();
+                    return;
+                }
+                var type = Dialogs.Find<ComboBox>(card, "cbType");
+                type.SelectedIndex = (int)EEquipmentType.FN;
+                Dialogs.Invoke(card, "cbType_SelectionChangeCommitted", type, EventArgs.Empty);
+                Dialogs.Find<Control>(card, "tbSerialNumber").Text = "7380440700012345";
+                model.Text = "ФН-1.1М";
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+            }))
+            using (var form = Open(ECodeDataType.Equipment))
+            {
+                var edit = Dialogs.Field<Control>(form, "kbEdit");
+                Assert.Equal((0, false), (Listed(form).Length, edit.Enabled));
+                Dialogs.Click(Dialogs.Field<Control>(form, "kdbAdd"));
+                Assert.True(edit.Enabled);
+                Dialogs.Click(edit);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Assert.Equal("ФН-1.1М", fnShown);
+            Equipment fn = TeltaRexData.Equipment.Single();
+
             // The owner and the linked ФН are picked in their dictionaries with Enter (the equipment dictionary itself is not modal).
             var owner = new Partner_v3 { DisplayName = "ООО Сервис ККТ", PrintName = "ООО Сервис ККТ", GroupID = 1 };
-            var fn = new Equipment { TypeID = (int)EEquipmentType.FN, SerialNumber = "7380440700012345", Model = "ФН-1.1М" };
-            Assert.True(owner.Add() && fn.AddEdit());
+            Assert.True(owner.Add());
             Partner_v3.GetAll();
             using (var dialogs = new Dialogs().On("FDictionary", picker => { if (picker.Modal)
                 DocumentDialogsJobsTests.Pick(picker, ((FDictionary)picker).TypeData == (int)ECodeDataType.Partners ? owner.ID : fn.ID, true); }).On("FEquipmentEdit", card =>
