@@ -315,7 +315,8 @@ namespace LormeVan
             form.TextChanged += (s, e) => page.Text = form.Text;
             form.FormClosed += (s, e) =>
             {
-                // Фокус снимается с закрываемой формы до удаления её вкладки
+                // Фокус снимается с закрываемой формы до удаления её вкладки, дважды: под Mono убираемый редактор ячейки возвращает его форме
+                ActiveControl = tcPages;
                 ActiveControl = tcPages;
                 tcPages.TabPages.Remove(page);
                 page.Dispose();

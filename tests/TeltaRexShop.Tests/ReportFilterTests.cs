@@ -255,6 +255,56 @@ namespace TeltaRexShop.Tests
             Assert.True(shown);
         }
 
+        /// <summary>
+        /// A new inventory's page, last and selected, is closed by its tab's «Закрыть вкладку» while a quantity is being typed
+        /// into its grid's cell: the program goes on, and the partners' page before it is selected and shows its form.
+        /// </summary>
+        [Fact]
+        public void ClosingEditedLastPageKeepsProgram()
+        {
+            var user = new User_v3 { DisplayName = "Закрытие вкладки", RoleID = 1, Status = 1, PasswordDecrypt = "6154" };
+            Assert.True(user.Add());
+            bool open = false, shown = false;
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = thrown ?? e.Exception;
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "6154";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                .On("FMain_v2", main =>
+                {
+                    var pages = Dialogs.Field<TabControl>(main, "tcPages");
+                    Form partners = Dialogs.OpenFromMenu(main, "tsmiDictionaries", "tsmiPartners");
+                    Form inventory = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiInventory");
+                    var store = Dialogs.Field<Control>(inventory, "ktbObject");
+                    store.Text = TeltaRexData.Objects.First(o => o.ID == 1).DisplayName;
+                    Dialogs.Invoke(inventory, "SelectedObject_KeyDown", store, new KeyEventArgs(Keys.Enter));
+                    var grid = Dialogs.Field<DataGridView>(inventory, "dgvOperation");
+                    MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["Quantity"].Index, 0, false), MouseButtons.Left);
+                    grid.EditingControl.Text = "4";
+
+                    MouseClick(pages, pages.GetTabRect(1), MouseButtons.Right);
+                    Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
+                    Application.DoEvents();
+                    open = main.Visible && !main.IsDisposed;
+                    shown = pages.TabCount == 1 && pages.SelectedTab.Controls[0] == partners && partners.Visible;
+                    main.Close();
+                }))
+            {
+                Application.ThreadException += caught;
+                try { Program.Run(); }
+                finally { Application.ThreadException -= caught; }
+
+                Assert.True(thrown == null, thrown?.ToString());
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Assert.True(open);
+            Assert.True(shown);
+        }
+
         /// <summary>A double-click on the partner in the partners' picker.</summary>
         private static void Pick(Form picker, Partner_v3 partner)
         {
