@@ -23,14 +23,19 @@ namespace StandIns.Tests
             File.WriteAllText(Path.Combine(workDir, "req.cnf"),
                 "oid_section = oids\n[oids]\ninnle = 1.2.643.100.4\n[req]\ndistinguished_name = dn\nprompt = no\nstring_mask = utf8only\nutf8 = yes\n" +
                 "[dn]\n" + subject + "\ninnle = " + inn + "\n");
-            // Mono reads a key whose private exponent is shorter than its modulus without its CRT values and can't
-            // sign with it ("Incomplete private key - missing CRT"); openssl makes such a key about once in twenty.
+            // Mono reads a key whose private exponent is shorter than its modulus, or one of whose CRT exponents and
+            // coefficient is shorter than half of it, without its CRT values and can't sign with it ("Incomplete private
+            // key - missing CRT"); openssl makes such a key about once in twenty.
             do Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -config req.cnf -days 30");
-            while (Regex.Replace(Regex.Match(Run("openssl", "rsa -in key.pem -noout -text"), @"privateExponent:([\s0-9a-f:]*)").Groups[1].Value, "[^0-9a-f]", "").TrimStart('0').Length < 511);
+            while (Shorter(Run("openssl", "rsa -in key.pem -noout -text"), ("privateExponent", 511), ("exponent1", 255), ("exponent2", 255), ("coefficient", 255)));
             Run("openssl", "pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -in cert.pem -inkey key.pem -out cert.pfx -passout pass:test");
             Run("certmgr", "-add -c -p test My cert.pfx");
             Certificate = new X509Certificate2(Path.Combine(workDir, "cert.pem"));
         }
+
+        /// <summary>Whether a value of openssl's key text has fewer hex digits than its least full length.</summary>
+        private static bool Shorter(string key, params (string Name, int Digits)[] values) =>
+            Array.Exists(values, v => Regex.Replace(Regex.Match(key, v.Name + @":((\s*[0-9a-f]{2}:?)+)").Groups[1].Value, "[^0-9a-f]", "").TrimStart('0').Length < v.Digits);
 
         private string Run(string file, string arguments)
         {
