@@ -65,5 +65,53 @@ namespace TeltaRexShop.Tests
                 File.Delete(DevicesRegistry.FilePath);
             }
         }
+
+        /// <summary>
+        /// A barcode scanner opened from «Оборудование» is saved in the USB-HID mode «Windows (как клавиатура)» picked
+        /// in its list, which needs no device chosen.
+        /// </summary>
+        [Fact]
+        public void ScannerIsSavedInKeyboardMode()
+        {
+            var user = new User_v3 { DisplayName = "Проверка сканера", RoleID = 1, Status = 1, PasswordDecrypt = "9378" };
+            Assert.True(user.Add());
+
+            var dialogs = new Dialogs().On("FAuthorization", f =>
+            {
+                Dialogs.Find<TextBox>(f, "tbPassword").Text = "9378";
+                Dialogs.Find<Button>(f, "btnOK").PerformClick();
+            }).On("FMain_v2", main =>
+            {
+                MenuStrip menuStrip = Dialogs.All(main).OfType<MenuStrip>().Single();
+                ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDevices");
+                menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDeviceScanner").PerformClick();
+                main.Close();
+            }).On("FBarcodeScannerEdit", f =>
+            {
+                Dialogs.Find<Control>(f, "ktbDisplayName").Text = "Сканер-клавиатура";
+                var mode = Dialogs.Find<ComboBox>(f, "kcbHidMode");
+                mode.SelectedIndex = 1;
+                Dialogs.Invoke(f, "kcbHidMode_SelectionChangeCommitted", mode, EventArgs.Empty);
+                Dialogs.Invoke(f, "kbSave_Click", null, EventArgs.Empty);
+                if (f.DialogResult != DialogResult.OK) f.Close();
+            });
+
+            using (dialogs)
+            {
+                Program.Run();
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+            }
+
+            try
+            {
+                DevicesRegistry.Load();
+                Assert.Equal(1, (int)DevicesRegistry.OfType<ScannerDevice>().Single(d => d.Name == "Сканер-клавиатура").HidMode);
+            }
+            finally
+            {
+                File.Delete(DevicesRegistry.FilePath);
+            }
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace LormeVan.DeviceManager.Models.Devices_v3
         /// <summary>
         /// Выбранное устройство
         /// </summary>
-        SelectDevice = 1,
+        SelectDevice = 2,
     }
 
     /// <summary>
