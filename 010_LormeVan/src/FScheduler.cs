@@ -45,7 +45,7 @@ namespace LormeVan
 
             lblTaskDescription.DataBindings.Add("Text", bsScheduler, "Description");
             lblTaskEmployee.DataBindings.Add("Text", bsScheduler, "Employee");
-            lblTaskPartner.DataBindings.Add("Text", bsScheduler, "Partner.DisplayName");
+            lblTaskPartner.DataBindings.Add("Text", new BindingSource { DataSource = bsScheduler, DataMember = "Partner" }, "DisplayName");
             lblTaskTable.DataBindings.Add("Text", bsScheduler, "Table");
             bsScheduler.CurrentChanged += BsScheduler_CurrentChanged;
             // This is called once by hand so the heading reflects whichever record is current

@@ -168,6 +168,41 @@ namespace TeltaRexShop.Tests
         }
 
         [Fact]
+        public void SchedulerShowsThePartnerOfTheClickedBooking()
+        {
+            var user = new User_v3 { DisplayName = "Проверка брони", RoleID = 1, Status = 1, PasswordDecrypt = "4417" };
+            Assert.True(user.Add());
+            var first = new Partner_v3 { DisplayName = "Гость Петров", TypeID = 1, Status = 1 };
+            var second = new Partner_v3 { DisplayName = "Гость Сидоров", TypeID = 1, Status = 1 };
+            Assert.True(first.Add() && second.Add());
+            foreach (var (name, partner, hour) in new[] { ("Бронь утро", first, 0), ("Бронь день", second, 3) })
+                Assert.True(new Scheduler(ETypeTask.Other) { Name = name, StartDate = DateTime.Today.AddHours(hour), EndDate = DateTime.Today.AddHours(hour + 1), Partner = partner, Employee = user, Table = new Table() }.AddTask());
+
+            string shown = null;
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "4417";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                .On("FMain_v2", main =>
+                {
+                    Form scheduler = Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    var calendar = Dialogs.Field<WindowsFormsCalendar.Calendar>(scheduler, "cScheduler");
+                    var item = calendar.Items.Single(i => i.Text == "Бронь день");
+                    Dialogs.Invoke(scheduler, "cScheduler_ItemClick", calendar, new WindowsFormsCalendar.CalendarItemEventArgs(item));
+                    shown = Dialogs.Field<Label>(scheduler, "lblTaskPartner").Text;
+                    main.Close();
+                }))
+            {
+                Program.Run();
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Assert.Equal("Гость Сидоров", shown);
+        }
+
+        [Fact]
         public void DeviceSettingsFromMenuAreSavedInTheDevicesFile()
         {
             var user = new User_v3 { DisplayName = "Проверка оборудования", RoleID = 1, Status = 1, PasswordDecrypt = "7402" };
