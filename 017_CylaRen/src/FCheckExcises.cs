@@ -79,6 +79,7 @@ namespace CylaRen
 
         private void btnExcisesInfo_Click(object sender, EventArgs e)
         {
+            methods.resultList.Clear();
             // Fills methods.resultList, which is read on the next line; the grid shows whatever
             // that list holds after this call returns.
             methods.GetExciseList();

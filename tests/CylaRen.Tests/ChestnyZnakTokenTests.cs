@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.API.ChestnyZnak;
 using TeltaRexShop.Tests;
@@ -12,6 +14,13 @@ namespace CylaRen.Tests
     [Collection("Edo")]
     public class ChestnyZnakTokenTests
     {
+        private readonly EdoFixture fixture;
+
+        public ChestnyZnakTokenTests(EdoFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
         private static readonly string CryptoPro = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "CryptoPro"));
 
         /// <summary>The csptest stand-in run as README says, from the folder the program starts in.</summary>
@@ -48,6 +57,50 @@ namespace CylaRen.Tests
                     Dialogs.Invoke(workplace, "lblCert_Click", workplace, EventArgs.Empty);
                     Assert.True(dialogs.Messages.Count == 0, string.Join("\n", dialogs.Messages));
                     Assert.False(string.IsNullOrEmpty(Dialogs.Field<ChZMethods>(workplace, "methods").tocken));
+                    main.Close();
+                }
+            }
+            finally
+            {
+                CurrentSettings_v2.ChZ_Certificate = null;
+                using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+                {
+                    store.Open(OpenFlags.ReadWrite);
+                    store.RemoveRange(store.Certificates.Find(X509FindType.FindByThumbprint, thumbprint, false));
+                }
+            }
+        }
+
+        /// <summary>
+        /// K6: «Запрос кодов» of the code check window lists the codes in circulation; asked again, each code stays listed once.
+        /// </summary>
+        [Fact]
+        public void CheckCodes_AskedTwice_ListsEachCodeOnce()
+        {
+            const string cis = "0104600000000073215CheckTwice1";
+            fixture.Post("/chz/codes", "[{\"cis\":\"" + cis + "\",\"productGroup\":\"beer\",\"ownerInn\":\"" + EdoFixture.OurInn + "\"}]");
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(CryptoPro, "cmd", "bin", "Debug", "net48") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Csptest("-install");
+            string thumbprint = Csptest("-mkcert -subject \"CN=Сидоров Сидор, INN=" + EdoFixture.OurInn + "\"");
+            CurrentSettings_v2.ChZ_Certificate = thumbprint;
+            try
+            {
+                int listed = 0;
+                using (var dialogs = new Dialogs())
+                using (var main = new LormeVan.FMain_v2())
+                {
+                    dialogs.On("fCheckExcises", form =>
+                    {
+                        Dialogs.Click(Dialogs.Find<Control>(form, "kbRequest"));
+                        Dialogs.Click(Dialogs.Find<Control>(form, "kbRequest"));
+                        listed = Dialogs.Find<DataGridView>(form, "mdgvExcises").Rows.Cast<DataGridViewRow>().Count(r => (string)r.Cells["cis"].Value == cis);
+                        Dialogs.Click(Dialogs.Find<Control>(form, "kbClose"));
+                    });
+                    main.Show();
+                    var workplace = Assert.IsType<fChestnyZnak>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiChestnyZnak"));
+                    Dialogs.Invoke(workplace, "btnExcisesInfo_Click", workplace, EventArgs.Empty);
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Equal(1, listed);
                     main.Close();
                 }
             }
