@@ -830,8 +830,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                 return string.Empty;
             }
 
-            // Results are added to the shared resultList and never cleared, so a second call on
-            // the same instance adds duplicates.
+            // Results are added to the shared resultList, which the caller empties before a new search.
             resultList.AddRange(res.result);
 
 
