@@ -3,10 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using CylaRen.Models.ModelsPlatforma;
+using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager.Models.Devices_v3;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -69,6 +72,73 @@ namespace CylaRen.Tests
                 main.Close();
             }
             File.Delete(DevicesRegistry.FilePath);
+        }
+
+        /// <summary>
+        /// K5: a UPD made by hand goes page by page to the goods page, where a good is typed in by its barcode, and is
+        /// stored with it.
+        /// </summary>
+        [Fact]
+        public void HandMadeUpd_IsStoredWithTheGoodTypedInOnItsGoodsPage()
+        {
+            Organization_v3 org = TeltaRexData.Organizations.First(o => o.ID == 1);
+            org.DisplayName = "ООО Продавец";
+            org.IdentityNumber = EdoFixture.OurInn;
+            org.TaxNumber = "770701001";
+            org.Address = "Москва, ул. Тверская, 1";
+            Assert.True(org.Update());
+            CurrentSettings_v2.EDOGuid = "2BM-" + EdoFixture.OurInn;
+            var buyer = new Partner_v3 { DisplayName = "ООО Клиент Два", IdentityNumber = "7701000024", TaxNumber = "770101001", Address = "Москва, ул. Арбат, 3", Status = 1, GroupID = 1, PriceGroupID = 2 };
+            Assert.True(buyer.Add());
+            var good = new Good_v3 { DisplayName = "Сок яблочный", PrintName = "Сок яблочный", Barcode = "4600000000079", MeasureMain = "шт", GroupID = 1, Status = 1 };
+            Assert.True(good.Add());
+            Partner_v3.GetAll();
+            TeltaRexData.LoadGoods();
+
+            // The buyer (and consignee) is picked in the partners' dictionary, the quantity typed in; «Сохранить
+            // операцию [Продажа]?» is answered «Нет», so the UPD alone is stored.
+            using (var dialogs = new Dialogs()
+                .On("FDictionary", f =>
+                {
+                    var grid = Dialogs.Field<DataGridView>(f, "dgwDictionary");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID"].Value) == buyer.ID);
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    row.Selected = true;
+                    f.GetType().GetMethod("SelectedRecords", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                })
+                .On("FCheckPrice", f =>
+                {
+                    Dialogs.Field<Control>(f, "tbValue").Text = "3";
+                    Dialogs.Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+                })
+                .On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("Нет")) ?? Dialogs.All(f).OfType<Button>().First())))
+            using (var form = new fCreateOutDoc())
+            {
+                form.Show();
+                Dialogs.Field<DateTimePicker>(form, "dtpDateOperation").Checked = true;
+                Dialogs.Field<Control>(form, "tbSignerFooting").Text = "Устав";
+                Dialogs.Field<Control>(form, "tbSignerPost").Text = "Директор";
+                Dialogs.Field<Control>(form, "ktbSignerFam").Text = "Иванов";
+                Dialogs.Field<Control>(form, "ktbSignerName").Text = "Иван";
+                Dialogs.Invoke(form, "bsaBuyerSelect_Click", form, EventArgs.Empty);
+                Dialogs.Invoke(form, "bsaConsigneSelect_Click", form, EventArgs.Empty);
+                Dialogs.Field<Control>(form, "tbBuyerEDO").Text = "2BM-7701000024";
+                // Sender, shipment, signer, recipient: then the goods page.
+                for (int page = 0; page < 4; page++)
+                    Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
+                Assert.Equal("kpInfoGoods", Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
+                var search = Dialogs.Field<Control>(form, "mdtbhSearchGood");
+                search.Text = good.Barcode;
+                Dialogs.Invoke(form, "mdtbhSearchGood_KeyDown", search, new KeyEventArgs(Keys.Return));
+                Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.True(form.DialogResult == DialogResult.OK, string.Join("\n", dialogs.Messages));
+                var upd = new XmlDocument();
+                upd.LoadXml(Encoding.GetEncoding(1251).GetString(Convert.FromBase64String(fixture.Scalar("SELECT encode(filedata, 'base64') FROM edofiles WHERE id = @id", ("id", form.baseDoc.ID)))));
+                Assert.Equal("Сок яблочный", upd.SelectSingleNode("//СведТов/@НаимТов").Value);
+                Assert.Equal(3m, decimal.Parse(upd.SelectSingleNode("//СведТов/@КолТов").Value, System.Globalization.CultureInfo.InvariantCulture));
+            }
         }
 
         /// <summary>K5: «Просмотреть» on a stored outgoing UPD shows its number and its dd.MM.yyyy date, and the program goes on.</summary>
