@@ -37,8 +37,12 @@ namespace LormeVan.UI
             #region DataBindings
 
             tbCode.DataBindings.Add("Text", table, "Code", false, DataSourceUpdateMode.OnPropertyChanged);
+            // Mono sends a bound text back at once, and setting DisplayName also sets PrintName, so the
+            // table's own print name is put back before its box is bound.
+            string printName = table.PrintName;
             tbDisplayName.DataBindings.Add("Text", table, "DisplayName", false, DataSourceUpdateMode.OnPropertyChanged);
             lblHeader.DataBindings.Add("Text", table, "DisplayName", false, DataSourceUpdateMode.OnPropertyChanged);
+            table.PrintName = printName;
             tbPrintName.DataBindings.Add("Text", table, "PrintName", false, DataSourceUpdateMode.OnPropertyChanged);
             tbLocation.DataBindings.Add("Text", table, "Location", false, DataSourceUpdateMode.OnPropertyChanged);
             tbNote.DataBindings.Add("Text", table, "Note", false, DataSourceUpdateMode.OnPropertyChanged);

@@ -152,6 +152,28 @@ namespace UI.Tests
             Assert.Equal(picked.ID, Assert.Single(TeltaRexData.Rates).TableID);
         }
 
+        /// <summary>«Изменить» in the tables dictionary saves a table's new place in FTablesEdit and keeps its own print name.</summary>
+        [Fact]
+        public void TableEditKeepsPrintName()
+        {
+            var table = new Table { Code = "1", DisplayName = "Стол у окна", PrintName = "Окно", Status = 1 };
+            Assert.True(table.Add());
+            using (var dialogs = new Dialogs().On("FTablesEdit", card =>
+            {
+                Dialogs.Find<Control>(card, "tbLocation").Text = "Зал 2";
+                Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
+            }))
+            using (var form = Open(ECodeDataType.Tables))
+            {
+                Select(form, table.ID);
+                Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Table.GetTables_v2();
+            Table saved = TeltaRexData.Tables.Single(t => t.ID == table.ID);
+            Assert.Equal(("Стол у окна", "Окно", "Зал 2"), (saved.DisplayName, saved.PrintName, saved.Location));
+        }
+
         /// <summary>
         /// The wizard creates a database, then its «Объект», «Организация», «Партнёр» and «Пользователь» buttons
         /// open the first records' cards, which save the new names that the buttons then show on screen.
