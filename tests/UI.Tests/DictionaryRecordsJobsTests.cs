@@ -175,6 +175,32 @@ namespace UI.Tests
         }
 
         /// <summary>
+        /// «Свойства группы» of the goods dictionary's group tree opens FGoodsGroupEdit, which hides the group at the
+        /// front and bars changing its price; the group then reads so.
+        /// </summary>
+        [Fact]
+        public void GoodsGroupPropertiesSaved()
+        {
+            using (var dialogs = new Dialogs().On("FGoodsGroupEdit", card =>
+            {
+                Dialogs.Click(Dialogs.Find<CheckBox>(card, "chbGoodsGroupsVisible"));
+                Dialogs.Click(Dialogs.Find<CheckBox>(card, "chbGoodsGroupsChangePrice"));
+                Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
+            }))
+            using (var form = Open(ECodeDataType.Goods))
+            {
+                var tree = Dialogs.Field<TreeView>(form, "tvDictionary");
+                Dialogs.Invoke(form, "tsmiCreateGroup_Click", null, EventArgs.Empty);
+                Dialogs.Invoke(form, "tvDictionary_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.SelectedNode, "Напитки"));
+                Dialogs.Invoke(form, "tsmiProperiesGroup_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            DictionaryGroups.GetAll(out List<DictionaryGroups> groups, 0, false);
+            DictionaryGroups group = groups.Single(g => g.Name == "Напитки");
+            Assert.Equal((false, true), (group.IsVisibleFront, group.IsNotAllowedChangePrice));
+        }
+
+        /// <summary>
         /// The wizard creates a database, then its «Объект», «Организация», «Партнёр» and «Пользователь» buttons
         /// open the first records' cards, which save the new names that the buttons then show on screen.
         /// </summary>
