@@ -98,5 +98,33 @@ namespace ZalleDor.Tests
             }
             File.Delete(DevicesRegistry.FilePath);
         }
+
+        /// <summary>
+        /// A sent T1 opens again from the outgoing list: the window loads it back from the operator, null sections
+        /// of its JSON included, and shows it in the T1 editor.
+        /// </summary>
+        [Fact]
+        public void SentT1OpensFromTheListLoadedBackFromTheOperator()
+        {
+            string number = "ТН-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(new EtrnWorkflowService().SignOnPlatform(new EtrnOutDoc(), Form(number)).Ok);
+            DevicesRegistry.Upsert(new EpdDevice { Name = "ЭПД склада", ObjectID = 1, Sert = epd.Certificate.Thumbprint, InnOrg = EpdFixture.OurInn, IsTestContur = true });
+            DevicesRegistry.Save();
+            string shown = null;
+
+            using (var dialogs = new Dialogs().On("fEtrnEdit", f => { shown = Dialogs.Find<System.Windows.Forms.TextBox>(f, "txtNumber").Text; f.Close(); }))
+            using (var main = new LormeVan.FMain_v2())
+            {
+                main.Show();
+                var window = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEpd");
+                Dialogs.Click(Dialogs.Find<System.Windows.Forms.Button>(window, "btnNavEtrnOut"));
+                Dialogs.Find<System.Windows.Forms.TextBox>(window, "txtSearch").Text = number;
+                Dialogs.Click(Dialogs.Find<System.Windows.Forms.Button>(window, "btnOpen"));
+                Assert.True(dialogs.Messages.Count == 0, string.Join(Environment.NewLine, dialogs.Messages));
+                Assert.Equal(number, shown);
+                main.Close();
+            }
+            File.Delete(DevicesRegistry.FilePath);
+        }
     }
 }

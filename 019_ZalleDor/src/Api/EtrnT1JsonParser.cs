@@ -103,11 +103,11 @@ namespace ZalleDor.Api
 
                 // Free-text addresses are applied after the structured ones. Whatever the address
                 // parser sets wins over the structured fields for the same address.
-                var destTxt = Str(info["свГП"]?["адресДостГр"]?["адресИнф"]?["адрТекст"]);
+                var destTxt = Str((info["свГП"]?["адресДостГр"]?["адресИнф"] as JObject)?["адрТекст"]);
                 if (!string.IsNullOrWhiteSpace(destTxt))
                     EtrnAddressParser.ApplyToDestAddress(f, destTxt);
 
-                var loadTxt = Str(info["свПогруз"]?["фадресПогр"]?["адресИнф"]?["адрТекст"]);
+                var loadTxt = Str((info["свПогруз"]?["фадресПогр"]?["адресИнф"] as JObject)?["адрТекст"]);
                 if (!string.IsNullOrWhiteSpace(loadTxt))
                     EtrnAddressParser.ApplyToLoadAddress(f, loadTxt);
 
