@@ -121,6 +121,45 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>«Настройки» of the report preview opens FColumnProperties: the last column moved up there goes before the one above it in the report.</summary>
+        [Fact]
+        public void ColumnMovedUpInColumnPropertiesMovesInReport()
+        {
+            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
+            string file = Paths.ResolveReportFile(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
+            try
+            {
+                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
+                {
+                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                    // A click on «price», the last of the shown columns.
+                    var at = visible.GetItemRectangle(visible.FindStringExact("price")).Location + new System.Drawing.Size(5, 5);
+                    var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    foreach (int message in new[] { 0x201, 0x202 })
+                        wndProc.Invoke(visible, new object[] { Message.Create(visible.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((at.Y << 16) | at.X)) });
+                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaOrderColumnUp").PerformClick();
+                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
+                }))
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    Assert.Equal(new[] { "id", "price", "displayname" }, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>A posted sale of the first store paid in cash, as the document form saves it; returns its number.</summary>
         private static int PostSale(Good_v3 good, decimal quantity, decimal price)
         {

@@ -433,11 +433,18 @@ namespace LormeVan.UI.Reports
                     }
                 }
 
-                // Assigned in sorted order so each column lands at its rank.
+                // Assigned in sorted order so each column lands at its rank. Mono sorts the columns
+                // by DisplayIndex alone after each change, a tie keeping the column added first in
+                // front, so there each column is put past the last one in turn, and then the
+                // columns the layout does not name.
+                bool isMono = Type.GetType("Mono.Runtime") != null;
                 for (var i = 0; i < orderedColumns.Count; i++)
                 {
-                    dgvReport.Columns[orderedColumns[i].Name].DisplayIndex = i;
+                    dgvReport.Columns[orderedColumns[i].Name].DisplayIndex = isMono ? dgvReport.Columns.Count : i;
                 }
+                if (isMono)
+                    foreach (var column in dgvReport.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(dgvReport.Columns.Count - orderedColumns.Count).ToList())
+                        column.DisplayIndex = dgvReport.Columns.Count;
 
                 dgvReport.Refresh();
             }
