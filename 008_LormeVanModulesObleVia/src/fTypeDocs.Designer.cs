@@ -72,6 +72,7 @@ namespace LormeVan.Modules.ObleVia
             dgvData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             dgvData.Size = new System.Drawing.Size(337, 217);
             dgvData.TabIndex = 13;
+            dgvData.CellEndEdit += dgvPricesGroups_CellEndEdit;
             dgvData.CellValidating += dgvPricesGroups_CellValidating;
             dgvData.EditingControlShowing += dgvPricesGroups_EditingControlShowing;
             dgvData.UserDeletingRow += dgvPricesGroups_UserDeletingRow;

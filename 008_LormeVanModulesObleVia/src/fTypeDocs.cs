@@ -95,6 +95,13 @@ namespace LormeVan.Modules.ObleVia
                 bsTemp.CancelEdit();
         }
 
+        private void dgvPricesGroups_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // Under Mono the grid moves from a row being added to a new one without committing it, and cancels it on
+            // the way: the row is committed as its cell's edit ends.
+            bsTemp.EndEdit();
+        }
+
         private void dgvPricesGroups_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataRowView currentRowView = (DataRowView)bsTemp.Current;

@@ -101,6 +101,37 @@ namespace Modules.Tests
         }
 
         /// <summary>
+        /// «Типы документов» of FContracts: a type typed into the grid's new row and taken with Enter is saved by
+        /// «Сохранить и закрыть» and offered in the «Создать» menu.
+        /// </summary>
+        [Fact]
+        public void TypeAddedInTypesWindowIsOfferedForNewContract()
+        {
+            Assert.True(MethodsContracts.AddDocTypes("Договор аренды"));
+            using (var main = new Form())
+            using (var dialogs = new Dialogs().On("fTypeDocs", types =>
+            {
+                var grid = Dialogs.Field<DataGridView>(types, "dgvData");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["colName"].Index, grid.NewRowIndex, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Договор хранения";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                Dialogs.Field<KryptonButton>(types, "kbSaveAndClose").PerformClick();
+            }))
+            using (var contracts = new FContracts(main))
+            {
+                main.Show();
+                contracts.Show();
+                Dialogs.Invoke(contracts, "tsmiDocTypes_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Contains("Договор хранения", Dialogs.Field<KryptonContextMenuItems>(contracts, "kcmiCreateOptions").Items.OfType<KryptonContextMenuItem>().Select(i => i.Text));
+            }
+        }
+
+        /// <summary>
         /// The user double-clicks the organization "1" in the dictionary.
         /// </summary>
         private static void PickOrganization(Form dictionary)
