@@ -539,7 +539,7 @@ namespace LormeVan.UI
                         // paths.
                         switch (opData.OperType)
                         {
-                            case ECodeOperationType.PutAccept:
+                            case ECodeOperationType.Purchase:
                                 column.Visible = false;
                                 column.ReadOnly = false;
                                 break;

@@ -197,6 +197,75 @@ namespace UI.Tests
         }
 
         /// <summary>
+        /// Беларусь: a purchase's first supplier price (ЦПП), shown from the column menu and typed in, opens FCalcPriceOutSpecial,
+        /// whose 20% markup on the purchase price 50 makes the line's sale price 60.
+        /// </summary>
+        [Fact]
+        public void FirstSupplierPriceOpensSalePriceByMarkup()
+        {
+            var store = new Object_v3 { DisplayName = "Склад в Гродно", Status = 1 };
+            var supplier = new Partner_v3 { DisplayName = "ОАО Молоко", PrintName = "ОАО Молоко" };
+            var good = new Good_v3 { DisplayName = "Сыр", PrintName = "Сыр" };
+            Assert.True(store.Add() && supplier.Add() && good.Add());
+            Object_v3.GetObjects();
+            Partner_v3.GetAll();
+            TeltaRexData.LoadGoods();
+            int country = CurrentSettings_v2.Country;
+            CurrentSettings_v2.Country = 1;
+            try
+            {
+                using (var dialogs = new Dialogs()
+                    .On("FDictionary", picker => DocumentMenuJobsTests.Pick(picker, good.ID))
+                    .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick())
+                    .On("FPay", pay => Dialogs.Click(Dialogs.Field<Control>(pay, "btnOK")))
+                    .On("FCalcPriceOutSpecial", f =>
+                    {
+                        Dialogs.Find<NumericUpDown>(f, "nudMargin").Value = 20;
+                        Dialogs.Click(Dialogs.Find<Button>(f, "btnOK"));
+                    }))
+                using (var form = new FOperations((int)ECodeOperationType.Purchase))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var objectBox = Dialogs.Field<Control>(form, "ktbObject");
+                    objectBox.Text = store.DisplayName;
+                    Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
+                    var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
+                    partnerBox.Text = supplier.DisplayName;
+                    Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+                    var rows = Dialogs.Field<DataGridView>(form, "dgvOperation");
+                    Dialogs.Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
+                    Dialogs.Type(rows.Rows[0].Cells["Quantity"], "4");
+                    Dialogs.Type(rows.Rows[0].Cells["PriceIn"], "50");
+
+                    // A right click on a column header opens the column menu.
+                    Dialogs.Invoke(form, "dgvOperation_ColumnHeaderMouseClick", rows, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                    var menu = Dialogs.Field<ContextMenuStrip>(form, "cmsVisibleColumnDataGridView");
+                    ToolStripItem firstSupplier = menu.Items["PriceFirstSupplier"];
+                    Assert.NotNull(firstSupplier);
+                    Dialogs.Invoke(form, "CmsVisibleColumnDataGridView_ItemClicked", menu, new ToolStripItemClickedEventArgs(firstSupplier));
+                    menu.Close();
+                    Dialogs.Type(rows.Rows[0].Cells["PriceFirstSupplier"], "45");
+                    Dialogs.Invoke(form, "tsbSaveApply_Click", null, EventArgs.Empty);
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Empty(dialogs.Messages);
+                }
+            }
+            finally
+            {
+                CurrentSettings_v2.Country = country;
+            }
+
+            using (var con = new NpgsqlConnection(database.ConnectionString))
+            using (var cmd = new NpgsqlCommand("SELECT priceout FROM operations WHERE goodid = @id", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("id", good.ID);
+                Assert.Equal(60m, Convert.ToDecimal(cmd.ExecuteScalar()));
+            }
+        }
+
+        /// <summary>
         /// Picks a record in a dictionary as a user does: a double-click on its row, Enter on its row, or the typed part
         /// of its name in the search box and Enter once the list is narrowed; a dictionary that did not pick is closed.
         /// </summary>
