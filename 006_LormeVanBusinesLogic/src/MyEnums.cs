@@ -1862,7 +1862,6 @@ namespace LormeVan.BusinesLogic
         Move = 2017,
         Payment = 2018,
         Preparation = 2019,
-        PutAccept = 2020,
         Remains = 2021,
         SaleInvoice = 2023,
         SaleInvoiceFound = 2024,

@@ -72,7 +72,7 @@ namespace LormeVan.UI
             kchbChangePrice.Checked = false;
             switch (opData.OperType)
             {
-                case ECodeOperationType.PutAccept:
+                case ECodeOperationType.Purchase:
                     // In receipt, ChangePrice is checked even when it stays hidden because
                     // isSpecial is false.
                     kchbChangePrice.Visible = isSpecial;
@@ -139,7 +139,7 @@ namespace LormeVan.UI
                     kgbDocInNote.Text = Lang.ИсходящийТТН;
                     kgbTransferObject.Visible = true;
                     break;
-                case ECodeOperationType.PutAccept:
+                case ECodeOperationType.Purchase:
                     kgbEmployee.Visible = false;
                     kgbDocInDate.Visible = true;
                     kgbDocInNote.Visible = true;
@@ -513,7 +513,7 @@ namespace LormeVan.UI
                             case ECodeOperationType.PriceChange:
                                 column.Visible = false;
                                 continue;
-                            case ECodeOperationType.PutAccept:
+                            case ECodeOperationType.Purchase:
                                 // For receipt the column is relabelled as markup and keeps its
                                 // current visibility.
                                 column.HeaderText = Lang.НаценкаССимволом;
