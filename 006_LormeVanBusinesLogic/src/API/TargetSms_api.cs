@@ -11,11 +11,11 @@ namespace LormeVan.BusinesLogic.API
         public TargetSms_api(string sender)
         {
             Sender = sender;
-            Login = Configuration_v2.Get("SMSServiceLogin");
+            Login = Configuration_v2.Get("SMSServiceLogin", 0);
             // Stored credentials are encrypted in the configuration; an empty setting is kept
             // empty rather than decrypted.
             Login = string.IsNullOrWhiteSpace(Login) ? string.Empty : Crypto.Decrypt(Login, "<passphrase>", "<salt>", "SHA1", 2, "<init-vector>", 256);
-            Password = Configuration_v2.Get("SMSServicePassword");
+            Password = Configuration_v2.Get("SMSServicePassword", 0);
             Password = string.IsNullOrWhiteSpace(Password) ? string.Empty : Crypto.Decrypt(Password, "<passphrase>", "<salt>", "SHA1", 2, "<init-vector>", 256);
         }
         /// <summary>
