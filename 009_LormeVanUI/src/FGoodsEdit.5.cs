@@ -345,8 +345,9 @@ namespace LormeVan.UI
             dgvModifiers.DataSource = null;
             bsModifiers.DataSource = null;
 
-            bsGoodsBarcodes.DataSource = null;
+            // Under Mono the grid is unbound first: a list reset under the cell it is editing throws.
             dgvBarcodeList.DataSource = null;
+            bsGoodsBarcodes.DataSource = null;
 
             bsAlcohols.DataSource = null;
             dgvAlcohol.DataSource = null;

@@ -347,7 +347,14 @@ namespace LormeVan.UI
                 // A null DataSource means the page has not been loaded yet. Binding it here makes
                 // every later visit a no-op.
                 if (dgvBarcodeList.DataSource == null)
+                {
+                    // Under Mono each binding opens the current row's editor before the new row is added, taking
+                    // a lone row for the new row (empty), and the grid binds again as its window is made: the
+                    // window is made first and the editor takes the row's barcode.
+                    _ = dgvBarcodeList.Handle;
                     dgvBarcodeList.DataSource = bsGoodsBarcodes;
+                    dgvBarcodeList.RefreshEdit();
+                }
                 return;
             }
 

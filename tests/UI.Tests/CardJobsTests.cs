@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Krypton.Navigator;
 using LormeVan.BusinesLogic;
@@ -84,6 +87,53 @@ namespace UI.Tests
             TeltaRexData.LoadGoods();
             Assert.Equal(new[] { ("00011", "Чай зелёный"), ("00012", "Кофе молотый"), ("00021", "Чай чёрный"), ("00022", "Кофе растворимый") },
                 TeltaRexData.Goods.OrderBy(g => g.Code).Select(g => (g.Code, g.DisplayName)).ToArray());
+        }
+
+        /// <summary>
+        /// The goods card's «Штрихкоды» page opens the good's extra barcode in FBarcodeEdit with the row's button, and the
+        /// barcode changed there is saved with the card beside the main barcode.
+        /// </summary>
+        [Fact]
+        public void GoodsExtraBarcodeChangedInCard()
+        {
+            var good = new Good_v3 { Code = "00011", DisplayName = "Чай зелёный", PrintName = "Чай зелёный", Barcode = "4600000000017",
+                Barcodes = new List<GoodBarcode> { new GoodBarcode { Barcode = "4600000000024" } } };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+            string shown = null;
+
+            using (var form = Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs()
+                .On("FBarcodeEdit", edit =>
+                {
+                    var box = Dialogs.Find<Control>(edit, "ktbBarcode");
+                    shown = box.Text;
+                    box.Text = "4600000000031";
+                    Dialogs.Invoke(edit, "btnSave_Click", null, EventArgs.Empty);
+                })
+                .On("FGoodsEdit", card =>
+                {
+                    Dialogs.Field<KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpMain");
+                    Dialogs.Field<KryptonNavigator>(card, "knCommon").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpBarcodes");
+                    Application.DoEvents();
+                    // A click on the row's edit button.
+                    var grid = Dialogs.Field<DataGridView>(card, "dgvBarcodeList");
+                    Rectangle button = grid.GetCellDisplayRectangle(grid.Columns["colBarcodeEdit"].Index, 0, false);
+                    foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid,
+                            new object[] { new MouseEventArgs(MouseButtons.Left, 1, button.X + button.Width / 2, button.Y + button.Height / 2, 0) });
+                    Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+                }))
+            {
+                Select(form, good.ID);
+                Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
+                Assert.Equal("4600000000024", shown);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            TeltaRexData.LoadGoods();
+            Assert.Equal("4600000000017", TeltaRexData.Goods.Single(g => g.ID == good.ID).Barcode);
+            Assert.Equal(new[] { "4600000000031" }, TeltaRexData.Barcodes.Where(b => b.GoodID == good.ID).Select(b => b.Barcode).ToArray());
         }
 
         public void Dispose() => database.Dispose();
