@@ -226,7 +226,7 @@ using System.Linq;
                 {
                     if (firstAnd == false)
                     {
-                        andBody.Append(" && ");
+                        andBody.Append(" || ");
                     }
 
                     PreparingCondition(node, sbInit, andBody);
@@ -251,13 +251,13 @@ using System.Linq;
 
                     PreparingCondition(node, sbInit, andOrNodesBody);
 
-                    andOrNodesBody.Append(" || ");
+                    andOrNodesBody.Append(" && ");
 
                     foreach (var orNode in node.Nodes)
                     {
                         if (firstOr == false)
                         {
-                            andOrNodesBody.Append(" || ");
+                            andOrNodesBody.Append(" && ");
                         }
 
                         PreparingCondition(orNode, sbInit, andOrNodesBody);
@@ -293,7 +293,7 @@ using System.Linq;
                 {
                     if (firstAnd == false)
                     {
-                        andBody.Append(" && ");
+                        andBody.Append(" || ");
                     }
 
                     PreparingCondition(node, sbInit, andBody);
@@ -318,13 +318,13 @@ using System.Linq;
 
                     PreparingCondition(node, sbInit, andOrNodesBody);
 
-                    andOrNodesBody.Append(" || ");
+                    andOrNodesBody.Append(" && ");
 
                     foreach (var orNode in node.Nodes)
                     {
                         if (firstOr == false)
                         {
-                            andOrNodesBody.Append(" || ");
+                            andOrNodesBody.Append(" && ");
                         }
 
                         PreparingCondition(orNode, sbInit, andOrNodesBody);

@@ -158,6 +158,70 @@ namespace UI.Tests
             Assert.Equal(new[] { 15m, 15m }, sale.Items.Select(i => i.Discount).ToArray());
         }
 
+        /// <summary>A rule whose two conditions are set in FConditionOptions, dates from today on and only tomorrow's
+        /// weekday, gives today's sale no discount.</summary>
+        [Fact]
+        public void LoyaltyRuleNeedsAllItsConditions()
+        {
+            SaveDiscountRuleOnDates(false);
+            Assert.Equal(0m, DiscountOfSale());
+        }
+
+        /// <summary>A rule whose condition "tomorrow's weekday" has the alternative "or dates from today on" gives today's
+        /// sale its discount.</summary>
+        [Fact]
+        public void LoyaltyRuleTakesAnyOfItsAlternatives()
+        {
+            SaveDiscountRuleOnDates(true);
+            Assert.Equal(15m, DiscountOfSale());
+        }
+
+        private static void SaveDiscountRuleOnDates(bool datesAsAlternative)
+        {
+            using (var dialogs = new Dialogs()
+                .On("FConditionOptions", options =>
+                {
+                    if (options.Text == "Дни недели")
+                    {
+                        var days = Dialogs.Field<CheckedListBox>(options, "clbDays");
+                        days.SetItemChecked(days.Items.Cast<ItemSimple>().ToList().FindIndex(d => d.ID == (int)DateTime.Today.AddDays(1).DayOfWeek), true);
+                    }
+                    Dialogs.Click(Dialogs.Field<Control>(options, "btnOK"));
+                })
+                .On("FCheckPrice", value =>
+                {
+                    Dialogs.Field<Control>(value, "tbValue").Text = "15";
+                    Dialogs.Invoke(value, "btnOK_Click", null, EventArgs.Empty);
+                }))
+            using (var form = new FLoyalityRuleEdit())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<Control>(form, "ktbName").Text = "Скидка по датам";
+                var tree = Dialogs.Field<TreeView>(form, "tvMain");
+                var menu = Dialogs.Field<ContextMenuStrip>(form, "cmsAddNode");
+                foreach (var type in new[] { ERuleTypes.DaysOfWeek, ERuleTypes.DateRange, ERuleTypes.ChangeDiscount })
+                {
+                    tree.SelectedNode = type == ERuleTypes.ChangeDiscount ? tree.Nodes["tnItemAction"] : type == ERuleTypes.DateRange && datesAsAlternative ? tree.Nodes["tnOperation"].Nodes[0] : tree.Nodes["tnOperation"];
+                    ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => ((ItemSimple)i.Tag).ID == (int)type);
+                    Dialogs.Invoke(form, "cmsAddNode_ItemClicked", menu, new ToolStripItemClickedEventArgs(item));
+                }
+                Dialogs.Click(Dialogs.Field<Control>(form, "kbSave"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
+
+        private static decimal DiscountOfSale()
+        {
+            LoyaltySystem.GetAll();
+            var rows = new BindingSource();
+            rows.Add(new Operation { Good = new Good_v3 { DisplayName = "Шоколад" }, Quantity = 1, PriceOut = 90, PriceOutNotEdit = 90 });
+            var opData = new OperationData { TypeOperation = (int)ECodeOperationType.Sale, Object = TeltaRexData.Objects.First(), Partner = TeltaRexData.Partners.First() };
+            Assert.True(LoyalityRule.ActivateRules(rows, opData, ELoyaltyTypeStart.BackOffice));
+            return ((Operation)rows[0]).Discount;
+        }
+
         /// <summary>FMaxBenefit saves a row "pensioners 20% all day"; the saved rules give a confirmed pensioner 20%.</summary>
         [Fact]
         public void MaxBenefitRowIsSavedAndMatched()
