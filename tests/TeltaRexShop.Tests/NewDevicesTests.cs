@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LormeVan;
 using LormeVan.BusinesLogic;
@@ -111,6 +113,74 @@ namespace TeltaRexShop.Tests
             finally
             {
                 File.Delete(DevicesRegistry.FilePath);
+            }
+        }
+
+        /// <summary>
+        /// A right-click into the header of a new receipt template («Новый шаблон» of FDevicesEdit_v3) opens the macro
+        /// menu, and the macro picked there is saved in the template's header.
+        /// </summary>
+        [Fact]
+        public void ReceiptTemplateMacroIsPickedFromMenu()
+        {
+            var user = new User_v3 { DisplayName = "Проверка шаблона", RoleID = 1, Status = 1, PasswordDecrypt = "9381" };
+            Assert.True(user.Add());
+            string name = "Шаблон " + Guid.NewGuid().ToString("N").Substring(0, 6), macro = null;
+
+            var dialogs = new Dialogs().On("FAuthorization", f =>
+            {
+                Dialogs.Find<TextBox>(f, "tbPassword").Text = "9381";
+                Dialogs.Find<Button>(f, "btnOK").PerformClick();
+            }).On("FMain_v2", main =>
+            {
+                MenuStrip menuStrip = Dialogs.All(main).OfType<MenuStrip>().Single();
+                ToolStripMenuItem menu = menuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDevices");
+                menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "tsmiDevicePrinter").PerformClick();
+                main.Close();
+            }).On("FDevicesEdit_v3", f =>
+            {
+                Dialogs.Field<ComboBox>(f, "kcbTypeDevice").SelectedValue = (int)EModelDevice.FakeDevice;
+                Dialogs.Invoke(f, "btnNewTemplate_Click", null, EventArgs.Empty);
+                f.Close();
+            }).On("FChangeText", f =>
+            {
+                Dialogs.Field<Control>(f, "tbCurrentText").Text = name;
+                Dialogs.Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+            }).On("FReceiptTemplateEdit", f =>
+            {
+                var header = Dialogs.Field<TextBox>(f, "tbHeader");
+                var menu = Dialogs.Field<ContextMenuStrip>(f, "cmsTemplate");
+                // Should the text box's own edit menu open instead, it is closed again.
+                var closer = new Timer { Interval = 500 };
+                closer.Tick += (s, e) =>
+                {
+                    closer.Stop();
+                    object own = typeof(Control).GetField("context_menu", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(header);
+                    own?.GetType().GetMethod("Hide", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(own, null);
+                };
+                closer.Start();
+                Point at = header.PointToScreen(new Point(5, 5));
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(header, new object[] { Message.Create(header.Handle, 0x7B, header.Handle, (IntPtr)((at.Y << 16) | at.X)) });
+                Assert.True(menu.Visible, "the macro menu is not open");
+                ToolStripItem item = ((ToolStripMenuItem)menu.Items[3]).DropDownItems[0];
+                macro = (string)item.Tag;
+                item.PerformClick();
+                Dialogs.Click(Dialogs.Field<Control>(f, "kbSave"));
+            });
+
+            string file = Paths.GetPathTemplateReceipt + name + ".json";
+            try
+            {
+                using (dialogs)
+                {
+                    Program.Run();
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                }
+                Assert.Equal(new[] { macro }, Serializing_v2.ToDeSerializeJson<TemplateReceipt>(File.ReadAllText(file)).Header.Select(r => r.Line));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }

@@ -65,6 +65,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             this.template = template;
 
             InitializeComponent();
+            tbHeader.ContextMenu = tbDetails.ContextMenu = tbFooter.ContextMenu = null;
 
             Text = $@"Редакция шаблона чека: {template.Name}";
         }
