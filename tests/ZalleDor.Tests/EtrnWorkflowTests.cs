@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using LormeVan.DeviceManager.Models.Devices_v3;
 using TeltaRexShop.Tests;
 using Xunit;
@@ -122,6 +125,48 @@ namespace ZalleDor.Tests
                 Dialogs.Click(Dialogs.Find<System.Windows.Forms.Button>(window, "btnOpen"));
                 Assert.True(dialogs.Messages.Count == 0, string.Join(Environment.NewLine, dialogs.Messages));
                 Assert.Equal(number, shown);
+                main.Close();
+            }
+            File.Delete(DevicesRegistry.FilePath);
+        }
+
+        /// <summary>
+        /// A mark typed into the new row of the cargo marks dialog, opened from a new T1, is taken with Enter and OK.
+        /// </summary>
+        [Fact]
+        public void CargoMarkTypedIntoNewRowGoesOnTheT1()
+        {
+            DevicesRegistry.Upsert(new EpdDevice { Name = "ЭПД склада", ObjectID = 1, Sert = epd.Certificate.Thumbprint, InnOrg = EpdFixture.OurInn, IsTestContur = true });
+            DevicesRegistry.Save();
+            string caption = null;
+            var any = BindingFlags.Instance | BindingFlags.NonPublic;
+
+            // The marks dialog has no name.
+            using (var dialogs = new Dialogs().On("", marks =>
+            {
+                var grid = Dialogs.All(marks).OfType<DataGridView>().Single();
+                Rectangle cell = grid.GetCellDisplayRectangle(0, grid.NewRowIndex, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(handler, any).Invoke(grid, new object[] { click });
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Хрупкое";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", any).Invoke(grid, new object[] { Keys.Enter });
+                Dialogs.Click(Dialogs.All(marks).OfType<Button>().Single(b => b.Text == "OK"));
+            }).On("fEtrnEdit", f =>
+            {
+                Dialogs.Click(Dialogs.Find<Button>(f, "btnCargoMarks"));
+                caption = Dialogs.Find<Button>(f, "btnCargoMarks").Text;
+                f.Close();
+            }))
+            using (var main = new LormeVan.FMain_v2())
+            {
+                main.Show();
+                var window = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEpd");
+                Dialogs.Click(Dialogs.Find<Button>(window, "btnNavEtrnOut"));
+                Dialogs.Click(Dialogs.Find<Button>(window, "btnNew"));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal("1 метка груза — изменить…", caption);
                 main.Close();
             }
             File.Delete(DevicesRegistry.FilePath);

@@ -76,6 +76,10 @@ namespace ZalleDor.UI
                 MinimumWidth = 200
             });
 
+            // Under Mono the grid moves from a row being added to a new one without committing it, and cancels it on the
+            // way: the row is committed as its cell's edit ends.
+            _grid.CellEndEdit += (_, __) => _binding.EndEdit();
+
             var panel = new Panel { Dock = DockStyle.Bottom, Height = 52, Padding = new Padding(12, 10, 12, 10) };
             var btnFont = new Font("Segoe UI", 9.75f);
 
