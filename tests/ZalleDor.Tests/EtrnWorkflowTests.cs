@@ -171,5 +171,33 @@ namespace ZalleDor.Tests
             }
             File.Delete(DevicesRegistry.FilePath);
         }
+
+        /// <summary>
+        /// A draft T1 with two cargo marks, saved on the operator's platform, opens from the list with both marks.
+        /// </summary>
+        [Fact]
+        public void DraftT1ReopensWithAllItsCargoMarks()
+        {
+            string number = "ТН-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var form = Form(number);
+            form.CargoMarking = "Хрупкое" + Environment.NewLine + "Верх";
+            Assert.True(new EtrnWorkflowService().SaveDraftSmart(new EtrnOutDoc(), form).Ok);
+            DevicesRegistry.Upsert(new EpdDevice { Name = "ЭПД склада", ObjectID = 1, Sert = epd.Certificate.Thumbprint, InnOrg = EpdFixture.OurInn, IsTestContur = true });
+            DevicesRegistry.Save();
+            string caption = null;
+
+            using (var dialogs = new Dialogs().On("fEtrnEdit", f => { caption = Dialogs.Find<Button>(f, "btnCargoMarks").Text; f.Close(); }))
+            using (var main = new LormeVan.FMain_v2())
+            {
+                main.Show();
+                var window = Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEpd");
+                Dialogs.Click(Dialogs.Find<Button>(window, "btnNavEtrnOut"));
+                Dialogs.Find<TextBox>(window, "txtSearch").Text = number;
+                Dialogs.Click(Dialogs.Find<Button>(window, "btnOpen"));
+                Assert.Equal("2 меток груза — изменить…", caption);
+                main.Close();
+            }
+            File.Delete(DevicesRegistry.FilePath);
+        }
     }
 }

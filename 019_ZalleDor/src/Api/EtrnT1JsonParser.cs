@@ -259,7 +259,7 @@ namespace ZalleDor.Api
             f.CargoPackaging = Str(g["спУпак"]);
 
             if (g["марк"] is JArray marks && marks.Count > 0)
-                f.CargoMarking = Str(marks[0]);
+                f.CargoMarking = string.Join(Environment.NewLine, marks.Values<string>());
 
             // Only the exact string "1" marks the cargo as tracked; "true" or "01" give false.
             f.CargoStateSystemTracked = Str(g["учГосСист"]) == "1";
