@@ -36,6 +36,26 @@ namespace CylaRen.Tests
             }
         }
 
+        /// <summary>csptest and cmd set up as README says, with a new certificate of ours chosen for Chestny Znak.</summary>
+        private static string SetUpCertificate()
+        {
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(CryptoPro, "cmd", "bin", "Debug", "net48") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Csptest("-install");
+            string thumbprint = Csptest("-mkcert -subject \"CN=Сидоров Сидор, INN=" + EdoFixture.OurInn + "\"");
+            CurrentSettings_v2.ChZ_Certificate = thumbprint;
+            return thumbprint;
+        }
+
+        private static void RemoveCertificate(string thumbprint)
+        {
+            CurrentSettings_v2.ChZ_Certificate = null;
+            using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+            {
+                store.Open(OpenFlags.ReadWrite);
+                store.RemoveRange(store.Certificates.Find(X509FindType.FindByThumbprint, thumbprint, false));
+            }
+        }
+
         /// <summary>
         /// K6: with CryptoPro's csptest and cmd set up as README says, the Chestny Znak workplace opened from FMain_v2
         /// signs the service's data with the chosen certificate and receives a token.
@@ -43,10 +63,7 @@ namespace CylaRen.Tests
         [Fact]
         public void Token_IsReceivedWithTheCsptestSetUpAsReadmeSays()
         {
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(CryptoPro, "cmd", "bin", "Debug", "net48") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            Csptest("-install");
-            string thumbprint = Csptest("-mkcert -subject \"CN=Сидоров Сидор, INN=" + EdoFixture.OurInn + "\"");
-            CurrentSettings_v2.ChZ_Certificate = thumbprint;
+            string thumbprint = SetUpCertificate();
             try
             {
                 using (var dialogs = new Dialogs())
@@ -62,12 +79,7 @@ namespace CylaRen.Tests
             }
             finally
             {
-                CurrentSettings_v2.ChZ_Certificate = null;
-                using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
-                {
-                    store.Open(OpenFlags.ReadWrite);
-                    store.RemoveRange(store.Certificates.Find(X509FindType.FindByThumbprint, thumbprint, false));
-                }
+                RemoveCertificate(thumbprint);
             }
         }
 
@@ -79,10 +91,7 @@ namespace CylaRen.Tests
         {
             const string cis = "0104600000000073215CheckTwice1";
             fixture.Post("/chz/codes", "[{\"cis\":\"" + cis + "\",\"productGroup\":\"beer\",\"ownerInn\":\"" + EdoFixture.OurInn + "\"}]");
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(CryptoPro, "cmd", "bin", "Debug", "net48") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            Csptest("-install");
-            string thumbprint = Csptest("-mkcert -subject \"CN=Сидоров Сидор, INN=" + EdoFixture.OurInn + "\"");
-            CurrentSettings_v2.ChZ_Certificate = thumbprint;
+            string thumbprint = SetUpCertificate();
             try
             {
                 int listed = 0;
@@ -106,12 +115,7 @@ namespace CylaRen.Tests
             }
             finally
             {
-                CurrentSettings_v2.ChZ_Certificate = null;
-                using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
-                {
-                    store.Open(OpenFlags.ReadWrite);
-                    store.RemoveRange(store.Certificates.Find(X509FindType.FindByThumbprint, thumbprint, false));
-                }
+                RemoveCertificate(thumbprint);
             }
         }
     }

@@ -65,6 +65,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
             this.template = template;
 
             InitializeComponent();
+            // Under Mono a box's own edit menu opens on a right-click in place of its macro menu.
             tbHeader.ContextMenu = tbDetails.ContextMenu = tbFooter.ContextMenu = null;
 
             Text = $@"Редакция шаблона чека: {template.Name}";
