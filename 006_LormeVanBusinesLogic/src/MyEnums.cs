@@ -1488,7 +1488,6 @@ namespace LormeVan.BusinesLogic
         SHZN_28 = 210,
         Tobac_GS1_DataMatrix_1_5 = 211,
         Water_GS1_DataMatrix_1_5 = 212,
-        NotAMark = 213, // не марка (CylaRen)
     }
 
     /// <summary>

@@ -40,7 +40,7 @@ namespace CylaRen {
             }
 
             // Reset first so every early return below leaves the result marked as not a mark.
-            markCodeType = EMarkCodeType.NotAMark;
+            markCodeType = EMarkCodeType.None;
 
             if (string.IsNullOrWhiteSpace(ktbSearch.Text)) {
                 lblMessage.Text = AppLogs.MessageLog("Марка не считана, повторите попытку", ELogStatus.Critical, false);
@@ -63,7 +63,7 @@ namespace CylaRen {
             lblCapsLock.Visible = false;
 
             itemMark = MarkProduction.ToMarkType(ktbSearch.Text, out _);
-            if (itemMark.MarkCodeType == EMarkCodeType.NotAMark) {
+            if (itemMark.MarkCodeType == EMarkCodeType.None) {
                 lblMessage.Text = AppLogs.MessageLog(
                     $"Считанный код [{itemMark.Value}] не является акцизным штрихкодом или маркой", ELogStatus.Critical, false);
                 lblMessage.Font = new Font("Verdana", 12, FontStyle.Bold, GraphicsUnit.Point, 204);

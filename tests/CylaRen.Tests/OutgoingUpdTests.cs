@@ -141,6 +141,43 @@ namespace CylaRen.Tests
             }
         }
 
+        /// <summary>
+        /// K5: a code that is not a mark, typed into «Добавление марки к операции» for a marked good of a UPD, is
+        /// refused there: the dialog stays open with the input cleared and says the code is not a mark.
+        /// </summary>
+        [Fact]
+        public void CodeThatIsNotAMark_IsRefusedByTheMarksDialog()
+        {
+            var boots = new Good_v3 { DisplayName = "Ботинки летние", PrintName = "Ботинки летние", Barcode = "4600000000086", MeasureMain = "шт", GroupID = 1, Status = 1 };
+            Assert.True(boots.Add());
+            GoodProperty_v3.AddUpdate(boots.ID, ((int)EGoodSubType.Shoes).ToString(), (int)EPropertyType.GoodType);
+            TeltaRexData.LoadGoods();
+            var item = new Item { Good = TeltaRexData.Goods.Single(g => g.ID == boots.ID) };
+            Assert.True(item.IsRequiredMark);
+
+            bool open = false;
+            DialogResult result = DialogResult.None;
+            string message = null, input = null;
+            using (var dialogs = new Dialogs().On("FMarks", f =>
+            {
+                Dialogs.Field<Control>(f, "ktbSearch").Text = "12345";
+                Dialogs.Click(Dialogs.Field<Button>(f, "btnOK"));
+                open = f.Visible;
+                result = f.DialogResult;
+                message = Dialogs.Field<Label>(f, "lblMessage").Text;
+                input = Dialogs.Field<Control>(f, "ktbSearch").Text;
+                Dialogs.Invoke(f, "btnCancel_Click", f, EventArgs.Empty);
+            }))
+            using (FMarks f = new FMarks(item.Good))
+            {
+                f.ShowDialog();
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Assert.True(open && result != DialogResult.OK, $"{result}: {message}");
+            Assert.Contains("не является акцизным штрихкодом или маркой", message);
+            Assert.Equal(string.Empty, input);
+        }
+
         /// <summary>K5: «Просмотреть» on a stored outgoing UPD shows its number and its dd.MM.yyyy date, and the program goes on.</summary>
         [Fact]
         public void StoredUpd_IsViewedWithItsNumberAndDate()
