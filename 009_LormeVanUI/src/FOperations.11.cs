@@ -138,9 +138,10 @@ namespace LormeVan.UI
 
                     totalPriceOutNotEdit = totalPriceOutNotEdit + GlobalCommon.GetTotalWithDiscount(operation.PriceOut, 0, Math.Round(operation.RealQuantity, 3));
                 }
-                else if (opData.OperType == ECodeOperationType.Sale)
+                else if (opData.OperType == ECodeOperationType.Sale || opData.OperType == ECodeOperationType.Purchase)
                 {
-                    // Sale lines go through GetTotalWithMargin and never look at Discount.
+                    // Sale and purchase lines go through GetTotalWithMargin and never look at
+                    // Discount, which on a purchase holds the markup.
                     totalQuantity = totalQuantity + operation.Quantity;
 
                     totalVatIn = totalVatIn + GlobalCommon.GetTotalWithMargin(operation.VatIn, 0, operation.Quantity);
@@ -154,7 +155,7 @@ namespace LormeVan.UI
                     totalQuantity = totalQuantity + operation.Quantity;
 
                     totalVatIn = totalVatIn + GlobalCommon.GetTotalWithDiscount(operation.VatIn, 0, operation.Quantity);
-                    // Outside sales, Discount reduces only the sale-side totals (VatOut and
+                    // Outside sales and purchases, Discount reduces only the sale-side totals (VatOut and
                     // PriceOut). The purchase side is always summed with zero discount.
                     totalVatOut = totalVatOut + GlobalCommon.GetTotalWithDiscount(operation.VatOut, operation.Discount, operation.Quantity);
 

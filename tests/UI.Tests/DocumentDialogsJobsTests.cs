@@ -225,16 +225,7 @@ namespace UI.Tests
                     }))
                 using (var form = new FOperations((int)ECodeOperationType.Purchase))
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    var objectBox = Dialogs.Field<Control>(form, "ktbObject");
-                    objectBox.Text = store.DisplayName;
-                    Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
-                    var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
-                    partnerBox.Text = supplier.DisplayName;
-                    Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
-                    var rows = Dialogs.Field<DataGridView>(form, "dgvOperation");
-                    Dialogs.Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
+                    var rows = OpenPurchase(form, store, supplier);
                     Dialogs.Type(rows.Rows[0].Cells["Quantity"], "4");
                     Dialogs.Type(rows.Rows[0].Cells["PriceIn"], "50");
 
@@ -263,6 +254,58 @@ namespace UI.Tests
                 cmd.Parameters.AddWithValue("id", good.ID);
                 Assert.Equal(60m, Convert.ToDecimal(cmd.ExecuteScalar()));
             }
+        }
+
+        /// <summary>
+        /// Документы → Поступление: the markup typed on a purchase line makes its sale price, and the footer's sale sum and
+        /// margin are those of that sale price, not lessened by the markup as by a discount.
+        /// </summary>
+        [Fact]
+        public void PurchaseFooterSumsTheSalePriceOfTheMarkup()
+        {
+            var store = new Object_v3 { DisplayName = "Склад на Озёрной", Status = 1 };
+            var supplier = new Partner_v3 { DisplayName = "ООО Овощи", PrintName = "ООО Овощи" };
+            var good = new Good_v3 { DisplayName = "Морковь", PrintName = "Морковь" };
+            Assert.True(store.Add() && supplier.Add() && good.Add());
+            Object_v3.GetObjects();
+            Partner_v3.GetAll();
+            TeltaRexData.LoadGoods();
+
+            using (var dialogs = new Dialogs()
+                .On("FDictionary", picker => DocumentMenuJobsTests.Pick(picker, good.ID))
+                .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick()))
+            using (var form = new FOperations((int)ECodeOperationType.Purchase))
+            {
+                var rows = OpenPurchase(form, store, supplier);
+                Dialogs.Type(rows.Rows[0].Cells["Quantity"], "5");
+                Dialogs.Type(rows.Rows[0].Cells["PriceIn"], "40");
+                Dialogs.Type(rows.Rows[0].Cells["Discount"], "50");
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+
+                Assert.Equal(60m, ((Operation)rows.Rows[0].DataBoundItem).PriceOut);
+                string saleSum = Dialogs.Field<Krypton.Toolkit.ButtonSpecHeaderGroup>(form, "bshgOpTotalPriceOut").Text;
+                Assert.Equal(300m, decimal.Parse(saleSum.Substring(saleSum.LastIndexOf(' ') + 1)));
+                Assert.Equal("Маржа: 100.00", Dialogs.Field<Krypton.Toolkit.ButtonSpecHeaderGroup>(form, "bshgOpTotalMargin").Text);
+            }
+        }
+
+        /// <summary>
+        /// Shows a purchase, picks its store and supplier by typing their names and Enter, and opens the first line's goods
+        /// dictionary; returns the lines' grid.
+        /// </summary>
+        private static DataGridView OpenPurchase(FOperations form, Object_v3 store, Partner_v3 supplier)
+        {
+            form.Show();
+            Application.DoEvents();
+            var objectBox = Dialogs.Field<Control>(form, "ktbObject");
+            objectBox.Text = store.DisplayName;
+            Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
+            var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
+            partnerBox.Text = supplier.DisplayName;
+            Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+            var rows = Dialogs.Field<DataGridView>(form, "dgvOperation");
+            Dialogs.Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colOpen"].Index, 0));
+            return rows;
         }
 
         /// <summary>
