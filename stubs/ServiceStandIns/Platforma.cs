@@ -19,6 +19,12 @@ public static partial class Platforma
 {
     const string T1 = "1110339v5.01";
 
+    /// <summary>The titles in the order they are signed: shipper, carrier, consignee, carrier.</summary>
+    static readonly string[] Chain = { T1, "1110340v5.01", "1110341v5.01", "1110342v5.01" };
+
+    /// <summary>The waybill's status after that many titles of the chain are signed.</summary>
+    static readonly string[] ChainStatus = { "DRAFT", "CARGO_READY", "CARGO_ON_WAY", "CARGO_RECEIVED", "DONE" };
+
     sealed class Subscriber
     {
         public long Id;
@@ -146,6 +152,12 @@ public static partial class Platforma
         }));
         etrns.MapGet("/etrns/{id:long}/documents", (long id, HttpRequest request) => Authorized(request, me =>
             Find(id, me) is { } e ? Results.Json(e.Titles.Select(t => new { id = t.Id, type = t.Type, knd = t.Type.Substring(0, 7), signed = t.Signed })) : NotFound(id)));
+        etrns.MapGet("/etrns/{id:long}/actions", (long id, HttpRequest request) => Authorized(request, me =>
+        {
+            if (Find(id, me) is not { } e) return NotFound(id);
+            int next = Signed(e);
+            return Results.Json(next < Chain.Length && PartyOf(e, next) == me.Id ? new[] { new { type = Chain[next] } } : new object[0]);
+        }));
         etrns.MapGet("/documents/{documentId:long}/content", (long documentId, HttpRequest request) => Authorized(request, me =>
         {
             Title title;
@@ -171,7 +183,7 @@ public static partial class Platforma
             lock (e)
             {
                 title.Signed = true;
-                if (type == T1) e.Status = "SIGNED_BY_SHIPPER";
+                e.Status = ChainStatus[Signed(e)];
             }
             return Results.Json(Info(e));
         }));
@@ -236,6 +248,11 @@ public static partial class Platforma
     }
 
     static bool Party(Etrn e, Subscriber me) => e.ShipperId == me.Id || e.CarrierId == me.Id || e.ConsigneeId == me.Id;
+
+    /// <summary>How many titles of the chain are signed, counted from T1 up to the first unsigned one.</summary>
+    static int Signed(Etrn e) => Chain.TakeWhile(type => e.Titles.Any(t => t.Type == type && t.Signed)).Count();
+
+    static long? PartyOf(Etrn e, int step) => step switch { 0 => e.ShipperId, 2 => e.ConsigneeId, _ => e.CarrierId };
 
     static Etrn Find(long id, Subscriber me)
     {

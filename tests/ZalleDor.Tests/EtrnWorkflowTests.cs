@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LormeVan.DeviceManager.Models.Devices_v3;
+using StandIns.Tests;
 using TeltaRexShop.Tests;
 using Xunit;
 using ZalleDor.Api;
@@ -74,7 +75,29 @@ namespace ZalleDor.Tests
             Assert.True(signed.Ok, signed.Error);
             Assert.Equal(EtrnOutDoc.StatusSigned, doc.Status);
             Assert.Equal(EtrnOutDoc.StatusSigned, EtrnOutDoc.LoadAll().Single(d => d.ID == doc.ID).Status);
-            Assert.Equal("SIGNED_BY_SHIPPER", workflow.RefreshPlatformStatus(doc).Content);
+            Assert.Equal("CARGO_READY", workflow.RefreshPlatformStatus(doc).Content);
+        }
+
+        /// <summary>
+        /// After the shipper's T1 is signed and sent, the carrier, signed in with its own certificate, is offered its T2.
+        /// </summary>
+        [Fact]
+        public void CarrierIsOfferedT2AfterTheSignedT1()
+        {
+            var doc = new EtrnOutDoc();
+            Assert.True(new EtrnWorkflowService().SignOnPlatform(doc, Form("ТН-" + Guid.NewGuid().ToString("N").Substring(0, 6))).Ok);
+            var shipper = EpdModule.CurrentContext;
+            EpdApiResult<List<EtrnActionItem>> actions;
+
+            using (var carrier = new TestCertificate("CN = ООО Перевозчик", EpdFixture.CarrierInn))
+            {
+                EpdModule.SetContext(EpdDeviceBootstrap.TryPrepare(new EpdDevice { Name = "ЭПД", ObjectID = 1, Sert = carrier.Certificate.Thumbprint, InnOrg = EpdFixture.CarrierInn, IsTestContur = true }, null).Data);
+                actions = new EtrnWorkflowService().FetchAvailableActions(doc.PlatformEtrnId.Value);
+                EpdModule.SetContext(shipper);
+            }
+
+            Assert.True(actions.Ok, actions.Error);
+            Assert.Equal(EtrnTitleCatalog.ToApiType(EtrnTitleKind.T2), Assert.Single(actions.Data).TitleType);
         }
 
         /// <summary>
