@@ -160,6 +160,55 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>In FColumnProperties opened by «Настройки» a click where the «вниз» button shows in the «Порядок» strip moves the first column down in the report.</summary>
+        [Fact]
+        public void ColumnMovedDownInColumnPropertiesStripMovesInReport()
+        {
+            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
+            string file = Paths.ResolveReportFile(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
+            try
+            {
+                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
+                {
+                    var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Action<Control, System.Drawing.Point> press = (control, at) =>
+                    {
+                        foreach (int message in new[] { 0x201, 0x202 })
+                            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((at.Y << 16) | at.X)) });
+                    };
+                    // A click on «id», the first of the shown columns.
+                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                    press(visible, visible.GetItemRectangle(visible.FindStringExact("id")).Location + new System.Drawing.Size(5, 5));
+                    // A click at the middle of the «вниз» button, on whatever the strip shows there.
+                    var strip = Dialogs.Find<Control>(properties, "khVisibleColumn");
+                    var down = Dialogs.All(strip).OfType<Button>().Single(b => b.Tag == Dialogs.Field<object>(properties, "bsaOrderColumnDown"));
+                    var screen = down.PointToScreen(new System.Drawing.Point(down.Width / 2, down.Height / 2));
+                    Control hit = strip;
+                    for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(screen))) != null;)
+                        hit = child;
+                    press(hit, hit.PointToClient(screen));
+                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
+                }))
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    Assert.Equal(new[] { "displayname", "id", "price" }, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>A posted sale of the first store paid in cash, as the document form saves it; returns its number.</summary>
         private static int PostSale(Good_v3 good, decimal quantity, decimal price)
         {

@@ -177,7 +177,7 @@ namespace Krypton.Toolkit
     /// <summary>Places one small WinForms button per visible spec in a host control; its text is the spec's text followed by its extra text.</summary>
     internal static class ButtonSpecView
     {
-        public static void Show(Control host, IEnumerable<ButtonSpec> specs)
+        public static void Show(Control host, IEnumerable<ButtonSpec> specs, VisualOrientation orientation = VisualOrientation.Top)
         {
             if (host.IsDisposed)
                 return;
@@ -223,7 +223,11 @@ namespace Krypton.Toolkit
                     ? spec.ImageStates.ImageCheckedNormal : spec.Image;
                 button.Enabled = spec.Enabled != ButtonEnabled.False;
                 button.AutoSize = !string.IsNullOrEmpty(text);
-                button.Dock = spec.Edge == PaletteRelativeEdgeAlign.Near ? DockStyle.Left : DockStyle.Right;
+                var near = spec.Edge == PaletteRelativeEdgeAlign.Near;
+                // A header turned Left reads upwards (Near at the bottom), one turned Right downwards.
+                button.Dock = orientation == VisualOrientation.Left ? (near ? DockStyle.Bottom : DockStyle.Top)
+                    : orientation == VisualOrientation.Right ? (near ? DockStyle.Top : DockStyle.Bottom)
+                    : near ? DockStyle.Left : DockStyle.Right;
             }
             host.ResumeLayout(true);
         }

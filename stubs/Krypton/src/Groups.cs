@@ -47,10 +47,11 @@ namespace Krypton.Toolkit
             description.Text = values.Description;
             picture.Image = values.Image;
             picture.Width = values.Image == null ? 0 : values.Image.Width + 4;
-            ButtonSpecView.Show(this, specs);
+            ButtonSpecView.Show(this, specs, Orientation);
             Controls.SetChildIndex(heading, 0);
         }
 
+        public VisualOrientation Orientation { get; set; }
         public Font HeadingFont { set { if (value != null) heading.Font = value; } }
     }
 
@@ -323,7 +324,11 @@ namespace Krypton.Toolkit
 
         public HeaderValues Values { get; }
         public ButtonSpecAnyCollection ButtonSpecs => buttonSpecs;
-        public VisualOrientation Orientation { get; set; }
+        public VisualOrientation Orientation
+        {
+            get => bar.Orientation;
+            set { bar.Orientation = value; bar.Show(Values, buttonSpecs); }
+        }
         public PaletteState StateCommon { get; } = new PaletteState();
 
         protected override void OnCreateControl()
