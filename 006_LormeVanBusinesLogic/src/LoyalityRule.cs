@@ -249,6 +249,10 @@ using System.Linq;
                 {
                     var firstOr = true;
 
+                    if (andOrNodesBody.Length > 0)
+                    {
+                        andOrNodesBody.Append(" || ");
+                    }
                     PreparingCondition(node, sbInit, andOrNodesBody);
 
                     andOrNodesBody.Append(" && ");
@@ -316,6 +320,10 @@ using System.Linq;
                 {
                     var firstOr = true;
 
+                    if (andOrNodesBody.Length > 0)
+                    {
+                        andOrNodesBody.Append(" || ");
+                    }
                     PreparingCondition(node, sbInit, andOrNodesBody);
 
                     andOrNodesBody.Append(" && ");

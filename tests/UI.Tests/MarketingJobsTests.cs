@@ -176,7 +176,19 @@ namespace UI.Tests
             Assert.Equal(15m, DiscountOfSale());
         }
 
-        private static void SaveDiscountRuleOnDates(bool datesAsAlternative)
+        /// <summary>A rule with two groups of alternatives, "tomorrow's weekday or dates from today on" and "the given
+        /// operation or the partner's turnover of 1", gives today's sale no discount when the operation is a purchase,
+        /// and a second such rule of a sale gives it its discount.</summary>
+        [Fact]
+        public void LoyaltyRuleTakesOneAlternativeOfEachGroup()
+        {
+            SaveDiscountRuleOnDates(true, ECodeOperationType.Purchase);
+            Assert.Equal(0m, DiscountOfSale());
+            SaveDiscountRuleOnDates(true, ECodeOperationType.Sale);
+            Assert.Equal(15m, DiscountOfSale());
+        }
+
+        private static void SaveDiscountRuleOnDates(bool datesAsAlternative, ECodeOperationType? operation = null)
         {
             using (var dialogs = new Dialogs()
                 .On("FConditionOptions", options =>
@@ -186,8 +198,20 @@ namespace UI.Tests
                         var days = Dialogs.Field<CheckedListBox>(options, "clbDays");
                         days.SetItemChecked(days.Items.Cast<ItemSimple>().ToList().FindIndex(d => d.ID == (int)DateTime.Today.AddDays(1).DayOfWeek), true);
                     }
+                    if (options.Text == "Оборот партнёра")
+                    {
+                        Dialogs.Field<NumericUpDown>(options, "nudFrom").Value = Dialogs.Field<NumericUpDown>(options, "nudTo").Value = 1;
+                    }
                     Dialogs.Click(Dialogs.Field<Control>(options, "btnOK"));
                 })
+                .On("FSelectOperType", select =>
+                {
+                    var values = Dialogs.Field<ListBox>(select, "lbValues");
+                    values.SelectedIndex = values.Items.Cast<ItemSimple>().ToList().FindIndex(o => o.ID == (int)operation);
+                    Dialogs.Invoke(select, "btnOK_Click", null, EventArgs.Empty);
+                })
+                // The task dialog that offers to keep a rule whose script does not compile has no name.
+                .On("", question => question.Close())
                 .On("FCheckPrice", value =>
                 {
                     Dialogs.Field<Control>(value, "tbValue").Text = "15";
@@ -200,9 +224,9 @@ namespace UI.Tests
                 Dialogs.Field<Control>(form, "ktbName").Text = "Скидка по датам";
                 var tree = Dialogs.Field<TreeView>(form, "tvMain");
                 var menu = Dialogs.Field<ContextMenuStrip>(form, "cmsAddNode");
-                foreach (var type in new[] { ERuleTypes.DaysOfWeek, ERuleTypes.DateRange, ERuleTypes.ChangeDiscount })
+                foreach (var type in new[] { ERuleTypes.ChangeDiscount, ERuleTypes.DaysOfWeek, ERuleTypes.DateRange, ERuleTypes.OperType, ERuleTypes.PartnerTurnover }.Take(operation == null ? 3 : 5))
                 {
-                    tree.SelectedNode = type == ERuleTypes.ChangeDiscount ? tree.Nodes["tnItemAction"] : type == ERuleTypes.DateRange && datesAsAlternative ? tree.Nodes["tnOperation"].Nodes[0] : tree.Nodes["tnOperation"];
+                    tree.SelectedNode = type == ERuleTypes.ChangeDiscount ? tree.Nodes["tnItemAction"] : type == ERuleTypes.DateRange && datesAsAlternative ? tree.Nodes["tnOperation"].Nodes[0] : type == ERuleTypes.PartnerTurnover ? tree.Nodes["tnOperation"].Nodes[1] : tree.Nodes["tnOperation"];
                     ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => ((ItemSimple)i.Tag).ID == (int)type);
                     Dialogs.Invoke(form, "cmsAddNode_ItemClicked", menu, new ToolStripItemClickedEventArgs(item));
                 }
