@@ -806,6 +806,7 @@ namespace LormeVan.UI
             this.dgvBarcodeList.TabIndex = 1;
             this.dgvBarcodeList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGrid_CellClick);
             this.dgvBarcodeList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBarcodeList_CellContentClick);
+            this.dgvBarcodeList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBarcodeList_CellEndEdit);
             this.dgvBarcodeList.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DataGrid_RowHeaderMouseClick);
             
             this.colBarcode.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;

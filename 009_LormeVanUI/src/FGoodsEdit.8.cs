@@ -329,6 +329,13 @@ namespace LormeVan.UI
             }
         }
 
+        private void dgvBarcodeList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // Under Mono the grid moves from a row being added to a new one without committing it, and cancels it on
+            // the way: the row is committed as its cell's edit ends.
+            bsGoodsBarcodes.EndEdit();
+        }
+
         private void bsaClearPartner_Click(object sender, EventArgs e)
         {
             // Clearing sets both the ID and the object, so the two never disagree.

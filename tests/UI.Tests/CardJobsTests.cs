@@ -136,6 +136,43 @@ namespace UI.Tests
             Assert.Equal(new[] { "4600000000031" }, TeltaRexData.Barcodes.Where(b => b.GoodID == good.ID).Select(b => b.Barcode).ToArray());
         }
 
+        /// <summary>
+        /// A barcode typed into the new row of the goods card's «Штрихкоды» page and taken with Enter is saved with the card, once.
+        /// </summary>
+        [Fact]
+        public void GoodsBarcodeTypedIntoNewRowSaved()
+        {
+            var good = new Good_v3 { Code = "00011", DisplayName = "Чай зелёный", PrintName = "Чай зелёный", Barcode = "4600000000017" };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+            var any = BindingFlags.Instance | BindingFlags.NonPublic;
+
+            using (var form = Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
+            {
+                Dialogs.Field<KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpMain");
+                Dialogs.Field<KryptonNavigator>(card, "knCommon").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpBarcodes");
+                Application.DoEvents();
+                // A click into the new row's barcode cell, the barcode typed and Enter.
+                var grid = Dialogs.Field<DataGridView>(card, "dgvBarcodeList");
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["colBarcode"].Index, grid.NewRowIndex, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(Control).GetMethod(step, any).Invoke(grid, new object[] { click });
+                grid.EditingControl.Text = "4600000000024";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", any).Invoke(grid, new object[] { Keys.Enter });
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+            }))
+            {
+                Select(form, good.ID);
+                Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            TeltaRexData.LoadGoods();
+            Assert.Equal(new[] { "4600000000024" }, TeltaRexData.Barcodes.Where(b => b.GoodID == good.ID).Select(b => b.Barcode).ToArray());
+        }
+
         public void Dispose() => database.Dispose();
     }
 }
