@@ -74,7 +74,7 @@ namespace LormeVan.Modules.ObleVia
             dgvData.TabIndex = 13;
             dgvData.CellEndEdit += dgvPricesGroups_CellEndEdit;
             dgvData.CellValidating += dgvPricesGroups_CellValidating;
-            dgvData.EditingControlShowing += dgvPricesGroups_EditingControlShowing;
+            dgvData.CellBeginEdit += dgvPricesGroups_CellBeginEdit;
             dgvData.UserDeletingRow += dgvPricesGroups_UserDeletingRow;
             // 
             // colID

@@ -28,6 +28,11 @@ namespace LormeVan.Modules.ObleVia
 
         private void Apply()
         {
+            // The name still in the editor is taken, and the blank rows Mono's grid commits as its new row is entered
+            // are left out of the changes saved.
+            dgvData.EndEdit();
+            foreach (DataRow blank in ((DataTable)bsTemp.DataSource).Select("Name IS NULL", "", DataViewRowState.Added))
+                blank.AcceptChanges();
             MethodsContracts.ChangeTypes((DataTable)bsTemp.DataSource);
             DialogResult = DialogResult.OK;
         }
@@ -50,11 +55,19 @@ namespace LormeVan.Modules.ObleVia
             {
                 DialogResult = DialogResult.Cancel;
             }
+            // Mono's grid deletes the selected row on Delete without raising UserDeletingRow: the form checks it first.
+            if (e.KeyCode == Keys.Delete && dgvData.CurrentRow != null && !dgvData.CurrentRow.IsNewRow
+                && !dgvData.IsCurrentCellInEditMode)
+            {
+                var deleting = new DataGridViewRowCancelEventArgs(dgvData.CurrentRow);
+                dgvPricesGroups_UserDeletingRow(dgvData, deleting);
+                e.Handled = deleting.Cancel;
+            }
         }
 
         private void dgvPricesGroups_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            DataRowView currentRowView = (DataRowView)bsTemp.Current;
+            DataRowView currentRowView = (DataRowView)e.Row.DataBoundItem;
             if (currentRowView == null)
                 return;
 
@@ -93,18 +106,29 @@ namespace LormeVan.Modules.ObleVia
             // type.
             if (string.IsNullOrEmpty(e.FormattedValue.ToString()))
                 bsTemp.CancelEdit();
+            // Under Mono the grid can take a row past the list for its new row (after the first type of an empty list):
+            // the name typed there gets its item, which the grid already shows.
+            else if (dgvData.Rows[e.RowIndex].DataBoundItem == null)
+            {
+                bsTemp.RaiseListChangedEvents = false;
+                bsTemp.AddNew();
+                bsTemp.RaiseListChangedEvents = true;
+            }
         }
 
         private void dgvPricesGroups_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // Under Mono the grid moves from a row being added to a new one without committing it, and cancels it on
-            // the way: the row is committed as its cell's edit ends.
+            // the way: the row is committed as its cell's edit ends, without the list's second report of the row, which
+            // Mono's grid would draw as a row past the list and take for its new row.
+            bsTemp.RaiseListChangedEvents = false;
             bsTemp.EndEdit();
+            bsTemp.RaiseListChangedEvents = true;
         }
 
-        private void dgvPricesGroups_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        private void dgvPricesGroups_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            DataRowView currentRowView = (DataRowView)bsTemp.Current;
+            DataRowView currentRowView = (DataRowView)dgvData.Rows[e.RowIndex].DataBoundItem;
             if (currentRowView == null)
                 return;
 
@@ -112,9 +136,9 @@ namespace LormeVan.Modules.ObleVia
             {
                 if ((int)currentRowView["ID"] == 1 || (int)currentRowView["ID"] == 2)
                 {
-                    // Marking the whole row read-only blocks editing of the two built-in types, 1
-                    // and 2.
-                    dgvData.Rows[bsTemp.Position].ReadOnly = true;
+                    // The two built-in types, 1 and 2, are not edited: the edit is refused as it begins (Mono's grid
+                    // keeps the editor of a row made read-only as the editor shows).
+                    e.Cancel = true;
                 }
             }
         }

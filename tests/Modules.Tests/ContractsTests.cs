@@ -101,13 +101,15 @@ namespace Modules.Tests
         }
 
         /// <summary>
-        /// «Типы документов» of FContracts: a type typed into the grid's new row and taken with Enter is saved by
-        /// «Сохранить и закрыть» and offered in the «Создать» menu.
+        /// «Типы документов» of FContracts on a database with no type: a type typed into the grid's new row and taken
+        /// with Enter, and a second one still being typed, are both saved by «Сохранить и закрыть», with no blank type,
+        /// and the first is offered in the «Создать» menu.
         /// </summary>
         [Fact]
         public void TypeAddedInTypesWindowIsOfferedForNewContract()
         {
-            Assert.True(MethodsContracts.AddDocTypes("Договор аренды"));
+            foreach (DocumentsTypes type in MethodsContracts.GetDocTypesList())
+                Assert.True(MethodsContracts.DeleteDocTypes(type.ID));
             using (var main = new Form())
             using (var dialogs = new Dialogs().On("fTypeDocs", types =>
             {
@@ -119,6 +121,8 @@ namespace Modules.Tests
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "Договор хранения";
                 typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Договор аренды";
                 Dialogs.Field<KryptonButton>(types, "kbSaveAndClose").PerformClick();
             }))
             using (var contracts = new FContracts(main))
@@ -128,6 +132,7 @@ namespace Modules.Tests
                 Dialogs.Invoke(contracts, "tsmiDocTypes_Click", null, EventArgs.Empty);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Contains("Договор хранения", Dialogs.Field<KryptonContextMenuItems>(contracts, "kcmiCreateOptions").Items.OfType<KryptonContextMenuItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "Договор хранения", "Договор аренды" }, MethodsContracts.GetDocTypesList().OrderBy(t => t.ID).Select(t => t.Name));
             }
         }
 
