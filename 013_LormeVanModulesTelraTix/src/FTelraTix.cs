@@ -126,9 +126,9 @@ namespace LormeVan.Modules.TelraTix
             // создаам товары для первой группы
             CreateButtonsGood_v2((int)tvDictionary.SelectedNode.Tag);
 
-            // "-1" means no discount cycle has been started. Any other value is the start date,
-            // stored as a short date string.
-            if (TelraTix.TelraTixDiscount == "-1")
+            // "-1" or no setting means no discount cycle has been started. Any other value is the
+            // start date, stored as a short date string.
+            if (string.IsNullOrWhiteSpace(TelraTix.TelraTixDiscount) || TelraTix.TelraTixDiscount == "-1")
             {
                 btnTelraTixDiscount.Text = "Старт скидок";
                 btnTelraTixDiscount.Enabled = true;

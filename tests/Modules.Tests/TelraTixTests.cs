@@ -79,6 +79,26 @@ namespace Modules.Tests
         }
 
         [Fact]
+        public void DiscountCycleStartsFromTheIntakeWindowOfAShopThatNeverStartedOne()
+        {
+            Dbs.Scalar("DELETE FROM configuration WHERE keyname = 'TelraTixDiscount'");
+            Configuration_v2.GetAll();
+            TelraTix.TelraTixDiscount = null;
+            CurrentSettings_v2.ActiveUser.ObjectID = 1;
+
+            using (var dialogs = new Dialogs())
+            using (var intake = new FTelraTix())
+            {
+                intake.Show();
+                Application.DoEvents();
+                Dialogs.Field<Button>(intake, "btnTelraTixDiscount").PerformClick();
+                Assert.Single(dialogs.Messages);
+                intake.Close();
+            }
+            Assert.Equal(DateTime.Now.ToShortDateString(), Dbs.Scalar("SELECT keyvalue FROM configuration WHERE keyname = 'TelraTixDiscount'"));
+        }
+
+        [Fact]
         public void ItemEditShowsTheItemsPriceAndStoresTheNewOne()
         {
             // An item priced 450 as the intake window writes it: the price goes to price group 2.
