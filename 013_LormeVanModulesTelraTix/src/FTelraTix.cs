@@ -449,6 +449,7 @@ namespace LormeVan.Modules.TelraTix
             }
 
             opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == form.ObjectID);
+            opData.Organization = TeltaRexData.Organizations.FirstOrDefault(o => o.ID == opData.Object.OrganizationID);
             lblObject.Text = "Объект: " + opData.Object.DisplayName;
             priceGroupId = PriceGroup.GetId(1, opData.Partner.PriceGroupID, opData.Object.PriceGroupID);
 

@@ -99,6 +99,43 @@ namespace Modules.Tests
         }
 
         [Fact]
+        public void ItemIntakeForAShopPickedInTheWindowSavesThatShopsOrganization()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Туника жен", "4600000000147", 0m);
+            int organization = int.Parse(Dbs.Scalar("INSERT INTO organizations (displayname, printname) VALUES ('ИП Второй', 'ИП Второй') RETURNING id"));
+            int shop = int.Parse(Dbs.Scalar("INSERT INTO objects (displayname, printname, organizationid) VALUES ('Магазин 2', 'Магазин 2', @o) RETURNING id", ("o", organization)));
+            Object_v3.GetObjects();
+            Organization_v3.GetOrganizations();
+            TeltaRexData.LoadGoods();
+            CurrentSettings_v2.ActiveUser.ObjectID = 0;
+            bool change = false;
+
+            using (var dialogs = new Dialogs().On("FSelectObject", f =>
+            {
+                if (change)
+                    Dialogs.Field<ComboBox>(f, "cbData").SelectedValue = shop;
+                Dialogs.Click(Dialogs.Field<Control>(f, "kbSave"));
+            }).On("FAttributeAdd", f =>
+            {
+                Dialogs.Field<TextBox>(f, "tbValue").Text = "0,300";
+                Dialogs.Field<TextBox>(f, "tbPrice").Text = "300";
+                Dialogs.Field<Button>(f, "btnOK").PerformClick();
+            }))
+            using (var intake = new FTelraTix())
+            {
+                intake.Show();
+                Application.DoEvents();
+                change = true;
+                Dialogs.Invoke(intake, "LblObject_Click", null, EventArgs.Empty);
+                Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 14";
+                Dialogs.Click(Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                intake.Close();
+            }
+            Assert.Equal(shop + " " + organization, Dbs.Scalar("SELECT objectid || ' ' || organizationid FROM operations WHERE opertype = 1 AND goodid = @g", ("g", good.ID)));
+        }
+
+        [Fact]
         public void ItemEditShowsTheItemsPriceAndStoresTheNewOne()
         {
             // An item priced 450 as the intake window writes it: the price goes to price group 2.
