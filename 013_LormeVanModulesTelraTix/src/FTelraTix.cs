@@ -126,9 +126,9 @@ namespace LormeVan.Modules.TelraTix
             // создаам товары для первой группы
             CreateButtonsGood_v2((int)tvDictionary.SelectedNode.Tag);
 
-            // "-1" means no discount cycle has been started. Any other value is the start date,
-            // stored as a short date string.
-            if (TelraTix.TelraTixDiscount == "-1")
+            // "-1" or no setting means no discount cycle has been started. Any other value is the
+            // start date, stored as a short date string.
+            if (string.IsNullOrWhiteSpace(TelraTix.TelraTixDiscount) || TelraTix.TelraTixDiscount == "-1")
             {
                 btnTelraTixDiscount.Text = "Старт скидок";
                 btnTelraTixDiscount.Enabled = true;
@@ -449,6 +449,7 @@ namespace LormeVan.Modules.TelraTix
             }
 
             opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == form.ObjectID);
+            opData.Organization = TeltaRexData.Organizations.FirstOrDefault(o => o.ID == opData.Object.OrganizationID);
             lblObject.Text = "Объект: " + opData.Object.DisplayName;
             priceGroupId = PriceGroup.GetId(1, opData.Partner.PriceGroupID, opData.Object.PriceGroupID);
 
