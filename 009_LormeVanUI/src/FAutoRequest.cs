@@ -110,14 +110,14 @@ namespace LormeVan.UI
 					// Goods with no minimum use 0, so they are ordered only when stock is
 					// negative. For example, stock -2 gives an order of 2.
 					var quantity = controlQuantity is null ? 0 : controlQuantity.Quantity;
-					var qyantWH = TeltaRexData.Store.FirstOrDefault(s => s.GoodID == good.ID && s.ObjectID == opData.Object.ID);
-					if (qyantWH.Quantity >= quantity)
+					var qyantWH = TeltaRexData.Store.Where(s => s.GoodID == good.ID && s.ObjectID == opData.Object.ID).Sum(s => s.Quantity);
+					if (qyantWH >= quantity)
 						continue;
 
 					var rec = new Operation
 					{
 						Good = good,
-						Quantity = Math.Abs(qyantWH.Quantity - quantity),
+						Quantity = Math.Abs(qyantWH - quantity),
 						PriceIn = good.PriceIn,
 						PriceInNotEdit = good.PriceIn,
 						PriceOut = good.PriceOut,
@@ -200,14 +200,14 @@ namespace LormeVan.UI
 							continue;
 					}
 
-					var qyantWH = TeltaRexData.Store.FirstOrDefault(s => s.GoodID == good.ID && s.ObjectID == opData.Object.ID);
-					if (qyantWH.Quantity >= cq.Quantity)
+					var qyantWH = TeltaRexData.Store.Where(s => s.GoodID == good.ID && s.ObjectID == opData.Object.ID).Sum(s => s.Quantity);
+					if (qyantWH >= cq.Quantity)
 						continue;
 
 					var rec = new Operation
 					{
 						Good = good,
-						Quantity = Math.Abs(qyantWH.Quantity - cq.Quantity),
+						Quantity = Math.Abs(qyantWH - cq.Quantity),
 						PriceIn = good.PriceIn,
 						PriceInNotEdit = good.PriceIn,
 						PriceOut = good.PriceOut,

@@ -92,6 +92,38 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>FAutoRequest weighs a good's minimum against its stock of all its characteristics together.</summary>
+        [Fact]
+        public void AutoRequestCountsStockOfEveryCharacteristic()
+        {
+            var store = new Object_v3 { DisplayName = "Склад на Луговой", Status = 1 };
+            var supplier = new Partner_v3 { DisplayName = "ООО Обувь", PrintName = "ООО Обувь" };
+            var boots = new Good_v3 { DisplayName = "Сапоги зимние" };
+            Assert.True(store.Add() && supplier.Add() && boots.Add());
+            var small = new GoodAttribute_v3 { GoodID = boots.ID, Value = "40" };
+            var large = new GoodAttribute_v3 { GoodID = boots.ID, Value = "41" };
+            Assert.True(small.Add() && large.Add());
+            var helper = new OperationHelper().Init(ECodeOperationType.Purchase, new OperationData { TypeOperation = (int)ECodeOperationType.Purchase, Object = store, Partner = supplier, CurrentDocDate = DateTime.Now.AddMinutes(-1) });
+            helper.AddRow(new Operation { Good = boots, AttributeID = small.ID, Quantity = 1m, PriceIn = 40 });
+            helper.AddRow(new Operation { Good = boots, AttributeID = large.ID, Quantity = 6m, PriceIn = 40 });
+            Assert.True(helper.Save());
+            Assert.True(new MinQuantity { GoodID = boots.ID, Object = store, Quantity = 10m }.AddUpdate());
+
+            using (var dialogs = new Dialogs())
+            using (var form = new FAutoRequest())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<ComboBox>(form, "cbObjects").SelectedValue = store.ID;
+                var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
+                partnerBox.Text = supplier.DisplayName;
+                Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+                Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(3m, Ordered(store, boots));
+        }
+
         /// <summary>FGlobalProduction produces a recipe sold below zero: its stock comes back to zero and its component is written off.</summary>
         [Fact]
         public void GlobalProductionCoversNegativeRecipeStock()
@@ -139,6 +171,20 @@ namespace UI.Tests
             var helper = new OperationHelper().Init(type, new OperationData { TypeOperation = (int)type, Object = store, Partner = partner, CurrentDocDate = DateTime.Now.AddMinutes(-1) });
             helper.AddRow(new Operation { Good = good, Quantity = quantity, PriceIn = 40 });
             Assert.True(helper.Save());
+        }
+
+        /// <summary>The quantity of the good in the store's supplier orders.</summary>
+        private decimal Ordered(Object_v3 store, Good_v3 good)
+        {
+            using (var con = new Npgsql.NpgsqlConnection(database.ConnectionString))
+            using (var cmd = new Npgsql.NpgsqlCommand("SELECT COALESCE(SUM(quantity), 0) FROM operations WHERE opertype = @type AND objectid = @store AND goodid = @good", con))
+            {
+                con.Open();
+                cmd.Parameters.AddWithValue("type", (int)ECodeOperationType.RequestSupplier);
+                cmd.Parameters.AddWithValue("store", store.ID);
+                cmd.Parameters.AddWithValue("good", good.ID);
+                return Convert.ToDecimal(cmd.ExecuteScalar());
+            }
         }
 
         public void Dispose() => database.Dispose();
