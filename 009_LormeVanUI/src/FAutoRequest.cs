@@ -256,7 +256,7 @@ namespace LormeVan.UI
 					this.DialogResult = DialogResult.Cancel;
 					break;
 				case Keys.F9:
-					CreateRequestSupplier();
+					btnOK_Click(this, EventArgs.Empty);
 					break;
 			}
 		}

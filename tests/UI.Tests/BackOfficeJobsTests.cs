@@ -92,6 +92,37 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>F9 in FAutoRequest orders by the method chosen in its box: by supplier, only the goods bought from that supplier.</summary>
+        [Fact]
+        public void AutoRequestF9OrdersByChosenMethod()
+        {
+            var store = new Object_v3 { DisplayName = "Склад на Луговой", Status = 1 };
+            var supplier = new Partner_v3 { DisplayName = "ООО Молочник", PrintName = "ООО Молочник" };
+            var baker = new Partner_v3 { DisplayName = "ООО Пекарь", PrintName = "ООО Пекарь" };
+            var kefir = new Good_v3 { DisplayName = "Кефир 1 л" };
+            var bread = new Good_v3 { DisplayName = "Хлеб ржаной" };
+            Assert.True(store.Add() && supplier.Add() && baker.Add() && kefir.Add() && bread.Add());
+            Book(ECodeOperationType.Purchase, store, supplier, kefir, 3m);
+            Book(ECodeOperationType.Purchase, store, baker, bread, 1m);
+            Assert.True(new MinQuantity { GoodID = kefir.ID, Object = store, Quantity = 10m }.AddUpdate() && new MinQuantity { GoodID = bread.ID, Object = store, Quantity = 5m }.AddUpdate());
+
+            using (var dialogs = new Dialogs())
+            using (var form = new FAutoRequest())
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<ComboBox>(form, "cbObjects").SelectedValue = store.ID;
+                Dialogs.Field<ComboBox>(form, "cbMethod").SelectedValue = (int)EAutoOrderMethod.RequestMinimalQuantityPartner;
+                var partnerBox = Dialogs.Field<Control>(form, "ktbPartner");
+                partnerBox.Text = supplier.DisplayName;
+                Dialogs.Invoke(form, "tbPartner_KeyDown", partnerBox, new KeyEventArgs(Keys.Enter));
+                form.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(Keys.F9) });
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(7m, Ordered(store, kefir));
+            Assert.Equal(0m, Ordered(store, bread));
+        }
+
         /// <summary>FAutoRequest weighs a good's minimum against its stock of all its characteristics together.</summary>
         [Fact]
         public void AutoRequestCountsStockOfEveryCharacteristic()
