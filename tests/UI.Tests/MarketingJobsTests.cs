@@ -316,6 +316,30 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>FAlcoholSaleBan: a click into a period's «По», F2, a date picked in its calendar and Enter; the saved period ends on that date.</summary>
+        [Fact]
+        public void AlcoholSaleBanPeriodEndIsPickedInTheGrid()
+        {
+            var any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var form = new FAlcoholSaleBan())
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Dialogs.Field<DataGridView>(form, "dgvRanges");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["colTo"].Index, 0, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(Control).GetMethod(step, any).Invoke(grid, new object[] { click });
+                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", any).Invoke(grid, new object[] { new KeyEventArgs(Keys.F2) });
+                ((DateTimePicker)grid.EditingControl).Value = new DateTime(DateTime.Today.Year, 12, 31);
+                typeof(DataGridView).GetMethod("ProcessDialogKey", any).Invoke(grid, new object[] { Keys.Enter });
+                Dialogs.Click(Dialogs.Field<Control>(form, "kbSave"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.Equal("31.12", AlcoholSaleBanSettings.Load(true).Ranges.Single().To);
+        }
+
         public void Dispose() => database.Dispose();
     }
 }

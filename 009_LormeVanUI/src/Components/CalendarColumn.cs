@@ -36,7 +36,9 @@ namespace LormeVan.UI.Components
     {
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell puts a text box of its own in place of the calendar, so there it is skipped.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             CalendarEditingControl ctl = DataGridView.EditingControl as CalendarEditingControl;
             object value = rowIndex >= 0 ? Value : null;
             ctl.Value = value is DateTime date && date >= ctl.MinDate && date <= ctl.MaxDate ? date : DateTime.Today;
