@@ -230,7 +230,7 @@ namespace CyviMex
 				{
 					return;
 				}
-				UpdateOrderStatus();
+				btnOrderDone_Click(sender, e);
 			}
 			else if (e.KeyCode == Keys.F8)
 			{

@@ -80,6 +80,54 @@ namespace Modules.Tests
             }
         }
 
+        [Fact]
+        public void OrderMarkedReadyWithF9MarksItsDishesAndNotifiesWaiters()
+        {
+            Good_v3 dish = ModulesDatabase.NewGood("Плов", "4600000002035", 300m);
+            TeltaRexData.LoadGoods();
+            var order = new Order { Object = TeltaRexData.Objects.First(o => o.ID == 1), Table = new Table(), Partner = TeltaRexData.Partners.First(), User = CurrentSettings_v2.ActiveUser, Status = (int)EOrderStatus.Preparing };
+            Assert.True(order.AddOrder());
+            Assert.True(Order.AddUpdatePosition(order, new Operation { Good = dish, Quantity = 1, PriceOut = 300m }));
+
+            var listener = new HttpListener();
+            int port = FreePort();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            CurrentSettings_v2.ListenMessageAddress = "127.0.0.1:" + port;
+            Task<string> notice = Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                context.Response.Close();
+                return body;
+            });
+
+            try
+            {
+                // The cook opens the order on the board and presses F9 «Заказ готов».
+                using (var dialogs = new Dialogs().On("fViewOrder", f => Dialogs.Invoke(f, "fViewOrder_KeyDown", f, new KeyEventArgs(Keys.F9))))
+                using (var board = new fCookBoard())
+                {
+                    board.Show();
+                    Application.DoEvents();
+                    TeltaRexOrder card = Dialogs.Field<FlowLayoutPanel>(board, "flpOrders").Controls.OfType<TeltaRexOrder>().Single(c => ((Order)c.Tag).ID == order.ID);
+                    Dialogs.Invoke(card, "btnTeltaRex_Click", Dialogs.Field<Label>(card, "lblDocNumber"), EventArgs.Empty);
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    board.Close();
+                }
+
+                Assert.Equal(((int)EOrderStatus.PreparingEnd).ToString(), Dbs.Scalar("SELECT status FROM orders WHERE id = @id", ("id", order.ID)));
+                // The waiters' ready list (007) shows the order by its dishes in status 5.
+                Assert.Equal("5", Dbs.Scalar("SELECT MIN(status) FROM ordersdetails WHERE orderid = @id", ("id", order.ID)));
+                Assert.True(notice.Wait(TimeSpan.FromSeconds(10)));
+                Assert.Contains("\"DishNames\":[\"Плов\"]", notice.Result);
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
+
         private static int FreePort()
         {
             var socket = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
