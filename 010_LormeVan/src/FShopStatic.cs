@@ -449,10 +449,16 @@ namespace LormeVan
         /// </summary>
         private void OpenDeferReceipts()
         {
+            // Загрузка сбрасывает текущий чек: при отмене он остаётся своим отложенным чеком
+            DeferReceipt current = DeferReceipt.Current;
             DeferReceipt.LoadDeferReceipts();
             using (var f = new FSelectButton(new BindingSource { DataSource = DeferReceipt.All }, 2))
             {
-                if (f.ShowDialog(this) != DialogResult.OK) return;
+                if (f.ShowDialog(this) != DialogResult.OK)
+                {
+                    DeferReceipt.Current = current;
+                    return;
+                }
                 ClearReceipt();
                 if (f.isNewReceipt || f.deferReceipt == null) return;
 

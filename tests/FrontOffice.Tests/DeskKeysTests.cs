@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
+using LormeVan.Modules.FrontOffice.Models;
 using LormeVan.UI;
 using TeltaRexShop.Tests;
 using Xunit;
@@ -72,6 +73,31 @@ namespace FrontOffice.Tests
             }
 
             Assert.Equal(client.ID, Dialogs.Field<OperationData>(shop, "opData").Partner.ID);
+        }
+
+        /// <summary>F2's deferred receipts closed with «Отмена» leave the receipt on the screen its own deferred receipt: a good added
+        /// later goes into it, and once paid no deferred receipt of its goods is left.</summary>
+        [Fact]
+        public void DeferredReceiptsCancelledKeepTheReceiptDeferredOnce()
+        {
+            Good_v3 bun = front.NewGood("Булка с маком", 35m);
+            Good_v3 kefir = front.NewGood("Кефир", 70m);
+            Control search = Dialogs.Field<Control>(shop, "tbSearch");
+            Scan(bun.Barcode);
+            string deferred = DeferReceipt.Current.GUID;
+
+            using (var dialogs = new Dialogs().On("FSelectButton", f => Dialogs.Click(Dialogs.Find<Control>(f, "btnCancel"))))
+            {
+                Press(search, Keys.F2);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Scan(kefir.Barcode);
+            Assert.Equal(deferred, DeferReceipt.Current.GUID);
+            Press(search, Keys.F9);
+
+            Assert.Empty(Receipt());
+            DeferReceipt.LoadDeferReceipts();
+            Assert.DoesNotContain(DeferReceipt.All, d => d.receiptDetails.Any(l => l.GoodID == bun.ID));
         }
 
         /// <summary>Presses keys in a control, queued as the X server queues a user's keys for the window.</summary>
