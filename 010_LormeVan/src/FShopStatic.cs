@@ -274,8 +274,11 @@ namespace LormeVan
                     break;
                 case EAdvPanelAction.OpenEmployee:
                     using (var f = new FSelectButton(1, opData))
-                        if (f.ShowDialog(this) == DialogResult.OK)
+                        if (f.ShowDialog(this) == DialogResult.OK && f.isSelected)
                             opData.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == f.recordID) ?? opData.Employee;
+                        // «К товару» - консультант текущей позиции
+                        else if (f.DialogResult == DialogResult.OK && bsCurrentOperation.Current is Operation op)
+                            op.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == f.recordID) ?? op.Employee;
                     break;
                 case EAdvPanelAction.OpenReports:
                     using (var f = new FReports(null, opData.Partner?.ID ?? 0))

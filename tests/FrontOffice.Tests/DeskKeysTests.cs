@@ -100,6 +100,34 @@ namespace FrontOffice.Tests
             Assert.DoesNotContain(DeferReceipt.All, d => d.receiptDetails.Any(l => l.GoodID == bun.ID));
         }
 
+        /// <summary>F5: «Консультант» switched to «К товару» in the picker sets the picked consultant on the current line only,
+        /// not on the whole receipt.</summary>
+        [Fact]
+        public void ConsultantPickedForTheGoodGoesOnTheCurrentLineOnly()
+        {
+            Good_v3 scarf = front.NewGood("Шарф вязаный", 800m);
+            Good_v3 hat = front.NewGood("Шапка вязаная", 600m);
+            User_v3 consultant = TeltaRexData.Users.First(u => u.Status == 1);
+            Scan(scarf.Barcode);
+            Scan(hat.Barcode);
+
+            using (var dialogs = new Dialogs()
+                .On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Control>(f, "btnEmployee")))
+                .On("FSelectButton", f =>
+                {
+                    Dialogs.Click(Dialogs.Find<Control>(f, "btnMultiAction"));
+                    Dialogs.Click(Dialogs.Find<Control>(f, "flpMain").Controls.Cast<Control>().First(b => consultant.ID.Equals(b.Tag)));
+                }))
+            {
+                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Assert.Same(consultant, Receipt().Single(o => o.Good.ID == hat.ID).Employee);
+            Assert.Null(Receipt().Single(o => o.Good.ID == scarf.ID).Employee);
+            Assert.NotSame(consultant, Dialogs.Field<OperationData>(shop, "opData").Employee);
+        }
+
         /// <summary>Presses keys in a control, queued as the X server queues a user's keys for the window.</summary>
         private static void Press(Control control, string keys)
         {
