@@ -274,8 +274,11 @@ namespace LormeVan
                     break;
                 case EAdvPanelAction.OpenEmployee:
                     using (var f = new FSelectButton(1, opData))
-                        if (f.ShowDialog(this) == DialogResult.OK)
+                        if (f.ShowDialog(this) == DialogResult.OK && f.isSelected)
                             opData.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == f.recordID) ?? opData.Employee;
+                        // «К товару» - консультант текущей позиции
+                        else if (f.DialogResult == DialogResult.OK && bsCurrentOperation.Current is Operation op)
+                            op.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == f.recordID) ?? op.Employee;
                     break;
                 case EAdvPanelAction.OpenReports:
                     using (var f = new FReports(null, opData.Partner?.ID ?? 0))
@@ -449,10 +452,16 @@ namespace LormeVan
         /// </summary>
         private void OpenDeferReceipts()
         {
+            // Загрузка сбрасывает текущий чек: при отмене он остаётся своим отложенным чеком
+            DeferReceipt current = DeferReceipt.Current;
             DeferReceipt.LoadDeferReceipts();
             using (var f = new FSelectButton(new BindingSource { DataSource = DeferReceipt.All }, 2))
             {
-                if (f.ShowDialog(this) != DialogResult.OK) return;
+                if (f.ShowDialog(this) != DialogResult.OK)
+                {
+                    DeferReceipt.Current = current;
+                    return;
+                }
                 ClearReceipt();
                 if (f.isNewReceipt || f.deferReceipt == null) return;
 
