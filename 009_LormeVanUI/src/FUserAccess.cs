@@ -752,6 +752,15 @@ namespace LormeVan.UI
                 DialogResult = DialogResult.Cancel;
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+
+            // Edits change the loaded settings in place, so closing without saving loads them again.
+            if (DialogResult != DialogResult.OK)
+                Configuration_v2.GetAll();
+        }
+
         private void tvMenu_AfterCheck(object sender, TreeViewEventArgs e)
         {
             if (!showUserRights)
