@@ -1187,16 +1187,19 @@ namespace LormeVan.UI
             EnsureConfigurations(source);
             EnsureConfigurations(target);
 
-            // Only keys the target already has are overwritten. Keys that exist only on the source
-            // are skipped, not added. Every matched key is flagged as changed even if the value is
-            // equal. Nothing is stored until Save.
+            // Keys the target lacks, such as menu items never changed for it, are added. Every
+            // copied key is flagged as changed even if the value is equal. Nothing is stored until
+            // Save.
             foreach (Configuration_v2 copy in source.Configurations)
             {
                 Configuration_v2 targetConfig = target.Configurations
                     .FirstOrDefault(c => c.KeyName == copy.KeyName);
 
                 if (targetConfig == null)
-                    continue;
+                {
+                    targetConfig = new Configuration_v2 { KeyName = copy.KeyName, UserID = target.ID };
+                    target.Configurations.Add(targetConfig);
+                }
 
                 targetConfig.IsChange = true;
                 targetConfig.KeyValue = copy.KeyValue;

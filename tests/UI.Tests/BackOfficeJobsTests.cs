@@ -39,6 +39,34 @@ namespace UI.Tests
                 Assert.False(UserRight(form, user, "MinQuantityChanged").Checked);
         }
 
+        /// <summary>FUserAccess applies a copied user's rules to another user with the menu items taken from the copied one.</summary>
+        [Fact]
+        public void UserAccessCopiesMenuRightToAnotherUser()
+        {
+            var source = new User_v3 { DisplayName = "Кассир Иванова", RoleID = 1, Status = 1, PasswordDecrypt = "2468" };
+            var target = new User_v3 { DisplayName = "Кассир Петрова", RoleID = 1, Status = 1, PasswordDecrypt = "2469" };
+            Assert.True(source.Add() && target.Add());
+            Configuration_v2.AddUpdate("tsmiNotes", false.ToString(), source.ID);
+
+            using (var dialogs = new Dialogs())
+            using (var form = new FUserAccess())
+            {
+                form.Show();
+                Application.DoEvents();
+                var users = Dialogs.Field<TreeView>(form, "tvUsers");
+                foreach (var (user, handler) in new[] { (source, "tsmiCopyRules_Click"), (target, "tsmiApplyRules_Click") })
+                {
+                    TreeNode node = Nodes(users.Nodes).Single(n => (n.Tag as User_v3)?.ID == user.ID);
+                    Dialogs.Invoke(form, "tvUsers_NodeMouseClick", users, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0));
+                    Dialogs.Invoke(form, handler, null, EventArgs.Empty);
+                }
+                Dialogs.Invoke(form, "btnSave_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Assert.False(Configuration_v2.GetBool("tsmiNotes", true, target.ID));
+        }
+
         /// <summary>FMinQuantityChanged sets a store's minimum for a good; FAutoRequest then orders the shortfall from the supplier.</summary>
         [Fact]
         public void MinimumQuantitySetAndAutoRequestOrdersUpToIt()
