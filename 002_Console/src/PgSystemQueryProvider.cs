@@ -111,9 +111,10 @@ namespace Console
 
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
-                        // PostgreSQL names an unnamed expression "?column?"; it gets a positional name as for MSSQL.
+                        // PostgreSQL names an unnamed expression "?column?"; it gets a positional name as for MSSQL,
+                        // and so does a name already taken in this set (a.id, b.id of a join).
                         string name = reader.GetName(i);
-                        if (string.IsNullOrWhiteSpace(name) || name == "?column?")
+                        if (string.IsNullOrWhiteSpace(name) || name == "?column?" || dt.Columns.Contains(name))
                             name = "Column" + i;
                         dt.Columns.Add(name, reader.GetFieldType(i));
                     }

@@ -179,6 +179,31 @@ namespace Console.Tests
         }
 
         [Fact]
+        public void JoinWithRepeatedColumnNameShowsGrid()
+        {
+            Connect();
+            string box = null;
+            using var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.TopLevel).ToList())
+                {
+                    box = other.GetType().Name;
+                    other.Close();
+                }
+            };
+            timer.Start();
+
+            var tab = Run($"SELECT a.id, b.id, b.name FROM {ConsoleDatabase.Table} a JOIN {ConsoleDatabase.Table} b ON b.id = a.id ORDER BY a.id");
+
+            Assert.Null(box);
+            var table = (DataTable)Assert.Single(Grids(tab)).DataSource;
+            Assert.Equal(3, table.Columns.Count);
+            Assert.Equal(new object[] { 1, 2, 3 }, table.Rows.Cast<DataRow>().Select(r => r[1]));
+            Assert.Equal("Сыр", table.Rows[2]["name"]);
+        }
+
+        [Fact]
         public void FailedQueryShowsServerErrorOnMessagePage()
         {
             Connect();
