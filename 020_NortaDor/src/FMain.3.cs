@@ -225,167 +225,167 @@ ORDER BY object_id, depth DESC;";
                     // ticked; names not listed in the switch fall through and are always copied.
                     if (!isAllIn)
                     {
-                        switch (dr["name"].ToString())
+                        switch (dr["name"].ToString().ToLowerInvariant())
                         {
                             // PaymentsTypes is always copied regardless of checkboxes.
-                            case "PaymentsTypes":
+                            case "paymentstypes":
                                 break;
                             // These tables are never copied in selective mode.
-                            case "Currencies":
-                            case "EDODocs":
-                            case "GoodsMeasure":
-                            case "OperationsTypes":
-                            case "AlcoDeclObjects":
-                            case "AlcoDeclPartners":
-                            case "ApplicationLog":
-                            case "DocumentsTypes":
-                            case "GoodsQuantityControl":
-                            case "Documents":
-                            case "EDOFiles":
+                            case "currencies":
+                            case "edodocs":
+                            case "goodsmeasure":
+                            case "operationstypes":
+                            case "alcodeclobjects":
+                            case "alcodeclpartners":
+                            case "applicationlog":
+                            case "documentstypes":
+                            case "goodsquantitycontrol":
+                            case "documents":
+                            case "edofiles":
                                 continue;
-                            case "OrdersDetails":
-                            case "Orders":
+                            case "ordersdetails":
+                            case "orders":
                                 if (!this.chbOrders.Checked)
                                     continue;
                                 break;
-                            case "Bonuses":
+                            case "bonuses":
                                 if (!this.chbBonuses.Checked)
                                     continue;
                                 break;
-                            case "Certificates":
+                            case "certificates":
                                 if (!this.chbCertificates.Checked)
                                     continue;
                                 break;
-                            case "Prepayments":
+                            case "prepayments":
                                 if (!this.chbPrepayments.Checked)
                                     continue;
                                 break;
-                            case "Operations":
-                            case "DocumentsFiles":
-                            case "CashTypes":
-                            case "CashBook":
-                            case "Payments":
-                            case "Receipts":
+                            case "operations":
+                            case "documentsfiles":
+                            case "cashtypes":
+                            case "cashbook":
+                            case "payments":
+                            case "receipts":
                                 if (!this.chbOperations.Checked)
                                     continue;
                                 break;
-                            case "EGAISEditDoc":
-                            case "EGAISSendUTM":
-                            case "EGAISTickets":
-                            case "EGAISExcise":
-                            case "EGAISUTMDoc":
-                            case "EGAISHistoryDoc":
-                            case "EgaisOperations":
-                            case "OperationsAlcohol":
+                            case "egaiseditdoc":
+                            case "egaissendutm":
+                            case "egaistickets":
+                            case "egaisexcise":
+                            case "egaisutmdoc":
+                            case "egaishistorydoc":
+                            case "egaisoperations":
+                            case "operationsalcohol":
                                 if (!this.chbEGAIS.Checked)
                                     continue;
                                 break;
-                            case "Advertisings":
-                            case "AdvertisingItems":
+                            case "advertisings":
+                            case "advertisingitems":
                                 if (!chbAdvertistings.Checked)
                                     continue;
                                 break;
-                            case "Scheduler":
+                            case "scheduler":
                                 if (!chbSheduler.Checked)
                                     continue;
                                 break;
-                            case "PricesRules":
+                            case "pricesrules":
                                 if (!chbSystemLoyality.Checked)
                                     continue;
                                 break;
-                            case "Notifications":
+                            case "notifications":
                                 if (!chbNotifications.Checked)
                                     continue;
                                 break;
-                            case "Configuration":
+                            case "configuration":
                                 if (!chbConfig.Checked)
                                     continue;
                                 break;
-                            case "GoodsAttributes":
+                            case "goodsattributes":
                                 if (!this.chbAttributes.Checked)
                                     continue;
                                 break;
-                            case "GoodsBarcodes":
-                            case "GoodsStopList":
-                            case "GoodsAlcohol":
-                            case "PricesGroups":
-                            case "GoodsGroups":
-                            case "GoodsImages":
-                            case "GoodsPrices":
-                            case "GoodsProperties":
-                            case "PropertiesTypes":
-                            case "Goods":
+                            case "goodsbarcodes":
+                            case "goodsstoplist":
+                            case "goodsalcohol":
+                            case "pricesgroups":
+                            case "goodsgroups":
+                            case "goodsimages":
+                            case "goodsprices":
+                            case "goodsproperties":
+                            case "propertiestypes":
+                            case "goods":
                                 if (!this.chbGoods.Checked)
                                     continue;
                                 break;
-                            case "EquipmentGroups":
-                            case "Equipment":
+                            case "equipmentgroups":
+                            case "equipment":
                                 if (!this.chbEquipment.Checked)
                                     continue;
                                 break;
-                            case "GoodsAnalogs":
+                            case "goodsanalogs":
                                 if (!chbAnalogs.Checked)
                                     continue;
                                 break;
-                            case "GoodsModifiers":
+                            case "goodsmodifiers":
                                 if (!chbModifiers.Checked)
                                     continue;
                                 break;
-                            case "MenuGoods":
-                            case "Menu":
+                            case "menugoods":
+                            case "menu":
                                 if (!chbMenu.Checked)
                                     continue;
                                 break;
-                            case "PartnersContacts":
-                            case "PartnersGroups":
-                            case "Partners":
-                            case "PartnersProperties":
+                            case "partnerscontacts":
+                            case "partnersgroups":
+                            case "partners":
+                            case "partnersproperties":
                                 if (!chbPartners.Checked)
                                     continue;
                                 break;
-                            case "Recipes":
-                            case "RecipesInfo":
+                            case "recipes":
+                            case "recipesinfo":
                                 if (!chbRecipes.Checked)
                                     continue;
                                 break;
-                            case "Rates":
+                            case "rates":
                                 if (!chbRates.Checked)
                                     continue;
                                 break;
-                            case "UsersGroups":
-                            case "Users":
+                            case "usersgroups":
+                            case "users":
                                 if (!chbUsers.Checked)
                                     continue;
                                 break;
                             // RolesUsers follows the same Users checkbox as UsersGroups and Users.
-                            case "RolesUsers":
+                            case "rolesusers":
                                 if (!chbUsers.Checked)
                                     continue;
                                 break;
-                            case "SetComponents":
-                            case "Sets":
+                            case "setcomponents":
+                            case "sets":
                                 if (!chbSets.Checked)
                                     continue;
                                 break;
-                            case "Tables":
-                            case "TablesGroups":
+                            case "tables":
+                            case "tablesgroups":
                                 if (!chbTables.Checked)
                                     continue;
                                 break;
-                            case "Subscriptions":
-                            case "SubscriptionHistory":
+                            case "subscriptions":
+                            case "subscriptionhistory":
                                 if (!chbSubscriptions.Checked)
                                     continue;
                                 break;
-                            case "ObjectsGroups":
-                            case "Objects":
+                            case "objectsgroups":
+                            case "objects":
                                 if (!chbObjects.Checked)
                                     continue;
                                 break;
-                            case "Organizations":
-                            case "OrganizationsGroups":
-                            case "OrganizationsContacts":
-                            case "OrganizationsProperties":
+                            case "organizations":
+                            case "organizationsgroups":
+                            case "organizationscontacts":
+                            case "organizationsproperties":
                                 if (!this.chbOrganizations.Checked)
                                     continue;
                                 break;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -74,6 +75,29 @@ namespace NortaDor.Tests
             var good = new Good_v3 { DisplayName = "Новый товар", Barcode = "4600000000031", MeasureMain = "шт", GroupID = 1 };
             Assert.True(good.Add());
             Assert.True(good.ID > databases.SoldGoodID);
+        }
+
+        [Fact]
+        public void SelectedGroupsAreConvertedAndAnUntickedGroupKeepsTheTargetRows()
+        {
+            string target;
+            List<string> targetPartners;
+            using (var wizard = new Wizard())
+            {
+                target = OpenOptions(wizard);
+                targetPartners = ConverterDatabases.Rows(target, "SELECT id, displayname FROM partners ORDER BY id");
+                wizard.Click("chbAllInMid");
+                wizard.Click("chbNomenclMid");
+                wizard.Click("chbPartners");
+                wizard.Click("btnStart");
+                wizard.WaitFor(() => !wizard.ConvertBusy && wizard.Dialogs.Any(d => d.Contains("Конвертация завершена") || d.Contains("Ошибка")));
+
+                Assert.DoesNotContain(wizard.Dialogs, d => d.Contains("Ошибка"));
+            }
+
+            string goods = "SELECT id, code, displayname, barcode FROM goods ORDER BY id";
+            Assert.Equal(ConverterDatabases.Rows(databases.SourceName, goods), ConverterDatabases.Rows(target, goods));
+            Assert.Equal(targetPartners, ConverterDatabases.Rows(target, "SELECT id, displayname FROM partners ORDER BY id"));
         }
 
         [Fact]
