@@ -262,7 +262,8 @@ namespace LormeVan.BusinesLogic
         }
 
         /// <summary>
-        /// Weights alternate 1 and 3 starting at index 0. For 400638133393 the sum is 20 + 23×3 =
+        /// Weights alternate 3 and 1 from the last digit before the check digit, so an EAN-13 starts at
+        /// index 0 with 1 and an EAN-8 with 3. For 400638133393 the sum is 20 + 23×3 =
         /// 89, and 89 % 10 = 9, so the check digit is 10 − 9 = 1. A sum ending in 0 gives a check
         /// digit of 0, not 10.
         /// </summary>
@@ -272,7 +273,7 @@ namespace LormeVan.BusinesLogic
 
             for (var i = 0; i < length; i++)
             {
-                if (i % 2 == 0)
+                if ((length - i) % 2 == 0)
                     sum += digits[i];
                 else
                     sum += digits[i] * 3;
