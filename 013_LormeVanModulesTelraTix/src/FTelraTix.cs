@@ -78,6 +78,10 @@ namespace LormeVan.Modules.TelraTix
 
             KeyPreview = true;
 
+            // Mono's font scaling widens these past the fixed left panel, and «Новая группа» wraps out of sight.
+            if (Type.GetType("Mono.Runtime") != null)
+                btnCreateGood.Size = btnCreateGroup.Size = new Size(ButtonGoodWidth, ButtonGoodHeight);
+
             // The tree must contain at least one root group, because Nodes[0] is selected right
             // after it is filled.
             DictionaryGroups.GetAll(out goodsGroups, 0, false);

@@ -176,6 +176,41 @@ namespace Modules.Tests
             }
         }
 
+        [Fact]
+        public void NewGroupButtonShowsInItsStripAndItsClickOpensTheNewGroupDialog()
+        {
+            CurrentSettings_v2.ActiveUser.ObjectID = 1;
+            bool opened = false;
+
+            using (var dialogs = new Dialogs().On("FCreateGoodAndGroup", f =>
+            {
+                opened = true;
+                Dialogs.Field<Button>(f, "btnCancel").PerformClick();
+            }))
+            using (var intake = new FTelraTix())
+            {
+                intake.Show();
+                Application.DoEvents();
+                Control strip = Dialogs.Field<Control>(intake, "flowLayoutPanel1");
+                Button group = Dialogs.Field<Button>(intake, "btnCreateGroup");
+                Assert.True(strip.ClientRectangle.Contains(group.Bounds), group.Bounds + " in " + strip.ClientRectangle);
+
+                // A click at the middle of «Новая группа», on whatever the window shows there.
+                var screen = group.PointToScreen(new System.Drawing.Point(group.Width / 2, group.Height / 2));
+                Control hit = intake;
+                for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(screen))) != null;)
+                    hit = child;
+                var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var at = hit.PointToClient(screen);
+                foreach (int message in new[] { 0x201, 0x202 })
+                    wndProc.Invoke(hit, new object[] { Message.Create(hit.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((at.Y << 16) | at.X)) });
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.True(opened);
+                intake.Close();
+            }
+        }
+
         private ModulesDatabase Dbs { get; }
 
         public TelraTixTests(ModulesDatabase database)
