@@ -402,7 +402,7 @@ namespace LormeVan
                 if (f.ShowDialog(this) != DialogResult.OK) return;
                 ClearReceipt();
                 foreach (Operation sold in f.selectedDocument.Items.Where(o => o.Good != null))
-                    bsCurrentOperation.Add(NewOperation(sold.Good, sold.PriceOut, sold.Discount, sold.Quantity));
+                    bsCurrentOperation.Add(NewOperation(sold.Good, sold.PriceOut, sold.Discount, sold.Quantity, sold.AttributeID, sold.AttributeValue));
                 Payment_v2 paid = Payments.Get((int)ECodeOperationType.Sale, opData.Object.ID, f.selectedDocument.DocNumber)?.FirstOrDefault();
                 opData.TypeOperation = (int)ECodeOperationType.RefundClient;
                 try
@@ -471,8 +471,9 @@ namespace LormeVan
                 {
                     Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == detail.GoodID);
                     if (good == null) continue;
-                    Operation op = NewOperation(good, detail.PriceOut, detail.Discount, detail.Quantity);
+                    Operation op = NewOperation(good, detail.PriceOut, detail.Discount, detail.Quantity, detail.AttributeID, detail.AttributeValue, detail.ExpirationDate);
                     op.Marks = detail.Marks;
+                    op.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == detail.EmployeeID);
                     foreach (ReceiptModifier modifier in detail.Modifiers ?? new List<ReceiptModifier>())
                         op.Modifiers.Add(NewModifier(modifier.GoodID, modifier.Quantity));
                     op.GoodTotal += op.Modifiers.Sum(m => m.PriceOut * m.Quantity);
@@ -493,6 +494,14 @@ namespace LormeVan
             {
                 PlaySound.GetErrorSound();
                 MessageFront.Show(textSearch, Lang.ТоварНеНайден, "", "Понятно");
+                return false;
+            }
+
+            // Товар с характеристиками продаётся только по характеристике
+            if (item.Good.TypeID == (int)EGoodType.GoodWithAttributes && item.Attribute == null)
+            {
+                PlaySound.GetErrorSound();
+                MessageFront.Show(Lang.ПожалуйсаОтложитеТоварВСторонуЕгоНельзяДобавитьВКорзинуТоварНеСодержитХарактеристику, Lang.ТоварНельзяДобавить, "", "Понятно");
                 return false;
             }
 
@@ -548,8 +557,12 @@ namespace LormeVan
 
             Operation op = modifiers.Count > 0 ? null : MethodsOperations.FindGroupedOperation(bsCurrentOperation, item);
             bool isAddRow = op == null;
+            // Цена характеристики: для группы цен, иначе её цена продажи, иначе цена товара
+            decimal priceOut = item.Attribute?.Prices.FirstOrDefault(p => p.PriceGroupID == opData.PriceGroupID)?.Price ?? 0;
+            priceOut = priceOut != 0 ? priceOut : item.Attribute?.PriceOut ?? 0;
             if (isAddRow)
-                op = NewOperation(item.Good, item.PriceOut == 0 ? item.Good.PriceOut : item.PriceOut, opData.Partner?.Discount ?? 0);
+                op = NewOperation(item.Good, priceOut != 0 ? priceOut : item.PriceOut == 0 ? item.Good.PriceOut : item.PriceOut, opData.Partner?.Discount ?? 0, 0,
+                    item.Attribute?.ID ?? 0, item.Attribute?.Value, item.Attribute?.ExpirationDate ?? default);
             op.BeerTap = op.BeerTap ?? item.BeerTap;
             foreach (GoodModifier modifier in TeltaRexData.Modifiers.Where(m => m.GoodID == item.Good.ID && modifiers.Contains(m.ModifierID)))
                 op.Modifiers.Add(NewModifier(modifier.ModifierID, modifier.Quantity));
@@ -582,11 +595,14 @@ namespace LormeVan
             return true;
         }
 
-        private Operation NewOperation(Good_v3 good, decimal priceOut, decimal discount, decimal quantity = 0)
+        private Operation NewOperation(Good_v3 good, decimal priceOut, decimal discount, decimal quantity = 0, int attributeId = 0, string attributeValue = null, DateTime expirationDate = default)
         {
             var op = new Operation
             {
                 Good = good,
+                AttributeID = attributeId,
+                AttributeValue = attributeValue,
+                ExpirationDate = expirationDate,
                 Measure = good.MeasureMain,
                 DisplayName = good.DisplayName,
                 PrintName = good.PrintName,

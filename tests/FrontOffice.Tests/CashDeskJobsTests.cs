@@ -260,6 +260,32 @@ namespace FrontOffice.Tests
             Assert.Equal(mark, Receipt().Single().Marks.Single().Value);
         }
 
+        /// <summary>A good with sizes: each size's barcode goes on its own line at the size's price, a second scan raises that line,
+        /// and the paid sale is saved with each size, its quantity and its price.</summary>
+        [Fact]
+        public void SizesScannedByTheirBarcodesAreSoldAsTheirSizesAtTheirPrices()
+        {
+            var sneakers = new Good_v3 { DisplayName = "Кеды", PrintName = "Кеды", Barcode = "46" + DateTime.Now.Ticks.ToString().Substring(7), MeasureMain = "шт", GroupID = 1, TypeID = (int)EGoodType.GoodWithAttributes };
+            sneakers.Prices.First(p => p.PriceGroupID == 2).Price = 1000m;
+            Assert.True(sneakers.Add());
+            var size42 = new GoodAttribute_v3 { GoodID = sneakers.ID, Value = "42", Barcode = sneakers.Barcode + "42" };
+            var size44 = new GoodAttribute_v3 { GoodID = sneakers.ID, Value = "44", Barcode = sneakers.Barcode + "44" };
+            Assert.True(size42.Add() && size44.Add());
+            Price_v3.ChangePrice(sneakers.ID, 1200m, 2, -1, "Продажная цена", size42.ID);
+            Price_v3.ChangePrice(sneakers.ID, 1500m, 2, -1, "Продажная цена", size44.ID);
+            TeltaRexData.LoadGoods();
+
+            Scan(size44.Barcode);
+            Scan(size44.Barcode);
+            Scan(size42.Barcode);
+            Dialogs.Invoke(shop, "btnPay_Click", shop, EventArgs.Empty);
+
+            Object_v3 place = Dialogs.Field<OperationData>(shop, "opData").Object;
+            var sold = Document.GetDocument(place.DocPrefix, LastDoc(ECodeOperationType.Sale), place.ID, (int)ECodeOperationType.Sale, Environment.MachineName).Items
+                .Select(o => $"{o.AttributeID} x{o.Quantity:0} {o.PriceOut:0}").OrderBy(s => s);
+            Assert.Equal(new[] { $"{size42.ID} x1 1200", $"{size44.ID} x2 1500" }, sold);
+        }
+
         private void Scan(string barcode) => FrontOfficeTests.Scan(shop, barcode);
 
         private BindingList<Operation> Receipt() => FrontOfficeTests.Receipt(shop);
