@@ -41,6 +41,7 @@ namespace LormeVan
             selfService = new SelfServiceBase(this);
             selfService.TotalChanged += total => lblTotal.Text = string.Format("{0:0.00}", total);
             selfService.CommonInfoChanged += text => lblCommonInfo.Text = text;
+            lblCommonInfo.Text = selfService.CommonInfo;
             dgvBasket.DataSource = selfService.bsCurrentOperation;
             Shown += (s, e) => tbScan.Select();
         }

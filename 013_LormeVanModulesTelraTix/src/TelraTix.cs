@@ -27,7 +27,7 @@ namespace LormeVan.Modules.TelraTix
                 if (!string.IsNullOrWhiteSpace(telraTixDiscount))
                     return telraTixDiscount;
 
-                string res = Configuration_v2.Get("TelraTixDiscount");
+                string res = Configuration_v2.Get("TelraTixDiscount", 0);
                 // Returns null for an unset value. GetDiscount then fails TryParse and keeps the
                 // incoming discount.
                 if (res.Equals("NotConf"))
@@ -49,7 +49,7 @@ namespace LormeVan.Modules.TelraTix
                 if (!string.IsNullOrWhiteSpace(telraTixMethodDiscount))
                     return telraTixMethodDiscount;
 
-                string res = Configuration_v2.Get("TelraTixMethodDiscount");
+                string res = Configuration_v2.Get("TelraTixMethodDiscount", 0);
                 if (res.Equals("NotConf"))
                     return string.Empty;
 

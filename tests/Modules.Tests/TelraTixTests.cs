@@ -3,8 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
+using LormeVan.Modules.FrontOffice.Models;
 using LormeVan.Modules.TelraTix;
 using Xunit;
+using ZalvaLio.Models;
 using TeltaRexShop.Tests;
 
 namespace Modules.Tests
@@ -181,6 +183,72 @@ namespace Modules.Tests
         public TelraTixTests(ModulesDatabase database)
         {
             Dbs = database;
+        }
+
+        [Fact]
+        public void KioskOfAnotherUserSellsAnItemAtTheDayDiscountOfTheCycleStartedInTheBackOffice()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Пальто жен", "4600000000963", 0m);
+            TeltaRexData.LoadGoods();
+            Dbs.Scalar("DELETE FROM configuration WHERE keyname IN ('TelraTixDiscount', 'TelraTixMethodDiscount')");
+            Configuration_v2.GetAll();
+            TelraTix.TelraTixDiscount = TelraTix.TelraTixMethodDiscount = null;
+            User_v3 backOffice = CurrentSettings_v2.ActiveUser;
+            backOffice.ObjectID = 1;
+            CurrentSettings_v2.GeneralMethodOfWork = 1;
+            try
+            {
+                // The back office starts the cycle, gives its day 0 30 % and takes an item in at 650.
+                using (var dialogs = new Dialogs().On("FDiscountEdit", f =>
+                {
+                    Dialogs.Type(Dialogs.Field<DataGridView>(f, "dgvDays").Rows[0].Cells["Discount"], "30");
+                    Dialogs.Field<Button>(f, "btnOK").PerformClick();
+                }).On("FAttributeAdd", f =>
+                {
+                    Dialogs.Field<TextBox>(f, "tbValue").Text = "0,650";
+                    Dialogs.Field<TextBox>(f, "tbPrice").Text = "650";
+                    Dialogs.Field<Button>(f, "btnOK").PerformClick();
+                }))
+                using (var intake = new FTelraTix())
+                {
+                    intake.Show();
+                    Application.DoEvents();
+                    Dialogs.Field<Button>(intake, "btnTelraTixDiscount").PerformClick();
+                    Dialogs.Field<Button>(intake, "btnEditDiscount").PerformClick();
+                    Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 96";
+                    Dialogs.Click(Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID));
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    intake.Close();
+                }
+                string label = Dbs.Scalar("SELECT barcode FROM goodsattributes WHERE goodid = @g", ("g", good.ID));
+
+                // The kiosk starts afresh for a cashier and scans the item's label as its window does.
+                int cashier = int.Parse(Dbs.Scalar("INSERT INTO users (displayname, password, roleid, status) VALUES ('Кассир', '', 4, 1) RETURNING id"));
+                User_v3.GetUsers();
+                CurrentSettings_v2.ActiveUser = TeltaRexData.Users.First(u => u.ID == cashier);
+                TelraTix.TelraTixDiscount = TelraTix.TelraTixMethodDiscount = null;
+                Configuration_v2.GetAll();
+                var sale = new SelfServiceBase(new KioskScreen());
+                decimal total = 0m;
+                sale.TotalChanged += t => total = t;
+                Assert.True(sale.SearchGood(label, out Item item));
+                Operation line = sale.SelectGood(item, out bool isAddRow);
+                sale.bsCurrentOperation.Add(line);
+                sale.CalcTotal();
+
+                Assert.Equal(30m, line.Discount);
+                Assert.Equal(455.00m, total);
+            }
+            finally
+            {
+                CurrentSettings_v2.ActiveUser = backOffice;
+                CurrentSettings_v2.GeneralMethodOfWork = 0;
+            }
+        }
+
+        private sealed class KioskScreen : IUiService
+        {
+            public DialogResult ShowDialog(Form form) => form.ShowDialog();
         }
     }
 }

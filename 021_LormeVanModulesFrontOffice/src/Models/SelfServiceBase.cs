@@ -50,6 +50,7 @@ namespace LormeVan.Modules.FrontOffice.Models
         private decimal totalSaleSum;
 
         public event Action<string> CommonInfoChanged;
+        public string CommonInfo { get; private set; }
 
         // Данные для печати информации в поле Info
         DataTemplate data;
@@ -89,6 +90,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 
         private void SetCommonInfo(string text)
         {
+            CommonInfo = text;
             CommonInfoChanged?.Invoke(text);
         }
 
@@ -823,7 +825,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             op.VatOut = MethodsOperations.CalcVat(op.PriceOut, op.VatOutGroup.VatValue);
 
             // пересчитываем итоги
-            op.GoodTotal = GlobalCommon.GetTotalWithDiscount(op.PriceOut, 0, op.Quantity);
+            op.GoodTotal = op.TotalPriceOut;
 
             return op;
         }
