@@ -273,6 +273,15 @@ namespace Modules.Tests
 
                 Assert.Equal(30m, line.Discount);
                 Assert.Equal(455.00m, total);
+
+                // A quantity changed by the staff keeps the line's price and discount.
+                using (new Dialogs().On("FCheckPrice", f =>
+                {
+                    Dialogs.Field<TextBox>(f, "tbValue").Text = "2";
+                    Dialogs.Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    sale.ChangeQuantity();
+                Assert.Equal(910.00m, total);
             }
             finally
             {

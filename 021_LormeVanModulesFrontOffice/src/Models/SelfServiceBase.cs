@@ -312,9 +312,7 @@ namespace LormeVan.Modules.FrontOffice.Models
                 if (_uiService.ShowDialog(frm) != DialogResult.OK) return;
                 
                 oper.Quantity = frm.NewValue;
-                // After a quantity change the total is recalculated with a zero discount, so a
-                // discount the position had no longer reduces its total.
-                oper.GoodTotal = GlobalCommon.GetTotalWithDiscount(oper.Good.PriceOut, 0, oper.Quantity);
+                oper.GoodTotal = oper.TotalPriceOut;
             }
             CalcTotal();
         }
