@@ -196,6 +196,8 @@ namespace LormeVan.BusinesLogic
                 {
                     Price_v3.ChangePrice(GoodID, price.Price, price.PriceGroupID, -1, price.Name, ID);
                 }
+                UpdatePrice(false);
+                UpdatePrice(true);
             }
 
             ApplicationLog.AddRecord($"[{changedFrom}] Создана новая характеристика [{Value}] к товару с ID: [{GoodID}]", ELogStatus.Information, "TeltaRex Commerce");
@@ -217,6 +219,8 @@ namespace LormeVan.BusinesLogic
                 {
                     Price_v3.ChangePrice(GoodID, price.Price, price.PriceGroupID, -1, price.Name, ID);
                 }
+                UpdatePrice(false);
+                UpdatePrice(true);
             }
 
             // UpdateBase runs a second time here, and its result becomes the return value of this

@@ -55,6 +55,10 @@ namespace LormeVan.UI
             attribute.ExpirationDate = dtpExpirationDate.Checked ? dtpExpirationDate.Value.Date : DateTime.MinValue;
             attribute.PriceIn = nudPriceIn.Value;
             attribute.PriceOut = nudPriceOut.Value;
+            // Add and Update write the prices from this list: the purchase and sale groups take the typed prices.
+            var prices = attribute.Prices;
+            prices.RemoveAll(p => p.PriceGroupID != (int)ESpecialPriceGroup.InPrice && p.PriceGroupID != (int)ESpecialPriceGroup.OutPrice);
+            prices.ForEach(p => p.Price = p.PriceGroupID == (int)ESpecialPriceGroup.InPrice ? attribute.PriceIn : attribute.PriceOut);
             DialogResult = DialogResult.OK;
         }
     }

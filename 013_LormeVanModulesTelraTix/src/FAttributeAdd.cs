@@ -102,6 +102,7 @@ namespace LormeVan.Modules.TelraTix
 
             // Продажная цена вещи пишется в группу цен 2, как и при перемещении.
             Price_v3.ChangePrice(goodAttribute.GoodID, price, 2, -1, "Продажная цена", goodAttribute.ID);
+            goodAttribute.UpdatePrice();
 
             op.Attribute = goodAttribute;
             op.AttributeID = goodAttribute.ID;

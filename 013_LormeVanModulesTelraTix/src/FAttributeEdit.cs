@@ -100,6 +100,7 @@ namespace LormeVan.Modules.TelraTix
                 return;
 
             Price_v3.ChangePrice(goodAttribute.GoodID, price, 2, -1, "Продажная цена", goodAttribute.ID);
+            goodAttribute.UpdatePrice();
             ApplicationLog.Add("МегаХенд: изменена вещь [{0}] со штрихкодом [{1}]", item.Good.DisplayName, goodAttribute.Barcode);
 
             DialogResult = DialogResult.OK;

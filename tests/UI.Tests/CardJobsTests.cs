@@ -173,6 +173,49 @@ namespace UI.Tests
             Assert.Equal(new[] { "4600000000024" }, TeltaRexData.Barcodes.Where(b => b.GoodID == good.ID).Select(b => b.Barcode).ToArray());
         }
 
+        /// <summary>
+        /// A size added on the goods card's «Характеристики» page with «Добавить» → «Размер» and a sale price typed in
+        /// fGoodAttributeAdd keeps that price, in its own price column and in price group 2, once the card is saved.
+        /// </summary>
+        [Fact]
+        public void CharacteristicSalePriceSavedWithCard()
+        {
+            var sneakers = new Good_v3 { Code = "00031", DisplayName = "Кеды", PrintName = "Кеды", TypeID = (int)EGoodType.GoodWithAttributes };
+            Assert.True(sneakers.Add());
+            TeltaRexData.LoadGoods();
+
+            using (var form = Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs()
+                .On("fGoodAttributeAdd", size =>
+                {
+                    Dialogs.Find<Control>(size, "tbValue").Text = "42";
+                    Dialogs.Find<Control>(size, "tbBarcode").Text = "4607000003042";
+                    Dialogs.Find<NumericUpDown>(size, "nudPriceOut").Text = "1200";
+                    Dialogs.Find<Button>(size, "btnOK").PerformClick();
+                })
+                .On("FGoodsEdit", card =>
+                {
+                    Dialogs.Field<KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpAttributes");
+                    Application.DoEvents();
+                    // A click on «Добавить» opens its menu, and «Размер» is picked there.
+                    var add = Dialogs.Field<Control>(card, "kdbAddAtribute");
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(add, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    Dialogs.Click(add);
+                    var menu = Dialogs.Field<ContextMenuStrip>(Dialogs.Field<object>(card, "kcmAttrubutes"), "strip");
+                    menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Размер").PerformClick();
+                    Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+                }))
+            {
+                Select(form, sneakers.ID);
+                Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            TeltaRexData.LoadGoods();
+            GoodAttribute_v3 saved = TeltaRexData.Attributes.Single(a => a.GoodID == sneakers.ID);
+            Assert.Equal((1200m, (decimal?)1200m), (saved.PriceOut, TeltaRexData.Prices.FirstOrDefault(p => p.AttributeID == saved.ID && p.PriceGroupID == 2)?.Price));
+        }
+
         public void Dispose() => database.Dispose();
     }
 }
