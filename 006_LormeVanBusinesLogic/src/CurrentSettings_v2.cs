@@ -152,7 +152,7 @@ namespace LormeVan.BusinesLogic
         }
 
         public static List<ZalvaLio.Models.MenuGUI> MenuGUI { get; set; }
-        public static string Separator { get; set; }
+        public static string Separator { get; set; } = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
         public static int Theme { get; set; }
         public static int Country { get; set; }
         public static int Language { get; set; }

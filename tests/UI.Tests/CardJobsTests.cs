@@ -173,6 +173,34 @@ namespace UI.Tests
             Assert.Equal(new[] { "4600000000024" }, TeltaRexData.Barcodes.Where(b => b.GoodID == good.ID).Select(b => b.Barcode).ToArray());
         }
 
+        /// <summary>A ratio typed with «.» into the goods card's «Коэффициент» on its «Другие» page is saved as a decimal number.</summary>
+        [Fact]
+        public void GoodsRatioTypedWithSeparatorSaved()
+        {
+            var good = new Good_v3 { Code = "00011", DisplayName = "Чай зелёный", PrintName = "Чай зелёный" };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+
+            using (var form = Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
+            {
+                Dialogs.Field<KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpMain");
+                Dialogs.Field<KryptonNavigator>(card, "knCommon").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpAdvanced");
+                Application.DoEvents();
+                var ratio = Dialogs.Field<TextBox>(card, "ktbRatio");
+                DocumentDialogsJobsTests.Press(ratio, "{END}.5");
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+            }))
+            {
+                Select(form, good.ID);
+                Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            TeltaRexData.LoadGoods();
+            Assert.Equal(1.5m, TeltaRexData.Goods.Single(g => g.ID == good.ID).Ratio);
+        }
+
         /// <summary>
         /// A size added on the goods card's «Характеристики» page with «Добавить» → «Размер» and a sale price typed in
         /// fGoodAttributeAdd keeps that price, in its own price column and in price group 2, once the card is saved.

@@ -335,7 +335,7 @@ namespace UI.Tests
         }
 
         /// <summary>Presses keys in a control, queued as the X server queues a user's keys for the window.</summary>
-        private static void Press(Control control, string keys)
+        internal static void Press(Control control, string keys)
         {
             control.Focus();
             const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
