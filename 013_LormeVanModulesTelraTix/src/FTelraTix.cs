@@ -373,9 +373,12 @@ namespace LormeVan.Modules.TelraTix
                 ApplicationLog.AddWithSource("Начато создание документа-черновика {0}", Text, CurrentDocNumber);
             }
 
-            // The item is already registered at this point. A missing template only skips printing
-            // its label.
+            // The item is already registered at this point. A data folder without a template gets
+            // the one shipped in the program's TemplateLabel folder (one already there is never
+            // overwritten); with neither, only printing its label is skipped.
             FileInfo labelInfo = new FileInfo(Paths.GetPathTemplateLabel + "TelraTixLabelDefault.frx");
+            if (!labelInfo.Exists && File.Exists(Path.Combine(Paths.Program, "TemplateLabel", "TelraTixLabelDefault.frx")))
+                labelInfo = new FileInfo(Path.Combine(Paths.Program, "TemplateLabel", "TelraTixLabelDefault.frx")).CopyTo(labelInfo.FullName);
 
             if (!labelInfo.Exists)
             {

@@ -81,6 +81,50 @@ namespace Modules.Tests
         }
 
         [Fact]
+        public void ItemIntakeWithNoLabelInTheDataFolderPrintsTheShippedLabel()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Юбка жен", "4600000000154", 0m);
+            TeltaRexData.LoadGoods();
+            CurrentSettings_v2.ActiveUser.ObjectID = 1;
+            // The data folder is shared: a label found there is put aside and put back afterwards.
+            string label = Paths.GetPathTemplateLabel + "TelraTixLabelDefault.frx";
+            string aside = label + "." + Guid.NewGuid().ToString("N");
+            if (File.Exists(label))
+                File.Move(label, aside);
+            string spool = Path.Combine(Path.GetTempPath(), "FastReport", "Default.txt");
+            File.Delete(spool);
+
+            try
+            {
+                using (var dialogs = new Dialogs().On("FAttributeAdd", f =>
+                {
+                    Dialogs.Field<TextBox>(f, "tbValue").Text = "0,800";
+                    Dialogs.Field<TextBox>(f, "tbPrice").Text = "650";
+                    Dialogs.Field<Button>(f, "btnOK").PerformClick();
+                }))
+                using (var intake = new FTelraTix())
+                {
+                    intake.Show();
+                    Application.DoEvents();
+                    Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 15";
+                    Dialogs.Click(Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID));
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Empty(dialogs.Messages);
+                    intake.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(label);
+                if (File.Exists(aside))
+                    File.Move(aside, label);
+            }
+
+            Assert.True(File.Exists(spool));
+            Assert.Contains("Юбка жен", File.ReadAllText(spool));
+        }
+
+        [Fact]
         public void DiscountCycleStartsFromTheIntakeWindowOfAShopThatNeverStartedOne()
         {
             Dbs.Scalar("DELETE FROM configuration WHERE keyname = 'TelraTixDiscount'");
