@@ -209,6 +209,47 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>«Показать характеристику» in the report preview's menu on the row of a characteristic opens fGoodAttributeAdd for it.</summary>
+        [Fact]
+        public void OpenAttributeShowsRowCharacteristic()
+        {
+            var shoes = new Good_v3 { DisplayName = "Туфли", PrintName = "Туфли", TypeID = (int)EGoodType.GoodWithAttributes };
+            Assert.True(shoes.Add());
+            var small = new GoodAttribute_v3 { GoodID = shoes.ID, Value = "42" };
+            var large = new GoodAttribute_v3 { GoodID = shoes.ID, Value = "44" };
+            Assert.True(small.Add() && large.Add());
+            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
+            string file = Paths.ResolveReportFile(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "{ \"Name\": \"Размеры\", \"Template\": [ { \"QueryName\": \"Размеры\", \"Postgres\": \"SELECT goodid AS \\\"GoodID\\\", id AS \\\"AttributeID\\\", value FROM goodsattributes ORDER BY value\" } ] }");
+            try
+            {
+                string opened = null;
+                using (var dialogs = new Dialogs().On("fGoodAttributeAdd", attribute =>
+                {
+                    opened = Dialogs.Find<Control>(attribute, "tbValue").Text;
+                    Dialogs.Find<Button>(attribute, "btnClose").PerformClick();
+                }))
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    grid.CurrentCell = grid.Rows[1].Cells["value"];
+                    Dialogs.Invoke(preview, "cmsMain_Opening", null, new System.ComponentModel.CancelEventArgs());
+                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOpenAttribute").PerformClick();
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Equal("44", opened);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>A posted sale of the first store paid in cash, as the document form saves it; returns its number.</summary>
         private static int PostSale(Good_v3 good, decimal quantity, decimal price)
         {

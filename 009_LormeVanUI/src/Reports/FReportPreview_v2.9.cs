@@ -380,8 +380,7 @@ namespace LormeVan.UI.Reports
 
         private void tsmiOpenAttribute_Click(object sender, EventArgs e)
         {
-            // The column name is spelled "AttributeiD", the same as in the row lookup below.
-            if (!dgvReport.Columns.Contains("AttributeiD")) return;
+            if (!dgvReport.Columns.Contains("AttributeID")) return;
 
             if (!Configuration_v2.GetBool("tsmiGoods")) { AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Warning); return; }
             TeltaRexData.LoadGoods(2);
