@@ -149,6 +149,7 @@ namespace Console
                         cs.BackColor = Color.White;
                         cs.Font = new Font("Verdana", 8, FontStyle.Regular);
                         cs.BackColor = Color.Wheat;
+                        cs.ForeColor = e.CellStyle.ForeColor;
                         e.CellStyle = cs;
                     }
                 }

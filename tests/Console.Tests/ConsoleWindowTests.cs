@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -201,6 +202,24 @@ namespace Console.Tests
             Assert.Equal(3, table.Columns.Count);
             Assert.Equal(new object[] { 1, 2, 3 }, table.Rows.Cast<DataRow>().Select(r => r[1]));
             Assert.Equal("Сыр", table.Rows[2]["name"]);
+        }
+
+        [Fact]
+        public void DateLikeCellsKeepTheGridsTextColour()
+        {
+            Connect();
+            var grid = Grids(Run("SELECT timestamp '2024-03-01 10:15:00' AS sold, 2.5 AS quantity")).Single();
+            var styles = new DataGridViewCellStyle[2];
+            grid.CellFormatting += (s, e) => styles[e.ColumnIndex] = e.CellStyle;
+
+            // «01.03.2024 10:15:00» and «2,5» both read as dates: the console gives them its wheat style.
+            Assert.Equal(new object[] { "01.03.2024 10:15:00", "2,5" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+            Assert.All(styles, st =>
+            {
+                Assert.Equal(Color.Wheat, st.BackColor);
+                Assert.Equal(grid.DefaultCellStyle.ForeColor, st.ForeColor);
+                Assert.Equal(255, st.ForeColor.A);
+            });
         }
 
         [Fact]
