@@ -338,10 +338,10 @@ namespace LormeVan
             if (taskId == 0)
                 return;
 
-            // Only the ID and the new dates are set, and only those go to UpdateTaskDate.
-            var scheduler = new LormeVan.BusinesLogic.Scheduler();
+            // The task held by bsScheduler takes the new dates, so an edit that follows opens them;
+            // only the ID and the dates go to UpdateTaskDate.
+            var scheduler = bsScheduler.List.OfType<LormeVan.BusinesLogic.Scheduler>().ToList().Find(f => f.ID == taskId);
 
-            scheduler.ID = taskId;
             scheduler.StartDate = e.Item.StartDate;
             scheduler.EndDate = e.Item.EndDate;
 

@@ -203,6 +203,44 @@ namespace TeltaRexShop.Tests
         }
 
         [Fact]
+        public void SchedulerTaskMovedOnTheCalendarKeepsItsNewTimeWhenThenEdited()
+        {
+            var user = new User_v3 { DisplayName = "Проверка переноса", RoleID = 1, Status = 1, PasswordDecrypt = "6290" };
+            Assert.True(user.Add());
+            var task = new Scheduler(ETypeTask.Task) { Name = "Перенос " + Guid.NewGuid().ToString("N").Substring(0, 6), StartDate = DateTime.Today.AddHours(11), EndDate = DateTime.Today.AddHours(11.5), Partner = new Partner_v3(), Employee = user, Table = new Table() };
+            Assert.True(task.AddTask());
+
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "6290";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                .On("FTask", f => Dialogs.Click(Dialogs.Field<Control>(f, "kbCreateAndClose")))
+                .On("FMain_v2", main =>
+                {
+                    Form scheduler = Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    var calendar = Dialogs.Field<WindowsFormsCalendar.Calendar>(scheduler, "cScheduler");
+                    var item = calendar.Items.Single(i => i.Text == task.Name);
+                    // Dragged two hours down: the item takes its new dates and the calendar reports the move, then the task is double-clicked.
+                    item.StartDate = item.StartDate.AddHours(2);
+                    item.EndDate = item.EndDate.AddHours(2);
+                    Dialogs.Field<EventHandler<WindowsFormsCalendar.CalendarItemEventArgs>>(calendar, "ItemDatesChanged").Invoke(calendar, new WindowsFormsCalendar.CalendarItemEventArgs(item));
+                    Dialogs.Field<EventHandler<WindowsFormsCalendar.CalendarItemEventArgs>>(calendar, "ItemDoubleClick").Invoke(calendar, new WindowsFormsCalendar.CalendarItemEventArgs(item));
+                    main.Close();
+                }))
+            {
+                Program.Run();
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Empty(dialogs.Messages);
+            }
+
+            Scheduler saved = Scheduler.GetTasks(DateTime.Today, DateTime.Today).Single(t => t.ID == task.ID);
+            Assert.Equal(DateTime.Today.AddHours(13), saved.StartDate);
+            Assert.Equal(DateTime.Today.AddHours(13.5), saved.EndDate);
+        }
+
+        [Fact]
         public void DeviceSettingsFromMenuAreSavedInTheDevicesFile()
         {
             var user = new User_v3 { DisplayName = "Проверка оборудования", RoleID = 1, Status = 1, PasswordDecrypt = "7402" };
