@@ -23,4 +23,23 @@ public sealed class StockScannerTests
         Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
         Assert.Equal(1, service.Count("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND objectid = @p0 AND goodid = @p1 AND quantity = 5 AND sign = 1 AND isshipped", service.ObjectId, service.GoodId));
     }
+
+    /// <summary>A stock count of one characteristic leaves that characteristic's stock at the counted quantity and the other's as it was.</summary>
+    [Fact]
+    public async Task StockCount_OfOneCharacteristic_LeavesItsStockAtTheCount()
+    {
+        var intake = await service.Http.PostAsJsonAsync("/api/saveoperation?opertype=1&objectid=" + service.ObjectId, new[]
+        {
+            new { goodID = service.GoodId, attributeID = 1, quantity = 3m, priceIn = 80m, priceOut = 150m, userID = service.UserId, note = "", machineName = "scanner" },
+            new { goodID = service.GoodId, attributeID = 2, quantity = 7m, priceIn = 80m, priceOut = 150m, userID = service.UserId, note = "", machineName = "scanner" }
+        });
+        Assert.True(intake.IsSuccessStatusCode, await intake.Content.ReadAsStringAsync());
+
+        var count = await service.Http.PostAsJsonAsync("/api/saveoperation?opertype=4&objectid=" + service.ObjectId,
+            new[] { new { goodID = service.GoodId, attributeID = 2, quantity = 4m, priceIn = 80m, priceOut = 150m, userID = service.UserId, note = "", machineName = "scanner" } });
+
+        Assert.True(count.IsSuccessStatusCode, await count.Content.ReadAsStringAsync());
+        Assert.Equal(4, service.Count("SELECT quantity FROM store WHERE objectid = @p0 AND goodid = @p1 AND attributeid = 2", service.ObjectId, service.GoodId));
+        Assert.Equal(3, service.Count("SELECT quantity FROM store WHERE objectid = @p0 AND goodid = @p1 AND attributeid = 1", service.ObjectId, service.GoodId));
+    }
 }

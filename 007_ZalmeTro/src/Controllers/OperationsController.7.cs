@@ -203,7 +203,7 @@ namespace ZalmeTro.Controllers
                     foreach (OperationsMobile opm in listop)
                     {
                         OperationsDict op = new OperationsDict(opm, model) { DocNumber = docNum, DocPrefix = docPref, Sign = -1 };
-                        var op1 = db.Quantities.FirstOrDefault(x => x.GoodID == opm.GoodID && x.ObjectID == model.ObjectId);
+                        var op1 = db.Quantities.FirstOrDefault(x => x.GoodID == opm.GoodID && x.AttributeID == opm.AttributeID && x.ObjectID == model.ObjectId);
                         op.Quantity = op1 == null ? 0 : (decimal)op1.Quantity;
                         var total = ((op.Quantity * (-1)) + opm.Quantity) * opm.PriceIn;
                         op.Total = total;
