@@ -45,48 +45,8 @@ namespace Modules.Tests
             Good_v3 good = ModulesDatabase.NewGood("Платье жен", "4600000000048", 0m);
             TeltaRexData.LoadGoods();
             CurrentSettings_v2.ActiveUser.ObjectID = 1;
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateLabel", "TelraTixLabelDefault.frx"),
-                Paths.GetPathTemplateLabel + "TelraTixLabelDefault.frx", true);
-            string spool = Path.Combine(Path.GetTempPath(), "FastReport", "Default.txt");
-            File.Delete(spool);
-
-            using (var dialogs = new Dialogs().On("FAttributeAdd", f =>
-            {
-                Dialogs.Field<TextBox>(f, "tbValue").Text = "0,350";
-                Dialogs.Field<TextBox>(f, "tbPrice").Text = "450";
-                Dialogs.Field<Button>(f, "btnOK").PerformClick();
-            }))
-            using (var intake = new FTelraTix())
-            {
-                intake.Show();
-                Application.DoEvents();
-                Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 12";
-                Button goodButton = Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID);
-                Assert.True(goodButton.Visible);
-                Dialogs.Click(goodButton);
-                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-                Assert.Empty(dialogs.Messages);
-                intake.Close();
-            }
-
-            // The item, its price and the draft incoming row.
-            string attributeId = Dbs.Scalar("SELECT id FROM goodsattributes WHERE goodid = @g AND grouping = 'Цикл 12' AND value = '0,350'", ("g", good.ID));
-            Assert.NotNull(attributeId);
-            Assert.Equal(450m, decimal.Parse(Dbs.Scalar("SELECT price FROM goodsprices WHERE attributeid = @a AND pricegroupid = 2", ("a", int.Parse(attributeId))), System.Globalization.CultureInfo.InvariantCulture));
-            Assert.Equal("1", Dbs.Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND status = 2 AND attributeid = @a", ("a", int.Parse(attributeId))));
-
-            // The label went to the printer.
-            Assert.True(File.Exists(spool));
-            Assert.Contains("Платье жен", File.ReadAllText(spool));
-        }
-
-        [Fact]
-        public void ItemIntakeWithNoLabelInTheDataFolderPrintsTheShippedLabel()
-        {
-            Good_v3 good = ModulesDatabase.NewGood("Юбка жен", "4600000000154", 0m);
-            TeltaRexData.LoadGoods();
-            CurrentSettings_v2.ActiveUser.ObjectID = 1;
-            // The data folder is shared: a label found there is put aside and put back afterwards.
+            // With no label in the data folder the shipped one prints; the data folder is shared, so a label found there
+            // is put aside and put back afterwards.
             string label = Paths.GetPathTemplateLabel + "TelraTixLabelDefault.frx";
             string aside = label + "." + Guid.NewGuid().ToString("N");
             if (File.Exists(label))
@@ -98,16 +58,18 @@ namespace Modules.Tests
             {
                 using (var dialogs = new Dialogs().On("FAttributeAdd", f =>
                 {
-                    Dialogs.Field<TextBox>(f, "tbValue").Text = "0,800";
-                    Dialogs.Field<TextBox>(f, "tbPrice").Text = "650";
+                    Dialogs.Field<TextBox>(f, "tbValue").Text = "0,350";
+                    Dialogs.Field<TextBox>(f, "tbPrice").Text = "450";
                     Dialogs.Field<Button>(f, "btnOK").PerformClick();
                 }))
                 using (var intake = new FTelraTix())
                 {
                     intake.Show();
                     Application.DoEvents();
-                    Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 15";
-                    Dialogs.Click(Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID));
+                    Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 12";
+                    Button goodButton = Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID);
+                    Assert.True(goodButton.Visible);
+                    Dialogs.Click(goodButton);
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                     Assert.Empty(dialogs.Messages);
                     intake.Close();
@@ -120,8 +82,15 @@ namespace Modules.Tests
                     File.Move(aside, label);
             }
 
+            // The item, its price and the draft incoming row.
+            string attributeId = Dbs.Scalar("SELECT id FROM goodsattributes WHERE goodid = @g AND grouping = 'Цикл 12' AND value = '0,350'", ("g", good.ID));
+            Assert.NotNull(attributeId);
+            Assert.Equal(450m, decimal.Parse(Dbs.Scalar("SELECT price FROM goodsprices WHERE attributeid = @a AND pricegroupid = 2", ("a", int.Parse(attributeId))), System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal("1", Dbs.Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND status = 2 AND attributeid = @a", ("a", int.Parse(attributeId))));
+
+            // The label went to the printer.
             Assert.True(File.Exists(spool));
-            Assert.Contains("Юбка жен", File.ReadAllText(spool));
+            Assert.Contains("Платье жен", File.ReadAllText(spool));
         }
 
         [Fact]
