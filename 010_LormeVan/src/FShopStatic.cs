@@ -279,6 +279,7 @@ namespace LormeVan
                         // «К товару» - консультант текущей позиции
                         else if (f.DialogResult == DialogResult.OK && bsCurrentOperation.Current is Operation op)
                             op.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == f.recordID) ?? op.Employee;
+                    DeferReceipt.SetDeferReceipt(opData, bsCurrentOperation);
                     break;
                 case EAdvPanelAction.OpenReports:
                     using (var f = new FReports(null, opData.Partner?.ID ?? 0))

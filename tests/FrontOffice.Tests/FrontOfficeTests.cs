@@ -386,5 +386,49 @@ namespace FrontOffice.Tests
             }
             Assert.Contains("Вода", front.Printed());
         }
+
+        [Fact]
+        public void SelfServiceBasketShowsTheChangedQuantity()
+        {
+            Good_v3 juice = front.NewGood("Сок яблочный", 90m);
+            var staff = new User_v3 { DisplayName = "Администратор зала", RoleID = 1, Status = 1, PasswordDecrypt = "7105" };
+            Assert.True(staff.Add());
+            using (var kiosk = new FFrontSelfService())
+            {
+                kiosk.Show();
+                // Without a window manager nothing maximizes the window: it takes the screen as maximized.
+                kiosk.Bounds = Screen.PrimaryScreen.Bounds;
+                Application.DoEvents();
+                Assert.True(kiosk.Scan(juice.Barcode));
+
+                // «Изменить позицию»: the staff logs in and picks «Изменить кол-во», then types 2.
+                onDialog = f =>
+                {
+                    if (f is FAuthorization)
+                    {
+                        Field<TextBox>(f, "tbPassword").Text = "7105";
+                        Call(f, "btnOK_Click", f, EventArgs.Empty);
+                    }
+                    else if (f is FMessageBox && f.Controls.OfType<FlowLayoutPanel>().Single().Controls.Count > 1)
+                        f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Изменить кол-во").PerformClick();
+                    else if (f is FCheckPrice)
+                    {
+                        Field<TextBox>(f, "tbValue").Text = "2";
+                        Call(f, "btnOK_Click", f, EventArgs.Empty);
+                    }
+                    else return false;
+                    return true;
+                };
+                Call(kiosk, "btnChangePosition_Click", kiosk, EventArgs.Empty);
+
+                // The screen shows the row as the grid draws it afresh from its line.
+                var basket = Field<DataGridView>(kiosk, "dgvBasket");
+                int[] shown = OnScreen(basket);
+                basket.Refresh();
+                Assert.True(shown.SequenceEqual(OnScreen(basket)), "the basket shows an old row");
+                Assert.Equal("2 | 180.00", $"{basket.Rows[0].Cells[1].Value} | {basket.Rows[0].Cells[2].Value:0.00}");
+                Assert.Equal("180.00", Field<Label>(kiosk, "lblTotal").Text);
+            }
+        }
     }
 }

@@ -314,6 +314,7 @@ namespace LormeVan.Modules.FrontOffice.Models
                 oper.Quantity = frm.NewValue;
                 oper.GoodTotal = oper.TotalPriceOut;
             }
+            bsCurrentOperation.ResetBindings(false);
             CalcTotal();
         }
 
