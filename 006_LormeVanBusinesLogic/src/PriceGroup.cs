@@ -18,9 +18,9 @@ namespace LormeVan.BusinesLogic
         public byte Status { get; set; }
 
         /// <summary>
-        /// Only a status of exactly 1 counts as set; other byte values read as false.
+        /// Only a status of exactly 1 counts as set; other byte values read as false. Set, it gives status 1 or 0.
         /// </summary>
-        public bool IsStatus => Status == 1;
+        public bool IsStatus { get => Status == 1; set => Status = (byte)(value ? 1 : 0); }
 
         public static string GetName(int priceGroupId)
         {

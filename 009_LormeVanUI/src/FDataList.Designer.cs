@@ -78,6 +78,7 @@ namespace LormeVan.UI
             this.dgvData.TabIndex = 1;
             this.dgvData.DataSource = this.bsData;
             this.dgvData.Name = "dgvData";
+            this.dgvData.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvData_CellEndEdit);
             this.dgvData.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvData_DataError);
             // 
             // FDataList

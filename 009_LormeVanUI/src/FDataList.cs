@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.UI.Components;
@@ -28,9 +29,12 @@ namespace LormeVan.UI
             {
                 Text = "Ценовые группы";
                 dgvData.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Margin", HeaderText = "Наценка, %", Width = 100 });
-                dgvData.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "Status", HeaderText = "Активна", Width = 70, TrueValue = (byte)1, FalseValue = (byte)0 });
+                // Mono's grid ticks a box only for a bool value: the column shows the status as one.
+                dgvData.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsStatus", HeaderText = "Активна", Width = 70 });
                 // Копия списка: изменения попадают в базу только при сохранении
                 bsData.DataSource = new BindingList<PriceGroup>(priceGroups.BeginEdit());
+                // A group typed into the new row is active.
+                bsData.AddingNew += (sender, e) => e.NewObject = new PriceGroup { Status = 1 };
             }
             else
             {
@@ -45,6 +49,15 @@ namespace LormeVan.UI
         {
             dgvData.EndEdit();
             bsData.EndEdit();
+            // Mono's grid leaves a blank row behind each time it enters its new row: new rows with no name are not saved,
+            // and are taken out unseen by the grid, which would enter its new row again.
+            bsData.RaiseListChangedEvents = false;
+            PropertyDescriptorCollection properties = bsData.GetItemProperties(null);
+            foreach (object blank in bsData.List.Cast<object>()
+                .Where(item => (int)properties["ID"].GetValue(item) == 0 && string.IsNullOrEmpty(properties["Name"].GetValue(item) as string)).ToList())
+            {
+                bsData.Remove(blank);
+            }
             if (typeData == ECodeDataType.Group)
             {
                 priceGroups.EndEdit();
@@ -62,6 +75,13 @@ namespace LormeVan.UI
             {
                 bsData.RemoveCurrent();
             }
+        }
+
+        private void dgvData_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // Under Mono the grid moves from a row being added to a new one without committing it, and cancels it on
+            // the way: the row is committed as its cell's edit ends.
+            bsData.EndEdit();
         }
 
         private void dgvData_DataError(object sender, DataGridViewDataErrorEventArgs e)

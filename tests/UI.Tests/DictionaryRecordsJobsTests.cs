@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Krypton.Toolkit;
@@ -106,6 +107,35 @@ namespace UI.Tests
             DataRow group = VATGood.GetVATGroups().Rows[1];
             Assert.Equal("НДС 18%", group["displayname"]);
             Assert.Equal(18m, group["vatvalue"]);
+        }
+
+        /// <summary>
+        /// «Группы цен» of the goods dictionary: a name typed into the grid's new row, taken with Enter and saved with
+        /// «Сохранить и закрыть», gives one new price group, active, and no blank one.
+        /// </summary>
+        [Fact]
+        public void PriceGroupTypedIntoNewRowSaved()
+        {
+            int[] before = TeltaRexData.PriceGroups.Select(g => g.ID).ToArray();
+            using (var dialogs = new Dialogs().On("FDataList", list =>
+            {
+                var grid = Dialogs.Field<DataGridView>(list, "dgvData");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Оптовая";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                Dialogs.Click(Dialogs.Field<Control>(list, "btnOK"));
+            }))
+            using (var form = Open(ECodeDataType.Goods))
+            {
+                Dialogs.Invoke(form, "tsmiPricesGroups_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Assert.True(thrown == null, thrown?.ToString());
+            // A group with no name would fail the reload.
+            Assert.True(PriceGroup.GetAll());
+            PriceGroup added = Assert.Single(TeltaRexData.PriceGroups, g => !before.Contains(g.ID));
+            Assert.Equal(("Оптовая", (byte)1), (added.Name, added.Status));
         }
 
         /// <summary>
