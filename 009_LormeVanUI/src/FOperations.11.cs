@@ -601,8 +601,8 @@ namespace LormeVan.UI
                 var gridHeaderMenu = new List<DictMenu>();
                 var subGridHeaderMenu = new List<DictMenu>();
 
-                // Each flag is saved as true when its button is unchecked, so whatever reads these
-                // values must apply the same inversion.
+                // Each flag is saved as true when its button is unchecked; Deserializing applies the
+                // same inversion.
                 serializObj.FormOperations.IsPrintDocs = bshgPrintDocs.Checked == ButtonCheckState.Unchecked;
                 serializObj.FormOperations.IsAutoSave = bshgAutoSave.Checked == ButtonCheckState.Unchecked;
                 serializObj.FormOperations.IsEnterQuantity = bshgEnterQuantity.Checked == ButtonCheckState.Unchecked;

@@ -37,10 +37,10 @@ namespace LormeVan.UI
                 }
 
                 lastPayType = serializedData.FormOperations.LastPayType;
-                bshgPrintDocs.Checked = serializedData.FormOperations.IsPrintDocs ? ButtonCheckState.Checked : ButtonCheckState.Unchecked;
-                bshgAutoSave.Checked = serializedData.FormOperations.IsAutoSave ? ButtonCheckState.Checked : ButtonCheckState.Unchecked;
-                bshgEnterQuantity.Checked = serializedData.FormOperations.IsEnterQuantity ? ButtonCheckState.Checked : ButtonCheckState.Unchecked;
-                bshgChangePrepay.Checked = serializedData.FormOperations.IsChangePrepay ? ButtonCheckState.Checked : ButtonCheckState.Unchecked;
+                bshgPrintDocs.Checked = serializedData.FormOperations.IsPrintDocs ? ButtonCheckState.Unchecked : ButtonCheckState.Checked;
+                bshgAutoSave.Checked = serializedData.FormOperations.IsAutoSave ? ButtonCheckState.Unchecked : ButtonCheckState.Checked;
+                bshgEnterQuantity.Checked = serializedData.FormOperations.IsEnterQuantity ? ButtonCheckState.Unchecked : ButtonCheckState.Checked;
+                bshgChangePrepay.Checked = serializedData.FormOperations.IsChangePrepay ? ButtonCheckState.Unchecked : ButtonCheckState.Checked;
 
                 // A column hidden by configuration stays hidden whatever was saved, and `continue`
                 // skips restoring its position.

@@ -166,6 +166,31 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>A purchase closed with «Печать документов» clicked on and «Автосохранение» clicked off shows them so in the next purchase.</summary>
+        [Fact]
+        public void PurchaseOptionButtonsKeepTheirStateAfterClose()
+        {
+            using (var dialogs = Answers())
+            {
+                using (var form = new FOperations((int)ECodeOperationType.Purchase))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Dialogs.Field<Krypton.Toolkit.ButtonSpecHeaderGroup>(form, "bshgPrintDocs").PerformClick();
+                    Dialogs.Field<Krypton.Toolkit.ButtonSpecHeaderGroup>(form, "bshgAutoSave").PerformClick();
+                    form.Close();
+                }
+                using (var form = new FOperations((int)ECodeOperationType.Purchase))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Equal(Krypton.Toolkit.ButtonCheckState.Checked, Dialogs.Field<Krypton.Toolkit.ButtonSpecHeaderGroup>(form, "bshgPrintDocs").Checked);
+                    Assert.Equal(Krypton.Toolkit.ButtonCheckState.Unchecked, Dialogs.Field<Krypton.Toolkit.ButtonSpecHeaderGroup>(form, "bshgAutoSave").Checked);
+                }
+            }
+        }
+
         /// <summary>The windows a document opens: the goods picker, the batch choice (closed: no batches) and the payment.</summary>
         private Dialogs Answers() => new Dialogs()
             .On("FDictionary", picker => Pick(picker, good.ID))
