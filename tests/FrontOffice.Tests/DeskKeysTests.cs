@@ -101,13 +101,14 @@ namespace FrontOffice.Tests
         }
 
         /// <summary>F5: «Консультант» switched to «К товару» in the picker sets the picked consultant on the current line only,
-        /// not on the whole receipt.</summary>
+        /// not on the whole receipt; the line keeps it when the receipt is put aside with F2 and taken back.</summary>
         [Fact]
         public void ConsultantPickedForTheGoodGoesOnTheCurrentLineOnly()
         {
             Good_v3 scarf = front.NewGood("Шарф вязаный", 800m);
             Good_v3 hat = front.NewGood("Шапка вязаная", 600m);
             User_v3 consultant = TeltaRexData.Users.First(u => u.Status == 1);
+            Control search = Dialogs.Field<Control>(shop, "tbSearch");
             Scan(scarf.Barcode);
             Scan(hat.Barcode);
 
@@ -126,39 +127,17 @@ namespace FrontOffice.Tests
             Assert.Same(consultant, Receipt().Single(o => o.Good.ID == hat.ID).Employee);
             Assert.Null(Receipt().Single(o => o.Good.ID == scarf.ID).Employee);
             Assert.NotSame(consultant, Dialogs.Field<OperationData>(shop, "opData").Employee);
-        }
 
-        /// <summary>F2: a line given its consultant with «К товару», put aside as a new receipt and taken back with the receipt's button,
-        /// comes back with that consultant.</summary>
-        [Fact]
-        public void DeferredReceiptComesBackWithTheLinesConsultant()
-        {
-            Good_v3 gloves = front.NewGood("Перчатки кожаные", 1900m);
-            User_v3 consultant = TeltaRexData.Users.First(u => u.Status == 1);
-            Control search = Dialogs.Field<Control>(shop, "tbSearch");
-            Scan(gloves.Barcode);
-
-            using (var dialogs = new Dialogs()
-                .On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Control>(f, "btnEmployee")))
-                .On("FSelectButton", f =>
-                {
-                    Dialogs.Click(Dialogs.Find<Control>(f, "btnMultiAction"));
-                    Dialogs.Click(Dialogs.Find<Control>(f, "flpMain").Controls.Cast<Control>().First(b => consultant.ID.Equals(b.Tag)));
-                }))
+            using (var dialogs = new Dialogs().On("FSelectButton", picker => Dialogs.Click(Dialogs.Find<Control>(picker, "btnMultiAction"))))
             {
-                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
-
-                dialogs.On("FSelectButton", picker => Dialogs.Click(Dialogs.Find<Control>(picker, "btnMultiAction")));
                 Press(search, Keys.F2);
                 Assert.Empty(Receipt());
-
                 dialogs.On("FSelectButton", picker => Dialogs.Click(Dialogs.Find<FlowLayoutPanel>(picker, "flpMain").Controls.Cast<Control>()
-                    .First(b => ((DeferReceipt)b.Tag).receiptDetails.Any(d => d.GoodID == gloves.ID))));
+                    .First(b => ((DeferReceipt)b.Tag).receiptDetails.Any(d => d.GoodID == hat.ID))));
                 Press(search, Keys.F2);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
             }
-
-            Assert.Same(consultant, Receipt().Single().Employee);
+            Assert.Same(consultant, Receipt().Single(o => o.Good.ID == hat.ID).Employee);
         }
 
         /// <summary>Presses keys in a control, queued as the X server queues a user's keys for the window.</summary>
