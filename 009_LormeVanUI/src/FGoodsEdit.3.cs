@@ -355,6 +355,8 @@ namespace LormeVan.UI
                 SafeBind(kcbMeasureAdv, "Text", good, "MeasureAdv");
 
                 SafeBind(ktbRatio, "Text", good, "Ratio");
+                // A text that is not a number yet (an emptied box) stays in the box, and the good keeps its last ratio.
+                ktbRatio.DataBindings[0].FormattingEnabled = true;
 
                 SafeBind(kcbType, "SelectedValue", good, "TypeID");
                 SafeBind(kcbTypesGoodsFP, "SelectedValue", good.Property, "GoodFPID");

@@ -201,6 +201,34 @@ namespace UI.Tests
             Assert.Equal(1.5m, TeltaRexData.Goods.Single(g => g.ID == good.ID).Ratio);
         }
 
+        /// <summary>«Коэффициент» emptied with Backspace leaves the goods card open, and a ratio typed next is saved.</summary>
+        [Fact]
+        public void GoodsRatioEmptiedAndRetypedSaved()
+        {
+            var good = new Good_v3 { Code = "00012", DisplayName = "Чай чёрный", PrintName = "Чай чёрный" };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+
+            using (var form = Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
+            {
+                Dialogs.Field<KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpMain");
+                Dialogs.Field<KryptonNavigator>(card, "knCommon").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpAdvanced");
+                Application.DoEvents();
+                DocumentDialogsJobsTests.Press(Dialogs.Field<TextBox>(card, "ktbRatio"), "{END}{BACKSPACE}3");
+                Assert.True(card.Visible, "the card closed before it was saved");
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+            }))
+            {
+                Select(form, good.ID);
+                Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            TeltaRexData.LoadGoods();
+            Assert.Equal(3m, TeltaRexData.Goods.Single(g => g.ID == good.ID).Ratio);
+        }
+
         /// <summary>
         /// A size added on the goods card's «Характеристики» page with «Добавить» → «Размер» and a sale price typed in
         /// fGoodAttributeAdd keeps that price, in its own price column and in price group 2, once the card is saved.
