@@ -133,7 +133,11 @@ namespace Console
                     cs.NullValue = "NULL";
                     cs.BackColor = System.Drawing.Color.DarkOrange;
                     cs.Font = new Font("Verdana", 8, FontStyle.Italic);
+                    cs.ForeColor = e.CellStyle.ForeColor;
+                    cs.SelectionForeColor = e.CellStyle.SelectionForeColor;
                     e.CellStyle = cs;
+                    // Mono's grid shows a DBNull as empty text whatever the NullValue, so the text is given as the value.
+                    e.Value = cs.NullValue;
                 }
                 else
                 {
@@ -150,6 +154,7 @@ namespace Console
                         cs.Font = new Font("Verdana", 8, FontStyle.Regular);
                         cs.BackColor = Color.Wheat;
                         cs.ForeColor = e.CellStyle.ForeColor;
+                        cs.SelectionForeColor = e.CellStyle.SelectionForeColor;
                         e.CellStyle = cs;
                     }
                 }

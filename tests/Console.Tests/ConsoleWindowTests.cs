@@ -208,17 +208,21 @@ namespace Console.Tests
         public void DateLikeCellsKeepTheGridsTextColour()
         {
             Connect();
-            var grid = Grids(Run("SELECT timestamp '2024-03-01 10:15:00' AS sold, 2.5 AS quantity")).Single();
-            var styles = new DataGridViewCellStyle[2];
+            var grid = Grids(Run("SELECT timestamp '2024-03-01 10:15:00' AS sold, 2.5 AS quantity, NULL AS note")).Single();
+            var styles = new DataGridViewCellStyle[3];
             grid.CellFormatting += (s, e) => styles[e.ColumnIndex] = e.CellStyle;
 
-            // «01.03.2024 10:15:00» and «2,5» both read as dates: the console gives them its wheat style.
-            Assert.Equal(new object[] { "01.03.2024 10:15:00", "2,5" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+            // «01.03.2024 10:15:00» and «2,5» both read as dates: the console gives them its wheat style,
+            // and the NULL its orange one. The first cell is the selected one after the query.
+            Assert.Equal(new object[] { "01.03.2024 10:15:00", "2,5", "NULL" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+            Assert.True(grid.Rows[0].Cells[0].Selected);
+            Assert.Equal(new[] { Color.Wheat, Color.Wheat, Color.DarkOrange }, styles.Select(st => st.BackColor));
             Assert.All(styles, st =>
             {
-                Assert.Equal(Color.Wheat, st.BackColor);
                 Assert.Equal(grid.DefaultCellStyle.ForeColor, st.ForeColor);
                 Assert.Equal(255, st.ForeColor.A);
+                Assert.Equal(grid.DefaultCellStyle.SelectionForeColor, st.SelectionForeColor);
+                Assert.Equal(255, st.SelectionForeColor.A);
             });
         }
 
