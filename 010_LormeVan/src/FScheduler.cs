@@ -45,7 +45,9 @@ namespace LormeVan
 
             lblTaskDescription.DataBindings.Add("Text", bsScheduler, "Description");
             lblTaskEmployee.DataBindings.Add("Text", bsScheduler, "Employee");
-            lblTaskPartner.DataBindings.Add("Text", new BindingSource { DataSource = bsScheduler, DataMember = "Partner" }, "DisplayName");
+            var partnerBinding = new Binding("Text", bsScheduler, "Partner");
+            partnerBinding.Format += (s, a) => a.Value = (a.Value as LormeVan.BusinesLogic.Partner_v3)?.DisplayName;
+            lblTaskPartner.DataBindings.Add(partnerBinding);
             lblTaskTable.DataBindings.Add("Text", bsScheduler, "Table");
             bsScheduler.CurrentChanged += BsScheduler_CurrentChanged;
             // This is called once by hand so the heading reflects whichever record is current
@@ -182,6 +184,8 @@ namespace LormeVan
             // it whenever the calendar asks for items again.
             schedulerItems.Clear();
 
+            // Mono binds the new list at the old position before it moves, so the first task is made current.
+            bsScheduler.Position = 0;
             bsScheduler.DataSource = LormeVan.BusinesLogic.Scheduler.GetTasks(mvCalendar.SelectionStart.Date, mvCalendar.SelectionEnd.Date, 0);
 
             foreach (LormeVan.BusinesLogic.Scheduler scheduler in bsScheduler)

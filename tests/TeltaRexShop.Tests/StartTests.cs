@@ -241,6 +241,52 @@ namespace TeltaRexShop.Tests
         }
 
         [Fact]
+        public void SchedulerShowsTheTasksOfADayPickedAfterAnEmptyDay()
+        {
+            var user = new User_v3 { DisplayName = "Проверка дня", RoleID = 1, Status = 1, PasswordDecrypt = "3158" };
+            Assert.True(user.Add());
+            string name = "День " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(new Scheduler(ETypeTask.Task) { Name = name, StartDate = DateTime.Today.AddHours(9), EndDate = DateTime.Today.AddHours(10), Partner = new Partner_v3(), Employee = user, Table = new Table() }.AddTask());
+
+            DateTime viewStart = default, viewEnd = default;
+            List<string> shown = null;
+            using (var dialogs = new Dialogs()
+                .On("FAuthorization", f =>
+                {
+                    Dialogs.Find<TextBox>(f, "tbPassword").Text = "3158";
+                    Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                })
+                .On("FMain_v2", main =>
+                {
+                    Form scheduler = Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
+                    var month = Dialogs.Field<MonthCalendar>(scheduler, "mvCalendar");
+                    var calendar = Dialogs.Field<WindowsFormsCalendar.Calendar>(scheduler, "cScheduler");
+                    // A day of the same month without tasks is clicked, then the task's day.
+                    foreach (DateTime day in new[] { DateTime.Today.AddDays(DateTime.Today.Day > 15 ? -10 : 10), DateTime.Today })
+                    {
+                        var at = Enumerable.Range(0, month.Width * month.Height).Select(i => new System.Drawing.Point(i % month.Width, i / month.Width))
+                            .First(p => month.HitTest(p).HitArea == MonthCalendar.HitArea.Date && month.HitTest(p).Time.Date == day);
+                        foreach (string step in new[] { "OnMouseDown", "OnMouseUp" })
+                            typeof(Control).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(month, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+                    }
+                    Assert.Equal(DateTime.Today, month.SelectionStart.Date);
+                    viewStart = Dialogs.Field<DateTime>(calendar, "viewStart");
+                    viewEnd = Dialogs.Field<DateTime>(calendar, "viewEnd");
+                    shown = calendar.Items.Select(i => i.Text).ToList();
+                    main.Close();
+                }))
+            {
+                Program.Run();
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            Assert.Equal(DateTime.Today, viewStart);
+            Assert.Equal(DateTime.Today, viewEnd);
+            Assert.Contains(name, shown);
+        }
+
+        [Fact]
         public void DeviceSettingsFromMenuAreSavedInTheDevicesFile()
         {
             var user = new User_v3 { DisplayName = "Проверка оборудования", RoleID = 1, Status = 1, PasswordDecrypt = "7402" };
