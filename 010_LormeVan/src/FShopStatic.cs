@@ -468,6 +468,7 @@ namespace LormeVan
 
                 DeferReceipt.Current = f.deferReceipt;
                 opData.Partner = TeltaRexData.Partners.FirstOrDefault(p => p.ID == f.deferReceipt.PartnerID) ?? opData.Partner;
+                opData.Employee = TeltaRexData.Users.FirstOrDefault(u => u.ID == f.deferReceipt.EmployeeID) ?? opData.Employee;
                 foreach (ReceiptDetail detail in f.deferReceipt.receiptDetails)
                 {
                     Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == detail.GoodID);

@@ -140,6 +140,37 @@ namespace FrontOffice.Tests
             Assert.Same(consultant, Receipt().Single(o => o.Good.ID == hat.ID).Employee);
         }
 
+        /// <summary>F2: a receipt put aside with the consultant picked for it, taken back after another consultant was picked for a new
+        /// receipt, is sold under its own consultant.</summary>
+        [Fact]
+        public void DeferredReceiptTakenBackIsSoldUnderItsOwnConsultant()
+        {
+            Good_v3 mittens = front.NewGood("Варежки вязаные", 450m);
+            var first = new User_v3 { DisplayName = "Старший кассир Петров", RoleID = 5, Status = 1 };
+            var second = new User_v3 { DisplayName = "Кассир Иванова", RoleID = 5, Status = 1 };
+            Assert.True(first.Add() && second.Add());
+            Control search = Dialogs.Field<Control>(shop, "tbSearch");
+            Scan(mittens.Barcode);
+            Action<Form> Pick(Func<Control, bool> button) => f => Dialogs.Click(Dialogs.Find<Control>(f, "flpMain").Controls.Cast<Control>().First(button));
+
+            using (var dialogs = new Dialogs().On("FPanelAdv", f => Dialogs.Click(Dialogs.Find<Control>(f, "btnEmployee"))))
+            {
+                dialogs.On("FSelectButton", Pick(b => first.ID.Equals(b.Tag)));
+                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                dialogs.On("FSelectButton", f => Dialogs.Click(Dialogs.Find<Control>(f, "btnMultiAction")));
+                Press(search, Keys.F2);
+                dialogs.On("FSelectButton", Pick(b => second.ID.Equals(b.Tag)));
+                Dialogs.Invoke(shop, "btnPanelAdv_Click", shop, EventArgs.Empty);
+                dialogs.On("FSelectButton", Pick(b => ((DeferReceipt)b.Tag).receiptDetails.Any(d => d.GoodID == mittens.ID)));
+                Press(search, Keys.F2);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Press(search, Keys.F9);
+
+            Object_v3 place = Dialogs.Field<OperationData>(shop, "opData").Object;
+            Assert.Equal(first.ID, Document.GetDocument(place.DocPrefix, LastDoc(ECodeOperationType.Sale), place.ID, (int)ECodeOperationType.Sale, Environment.MachineName).EmployeeID);
+        }
+
         /// <summary>Presses keys in a control, queued as the X server queues a user's keys for the window.</summary>
         private static void Press(Control control, string keys)
         {
