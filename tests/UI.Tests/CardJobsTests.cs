@@ -173,37 +173,12 @@ namespace UI.Tests
             Assert.Equal(new[] { "4600000000024" }, TeltaRexData.Barcodes.Where(b => b.GoodID == good.ID).Select(b => b.Barcode).ToArray());
         }
 
-        /// <summary>A ratio typed with «.» into the goods card's «Коэффициент» on its «Другие» page is saved as a decimal number.</summary>
+        /// <summary>
+        /// «Коэффициент» on the goods card's «Другие» page emptied with Backspace leaves the card open, and a ratio typed
+        /// next with «.» is saved as a decimal number.
+        /// </summary>
         [Fact]
-        public void GoodsRatioTypedWithSeparatorSaved()
-        {
-            var good = new Good_v3 { Code = "00011", DisplayName = "Чай зелёный", PrintName = "Чай зелёный" };
-            Assert.True(good.Add());
-            TeltaRexData.LoadGoods();
-
-            using (var form = Open(ECodeDataType.Goods))
-            using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
-            {
-                Dialogs.Field<KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpMain");
-                Dialogs.Field<KryptonNavigator>(card, "knCommon").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpAdvanced");
-                Application.DoEvents();
-                var ratio = Dialogs.Field<TextBox>(card, "ktbRatio");
-                DocumentDialogsJobsTests.Press(ratio, "{END}.5");
-                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
-            }))
-            {
-                Select(form, good.ID);
-                Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
-                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-            }
-
-            TeltaRexData.LoadGoods();
-            Assert.Equal(1.5m, TeltaRexData.Goods.Single(g => g.ID == good.ID).Ratio);
-        }
-
-        /// <summary>«Коэффициент» emptied with Backspace leaves the goods card open, and a ratio typed next is saved.</summary>
-        [Fact]
-        public void GoodsRatioEmptiedAndRetypedSaved()
+        public void GoodsRatioEmptiedAndRetypedWithSeparatorSaved()
         {
             var good = new Good_v3 { Code = "00012", DisplayName = "Чай чёрный", PrintName = "Чай чёрный" };
             Assert.True(good.Add());
@@ -215,7 +190,7 @@ namespace UI.Tests
                 Dialogs.Field<KryptonNavigator>(card, "knMain").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpMain");
                 Dialogs.Field<KryptonNavigator>(card, "knCommon").SelectedPage = Dialogs.Field<KryptonPage>(card, "kpAdvanced");
                 Application.DoEvents();
-                DocumentDialogsJobsTests.Press(Dialogs.Field<TextBox>(card, "ktbRatio"), "{END}{BACKSPACE}3");
+                DocumentDialogsJobsTests.Press(Dialogs.Field<TextBox>(card, "ktbRatio"), "{END}{BACKSPACE}1.5");
                 Assert.True(card.Visible, "the card closed before it was saved");
                 Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
             }))
@@ -226,7 +201,7 @@ namespace UI.Tests
             }
 
             TeltaRexData.LoadGoods();
-            Assert.Equal(3m, TeltaRexData.Goods.Single(g => g.ID == good.ID).Ratio);
+            Assert.Equal(1.5m, TeltaRexData.Goods.Single(g => g.ID == good.ID).Ratio);
         }
 
         /// <summary>
