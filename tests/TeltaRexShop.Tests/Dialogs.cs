@@ -86,6 +86,23 @@ namespace TeltaRexShop.Tests
         public static void SetField(object owner, string name, object value) =>
             owner.GetType().GetField(name, Any).SetValue(owner, value);
 
+        /// <summary>
+        /// A click in the middle of a place of a control as Mono's X11 driver delivers it: the pointer moves there, then the
+        /// button's down message (the button held) and its up message go through the control's window procedure, whose
+        /// right button-up handling sends WM_CONTEXTMENU on.
+        /// </summary>
+        public static void MouseClick(Control control, System.Drawing.Rectangle place, MouseButtons button)
+        {
+            var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
+            Cursor.Position = control.PointToScreen(at);
+            var lParam = (IntPtr)((at.Y << 16) | at.X);
+            int down = button == MouseButtons.Left ? 0x201 : 0x204;
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), lParam) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down + 1, IntPtr.Zero, lParam) });
+            Application.DoEvents();
+        }
+
         /// <summary>Calls a handler of the window as its control would.</summary>
         public static void Invoke(object owner, string handler, object sender, EventArgs e) =>
             owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender, e });

@@ -163,7 +163,7 @@ namespace TeltaRexShop.Tests
 
                     // A right-click on the partner's header opens the column menu, whose red under «ЦветСтолбца» paints that column.
                     column = grid.Columns["partner"].Index;
-                    MouseClick(grid, grid.GetCellDisplayRectangle(column, -1, false), MouseButtons.Right);
+                    Dialogs.MouseClick(grid, grid.GetCellDisplayRectangle(column, -1, false), MouseButtons.Right);
                     var menu = Dialogs.Field<ContextMenuStrip>(Dialogs.Field<KryptonContextMenu>(preview, "kcmColumnProp"), "strip");
                     if (menu?.Visible == true)
                     {
@@ -217,7 +217,7 @@ namespace TeltaRexShop.Tests
                     var tabMenu = Dialogs.Field<ContextMenuStrip>(main, "cmsPages");
                     TabPage page = pages.SelectedTab;
 
-                    MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, 0, false), MouseButtons.Right);
+                    Dialogs.MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, 0, false), MouseButtons.Right);
                     overRow = new[] { rowMenu.Visible, tabMenu.Visible };
                     rowMenu.Close();
                     tabMenu.Close();
@@ -225,7 +225,7 @@ namespace TeltaRexShop.Tests
                     // The report's header is right-clicked while the scheduler's page is selected.
                     Dialogs.OpenFromMenu(main, "tsmiService", "tsmiScheduler");
                     TabPage scheduler = pages.SelectedTab;
-                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
+                    Dialogs.MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
                     overHeader = new[] { rowMenu.Visible, tabMenu.Visible };
                     Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
                     Application.DoEvents();
@@ -234,8 +234,8 @@ namespace TeltaRexShop.Tests
 
                     // The first of two tabs, selected by a click on its header, is closed: the other one shows its form.
                     Form goods = Dialogs.OpenFromMenu(main, "tsmiDictionaries", "tsmiGoods");
-                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Left);
-                    MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
+                    Dialogs.MouseClick(pages, pages.GetTabRect(0), MouseButtons.Left);
+                    Dialogs.MouseClick(pages, pages.GetTabRect(0), MouseButtons.Right);
                     Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
                     Application.DoEvents();
                     shown = !pages.TabPages.Contains(scheduler) && goods.Visible;
@@ -282,10 +282,10 @@ namespace TeltaRexShop.Tests
                     store.Text = TeltaRexData.Objects.First(o => o.ID == 1).DisplayName;
                     Dialogs.Invoke(inventory, "SelectedObject_KeyDown", store, new KeyEventArgs(Keys.Enter));
                     var grid = Dialogs.Field<DataGridView>(inventory, "dgvOperation");
-                    MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["Quantity"].Index, 0, false), MouseButtons.Left);
+                    Dialogs.MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["Quantity"].Index, 0, false), MouseButtons.Left);
                     grid.EditingControl.Text = "4";
 
-                    MouseClick(pages, pages.GetTabRect(1), MouseButtons.Right);
+                    Dialogs.MouseClick(pages, pages.GetTabRect(1), MouseButtons.Right);
                     Dialogs.Field<ToolStripMenuItem>(main, "tsmiClosePage").PerformClick();
                     Application.DoEvents();
                     open = main.Visible && !main.IsDisposed;
@@ -318,28 +318,11 @@ namespace TeltaRexShop.Tests
         /// <summary>A right-click on a row's date shows the report's menu, whose item is clicked.</summary>
         private static void Choose(Form preview, DataGridView grid, int row, string item)
         {
-            MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, row, false), MouseButtons.Right);
+            Dialogs.MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["date"].Index, row, false), MouseButtons.Right);
             Application.DoEvents();
             var menuItem = Dialogs.Field<ToolStripMenuItem>(preview, item);
             Assert.True(menuItem.Available, item + " is not in the menu");
             menuItem.PerformClick();
-        }
-
-        /// <summary>
-        /// A click in the middle of a place of a control as Mono's X11 driver delivers it: the pointer moves there, then the
-        /// button's down message (the button held) and its up message go through the control's window procedure, whose
-        /// right button-up handling sends WM_CONTEXTMENU on.
-        /// </summary>
-        private static void MouseClick(Control control, System.Drawing.Rectangle place, MouseButtons button)
-        {
-            var at = new System.Drawing.Point(place.X + place.Width / 2, place.Y + place.Height / 2);
-            Cursor.Position = control.PointToScreen(at);
-            var lParam = (IntPtr)((at.Y << 16) | at.X);
-            int down = button == MouseButtons.Left ? 0x201 : 0x204;
-            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), lParam) });
-            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, down + 1, IntPtr.Zero, lParam) });
-            Application.DoEvents();
         }
 
         /// <summary>

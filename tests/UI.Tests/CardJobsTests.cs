@@ -205,6 +205,43 @@ namespace UI.Tests
         }
 
         /// <summary>
+        /// A goods card closed on the side tab «Другие» leaves the next card's «Цены» showing its own page, the tabs
+        /// clicked as a user does.
+        /// </summary>
+        [Fact]
+        public void NextGoodsCardShowsThePricesTabClicked()
+        {
+            var tea = new Good_v3 { Code = "00013", DisplayName = "Чай белый", PrintName = "Чай белый" };
+            var coffee = new Good_v3 { Code = "00014", DisplayName = "Кофе", PrintName = "Кофе" };
+            Assert.True(tea.Add() && coffee.Add());
+            TeltaRexData.LoadGoods();
+            bool[] shown = null;
+
+            using (var form = Open(ECodeDataType.Goods))
+            {
+                foreach (var (good, side) in new[] { (tea, "kpAdvanced"), (coffee, "kpPrices") })
+                    using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
+                    {
+                        foreach (var (tabs, page) in new[] { ("knMain", "kpMain"), ("knCommon", side) })
+                        {
+                            var navigator = Dialogs.Field<KryptonNavigator>(card, tabs);
+                            int index = navigator.TabPages.Cast<TabPage>().ToList().FindIndex(t => t.Tag == Dialogs.Field<KryptonPage>(card, page));
+                            Dialogs.MouseClick(navigator, navigator.GetTabRect(index), MouseButtons.Left);
+                        }
+                        shown = new[] { "kpAdvanced", "kpPrices" }.Select(p => ((Control)Dialogs.Field<KryptonPage>(card, p)).Visible).ToArray();
+                        Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+                    }))
+                    {
+                        Select(form, good.ID);
+                        Dialogs.Invoke(form, "tsbEdit_Click", null, EventArgs.Empty);
+                        Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    }
+            }
+
+            Assert.Equal(new[] { false, true }, shown);
+        }
+
+        /// <summary>
         /// A size added on the goods card's «Характеристики» page with «Добавить» → «Размер» and a sale price typed in
         /// fGoodAttributeAdd keeps that price, in its own price column and in price group 2, once the card is saved.
         /// </summary>
