@@ -332,8 +332,12 @@ namespace LormeVan.UI
         private void dgvBarcodeList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // Under Mono the grid moves from a row being added to a new one without committing it, and cancels it on
-            // the way: the row is committed as its cell's edit ends.
-            bsGoodsBarcodes.EndEdit();
+            // the way: the row is committed as its cell's edit ends, or dropped when no barcode was typed into it.
+            var rows = (System.ComponentModel.ICancelAddNew)bsGoodsBarcodes;
+            if (string.IsNullOrEmpty((dgvBarcodeList.Rows[e.RowIndex].DataBoundItem as GoodBarcode)?.Barcode))
+                rows.CancelNew(e.RowIndex);
+            else
+                rows.EndNew(e.RowIndex);
         }
 
         private void bsaClearPartner_Click(object sender, EventArgs e)

@@ -242,6 +242,62 @@ namespace UI.Tests
         }
 
         /// <summary>
+        /// A new good's barcode typed into «Штрихкоды» with Enter, then «Цены» clicked and a price typed into its first
+        /// cell: the price lands there, the hidden barcode grid is left editing no row, and the card saves the typed price
+        /// and the one barcode.
+        /// </summary>
+        [Fact]
+        public void NewGoodsPriceTypedAfterBarcodeSaved()
+        {
+            bool barcodesEditing = true;
+            using (var form = Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
+            {
+                void Tab(string tabs, string page)
+                {
+                    var navigator = Dialogs.Field<KryptonNavigator>(card, tabs);
+                    int index = navigator.TabPages.Cast<TabPage>().ToList().FindIndex(t => t.Tag == Dialogs.Field<KryptonPage>(card, page));
+                    Dialogs.MouseClick(navigator, navigator.GetTabRect(index), MouseButtons.Left);
+                }
+                void Click(string grid, string column, Func<DataGridView, int> row)
+                {
+                    var view = Dialogs.Field<DataGridView>(card, grid);
+                    Dialogs.MouseClick(view, view.GetCellDisplayRectangle(view.Columns[column].Index, row(view), false), MouseButtons.Left);
+                }
+                // After a user's pause, in which the card handles what it has queued, keys go to the control that has the
+                // keyboard, as a user's do; with none, they are lost.
+                void Type(string keys)
+                {
+                    for (DateTime until = DateTime.Now.AddSeconds(0.5); DateTime.Now < until;)
+                        Application.DoEvents();
+                    Control focused = Dialogs.All(card).FirstOrDefault(c => c.Focused);
+                    if (focused != null)
+                        DocumentDialogsJobsTests.Press(focused, keys);
+                }
+                Tab("knMain", "kpMain");
+                DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbCode"), "00015");
+                DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbDisplayName"), "Tea");
+                Tab("knCommon", "kpBarcodes");
+                Click("dgvBarcodeList", "colBarcode", grid => grid.NewRowIndex);
+                Type("4600000001803{ENTER}");
+                Tab("knCommon", "kpPrices");
+                Click("dgvPrices", "colPrice", grid => 0);
+                Type("7.25{ENTER}");
+                barcodesEditing = Dialogs.Field<DataGridView>(card, "dgvBarcodeList").IsCurrentCellInEditMode;
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+            }))
+            {
+                Dialogs.Invoke(form, "tsbAdd_ButtonClick", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            TeltaRexData.LoadGoods();
+            Good_v3 saved = TeltaRexData.Goods.Single(g => g.Code == "00015");
+            Assert.Equal(((decimal?)7.25m, "4600000001803", false), (TeltaRexData.Prices.FirstOrDefault(p => p.GoodID == saved.ID && p.PriceGroupID == 1)?.Price,
+                string.Join(" ", TeltaRexData.Barcodes.Where(b => b.GoodID == saved.ID).Select(b => b.Barcode)), barcodesEditing));
+        }
+
+        /// <summary>
         /// A size added on the goods card's «Характеристики» page with «Добавить» → «Размер» and a sale price typed in
         /// fGoodAttributeAdd keeps that price, in its own price column and in price group 2, once the card is saved.
         /// </summary>
