@@ -222,12 +222,8 @@ namespace UI.Tests
                 foreach (var (good, side) in new[] { (tea, "kpAdvanced"), (coffee, "kpPrices") })
                     using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
                     {
-                        foreach (var (tabs, page) in new[] { ("knMain", "kpMain"), ("knCommon", side) })
-                        {
-                            var navigator = Dialogs.Field<KryptonNavigator>(card, tabs);
-                            int index = navigator.TabPages.Cast<TabPage>().ToList().FindIndex(t => t.Tag == Dialogs.Field<KryptonPage>(card, page));
-                            Dialogs.MouseClick(navigator, navigator.GetTabRect(index), MouseButtons.Left);
-                        }
+                        ClickTab(card, "knMain", "kpMain");
+                        ClickTab(card, "knCommon", side);
                         shown = new[] { "kpAdvanced", "kpPrices" }.Select(p => ((Control)Dialogs.Field<KryptonPage>(card, p)).Visible).ToArray();
                         Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
                     }))
@@ -253,12 +249,6 @@ namespace UI.Tests
             using (var form = Open(ECodeDataType.Goods))
             using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
             {
-                void Tab(string tabs, string page)
-                {
-                    var navigator = Dialogs.Field<KryptonNavigator>(card, tabs);
-                    int index = navigator.TabPages.Cast<TabPage>().ToList().FindIndex(t => t.Tag == Dialogs.Field<KryptonPage>(card, page));
-                    Dialogs.MouseClick(navigator, navigator.GetTabRect(index), MouseButtons.Left);
-                }
                 void Click(string grid, string column, Func<DataGridView, int> row)
                 {
                     var view = Dialogs.Field<DataGridView>(card, grid);
@@ -274,13 +264,13 @@ namespace UI.Tests
                     if (focused != null)
                         DocumentDialogsJobsTests.Press(focused, keys);
                 }
-                Tab("knMain", "kpMain");
+                ClickTab(card, "knMain", "kpMain");
                 DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbCode"), "00015");
                 DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbDisplayName"), "Tea");
-                Tab("knCommon", "kpBarcodes");
+                ClickTab(card, "knCommon", "kpBarcodes");
                 Click("dgvBarcodeList", "colBarcode", grid => grid.NewRowIndex);
                 Type("4600000001803{ENTER}");
-                Tab("knCommon", "kpPrices");
+                ClickTab(card, "knCommon", "kpPrices");
                 Click("dgvPrices", "colPrice", grid => 0);
                 Type("7.25{ENTER}");
                 barcodesEditing = Dialogs.Field<DataGridView>(card, "dgvBarcodeList").IsCurrentCellInEditMode;
@@ -338,6 +328,14 @@ namespace UI.Tests
             TeltaRexData.LoadGoods();
             GoodAttribute_v3 saved = TeltaRexData.Attributes.Single(a => a.GoodID == sneakers.ID);
             Assert.Equal((1200m, (decimal?)1200m), (saved.PriceOut, TeltaRexData.Prices.FirstOrDefault(p => p.AttributeID == saved.ID && p.PriceGroupID == 2)?.Price));
+        }
+
+        /// <summary>Clicks the tab of a page of one of the card's navigators, as a user clicks it.</summary>
+        private static void ClickTab(Form card, string tabs, string page)
+        {
+            var navigator = Dialogs.Field<KryptonNavigator>(card, tabs);
+            int index = navigator.TabPages.Cast<TabPage>().ToList().FindIndex(t => t.Tag == Dialogs.Field<KryptonPage>(card, page));
+            Dialogs.MouseClick(navigator, navigator.GetTabRect(index), MouseButtons.Left);
         }
 
         public void Dispose() => database.Dispose();
