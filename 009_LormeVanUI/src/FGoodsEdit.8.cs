@@ -340,6 +340,20 @@ namespace LormeVan.UI
                 rows.EndNew(e.RowIndex);
         }
 
+        /// <summary>
+        /// The barcode grid. Under Mono a grid takes a row bound to an item already in its list for its new row, as it
+        /// moves into its new row again while it adds the row's item, or when that item was committed blank; adding one
+        /// more there leaves that one blank: such a row is entered as it is.
+        /// </summary>
+        private sealed class BarcodeGrid : DataGridView
+        {
+            protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+            {
+                if (Rows[NewRowIndex].DataBoundItem == null)
+                    base.OnUserAddedRow(e);
+            }
+        }
+
         private void bsaClearPartner_Click(object sender, EventArgs e)
         {
             // Clearing sets both the ID and the object, so the two never disagree.

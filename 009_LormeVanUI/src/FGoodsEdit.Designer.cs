@@ -113,7 +113,7 @@ namespace LormeVan.UI
             this.colDeleteAttribute = new System.Windows.Forms.DataGridViewButtonColumn();
             this.kdbAddAtribute = new Krypton.Toolkit.KryptonDropButton();
             this.kcmAttrubutes = new Krypton.Toolkit.KryptonContextMenu();
-            this.dgvBarcodeList = new System.Windows.Forms.DataGridView();
+            this.dgvBarcodeList = new BarcodeGrid();
             this.colBarcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colBarcodeEdit = new System.Windows.Forms.DataGridViewButtonColumn();
             this.tlpPricesHistory = new System.Windows.Forms.TableLayoutPanel();

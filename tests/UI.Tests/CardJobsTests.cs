@@ -239,13 +239,15 @@ namespace UI.Tests
 
         /// <summary>
         /// A new good's barcode typed into «Штрихкоды» with Enter, then «Цены» clicked and a price typed into its first
-        /// cell: the price lands there, the hidden barcode grid is left editing no row, and the card saves the typed price
-        /// and the one barcode.
+        /// cell: the price lands there, the hidden barcode grid is left editing no row, «Штрихкоды» clicked again shows the
+        /// barcode and the new row only, also after the new row is clicked twice and left for the barcode's row, and the
+        /// card saves the typed price and the one barcode.
         /// </summary>
         [Fact]
         public void NewGoodsPriceTypedAfterBarcodeSaved()
         {
             bool barcodesEditing = true;
+            string barcodesShown = null;
             using (var form = Open(ECodeDataType.Goods))
             using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
             {
@@ -273,7 +275,14 @@ namespace UI.Tests
                 ClickTab(card, "knCommon", "kpPrices");
                 Click("dgvPrices", "colPrice", grid => 0);
                 Type("7.25{ENTER}");
-                barcodesEditing = Dialogs.Field<DataGridView>(card, "dgvBarcodeList").IsCurrentCellInEditMode;
+                var barcodes = Dialogs.Field<DataGridView>(card, "dgvBarcodeList");
+                barcodesEditing = barcodes.IsCurrentCellInEditMode;
+                ClickTab(card, "knCommon", "kpBarcodes");
+                Click("dgvBarcodeList", "colBarcode", grid => grid.NewRowIndex);
+                Click("dgvBarcodeList", "colBarcode", grid => grid.NewRowIndex);
+                Click("dgvBarcodeList", "colBarcode", grid => 0);
+                Click("dgvBarcodeList", "colBarcode", grid => grid.NewRowIndex);
+                barcodesShown = string.Join("|", barcodes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colBarcode"].FormattedValue));
                 Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
             }))
             {
@@ -283,8 +292,8 @@ namespace UI.Tests
 
             TeltaRexData.LoadGoods();
             Good_v3 saved = TeltaRexData.Goods.Single(g => g.Code == "00015");
-            Assert.Equal(((decimal?)7.25m, "4600000001803", false), (TeltaRexData.Prices.FirstOrDefault(p => p.GoodID == saved.ID && p.PriceGroupID == 1)?.Price,
-                string.Join(" ", TeltaRexData.Barcodes.Where(b => b.GoodID == saved.ID).Select(b => b.Barcode)), barcodesEditing));
+            Assert.Equal(((decimal?)7.25m, "4600000001803", false, "4600000001803|"), (TeltaRexData.Prices.FirstOrDefault(p => p.GoodID == saved.ID && p.PriceGroupID == 1)?.Price,
+                string.Join(" ", TeltaRexData.Barcodes.Where(b => b.GoodID == saved.ID).Select(b => b.Barcode)), barcodesEditing, barcodesShown));
         }
 
         /// <summary>
