@@ -77,8 +77,12 @@ namespace CryptoProStandIn
         private static int MakeCertificate(Dictionary<string, string> options)
         {
             string subject = options.TryGetValue("-subject", out var s) && s.Length > 0 ? s : "CN=Test";
-            var key = new RSACryptoServiceProvider(2048);
-            var certificate = new X509Certificate2(TestCertificate.Make(subject, key));
+            RSACryptoServiceProvider key;
+            X509Certificate2 certificate;
+            // Mono's CopyWithPrivateKey, which Sign uses, gives some keys back as none, and the signature then fails
+            // ("Incomplete private key - missing CRT"); such a key is made again.
+            do certificate = new X509Certificate2(TestCertificate.Make(subject, key = new RSACryptoServiceProvider(2048)));
+            while (certificate.CopyWithPrivateKey(key).GetRSAPrivateKey() == null);
             Directory.CreateDirectory(KeysDirectory);
             File.WriteAllBytes(Path.Combine(KeysDirectory, certificate.Thumbprint + ".cer"), certificate.RawData);
             File.WriteAllText(Path.Combine(KeysDirectory, certificate.Thumbprint + ".key"), key.ToXmlString(true));
