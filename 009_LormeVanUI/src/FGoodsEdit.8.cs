@@ -332,24 +332,29 @@ namespace LormeVan.UI
         private void dgvBarcodeList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // Under Mono the grid moves from a row being added to a new one without committing it, and cancels it on
-            // the way: the row is committed as its cell's edit ends, or dropped when no barcode was typed into it.
-            var rows = (System.ComponentModel.ICancelAddNew)bsGoodsBarcodes;
-            if (string.IsNullOrEmpty((dgvBarcodeList.Rows[e.RowIndex].DataBoundItem as GoodBarcode)?.Barcode))
-                rows.CancelNew(e.RowIndex);
-            else
-                rows.EndNew(e.RowIndex);
+            // the way: the row is committed as its cell's edit ends once a barcode was typed into it (BarcodeGrid drops
+            // a blank one).
+            if (!string.IsNullOrEmpty((dgvBarcodeList.Rows[e.RowIndex].DataBoundItem as GoodBarcode)?.Barcode))
+                ((System.ComponentModel.ICancelAddNew)bsGoodsBarcodes).EndNew(e.RowIndex);
         }
 
         /// <summary>
         /// The barcode grid. Under Mono a grid takes a row bound to an item already in its list for its new row, as it
         /// moves into its new row again while it adds the row's item, or when that item was committed blank; adding one
-        /// more there leaves that one blank: such a row is entered as it is.
+        /// more there leaves that one blank: such a row is entered as it is. A row being added left blank above the new
+        /// row is dropped once the grid has moved into its new row, as Mono's grid, moving on from a row dropped while its
+        /// edit ends, loses its current cell; the new row is then entered afresh.
         /// </summary>
         private sealed class BarcodeGrid : DataGridView
         {
             protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
             {
-                if (Rows[NewRowIndex].DataBoundItem == null)
+                int blank = NewRowIndex - 1;
+                if (Rows[NewRowIndex].DataBoundItem != null)
+                    return;
+                if (blank >= 0 && string.IsNullOrEmpty((Rows[blank].DataBoundItem as GoodBarcode)?.Barcode))
+                    BeginInvoke((Action)(() => { ((System.ComponentModel.ICancelAddNew)DataSource).CancelNew(blank); CurrentCell = null; }));
+                else
                     base.OnUserAddedRow(e);
             }
         }

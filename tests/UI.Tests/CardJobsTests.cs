@@ -297,6 +297,49 @@ namespace UI.Tests
         }
 
         /// <summary>
+        /// A new good's «Штрихкоды» new row clicked and left empty for «Цены» throws nothing and keeps the new row: a
+        /// barcode typed into it next and left for «Цены» is shown with no blank row and saved with the card.
+        /// </summary>
+        [Fact]
+        public void NewGoodsEmptyBarcodeRowLeftThenBarcodeSaved()
+        {
+            string barcodesShown = null;
+            using (var form = Open(ECodeDataType.Goods))
+            using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
+            {
+                var barcodes = Dialogs.Field<DataGridView>(card, "dgvBarcodeList");
+                // The new row's cell clicked, and a user's pause, in which the card handles what it has queued.
+                void ClickNewRow()
+                {
+                    Dialogs.MouseClick(barcodes, barcodes.GetCellDisplayRectangle(barcodes.Columns["colBarcode"].Index, barcodes.NewRowIndex, false), MouseButtons.Left);
+                    for (DateTime until = DateTime.Now.AddSeconds(0.5); DateTime.Now < until;)
+                        Application.DoEvents();
+                }
+                ClickTab(card, "knMain", "kpMain");
+                DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbCode"), "00016");
+                DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbDisplayName"), "Tea");
+                ClickTab(card, "knCommon", "kpBarcodes");
+                ClickNewRow();
+                ClickTab(card, "knCommon", "kpPrices");
+                ClickTab(card, "knCommon", "kpBarcodes");
+                ClickNewRow();
+                DocumentDialogsJobsTests.Press(Dialogs.All(card).First(c => c.Focused), "4600000001810");
+                ClickTab(card, "knCommon", "kpPrices");
+                ClickTab(card, "knCommon", "kpBarcodes");
+                barcodesShown = string.Join("|", barcodes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colBarcode"].FormattedValue));
+                Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
+            }))
+            {
+                Dialogs.Invoke(form, "tsbAdd_ButtonClick", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+
+            TeltaRexData.LoadGoods();
+            Good_v3 saved = TeltaRexData.Goods.Single(g => g.Code == "00016");
+            Assert.Equal(("4600000001810", "4600000001810|"), (string.Join(" ", TeltaRexData.Barcodes.Where(b => b.GoodID == saved.ID).Select(b => b.Barcode)), barcodesShown));
+        }
+
+        /// <summary>
         /// A size added on the goods card's «Характеристики» page with «Добавить» → «Размер» and a sale price typed in
         /// fGoodAttributeAdd keeps that price, in its own price column and in price group 2, once the card is saved.
         /// </summary>
