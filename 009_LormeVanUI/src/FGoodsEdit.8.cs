@@ -341,9 +341,11 @@ namespace LormeVan.UI
         /// <summary>
         /// The barcode grid. Under Mono a grid takes a row bound to an item already in its list for its new row, as it
         /// moves into its new row again while it adds the row's item, or when that item was committed blank; adding one
-        /// more there leaves that one blank: such a row is entered as it is. A row being added left blank above the new
-        /// row is dropped once the grid has moved into its new row, as Mono's grid, moving on from a row dropped while its
-        /// edit ends, loses its current cell; the new row is then entered afresh.
+        /// more there leaves that one blank: such a row is entered as it is. A blank row above the new row, still being
+        /// added or already committed (as another row was clicked, or after a barcode left by Tab), is dropped once the
+        /// grid has moved into its new row, as Mono's grid, moving on from a row dropped while its edit ends, loses its
+        /// current cell; the new row's edit is cancelled first, as Mono's grid keeps a new row left in edit as a row with
+        /// no item. The new row is then entered afresh.
         /// </summary>
         private sealed class BarcodeGrid : DataGridView
         {
@@ -353,7 +355,16 @@ namespace LormeVan.UI
                 if (Rows[NewRowIndex].DataBoundItem != null)
                     return;
                 if (blank >= 0 && string.IsNullOrEmpty((Rows[blank].DataBoundItem as GoodBarcode)?.Barcode))
-                    BeginInvoke((Action)(() => { ((System.ComponentModel.ICancelAddNew)DataSource).CancelNew(blank); CurrentCell = null; }));
+                {
+                    object item = Rows[blank].DataBoundItem;
+                    BeginInvoke((Action)(() =>
+                    {
+                        CancelEdit();
+                        CurrentCell = null;
+                        ((System.ComponentModel.ICancelAddNew)DataSource).CancelNew(blank);
+                        ((BindingSource)DataSource).Remove(item);
+                    }));
+                }
                 else
                     base.OnUserAddedRow(e);
             }

@@ -303,30 +303,65 @@ namespace UI.Tests
         [Fact]
         public void NewGoodsEmptyBarcodeRowLeftThenBarcodeSaved()
         {
-            string barcodesShown = null;
+            Assert.Equal(("4600000001810", "4600000001810|"), NewGoodsBarcodes("00016", (card, barcodes) =>
+            {
+                ClickRow(barcodes, barcodes.NewRowIndex);
+                ClickTab(card, "knCommon", "kpPrices");
+                ClickTab(card, "knCommon", "kpBarcodes");
+                ClickRow(barcodes, barcodes.NewRowIndex);
+                DocumentDialogsJobsTests.Press(Dialogs.All(card).First(c => c.Focused), "4600000001810");
+            }));
+        }
+
+        /// <summary>
+        /// A new good's «Штрихкоды» new row left empty for a barcode above it, or for «Цены» after a barcode left by Tab,
+        /// shows no blank row and goes on taking barcodes: each typed into it next is shown and saved with the card.
+        /// </summary>
+        [Fact]
+        public void NewGoodsBarcodeRowLeftEmptyAboveOrAfterTabThenBarcodesSaved()
+        {
+            Assert.Equal(("4600000001810 4600000001827 4600000001834", "4600000001810|4600000001827|4600000001834|"), NewGoodsBarcodes("00017", (card, barcodes) =>
+            {
+                void Type(string barcode)
+                {
+                    ClickRow(barcodes, barcodes.NewRowIndex);
+                    DocumentDialogsJobsTests.Press(Dialogs.All(card).First(c => c.Focused), barcode);
+                }
+                Type("4600000001810");
+                ClickTab(card, "knCommon", "kpPrices");
+                ClickTab(card, "knCommon", "kpBarcodes");
+                ClickRow(barcodes, barcodes.NewRowIndex);
+                ClickRow(barcodes, 0);
+                Type("4600000001827");
+                // Tab in the barcode's editor, as the grid takes it.
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(barcodes, new object[] { Keys.Tab });
+                ClickRow(barcodes, barcodes.NewRowIndex);
+                ClickTab(card, "knCommon", "kpPrices");
+                ClickTab(card, "knCommon", "kpBarcodes");
+                Type("4600000001834");
+            }));
+        }
+
+        /// <summary>
+        /// Types a new good's code and name into the goods card FDictionary's «Создать» opens, takes the steps on its
+        /// «Штрихкоды» and saves the card as «Сохранить и закрыть» does, after «Цены» and «Штрихкоды» are clicked; gives
+        /// the good's saved barcodes and the rows the grid showed.
+        /// </summary>
+        private static (string saved, string shown) NewGoodsBarcodes(string code, Action<Form, DataGridView> steps)
+        {
+            string shown = null;
             using (var form = Open(ECodeDataType.Goods))
             using (var dialogs = new Dialogs().On("FGoodsEdit", card =>
             {
                 var barcodes = Dialogs.Field<DataGridView>(card, "dgvBarcodeList");
-                // The new row's cell clicked, and a user's pause, in which the card handles what it has queued.
-                void ClickNewRow()
-                {
-                    Dialogs.MouseClick(barcodes, barcodes.GetCellDisplayRectangle(barcodes.Columns["colBarcode"].Index, barcodes.NewRowIndex, false), MouseButtons.Left);
-                    for (DateTime until = DateTime.Now.AddSeconds(0.5); DateTime.Now < until;)
-                        Application.DoEvents();
-                }
                 ClickTab(card, "knMain", "kpMain");
-                DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbCode"), "00016");
+                DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbCode"), code);
                 DocumentDialogsJobsTests.Press(Dialogs.Find<Control>(card, "ktbDisplayName"), "Tea");
                 ClickTab(card, "knCommon", "kpBarcodes");
-                ClickNewRow();
+                steps(card, barcodes);
                 ClickTab(card, "knCommon", "kpPrices");
                 ClickTab(card, "knCommon", "kpBarcodes");
-                ClickNewRow();
-                DocumentDialogsJobsTests.Press(Dialogs.All(card).First(c => c.Focused), "4600000001810");
-                ClickTab(card, "knCommon", "kpPrices");
-                ClickTab(card, "knCommon", "kpBarcodes");
-                barcodesShown = string.Join("|", barcodes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colBarcode"].FormattedValue));
+                shown = string.Join("|", barcodes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colBarcode"].FormattedValue));
                 Dialogs.Invoke(card, "tsbSaveApply_Click", null, EventArgs.Empty);
             }))
             {
@@ -335,8 +370,16 @@ namespace UI.Tests
             }
 
             TeltaRexData.LoadGoods();
-            Good_v3 saved = TeltaRexData.Goods.Single(g => g.Code == "00016");
-            Assert.Equal(("4600000001810", "4600000001810|"), (string.Join(" ", TeltaRexData.Barcodes.Where(b => b.GoodID == saved.ID).Select(b => b.Barcode)), barcodesShown));
+            Good_v3 saved = TeltaRexData.Goods.Single(g => g.Code == code);
+            return (string.Join(" ", TeltaRexData.Barcodes.Where(b => b.GoodID == saved.ID).Select(b => b.Barcode)), shown);
+        }
+
+        /// <summary>Clicks the barcode cell of a grid's row, then a user's pause, in which the card handles what it has queued.</summary>
+        private static void ClickRow(DataGridView barcodes, int row)
+        {
+            Dialogs.MouseClick(barcodes, barcodes.GetCellDisplayRectangle(barcodes.Columns["colBarcode"].Index, row, false), MouseButtons.Left);
+            for (DateTime until = DateTime.Now.AddSeconds(0.5); DateTime.Now < until;)
+                Application.DoEvents();
         }
 
         /// <summary>
