@@ -268,9 +268,7 @@ namespace NortaVio
                     }
                     _ = ChangeDescriptionService();
 
-                    // sc is launched without waiting for it to exit, so this pause gives the new
-                    // service time to appear before it is looked up again; the description call
-                    // above is not waited for either.
+                    // This pause gives the new service time to appear before it is looked up again.
                     await Task.Delay(10000);
 
                     serviceCurrent.Status = "Создана";
@@ -300,6 +298,11 @@ namespace NortaVio
             catch (System.ServiceProcess.TimeoutException ex)
             {
                 MessageBox.Show($"Не удалось получить состояние службы продолжительное время. Ошибка:\n{ex.Message}", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                tlpMain.Enabled = true;
+            }
+            catch (InvalidOperationException ex)
+            {
+                MessageBox.Show($"Не удалось запустить службу. Ошибка:\n{ex.Message}", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tlpMain.Enabled = true;
             }
         }
@@ -348,10 +351,10 @@ namespace NortaVio
                     StartInfo = myProccessInfo
                 };
                 proccess.Start();
+                proccess.WaitForExit();
 
-                // This reports only that sc was launched, not that its command succeeded; the exit
-                // code is never read.
-                return proccess != null;
+                // This reports success only when sc exits with code zero.
+                return proccess.ExitCode == 0;
             }
             catch (Exception ex)
             {
@@ -397,7 +400,7 @@ namespace NortaVio
             try
             {
                 // This assumes a row is selected; with no current item the cast yields null and
-                // the Name access throws, which the timeout-only catch does not handle.
+                // the Name access throws, which no catch here handles.
                 ServiceModel serviceCurrent = (ServiceModel)bsServices.Current;
 
                 if (!IsCreateService(out ServiceController service, serviceCurrent.Name))
@@ -427,6 +430,11 @@ namespace NortaVio
             catch (System.ServiceProcess.TimeoutException ex)
             {
                 MessageBox.Show($"Не удалось получить состояние службы. Ошибка:\n{ex.Message}", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                tlpMain.Enabled = true;
+            }
+            catch (InvalidOperationException ex)
+            {
+                MessageBox.Show($"Не удалось остановить службу. Ошибка:\n{ex.Message}", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tlpMain.Enabled = true;
             }
         }
@@ -460,6 +468,11 @@ namespace NortaVio
             catch (System.ServiceProcess.TimeoutException ex)
             {
                 MessageBox.Show($"Не удалось получить состояние службы. Ошибка:\n{ex.Message}", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                tlpMain.Enabled = true;
+            }
+            catch (InvalidOperationException ex)
+            {
+                MessageBox.Show($"Не удалось остановить службу. Ошибка:\n{ex.Message}", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tlpMain.Enabled = true;
             }
         }
