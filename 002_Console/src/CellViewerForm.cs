@@ -30,7 +30,7 @@ namespace Console
             _btnCopy.Text = "Копировать";
             _btnCopy.Dock = DockStyle.Right;
             _btnCopy.Width = 120;
-            _btnCopy.Click += (s, e) => Clipboard.SetText(_tb.Text ?? string.Empty);
+            _btnCopy.Click += (s, e) => { if (!string.IsNullOrEmpty(_tb.Text)) Clipboard.SetText(_tb.Text); };
 
             _btnClose.Text = "Закрыть";
             _btnClose.Dock = DockStyle.Right;
