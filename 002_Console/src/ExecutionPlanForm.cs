@@ -55,7 +55,7 @@ namespace Console
             _split.Orientation = Orientation.Horizontal;
             // The tabs go in the top panel; with a 1200x800 form this leaves the larger part of
             // the height to the plan text below.
-            _split.SplitterDistance = 260;
+            Load += (s, e) => _split.SplitterDistance = 260;
 
             _gridMissing.Dock = DockStyle.Fill;
             _gridMissing.ReadOnly = true;
@@ -193,10 +193,14 @@ namespace Console
                     return null;
                 }
 
+                if (_gridMissing.CurrentRow.DataBoundItem is DataRowView view)
+                {
+                    return view.Row;
+                }
+
                 var idx = _gridMissing.CurrentRow.Index;
-                // The grid index is mapped straight onto the table's rows; this assumes the grid
-                // shows the table unsorted and unfiltered, otherwise a different suggestion would
-                // be picked.
+                // Fallback when the row is not bound to a view: the grid index is mapped straight
+                // onto the table's rows.
                 if (idx < 0 || idx >= _missing.Rows.Count)
                 {
                     return null;
