@@ -240,10 +240,9 @@ namespace Console.RepairScript
             try
             {
                 newTextResult("Выполняется");
-                // Only one recipe row (OperType 21) survives across all goods that have
-                // duplicates: the single TOP 1 row taken from the whole duplicated set. TOP 1 has
-                // no ORDER BY, so which ID is kept is up to the server.
-                var sqlQueryStr = "DELETE FROM [Operations] WHERE [ID] IN (SELECT [ID] FROM [Operations] WHERE [OperType] = 21 AND [GoodID] IN  (SELECT [GoodID] FROM [Operations] WHERE [OperType] = 21 GROUP BY [GoodID] HAVING COUNT([GoodID]) > 1)) AND [ID] <> (SELECT TOP 1 [ID] FROM [Operations] WHERE [OperType] = 21 AND [GoodID] IN (SELECT [GoodID] FROM [Operations] WHERE [OperType] = 21 GROUP BY [GoodID] HAVING COUNT([GoodID]) > 1))";
+                // One recipe row (OperType 21) survives for each good that has duplicates: the
+                // row with the lowest ID for that good.
+                var sqlQueryStr = "DELETE FROM [Operations] WHERE [ID] IN (SELECT [ID] FROM [Operations] WHERE [OperType] = 21 AND [GoodID] IN  (SELECT [GoodID] FROM [Operations] WHERE [OperType] = 21 GROUP BY [GoodID] HAVING COUNT([GoodID]) > 1)) AND [ID] NOT IN (SELECT MIN([ID]) FROM [Operations] WHERE [OperType] = 21 GROUP BY [GoodID])";
                 int resultRowCount = ConsoleOptions.QueryProvider.ExecuteNonQuery(sqlQueryStr);
                 newTextScripts(sqlQueryStr);
                 newTextResult("Готово");
@@ -429,12 +428,12 @@ namespace Console.RepairScript
                 var i = 1;
                 foreach (System.Data.DataRow item in resultCount.Rows)
                 {
-                    // The kept group is found by Name only. If two kept groups share a name but
-                    // differ in Code or VATValue, the scalar query may return either one.
-                    sqlQueryStr = $"SELECT [ID] FROM [VATGroups] WHERE [ID] IN (SELECT MIN([ID]) FROM [VATGroups] GROUP BY [Code], [Name], [VATValue]) AND [Name] = '{SqlText(item["Name"].ToString())}'";
+                    // The kept group is the lowest ID with the same Code, Name and VATValue as
+                    // the duplicate.
+                    sqlQueryStr = $"SELECT MIN(k.[ID]) FROM [VATGroups] k WHERE EXISTS (SELECT k.[Code], k.[Name], k.[VATValue] INTERSECT SELECT d.[Code], d.[Name], d.[VATValue] FROM [VATGroups] d WHERE d.[ID] = {item["ID"]})";
                     resultValue = ConsoleOptions.QueryProvider.ExecuteScalarString(sqlQueryStr);
                     // If no kept group is found, the goods are set to TaxGroup 0.
-                    var taxGroupID = resultValue == null ? 0 : (int)resultValue;
+                    var taxGroupID = resultValue == null || resultValue.ToString().Length == 0 ? 0 : Convert.ToInt32(resultValue);
                     newTextScripts(sqlQueryStr);
                     sqlQueryStr = $"UPDATE [Goods] SET [TaxGroup] = {taxGroupID} WHERE [ID] > 1 AND [TaxGroup] = {item["ID"]}";
                     resultValue = ConsoleOptions.QueryProvider.ExecuteNonQuery(sqlQueryStr);
