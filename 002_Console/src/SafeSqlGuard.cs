@@ -31,6 +31,14 @@ namespace Console
                 return Regex.IsMatch(text, @"\b" + Regex.Escape(word) + @"\b", RegexOptions.IgnoreCase);
             }
 
+            bool AnyStatementWithoutWhere(string pattern)
+            {
+                foreach (string stmt in Regex.Split(lower, @";(?=(?:[^']*'[^']*')*[^']*$)"))
+                    if (Regex.IsMatch(stmt, pattern, RegexOptions.IgnoreCase) && !HasWord(stmt, "where"))
+                        return true;
+                return false;
+            }
+
             // Check for DDL operations that could cause damage
             if (HasWord(lower, "drop") ||
                 HasWord(lower, "truncate") ||
@@ -44,8 +52,7 @@ namespace Console
             }
 
             // Check for DELETE without WHERE
-            if (Regex.IsMatch(lower, @"\bdelete\b\s+\bfrom\b", RegexOptions.IgnoreCase) &&
-                !Regex.IsMatch(lower, @"\bwhere\b", RegexOptions.IgnoreCase))
+            if (AnyStatementWithoutWhere(@"(?<!\bon\s+)\bdelete\b\s+(?!(as|on)\b)(\bfrom\b\s+)?[\w\[""#@]"))
             {
                 return new CheckResult
                 {
@@ -55,8 +62,7 @@ namespace Console
             }
 
             // Check for UPDATE without WHERE
-            if (Regex.IsMatch(lower, @"\bupdate\b\s+\S+\s+\bset\b", RegexOptions.IgnoreCase) &&
-                !Regex.IsMatch(lower, @"\bwhere\b", RegexOptions.IgnoreCase))
+            if (AnyStatementWithoutWhere(@"\bupdate\b\s+\S+\s+\bset\b"))
             {
                 return new CheckResult
                 {
