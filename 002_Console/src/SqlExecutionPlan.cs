@@ -271,10 +271,10 @@ namespace Console
             {
                 try
                 {
-                    // Actual rows are summed over every thread. Descendants also picks up counters
-                    // from nested child operators, so the total can include rows from operators
-                    // below this one.
-                    var perThreads = relOp.Descendants(ns + "RunTimeCountersPerThread")
+                    // Actual rows are summed over every thread. Only this operator's own
+                    // RunTimeInformation is read, so child operators' counters are not included.
+                    var perThreads = relOp.Elements(ns + "RunTimeInformation")
+                                          .Elements(ns + "RunTimeCountersPerThread")
                                           .Select(x => ParseDouble((string)x.Attribute("ActualRows")))
                                           .Where(x => x > 0)
                                           .ToList();
