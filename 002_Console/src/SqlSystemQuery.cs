@@ -111,7 +111,7 @@ namespace Console
     FROM
         sysobjects
     WHERE
-        xtype = 'TF'
+        xtype IN ('TF', 'IF')
         AND name NOT LIKE 'MSMerge%'
         AND name NOT LIKE 'sysmerge%'
     ORDER BY
