@@ -189,7 +189,9 @@ namespace Console
                         string name = reader.GetName(i);
                         // Unnamed expressions like SELECT 1 return an empty name; DataTable would
                         // rename duplicates, but a positional name keeps them readable.
-                        if (string.IsNullOrWhiteSpace(name))
+                        // Joins can return the same name twice; the second one gets a positional
+                        // name too, as in the PostgreSQL provider.
+                        if (string.IsNullOrWhiteSpace(name) || dt.Columns.Contains(name))
                             name = "Column" + i;
                         dt.Columns.Add(name, reader.GetFieldType(i));
                     }
