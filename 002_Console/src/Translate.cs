@@ -226,8 +226,8 @@ namespace Console
         /// UserRealTime takes the value of Date. The Russian text describes the same operation in
         /// words.
         /// </summary>
-        public static string DateInUserRealTime = ConsoleOptions.isLanguageBg ? "[UserRealTime] = [Date]" : "Изменить [Date] на основе [UserRealTime]";
-        public static string UserRealTimeInDate = ConsoleOptions.isLanguageBg ? "[Date] = [UserRealTime]" : "Изменить [UserRealTime] на основе [Date]";
+        public static string DateInUserRealTime = ConsoleOptions.isLanguageBg ? "[Date] = [UserRealTime]" : "Изменить [Date] на основе [UserRealTime]";
+        public static string UserRealTimeInDate = ConsoleOptions.isLanguageBg ? "[UserRealTime] = [Date]" : "Изменить [UserRealTime] на основе [Date]";
         /// <summary>
         /// The partner identifier label is country-specific. The Bulgarian text names the Bulgarian
         /// identifier and VAT number; the Russian text names ИНН + КПП.
