@@ -328,10 +328,10 @@ namespace Console
                 // keeps the unfiltered table. A second filter reuses that state, so clearing
                 // always returns to the first table and never to an already filtered copy.
                 var st = GetOrCreateGridFilterState(dgv, current);
-                var view = new DataView(current);
+                var view = new DataView(st?.OriginalTable ?? current);
                 var safe = EscapeRowFilterLikeValue(input);
                 // Very simple "contains in any column" filter. Only string-based.
-                var tmp = current.Columns.Cast<DataColumn>().Select(c => $"CONVERT([{c.ColumnName}], 'System.String') LIKE '%{safe}%'");
+                var tmp = view.Table!.Columns.Cast<DataColumn>().Select(c => $"CONVERT([{c.ColumnName}], 'System.String') LIKE '%{safe}%'");
                 view.RowFilter = string.Join(" OR ", tmp);
                 // DataView is suitable for binding and also supports ToTable for materialization.
                 dgv.DataSource = view.ToTable();
