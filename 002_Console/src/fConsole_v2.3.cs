@@ -492,7 +492,7 @@ namespace Console
                 });
 
                 // Сохраняем текст запроса
-                string fileName = path + "\\" + DateTime.Now.ToString().Replace(":", "_") + ".midc";
+                string fileName = path + "\\" + DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss_fff", System.Globalization.CultureInfo.InvariantCulture) + ".midc";
                 // The wrapped query is saved, including any STATISTICS prefix, not originalQuery.
                 File.WriteAllText(fileName, query);
 
