@@ -59,6 +59,16 @@ namespace Console
               $"RESTORE HEADERONLY FROM  DISK = N'{escapedFileName}' WITH  NOUNLOAD",
                 out message, false);
 
+            // A failed RESTORE comes back as a one-column message table with the server's error
+            // text instead of the header columns.
+            var header = (tabbranches?.DataSource as DataSet)?.Tables.Cast<DataTable>().FirstOrDefault();
+            if (header == null || !header.Columns.Contains("Position") || header.Rows.Count == 0)
+            {
+                MessageBox.Show(header != null && header.Columns.Contains("MessageInfoMiDaysQueries") ? header.Rows[0][0].ToString() : "Не удалось прочитать заголовок файла бекапа.",
+                    "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // Backup sets on one file are numbered by Position; the largest one is the set most
             // recently appended, so its file list and restore are used. For a file with sets at
             // positions 1, 2 and 3 this yields FILE = 3.
