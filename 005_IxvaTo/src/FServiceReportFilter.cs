@@ -180,6 +180,9 @@ namespace IxvaTo
                                 if (d.Value == null)
                                     continue;
 
+                                foreach (KryptonContextMenuItem item in kcmMenuStatus.Items)
+                                    item.Checked = false;
+
                                 // Setting Checked here raises Kcmi_CheckStateChanged, which also
                                 // appends the item names to the status button text.
                                 foreach (string z in d.Value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
