@@ -286,10 +286,9 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
 
                 var thumb = certificate.Thumbprint.Replace(" ", "");
                 var detParam = detached ? "-detached " : "";
-                // With /k the shell stays open unless csptest succeeds, because Exit runs only
-                // after &&. A failed signing can leave WaitForExit blocked on a hidden cmd window.
+                // With /c the shell closes once csptest finishes, whether signing succeeds or fails.
                 // The thumbprint has its spaces stripped so it passes as a single -my argument.
-                var argument = $"cmd /k cd \"{pathCryptoPro}\" & csptest.exe -sfsign -sign -add {detParam}-in \"{inPath}\" -out \"{outPath}\" -my {thumb} && Exit";
+                var argument = $"cmd /c cd \"{pathCryptoPro}\" & csptest.exe -sfsign -sign -add {detParam}-in \"{inPath}\" -out \"{outPath}\" -my {thumb} && Exit";
 
                 var proc = new Process
                 { StartInfo = { UseShellExecute = true, FileName = "cmd.exe", WorkingDirectory = pathCryptoPro, Arguments = argument, CreateNoWindow = true } };
@@ -407,8 +406,8 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                 }
                 else
                 {
-                    // A default X509Certificate is returned when the store has no certificate with
-                    // a CN. Wrapping it in X509Certificate2 later fails.
+                    // null is returned when no certificate in the store matches the configured
+                    // thumbprint.
                     var cert = new X509Certificate();
                     var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                     store.Open(OpenFlags.ReadOnly);
@@ -434,16 +433,15 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                                 }
                                 else
                                 {
-                                    // If nothing matches, the last certificate that has a CN is
-                                    // returned instead of null. The caller then signs with a
-                                    // certificate other than the one configured.
+                                    // The last certificate that has a CN is remembered here, but
+                                    // it is not returned when nothing matches.
                                     cert = cert1;
                                 }
                             }
                         }
                     }
                     store.Close();
-                    return cert;
+                    return null;
                 }
             }
             catch (Exception e)
