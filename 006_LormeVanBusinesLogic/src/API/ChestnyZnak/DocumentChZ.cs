@@ -39,10 +39,14 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                 int.TryParse(DateWithStatus.Split(new char[] { '_' })[1], out res);
                 return res;
             }
-            // The setter does not write to DateWithStatus; it assigns the property to itself.
+            // The setter writes the value into the second underscore-separated part of DateWithStatus.
             set
             {
-                Status = value;
+                var parts = (DateWithStatus ?? string.Empty).Split(new char[] { '_' }).ToList();
+                while (parts.Count < 2)
+                    parts.Add(string.Empty);
+                parts[1] = value.ToString();
+                DateWithStatus = string.Join("_", parts);
                 OnPropertyChanged("Status");
             }
         }
