@@ -125,7 +125,7 @@ namespace LormeVan.BusinesLogic.API
                 var answerList = Serializing_v2.ToDeSerializeJson<System.Collections.Generic.List<Product>>(response.Content);
 
                 // Если разбирать ответ не получилось...
-                if (answerList is null)
+                if (answerList is null || answerList.Count == 0)
                 {
                     // сообщаем о проблеме.
                     itemFound.Message = $"\n{API_NAME}: Не удалось разобрать ответ от сервиса.";
@@ -135,9 +135,8 @@ namespace LormeVan.BusinesLogic.API
                 var answer = answerList.Any(d => d.IsMarkedEac) ? answerList.FirstOrDefault(d => d.IsMarkedEac) : answerList.FirstOrDefault();
                 // Данные получены, перемещаем их для возвращения.
                 itemFound.IsResult = true;
-                // An empty JSON array parses to an empty list and not to null. FirstOrDefault then
-                // gives null, this line throws, and the catch reports it as an unidentified error
-                // after IsResult is already true.
+                // An empty JSON array parses to an empty list and not to null. That case is
+                // rejected above, so answer is not null here.
                 itemFound.Name = answer.NameRu;
                 // Missing optional fields become empty strings, so callers can compare these
                 // values without null checks.
