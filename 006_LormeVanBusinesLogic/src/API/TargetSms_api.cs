@@ -39,6 +39,11 @@ namespace LormeVan.BusinesLogic.API
                 AppLogs.MessageLog("Не удалось получить информацию от https://sms.targetsms.ru/sendsms.php", ELogStatus.Warning, false);
                 return false;
             }
+            if (resp.ResponseStatus != ResponseStatus.Completed || (int)resp.StatusCode < 200 || (int)resp.StatusCode >= 300)
+            {
+                AppLogs.MessageLog("Не удалось получить информацию от https://sms.targetsms.ru/sendsms.php: " + resp.ResponseStatus + " " + (int)resp.StatusCode + " " + resp.ErrorMessage, ELogStatus.Warning, false);
+                return false;
+            }
             var response = resp.Content;
             // The gateway reports success in a plain-text body; any body containing "error", or
             // one of the two known refusal messages, counts as failure. Any other text, even an
