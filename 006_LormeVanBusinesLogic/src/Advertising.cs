@@ -158,14 +158,13 @@ namespace LormeVan.BusinesLogic
             // The list is filtered in place, so after this call TeltaRexData.Advertisings holds
             // only the active subset until the next load. A campaign is kept when it is on, has at
             // least one item, and either both dates equal the 1900-01-01 "no period" marker, or
-            // its EndDate is set and either StartDate is today or earlier or EndDate is after
-            // today. Example: for today 10.05, a campaign from 01.06 to 30.06 still passes through
-            // the EndDate branch.
+            // its EndDate is set and StartDate is today or earlier and EndDate is after today.
+            // Example: for today 10.05, a campaign from 01.06 to 30.06 is left out.
             TeltaRexData.Advertisings = TeltaRexData.Advertisings.Where(a => a.Status == true && a.Items.Any() &&
             ((a.StartDate.Equals(new DateTime(1900, 1, 1, 0, 0, 0)) &&
             a.EndDate.Equals(new DateTime(1900, 1, 1, 0, 0, 0))) ||
-            (a.StartDate <= DateTime.Now.Date && !a.EndDate.Equals(new DateTime(1900, 1, 1, 0, 0, 0))) ||
-            (a.EndDate > DateTime.Now.Date && !a.EndDate.Equals(new DateTime(1900, 1, 1, 0, 0, 0))))).ToList();
+            (a.StartDate <= DateTime.Now.Date && a.EndDate > DateTime.Now.Date &&
+            !a.EndDate.Equals(new DateTime(1900, 1, 1, 0, 0, 0))))).ToList();
 
             return true;
         }
@@ -306,17 +305,14 @@ namespace LormeVan.BusinesLogic
 
                     var reader = cmd.ExecuteReader();
 
-                    // An empty result returns true before Clear, so the list loaded earlier stays
-                    // in memory unchanged; callers cannot tell "no rows" from "nothing reloaded".
+                    // Cleared before the first row is read, so an empty result leaves the list
+                    // empty, while an exception thrown later in the loop leaves it partly filled.
+                    TeltaRexData.Advertisings.Clear();
+
                     if (!reader.Read())
                     {
                         return true;
                     }
-
-                    // Cleared only after the first row is read, so a query that finds rows
-                    // replaces the whole list, while an exception thrown later in the loop leaves
-                    // it partly filled.
-                    TeltaRexData.Advertisings.Clear();
 
                     do
                     {

@@ -996,8 +996,7 @@ namespace LormeVan.Modules.FrontOffice
 
                     // Проверяем период возможности проигрывания баннера
                     if (!advertising.Items.Where(a => (a.StartDate.Equals(new DateTime(1900, 1, 1, 0, 0, 0)) && a.EndDate.Equals(new DateTime(1900, 1, 1, 23, 59, 59)))
-                                           || (a.EndDate > DateTime.Now.Date && !a.EndDate.Equals(new DateTime(1900, 1, 1, 23, 59, 59)))
-                                           || (a.StartDate <= DateTime.Now.Date && !a.EndDate.Equals(new DateTime(1900, 1, 1, 23, 59, 59))))
+                                           || (a.StartDate.Date <= DateTime.Now.Date && a.EndDate > DateTime.Now.Date && !a.EndDate.Equals(new DateTime(1900, 1, 1, 23, 59, 59))))
                                     .Any())
                     {
                         // A one-second wait before skipping keeps the outer recursion from
