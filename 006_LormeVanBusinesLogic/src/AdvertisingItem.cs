@@ -83,7 +83,8 @@ namespace LormeVan.BusinesLogic
                 // Returns null when there is no data or the slide type is not an image. Each read
                 // decodes a new Bitmap, which the caller must dispose.
                 if (IsEmptyData || TypeData != EAdData.Image.ToByte()) return null;
-                using MemoryStream stream = new MemoryStream(Data);
+                // The stream stays open for the lifetime of the Bitmap, as GDI+ requires.
+                MemoryStream stream = new MemoryStream(Data);
                 return new Bitmap(stream);
             }
         }
