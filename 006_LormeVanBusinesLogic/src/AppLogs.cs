@@ -39,10 +39,10 @@ namespace LormeVan.BusinesLogic
             string pathApp = Paths.PathDataApp;
             LogManager.Configuration.Variables["PathApp"] = pathApp;
             // When an exception is given, logStatus is ignored and the entry is always written at
-            // Error level. TargetSite can be null for some exceptions, which would throw here.
+            // Error level. TargetSite can be null for some exceptions; the method name is then empty.
             if (ex != null)
             {
-                logger.Error("Метод:" + ex.TargetSite.Name + "\nСообщение: " + ex.Message + "\n" + message);
+                logger.Error("Метод:" + (ex.TargetSite != null ? ex.TargetSite.Name : string.Empty) + "\nСообщение: " + ex.Message + "\n" + message);
 
                 // These SQL error numbers are connection failures. With SendMailErrorLog set to 1,
                 // only a connection-lost dialog is shown, and an empty string is returned instead
