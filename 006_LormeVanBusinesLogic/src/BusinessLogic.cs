@@ -430,6 +430,7 @@ namespace LormeVan.BusinesLogic
         public void SetDefaultValue()
         {
             this.backup = (OperationData)this.Clone();
+            this.backup.Payments = JsonConvert.DeserializeObject<List<Payment_v2>>(JsonConvert.SerializeObject(this.Payments)) ?? new List<Payment_v2>();
             //удаление данных по просмотренному чеку
             this.IsShipped = true;
             this.IsStopOperation = false;
