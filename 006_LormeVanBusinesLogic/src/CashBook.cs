@@ -265,13 +265,13 @@ namespace LormeVan.BusinesLogic {
 				switch (CurrentSettings_v2.DatabaseType) {
 					case (int)EDatabaseType.PostgreSQL:
 						// The new id is MAX(id)+1, computed inside the insert. On an empty table
-						// MAX is NULL, so the id is NULL.
-						script = "INSERT INTO cashtypes (id, name, sign) (SELECT MAX(id) + 1, :TypeName, :CashSign FROM cashtypes) RETURNING id";
+						// the id starts at 1.
+						script = "INSERT INTO cashtypes (id, name, sign) (SELECT COALESCE(MAX(id), 0) + 1, :TypeName, :CashSign FROM cashtypes) RETURNING id";
 						break;
 					default:
-						// This branch returns MAX(ID) after the insert, not the inserted key, so a
-						// concurrent insert can change the value returned.
-						script = "INSERT INTO CashTypes([ID], [Name], [Sign]) (SELECT MAX([ID])+1, @TypeName, @CashSign FROM [CashTypes]) SELECT MAX([ID]) FROM [CashTypes]";
+						// This branch returns the inserted key; the table is locked while MAX(ID)+1
+						// is computed, and an empty table starts at 1.
+						script = "DECLARE @NewIDs TABLE([ID] int); INSERT INTO CashTypes([ID], [Name], [Sign]) OUTPUT INSERTED.[ID] INTO @NewIDs SELECT ISNULL(MAX([ID]), 0)+1, @TypeName, @CashSign FROM [CashTypes] WITH (UPDLOCK, HOLDLOCK); SELECT [ID] FROM @NewIDs";
 						break;
 				}
 				using (QueryProvider provider = new QueryProvider()) {
