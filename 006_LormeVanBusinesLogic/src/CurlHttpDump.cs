@@ -36,8 +36,8 @@ namespace LormeVan.BusinesLogic {
 				sb.Append(" \"").Append(EscapeForCmd(url)).Append("\"");
 			// Headers with an empty or whitespace name are dropped; a null value becomes an empty
 			// string.
-			if (headers != null) foreach (var h in headers) if (!string.IsNullOrWhiteSpace(h.Key)) sb.Append(" \\\r\n  -H \"").Append(EscapeForCmd(h.Key)).Append(": ").Append(EscapeForCmd(h.Value ?? "")).Append("\"");
-			if (!string.IsNullOrEmpty(body) && m != "GET" && m != "HEAD") sb.Append(" \\\r\n  --data-binary \"").Append(EscapeForCmd(body)).Append("\"");
+			if (headers != null) foreach (var h in headers) if (!string.IsNullOrWhiteSpace(h.Key)) sb.Append(" ^\r\n  -H \"").Append(EscapeForCmd(h.Key)).Append(": ").Append(EscapeForCmd(h.Value ?? "")).Append("\"");
+			if (!string.IsNullOrEmpty(body) && m != "GET" && m != "HEAD") sb.Append(" ^\r\n  --data-binary \"").Append(EscapeForCmd(body)).Append("\"");
 			return sb.ToString();
 		}
 		/// <summary>
