@@ -1214,13 +1214,12 @@ namespace LormeVan.BusinesLogic
                 string sql = string.Empty;
                 if (CurrentSettings_v2.DatabaseType == 2)
                 {
-                    // DocInDate and DocInNote are bound below but are not part of the SET list, so
-                    // those values are not written.
-                    sql = "UPDATE operations SET partnerid = :PartnerID, employeeid = :EmployeeID, organizationid = :OrganizationID, note = :Note, editeduserid = :EditedUserID, editeddatetime = NOW() WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype = :OperType AND machinename = :MachineName";
+                    // DocInDate and DocInNote are bound below and written with the other fields.
+                    sql = "UPDATE operations SET partnerid = :PartnerID, employeeid = :EmployeeID, organizationid = :OrganizationID, note = :Note, docinnote = :DocInNote, docindate = :DocInDate, editeduserid = :EditedUserID, editeddatetime = NOW() WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype = :OperType AND machinename = :MachineName";
                 }
                 else
                 {
-                    sql = "UPDATE [Operations] SET [PartnerID] = @PartnerID, [EmployeeID] = @EmployeeID, [OrganizationID] = @OrganizationID, [Note] = @Note, [EditedUserID] = @EditedUserID, [EditedDateTime] = GETDATE() WHERE [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [OperType] = @OperType AND [MachineName] = @MachineName";
+                    sql = "UPDATE [Operations] SET [PartnerID] = @PartnerID, [EmployeeID] = @EmployeeID, [OrganizationID] = @OrganizationID, [Note] = @Note, [DocInNote] = @DocInNote, [DocInDate] = @DocInDate, [EditedUserID] = @EditedUserID, [EditedDateTime] = GETDATE() WHERE [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [OperType] = @OperType AND [MachineName] = @MachineName";
                 }
 
                 using (var ts = TransactionBuilder.CreateReadUncommitted())
@@ -1254,14 +1253,13 @@ namespace LormeVan.BusinesLogic
 
                             if (CurrentSettings_v2.DatabaseType == 2)
                             {
-                                // The partner update on payments does not filter by machine name,
-                                // so it changes payments from every machine that match the number,
-                                // prefix and type.
-                                sql = "UPDATE payments SET partnerid = :PartnerID WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype = :OperType";
+                                // The partner update on payments matches the number, prefix, type
+                                // and machine name of this document.
+                                sql = "UPDATE payments SET partnerid = :PartnerID WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype = :OperType AND machinename = :MachineName";
                             }
                             else
                             {
-                                sql = "UPDATE [Payments] SET [PartnerID] = @PartnerID WHERE [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [OperType] = @OperType";
+                                sql = "UPDATE [Payments] SET [PartnerID] = @PartnerID WHERE [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [OperType] = @OperType AND [MachineName] = @MachineName";
                             }
 
                             using (var cmdp = qc.CreateCommand(sql, CommandType.Text))
@@ -1270,6 +1268,7 @@ namespace LormeVan.BusinesLogic
                                 cmdp.AddParameter("OperType", (int)this.OperType);
                                 cmdp.AddParameter("DocNumber", this.DocNumber);
                                 cmdp.AddParameter("DocPrefix", this.Object?.DocPrefix);
+                                cmdp.AddParameter("MachineName", this.MachineName);
 
                                 cmdp.ExecuteNonQuery();
 
@@ -1493,14 +1492,12 @@ namespace LormeVan.BusinesLogic
 
                             if (CurrentSettings_v2.DatabaseType == 2)
                             {
-                                // Payments are deleted by number, type and machine only, with no
-                                // prefix filter. The DocPrefix parameter is bound but the query
-                                // does not use it.
-                                sql = "DELETE FROM payments WHERE docnumber = :DocNumber AND opertype IN (" + operType + ") AND machinename = :MachineName";
+                                // Payments are deleted by number, prefix, type and machine.
+                                sql = "DELETE FROM payments WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype IN (" + operType + ") AND machinename = :MachineName";
                             }
                             else
                             {
-                                sql = "DELETE FROM [Payments] WHERE [DocNumber] = @DocNumber AND [OperType] IN (" + operType + ") AND [MachineName] = @MachineName";
+                                sql = "DELETE FROM [Payments] WHERE [DocNumber] = @DocNumber AND [DocPrefix] = @DocPrefix AND [OperType] IN (" + operType + ") AND [MachineName] = @MachineName";
                             }
 
                             using (var cm = qp.CreateCommand(sql, CommandType.Text))

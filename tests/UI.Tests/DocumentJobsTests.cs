@@ -121,6 +121,29 @@ namespace UI.Tests
             Assert.Equal(other.ID, saved.PartnerID);
         }
 
+        /// <summary>FChangeDataOperation stores the outgoing waybill number typed for a saved sale.</summary>
+        [Fact]
+        public void HeaderChangeStoresTheWaybillNumber()
+        {
+            var helper = new OperationHelper().Init(ECodeOperationType.Sale, new OperationData { TypeOperation = (int)ECodeOperationType.Sale, Object = store, Partner = buyer, CurrentDocDate = DateTime.Now });
+            helper.AddRow(new Operation { Good = good, Quantity = 1, PriceOut = 55 });
+            Assert.True(helper.Save());
+            Document document = Listed();
+
+            using (var dialogs = new Dialogs())
+            using (var form = new FChangeDataOperation(document))
+            {
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<Control>(form, "ktbDocInNote").Text = "ТТН-17";
+                Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Document saved = Document.GetDocument(store.DocPrefix, helper.DocNumber, store.ID, (int)ECodeOperationType.Sale, Environment.MachineName);
+            Assert.Equal("ТТН-17", saved.DocInNote);
+        }
+
         /// <summary>A posted sale prints its form from PrintDocs: FPreviewFastReport opens with the document and its print writes the text to the printer's spool.</summary>
         [Fact]
         public void PostedSalePrintsThroughPreview()
