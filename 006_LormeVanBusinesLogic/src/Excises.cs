@@ -244,16 +244,16 @@ namespace LormeVan.BusinesLogic
                                 // PostgreSQL
                                 if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                                 {
-                                    // The update is keyed on the stamp alone. It overwrites
-                                    // status, quantity and note on every row with that stamp,
-                                    // whatever the object or product, and it leaves goodid
+                                    // The update is keyed on the stamp and the object. It
+                                    // overwrites status, quantity and note on that object's
+                                    // non-write-off rows with that stamp, and it leaves goodid
                                     // unchanged.
-                                    sql = "UPDATE egaisexcise SET status = :Status, editeddatetime = NOW(), quantity = :Quantity, note = :Note WHERE excise = :Excise";
+                                    sql = "UPDATE egaisexcise SET status = :Status, editeddatetime = NOW(), quantity = :Quantity, note = :Note WHERE excise = :Excise AND objectid = :ObjectID AND status <> :StatusWrite";
                                 }
                                 // MS SQLServer
                                 else
                                 {
-                                    sql = "UPDATE [EGAISExcise] SET [Status] = @Status, [EditedDateTime] = GETDATE(), [Quantity] = @Quantity, [Note] = @Note WHERE [Excise] = @Excise";
+                                    sql = "UPDATE [EGAISExcise] SET [Status] = @Status, [EditedDateTime] = GETDATE(), [Quantity] = @Quantity, [Note] = @Note WHERE [Excise] = @Excise AND [ObjectID] = @ObjectID AND [Status] <> @StatusWrite";
                                 }
                                 using (IDbCommand updateCom = db.CreateCommand(sql, CommandType.Text))
                                 {
@@ -261,6 +261,8 @@ namespace LormeVan.BusinesLogic
                                     updateCom.AddParameter("Status", (int)statusExcise);
                                     updateCom.AddParameter("Quantity", quantity);
                                     updateCom.AddParameter("Note", Note);
+                                    updateCom.AddParameter("ObjectID", objectId);
+                                    updateCom.AddParameter("StatusWrite", (int)EStatusExcise.OutWriteOffExcise);
                                     result = updateCom.ExecuteNonQuery().ToInt();
                                     // If no row has this stamp yet, the prepared INSERT runs
                                     // instead. This makes the default path an upsert, but not an
@@ -481,10 +483,9 @@ namespace LormeVan.BusinesLogic
                             }
                             else
                             {
-                                // Later rows subtract their write-off again along with their order
-                                // amount. A stamp that spans several groups therefore has its
-                                // write-off counted once per row.
-                                im.Quantity -= quantity + qorder * markOrderQuantity;
+                                // Later rows subtract only their order amount; the write-off was
+                                // already taken once with the first row.
+                                im.Quantity -= qorder * markOrderQuantity;
                             }
                         }
                         while (reader.Read());
