@@ -91,14 +91,13 @@ namespace LormeVan.BusinesLogic
             using (var dbCommand = dbp.CreateCommand(VQUERY, System.Data.CommandType.Text))
             {
                var reader = dbCommand.ExecuteReader();
-               // No rows means false and the cached analog list is not cleared.
+               // No rows means false and an emptied analog list.
+               TeltaRexData.Analogs.Clear();
                if (!reader.Read())
                   return false;
 
                int tmpGoodID = reader.GetOrdinal( "GoodID" );
                int tmpAnalogId = reader.GetOrdinal( "AnalogID" );
-
-               TeltaRexData.Analogs.Clear();
 
                do
                {
@@ -185,7 +184,7 @@ namespace LormeVan.BusinesLogic
 
              mQuery =
  #region SQL-запрос
-                        @"INSERT INTO [GoodsAnalogs] ([GoodID], [AnalogID]) (SELECT TOP 1 @GoodID, @AnalogID FROM [GoodsAnalogs] WHERE (SELECT COUNT([GoodID]) FROM [GoodsAnalogs] WHERE [GoodID] = @GoodID AND [AnalogID] = @AnalogID) = 0)";
+                        @"INSERT INTO [GoodsAnalogs] ([GoodID], [AnalogID]) SELECT @GoodID, @AnalogID WHERE NOT EXISTS (SELECT 1 FROM [GoodsAnalogs] WHERE [GoodID] = @GoodID AND [AnalogID] = @AnalogID)";
                  #endregion
             using (var dbp = new QueryProvider())
             using (var dbCommand = dbp.CreateCommand(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? VQUERY : mQuery, System.Data.CommandType.Text))
