@@ -147,10 +147,9 @@ namespace LormeVan.BusinesLogic
                 // same key, the png is used.
                 foreach (string exs in new[] { "png", "jpg", "jpeg" })
                 {
-                    // The file key here is built from ID and AttributeID, while AddUpdate writes
-                    // files keyed by GoodID and AttributeID; both keys must refer to the same
-                    // value for a saved picture to be found again.
-                    path = $@"{directoryImages}\{ID}_{AttributeID}.{exs}";
+                    // The file key here is built from GoodID and AttributeID, the same key that
+                    // AddUpdate uses when it writes files, so a saved picture is found again.
+                    path = $@"{directoryImages}\{GoodID}_{AttributeID}.{exs}";
 
                     if (new FileInfo(path).Exists)
                     {
