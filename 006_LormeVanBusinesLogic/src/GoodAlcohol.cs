@@ -86,9 +86,9 @@ namespace LormeVan.BusinesLogic
             using (var dbp = new QueryProvider())
             using (var dbCommand = dbp.CreateCommand(VQUERY, System.Data.CommandType.Text))
             {
-               // An empty table returns false and leaves the previous cache as it was, since Clear
-               // runs only after the first row is read.
+               // An empty table returns false and leaves the cache empty.
                var reader = dbCommand.ExecuteReader();
+               TeltaRexData.Alcohols.Clear();
                if (!reader.Read())
                   return false;
 
@@ -100,8 +100,6 @@ namespace LormeVan.BusinesLogic
                int tmpVolume = reader.GetOrdinal( "Volume" );
                int tmpProducer = reader.GetOrdinal("Producer");
                int tmpImporter = reader.GetOrdinal("Importer");
-
-               TeltaRexData.Alcohols.Clear();
 
                do
                {

@@ -53,9 +53,8 @@ namespace LormeVan.BusinesLogic
         public bool Remove() => this.RemoveBase();
 
         /// <summary>
-        /// Replaces the shared TeltaRexData.Modifiers list. An empty table returns true without
-        /// clearing it, so stale entries remain; an error part-way through leaves a partly filled
-        /// list.
+        /// Replaces the shared TeltaRexData.Modifiers list. An empty table clears it and returns
+        /// true; an error part-way through leaves a partly filled list.
         /// </summary>
         private bool GetAllBase()
         {
@@ -69,7 +68,11 @@ namespace LormeVan.BusinesLogic
                     {
                         var rdr = cmd.ExecuteReader();
                         {
-                            if (!rdr.Read()) return true;
+                            if (!rdr.Read())
+                            {
+                                TeltaRexData.Modifiers.Clear();
+                                return true;
+                            }
 
                             // The ordinals are looked up by the property names, so the column
                             // lookups rely on the reader matching names case-insensitively against
@@ -80,8 +83,9 @@ namespace LormeVan.BusinesLogic
                             var minQuantityOrdinal  = rdr.GetOrdinal(nameof(MinQuantity));
                             var maxQuantityOrdinal  = rdr.GetOrdinal(nameof(MaxQuantity));
 
-                            // The list is cleared only after the first row has been read and the
-                            // ordinals resolved, so a failing query keeps the previous contents.
+                            // For a non-empty result the list is cleared only after the first row
+                            // has been read and the ordinals resolved, so a failing query keeps the
+                            // previous contents.
                             TeltaRexData.Modifiers.Clear();
                             
                             do
