@@ -685,6 +685,7 @@ namespace LormeVan.BusinesLogic
                 {
                     // This checks the instance's GoodID, not the goodId argument. On the fresh
                     // object from AddUpdate it is always 0, so the bulk insert always runs first.
+                    int inserted = 0;
                     if (GoodID == 0)
                     {
                         // The insert only adds rows for goods that lack this type yet, so existing
@@ -693,7 +694,7 @@ namespace LormeVan.BusinesLogic
                         {
                             insertCommand.AddParameter("ValueProperty", value, true);
                             insertCommand.AddParameter("TypeID", typeId, true);
-                            insertCommand.ExecuteNonQuery();
+                            inserted = insertCommand.ExecuteNonQuery();
                         }
                     }
 
@@ -703,10 +704,10 @@ namespace LormeVan.BusinesLogic
                         command.AddParameter("ValueProperty", value, true);
                         command.AddParameter("TypeID", typeId, true);
 
-                        // The result counts only rows the update changed. When the value was
-                        // freshly inserted or already equal, this can be false even though the
+                        // The result counts rows the insert added and rows the update changed.
+                        // When the value was already equal, this can be false even though the
                         // data matches.
-                        return command.ExecuteNonQuery() > 0;
+                        return inserted + command.ExecuteNonQuery() > 0;
                     }
                 }
             }
