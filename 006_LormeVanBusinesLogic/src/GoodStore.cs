@@ -174,9 +174,9 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public static GoodStore GetGoodStore(List<GoodStore> stores, int goodID, int attributeID = 0)
         {
-            // The cache is keyed only by good and attribute, not by object, and it is checked
-            // before the list, so a later call with a different list gets the first cached row.
-            if (TeltaRexData.StoreCache.TryGetValue((goodID, attributeID), out GoodStore goodStore))
+            // The cache is keyed only by good and attribute, not by object, so a cached row is
+            // used only while it is still an item of the passed list.
+            if (TeltaRexData.StoreCache.TryGetValue((goodID, attributeID), out GoodStore goodStore) && stores.Contains(goodStore))
                 return goodStore;
 
             // With several rows for one good and attribute (one per object), the first in list
@@ -191,7 +191,7 @@ namespace LormeVan.BusinesLogic
 
             // Only hits are cached; a miss is looked up in the list again and warned about on
             // every call.
-            TeltaRexData.StoreCache.Add((goodID, attributeID), goodStore);
+            TeltaRexData.StoreCache[(goodID, attributeID)] = goodStore;
 
             return goodStore;
         }
