@@ -3049,13 +3049,13 @@ ORDER BY o.createddatetime");
                 {
                     text.AppendLine(@"SELECT createddatetime AS dateoperation, docnumber, pg.name AS pricegroupname, 
                         priceoutnotedit AS oldprice, 
-                        CASE NULLIF(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), '')::integer 
+                        CASE NULLIF(REPLACE(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), ':', ''), '')::integer 
                             WHEN 1 THEN pricein ELSE priceout END AS newprice, note, '' AS details
                         FROM operations o 
                         LEFT JOIN pricesgroups pg 
-                            ON pg.id = NULLIF(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), '')::integer
+                            ON pg.id = NULLIF(REPLACE(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), ':', ''), '')::integer
                         WHERE goodid = :goodID AND (objectid = :objectID OR objectid = 0) AND opertype = 101
-                            AND CASE NULLIF(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), '')::integer 
+                            AND CASE NULLIF(REPLACE(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), ':', ''), '')::integer 
                             WHEN 1 THEN pricein ELSE priceout END <> priceoutnotedit ");
                     if (isDtStart)
                         text.AppendLine(" AND createddatetime >= :dateTimeStart");
@@ -3063,7 +3063,7 @@ ORDER BY o.createddatetime");
                     if (isDtEnd)
                         text.AppendLine(" AND createddatetime <= :dateTimeEnd");
 
-                    text.AppendLine(" AND NULLIF(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), '')::integer = :priceGroup");
+                    text.AppendLine(" AND NULLIF(REPLACE(REPLACE(SUBSTRING(note, POSITION('ЦГ' IN note) + 2, LENGTH(note) - POSITION('ЦГ' IN note)), ' ', ''), ':', ''), '')::integer = :priceGroup");
                 }
                 else
                 {
