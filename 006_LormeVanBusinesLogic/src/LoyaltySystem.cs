@@ -392,11 +392,11 @@ namespace LormeVan.BusinesLogic
                         sb.AppendLine(String.Format("{0} {1} [{2:F3}]", node.TypeName, node.Comparison, node.ValueDecimal));
                         break;
                     case ERuleTypes.ChangeTaxSystem:
-                        // FirstOrDefault gives null when no tax type matches ValueInt, and reading
-                        // Name then throws; the same holds for AddProduct and ChangeVatGroup
-                        // below.
+                        // FirstOrDefault gives null when no tax type matches ValueInt, and an
+                        // empty name is then shown; the same holds for AddProduct and
+                        // ChangeVatGroup below.
                         var taxtype = ItemType.TaxTypes().FirstOrDefault(t => t.ID == node.ValueInt);
-                        sb.AppendLine(node.TypeName + ": [" + taxtype.Name + "]");
+                        sb.AppendLine(node.TypeName + ": [" + taxtype?.Name + "]");
                         break;
                     case ERuleTypes.ChangeBonuses:
                         sb.AppendLine(String.Format("{0}: [{1:F2}]", node.TypeName, node.ValueDecimal));
@@ -406,7 +406,7 @@ namespace LormeVan.BusinesLogic
                         break;
                     case ERuleTypes.AddProduct:
                         var good = TeltaRexData.Goods.FirstOrDefault(o => o.ID == node.ValueInt);
-                        sb.AppendLine(node.TypeName + ": [" + good.DisplayName + "]");
+                        sb.AppendLine(node.TypeName + ": [" + good?.DisplayName + "]");
                         break;
                     case ERuleTypes.PlaySound:
                         sb.AppendLine(node.TypeName ?? "");
@@ -422,7 +422,7 @@ namespace LormeVan.BusinesLogic
                         break;
                     case ERuleTypes.ChangeVatGroup:
                         var vat = TeltaRexData.VATs.FirstOrDefault(v => v.ID == node.ValueInt);
-                        sb.AppendLine(node.TypeName + ": [" + vat.DisplayName + "]");
+                        sb.AppendLine(node.TypeName + ": [" + vat?.DisplayName + "]");
                         break;
                 }
 
