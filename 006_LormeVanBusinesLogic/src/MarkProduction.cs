@@ -146,9 +146,9 @@ namespace LormeVan.BusinesLogic
             {
                 case EMarkCodeType.MarkBoxNotSymbol:
                     Int32.TryParse(barcode.Substring(29, 6), out intMRC);
-                    // The division is integer division before the decimal cast, so the fraction is
-                    // dropped: 123456 / 1000 gives 123.
-                    return (decimal)(intMRC / 1000);
+                    // The division is decimal division, so the fraction is kept: 123456 / 1000
+                    // gives 123.456.
+                    return (decimal)(intMRC / 1000m);
                 case EMarkCodeType.Mark:
                     // Characters 21 to 24 of a type Mark code hold the price as four base-80
                     // digits, with the most significant digit first.
@@ -174,7 +174,7 @@ namespace LormeVan.BusinesLogic
                     return Convert.ToDecimal(dbl);
                 case EMarkCodeType.MarkBox: // в блоке
                     Int32.TryParse(barcode.Substring(30, 6), out intMRC);
-                    return (decimal)(intMRC / 1000);
+                    return (decimal)(intMRC / 1000m);
             }
             return intMRC;
         }
@@ -384,7 +384,8 @@ namespace LormeVan.BusinesLogic
                             itemMark.MarkCodeType = EMarkCodeType.Common;
                             // The short value keeps the code through the first GS plus "91" and
                             // its 4 characters, but only when at least 7 characters follow the GS.
-                            itemMark.ShortValue = itemMark.Value.Substring(Index31d).Length >= 7 ? itemMark.Value.Substring(0, Index31d + Sign91.Length + 4 + 1) : itemMark.Value;
+                            int position01 = itemMark.Value.IndexOf((char)29); //Позиция первого разделителя
+                            itemMark.ShortValue = itemMark.Value.Substring(position01).Length >= 7 ? itemMark.Value.Substring(0, position01 + Sign91.Length + 4 + 1) : itemMark.Value;
                             return itemMark;
                         }
                         else if (strOut.StartsWith(SignTabacco))
