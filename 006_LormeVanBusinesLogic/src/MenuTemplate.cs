@@ -533,7 +533,7 @@ namespace LormeVan.BusinesLogic
                 {
                     //Postgre
                     queryString += "SELECT COUNT(id) FROM menu ";
-                    queryString += "WHERE id = :MenuID AND status = 1 AND ";
+                    queryString += "WHERE id = :MenuID AND status = TRUE AND ";
                     // A menu is allowed only when status is 1 and its date is either the no-expiry
                     // value or later than today. A date equal to today already fails.
                     queryString += "(validitydate = '1900-01-01' OR validitydate > CURRENT_DATE)";
