@@ -188,7 +188,7 @@ namespace LormeVan.BusinesLogic
                     // Only Sale documents are searched. In the SQL Server text, DISTINCT applies
                     // to the single COUNT row, so it counts matching rows rather than distinct
                     // notes. Either way, more than zero means it exists.
-                    return (int)command.ExecuteScalar() > 0;
+                    return Convert.ToInt64(command.ExecuteScalar()) > 0;
                 }
             }
             catch (Exception err)
@@ -269,7 +269,7 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("GUID", guid);
                     // Any row with this GUID counts as existing, whatever its type or status. An
                     // error returns false, which looks like "not found".
-                    return (int)command.ExecuteScalar() > 0;
+                    return Convert.ToInt64(command.ExecuteScalar()) > 0;
                 }
             }
             catch (Exception err)
@@ -310,15 +310,14 @@ namespace LormeVan.BusinesLogic
                 else
                     query = "SELECT COUNT([ID]) FROM [Operations] WHERE [OperType] = @OperType AND [ObjectID] = @ObjectID AND [CreatedDateTime] >= @InventoryDate AND [CreatedDateTime] <= GETDATE()";
 
+                // The status filter is appended before the command is created, so with
+                // isRevision set only rows with status 1 are counted.
+                if (isRevision)
+                    query += " AND status = 1";
+
                 using (QueryProvider qProvider = new QueryProvider())
                 using (IDbCommand command = qProvider.CreateCommand(query, CommandType.Text))
                 {
-                    // The status filter is appended only to the local string after the command has
-                    // been created from it, so it does not reach the executed query. Counting
-                    // therefore includes every status regardless of isRevision.
-                    if (isRevision)
-                        query += " AND status = 1";
-
                     command.AddParameter("ObjectID", objectID);
                     command.AddParameter("OperType", (int)operTypeCheck);
                     // One second is added so a document created at exactly the inventory
@@ -326,7 +325,7 @@ namespace LormeVan.BusinesLogic
                     // inventory at 10:00:00 counts only rows from 10:00:01 up to the current
                     // server time.
                     command.AddParameter("InventoryDate", inventoryDate.AddSeconds(1));
-                    return (int)command.ExecuteScalar() > 0;
+                    return Convert.ToInt64(command.ExecuteScalar()) > 0;
                 }
             }
             catch (Exception err)
