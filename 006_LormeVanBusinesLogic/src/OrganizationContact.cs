@@ -167,10 +167,10 @@ namespace LormeVan.BusinesLogic
 
                     using (IDataReader reader = command.ExecuteReader())
                     {
-                        // An organization without contacts returns false even though nothing
-                        // failed, leaving an empty list.
+                        // An organization without contacts returns true with an empty list,
+                        // because nothing failed.
                         if (!reader.Read())
-                            return false;
+                            return true;
 
                         // Columns are located by name, which matches both the lower-case
                         // PostgreSQL names and the bracketed SQL Server ones because GetOrdinal
@@ -218,14 +218,14 @@ namespace LormeVan.BusinesLogic
 
                 if (CurrentSettings_v2.DatabaseType == 2)
                 {
-                    // Neither branch returns the new id, so the ID of this object stays as it was
+                    // Both branches return the new id, which is stored in the ID of this object
                     // after the insert.
                     query = "INSERT INTO organizationscontacts (organizationid, name, phone, email, position, note) " +
-                    "VALUES (:OrganizationID, :Name, :Phone, :Email, :Position, :Note)";
+                    "VALUES (:OrganizationID, :Name, :Phone, :Email, :Position, :Note) RETURNING id";
                 }
                 else
                 {
-                    query = "INSERT INTO [OrganizationsContacts] ([OrganizationID], [Name], [Phone], [Email], [Position], [Note]) " +
+                    query = "INSERT INTO [OrganizationsContacts] ([OrganizationID], [Name], [Phone], [Email], [Position], [Note]) OUTPUT INSERTED.[ID] " +
                         "VALUES (@OrganizationID, @Name, @Phone, @Email, @Position, @Note)";
                 }
 
@@ -239,10 +239,11 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("Position", Position);
                     command.AddParameter("Note", Note);
 
-                    // Because the insert returns no value, ExecuteScalar gives null and the method
-                    // reports false even when the row was written, unless ConvertString.ToInt
-                    // turns null into a positive number.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // The insert returns the new id, which is stored on this object.
+                    int newId = ConvertString.ToInt(command.ExecuteScalar());
+                    if (newId > 0)
+                        ID = newId;
+                    return newId > 0;
                 }
             }
             catch (Exception ex)
@@ -283,9 +284,8 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("Position", Position);
                     command.AddParameter("Note", Note);
 
-                    // As with the insert, the update returns no rows, so this result does not show
-                    // whether a row changed.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // The number of affected rows shows whether a row changed.
+                    return command.ExecuteNonQuery() > 0;
                 }
             }
             catch (Exception ex)
