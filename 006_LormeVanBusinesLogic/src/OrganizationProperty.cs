@@ -209,9 +209,9 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("OrganizationID", OrganizationID);
                     command.AddParameter("TypeID", TypeID);
 
-                    // The insert returns no row, so ExecuteScalar gives null and the result may be
-                    // false even when the insert worked.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // The insert returns no row, so the count of affected rows shows whether it
+                    // worked.
+                    return command.ExecuteNonQuery() > 0;
                 }
             }
             catch (Exception ex)
@@ -250,9 +250,9 @@ namespace LormeVan.BusinesLogic
                     command.AddParameter("Name", Name);
                     command.AddParameter("TypeID", TypeID);
 
-                    // The update returns no row either, so this result does not show how many rows
-                    // changed.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // The update returns no row either, so the count of affected rows shows how
+                    // many rows changed.
+                    return command.ExecuteNonQuery() > 0;
                 }
             }
             catch (Exception ex)
