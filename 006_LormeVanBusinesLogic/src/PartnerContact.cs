@@ -304,9 +304,9 @@ namespace LormeVan.BusinesLogic
                         .AddParameter("Position", this.Position)
                         .AddParameter("Note", this.Note);
 
-                    // The result comes from ExecuteScalar of a plain INSERT, converted with
-                    // ConvertString.ToInt and compared with zero.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // The result is the affected row count from ExecuteNonQuery of a plain INSERT,
+                    // compared with zero.
+                    return command.ExecuteNonQuery() > 0;
                 }
             }
             catch (Exception ex)
@@ -348,8 +348,8 @@ namespace LormeVan.BusinesLogic
                         .AddParameter("Position", this.Position)
                         .AddParameter("Note", this.Note);
 
-                    // Same ExecuteScalar result check as in AddBase.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // Same affected row count check as in AddBase.
+                    return command.ExecuteNonQuery() > 0;
                 }
             }
             catch (Exception ex)
