@@ -127,8 +127,8 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public bool IsNullOrWhiteSpace
         {
-            // True only when every public string property is blank; View and TypeView are
-            // included, and TypeView is never blank, so this is false for any instance.
+            // True only when every writable public string property is blank; the read-only View
+            // and TypeView are skipped, since TypeView is never blank.
             get {
 
                 Type type = typeof(PartnerProperty);
@@ -140,7 +140,7 @@ namespace LormeVan.BusinesLogic
                 {
                     // Only string properties count; ID, PartnerID and TypeID are ignored, so a row
                     // with only numbers set counts as empty.
-                    if (info.PropertyType == typeof(string))
+                    if (info.PropertyType == typeof(string) && info.CanWrite)
                     {
                         object value = info.GetValue(this);
 
@@ -333,9 +333,9 @@ namespace LormeVan.BusinesLogic
                         .AddParameter("PartnerID", this.PartnerID)
                         .AddParameter("TypeID", this.TypeID);
 
-                    // The result comes from ExecuteScalar of a plain INSERT, converted with
-                    // ConvertString.ToInt and compared with zero.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // The result is the number of rows inserted, from ExecuteNonQuery, compared
+                    // with zero.
+                    return command.ExecuteNonQuery() > 0;
                 }
             }
             catch (Exception ex)
@@ -375,8 +375,8 @@ namespace LormeVan.BusinesLogic
                         .AddParameter("Name", this.Name)
                         .AddParameter("TypeID", this.TypeID);
 
-                    // Same ExecuteScalar result check as in AddBase.
-                    return ConvertString.ToInt(command.ExecuteScalar()) > 0;
+                    // Same affected-row count check as in AddBase.
+                    return command.ExecuteNonQuery() > 0;
                 }
             }
             catch (Exception ex)
