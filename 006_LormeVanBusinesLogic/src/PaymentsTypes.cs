@@ -37,12 +37,11 @@ namespace LormeVan.BusinesLogic
         {
             // A loaded list is kept unless isReload is set, so the first successful call serves
             // every later caller.
-            if (AllTypes != null && !isReload)
+            if (AllTypes != null && AllTypes.Count > 0 && !isReload)
                 return true;
 
             // The list is replaced before the query runs, so after a failed load AllTypes is an
-            // empty, non-null list and later calls without isReload return true without trying
-            // again.
+            // empty, non-null list and the next call tries the query again.
             AllTypes = new List<PaymentsTypes>();
             PaymentsTypes operation = new PaymentsTypes();
 
