@@ -86,6 +86,7 @@ namespace LormeVan.BusinesLogic
             IDictionary<string, string> loadedPluginVersions = null)
         {
             var rows = new List<PluginCatalogRow>();
+            var localVersions = GetLocalVersions(loadedPluginVersions);
 
             foreach (var group in catalog.Plugins
                          .Where(p => p != null && !string.IsNullOrWhiteSpace(p.Id))
@@ -95,13 +96,14 @@ namespace LormeVan.BusinesLogic
                 if (builds.Count == 0) continue;
 
                 var first = group.First();
+                localVersions.TryGetValue(group.Key, out var localVersion);
                 var row = new PluginCatalogRow
                 {
                     Id = group.Key,
                     Title = first.Title ?? group.Key,
                     Description = first.Description,
                     Builds = builds,
-                    LocalVersion = "—"
+                    LocalVersion = string.IsNullOrWhiteSpace(localVersion) ? "—" : localVersion
                 };
 
                 SelectBuild(row, GetLatestBuild(builds));
@@ -124,7 +126,9 @@ namespace LormeVan.BusinesLogic
         {
             if (row == null) return;
 
-            row.Status = "";
+            row.Status = row.SelectedBuild == null
+                ? ""
+                : ResolveStatus(row.LocalVersion == "—" ? null : row.LocalVersion, row.SelectedBuild.Version);
             row.CanInstall = row.SelectedBuild != null
                              && !string.IsNullOrWhiteSpace(row.SelectedBuild.Url)
                              && IsAllowedUrl(row.SelectedBuild.Url);
