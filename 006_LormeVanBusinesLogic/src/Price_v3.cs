@@ -87,8 +87,12 @@ namespace LormeVan.BusinesLogic
             // Stock is summed over every GoodStore row for this good and modification, so several
             // stores add together.
             var sum = store.Where(s => s.GoodID.Equals(goodId) && s.AttributeID.Equals(attributeId)).Sum(s => s.Quantity);
-            // If the stock sum plus the incoming quantity is zero, this division throws
-            // DivideByZeroException.
+            // If the stock sum plus the incoming quantity is zero, there is nothing to average
+            // over, so the new price is returned as is.
+            if (sum + quantity == 0)
+            {
+                return newPrice;
+            }
             return Math.Round(((sum * oldPrice) + (quantity *  newPrice)) / (sum + quantity), 2, MidpointRounding.AwayFromZero);
         }
         /// <summary>
@@ -124,13 +128,13 @@ namespace LormeVan.BusinesLogic
                 {
                     return;
                 }
-                // PriceIndex is keyed by (good, level) without the modification, so a modification
-                // price written here replaces the entry for the base good.
-                if (TeltaRexData.PriceIndex.ContainsKey((goodId, priceGroupId)))
+                // PriceIndex is keyed by (good, level) without the modification, so only
+                // base-good prices are written to it here.
+                if (attributeId == 0 && TeltaRexData.PriceIndex.ContainsKey((goodId, priceGroupId)))
                 {
                     TeltaRexData.PriceIndex[(goodId, priceGroupId)] = price;
                 }
-                else
+                else if (attributeId == 0)
                 {
                     TeltaRexData.PriceIndex.Add((goodId, priceGroupId), price);
                 }
@@ -149,11 +153,11 @@ namespace LormeVan.BusinesLogic
             {
                 return;
             }
-            if (TeltaRexData.PriceIndex.ContainsKey((goodId, priceGroupId)))
+            if (attributeId == 0 && TeltaRexData.PriceIndex.ContainsKey((goodId, priceGroupId)))
             {
                 TeltaRexData.PriceIndex[(goodId, priceGroupId)] = price;
             }
-            else
+            else if (attributeId == 0)
             {
                 TeltaRexData.PriceIndex.Add((goodId, priceGroupId), price);
             }
@@ -205,6 +209,7 @@ namespace LormeVan.BusinesLogic
             {
                 var r = TeltaRexData.Recipes.Where(c => c.ID == recipe.ComponentID).ToList();
                 decimal rp = r.Sum(s => s.PriceIn * s.Quantity);
+                recipe.PriceIn = rp;
                 ChangePrice(recipeId, rp, 1, -1);
                 // No cycle check is done: a recipe that contains itself, directly or through
                 // others, recurses until the stack overflows.

@@ -57,5 +57,22 @@ namespace BusinesLogic.Tests
         {
             Assert.Equal(230m, GlobalCommon.GetTotalWithMargin(100m, 15m, 2m));
         }
+
+        [Fact]
+        public void PurchaseThatClearsNegativeStockKeepsItsPriceIn()
+        {
+            int current = CurrentSettings_v2.PriceInMethod;
+            CurrentSettings_v2.PriceInMethod = 1;
+            try
+            {
+                // 5 sold before they came in leave -5 in stock; receiving those 5 leaves nothing to average.
+                var store = new System.Collections.Generic.List<GoodStore> { new GoodStore { GoodID = 1, Quantity = -5m } };
+                Assert.Equal(80m, Price_v3.CalcPriceIn(1, 0, 60m, 80m, 5m, store));
+            }
+            finally
+            {
+                CurrentSettings_v2.PriceInMethod = current;
+            }
+        }
     }
 }
