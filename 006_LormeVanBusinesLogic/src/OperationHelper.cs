@@ -177,9 +177,9 @@ namespace LormeVan.BusinesLogic
 			rowOp["EditedUserID"] = editedUserId;
 			rowOp["EditedDateTime"] = edited;
 			rowOp["EmployeeID"] = 0;
-			// Stored as a short date string, so the time of day is dropped and the format follows
-			// the current culture.
-			rowOp["DocInDate"] = DateTime.Now.ToShortDateString();
+			// Stored as an ISO date string, so the time of day is dropped and the text reads the
+			// same in every culture.
+			rowOp["DocInDate"] = DateTime.Now.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 			rowOp["Note"] = string.Empty;
 			rowOp["GUID"] = string.Empty;
 			rowOp["MachineName"] = string.Empty;
@@ -225,7 +225,7 @@ namespace LormeVan.BusinesLogic
 			rowOp["CreatedDateTime"] = created;
 			rowOp["EditedDateTime"] = edited;
 			rowOp["EmployeeID"] = employeeId;
-			rowOp["DocInDate"] = docInDate.ToShortDateString();
+			rowOp["DocInDate"] = docInDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 			rowOp["GUID"] = guid;
 			rowOp["MachineName"] = machineName;
 			rowOp["Status"] = docStatus;

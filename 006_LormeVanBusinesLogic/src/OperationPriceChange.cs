@@ -110,7 +110,7 @@ namespace LormeVan.BusinesLogic
             row["EditedDateTime"] = opData.CurrentDocDate;
             row["EmployeeID"] = 0;
             row["DocInNote"] = string.Empty;
-            row["DocInDate"] = opData.CurrentDocDate.ToShortDateString();
+            row["DocInDate"] = opData.CurrentDocDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
             row["Note"] = comm;
             row["GUID"] = string.Empty;
             row["MachineName"] = Environment.MachineName;

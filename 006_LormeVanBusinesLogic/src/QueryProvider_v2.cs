@@ -75,8 +75,10 @@ namespace LormeVan.BusinesLogic
                     adapter.Fill(dt);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                AppLogs.MessageLog(ex, "Method [QueryProviderExtensions.Fill]", ELogStatus.Information, false, true);
+                throw;
             }
         }
 
@@ -95,8 +97,10 @@ namespace LormeVan.BusinesLogic
                     adapter.Fill(dt);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                AppLogs.MessageLog(ex, "Method [QueryProviderExtensions.Fill]", ELogStatus.Information, false, true);
+                throw;
             }
         }
     }
@@ -210,6 +214,12 @@ namespace LormeVan.BusinesLogic
 
             if (value is float f)
                 return f.ToString(CultureInfo.InvariantCulture);
+
+            if (value is DateTime dtm)
+                return dtm.ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture);
+
+            if (value is DateTimeOffset dto)
+                return dto.ToString("yyyy-MM-dd HH:mm:ss.ffffffzzz", CultureInfo.InvariantCulture);
 
             return value.ToString().Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
         }

@@ -106,6 +106,30 @@ namespace Database.Tests
             Assert.Equal(helper.DocNumber + 1, Operations.MaxDocNumber(1, (int)ECodeOperationType.Sale));
         }
 
+        /// <summary>A sale posted on a Russian-culture machine is saved with its date (the 25th, so day and month cannot be swapped).</summary>
+        [Fact]
+        public void SalePostedUnderRussianCultureIsSaved()
+        {
+            Good_v3 good = NewGood("Товар в рублях", "4600000000031", 100m);
+            OperationData opData = SaleData();
+            opData.CurrentDocDate = new DateTime(2025, 3, 25, 10, 0, 0);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+            try
+            {
+                var helper = new OperationHelper().Init(ECodeOperationType.Sale, opData, docStatus: EDocStatusType.NotDefined);
+                decimal roundSum = 0;
+                helper.AddRowSale(new Operation { Good = good, Quantity = 2, PriceOut = 100m }, ref roundSum);
+                Assert.True(helper.Save());
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Equal(-2m, GoodStore.Get(good.ID, 0, 1));
+        }
+
         [Fact]
         public void PaymentIsReadBack()
         {
