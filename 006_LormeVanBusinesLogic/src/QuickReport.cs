@@ -83,10 +83,13 @@ namespace LormeVan.BusinesLogic
             {
                 if (item.EndsWith(".json", StringComparison.OrdinalIgnoreCase))
                 {
-                    // A file holding only "null" deserializes to null and is added as-is; the
-                    // ordering lambda then fails with a null reference.
+                    // A file that is empty or holds only "null" deserializes to null and is
+                    // skipped.
                     QuickReport quickReport = Newtonsoft.Json.JsonConvert.DeserializeObject<QuickReport>(File.ReadAllText(item));
-                    all.Add(quickReport);
+                    if (quickReport != null)
+                    {
+                        all.Add(quickReport);
+                    }
                 }
             }
         }
