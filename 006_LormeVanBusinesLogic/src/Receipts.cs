@@ -134,6 +134,7 @@ namespace LormeVan.BusinesLogic
                     TotalRefund = Convert.ToDecimal(reader.GetDouble(ordRefund));
                     TotalMoneyIn = Convert.ToDecimal(reader.GetDouble(ordMoneyIn));
                     TotalMoneyOut = Convert.ToDecimal(reader.GetDouble(ordMoneyOut));
+                    reader.Close();
                     if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         SQLScript = "SELECT SUM(paysum) AS \"PaySum\", paytype AS \"PayType\", opertype AS \"OperType\" FROM payments WHERE opertype IN (2,34) AND machinename = :MachineName AND createddate > :CreatedDateTime";
