@@ -698,9 +698,9 @@ namespace LormeVan.BusinesLogic
             if (good == null || good.ID == 0) return;
             try
             {
-                // Only a barcode mask decides here whether the price is multiplied by the weight.
-                // The IsWeight flag alone does not.
-                bool isWeightGood = HasWeightBarcodeMask(good);
+                // The broader weight test decides here whether the price is multiplied by the weight.
+                // The IsWeight flag alone is enough.
+                bool isWeightGood = IsWeightGoodForLabel(good);
                 string newBarcode = BuildPackingBarcode(good, quantity, isWeightGood) ?? string.Empty;
                 // A non-blank mark switches to the mark template, and the "Marka" data source is
                 // registered only in that case.
@@ -768,11 +768,10 @@ namespace LormeVan.BusinesLogic
         }
 
         /// <summary>
-        /// This is the broader weight test, used only to decide whether a label is printed
+        /// This is the broader weight test, used to decide whether a label is printed
         /// automatically. Any one of these is enough: the IsWeight flag, a weight prefix on either
-        /// barcode, or a mask with "c". PrintPackingLabel instead uses the narrower
-        /// HasWeightBarcodeMask to choose price and barcode. A good can therefore get a label here
-        /// and still be priced as a piece item.
+        /// barcode, or a mask with "c". PrintPackingLabel uses the same test to choose price and
+        /// barcode.
         /// </summary>
         private static bool IsWeightGoodForLabel(Good_v3 good)
         {
