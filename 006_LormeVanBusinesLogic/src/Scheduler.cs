@@ -188,7 +188,7 @@ namespace LormeVan.BusinesLogic
                     {
                         // All four parameters are always added even when the SQL does not
                         // reference TypeID or ObjectID.
-                        command.AddParameter("StartDate", StartDate);
+                        command.AddParameter("StartDate", StartDate.Date);
                         command.AddParameter("EndDate", EndDate);
                         command.AddParameter("ObjectID", ObjectID);
                         command.AddParameter("TypeID", TypeID);
