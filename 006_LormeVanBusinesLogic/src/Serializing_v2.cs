@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
 using System.Xml.Serialization;
@@ -12,6 +13,8 @@ namespace LormeVan.BusinesLogic
     /// </summary>
     public static class Serializing_v2
     {
+        private static readonly ConcurrentDictionary<Tuple<Type, string, string>, XmlSerializer> RootSerializers =
+            new ConcurrentDictionary<Tuple<Type, string, string>, XmlSerializer>();
         public static string ToSerializeJson(this object myClass, Formatting formatting = Formatting.Indented)
         {
             try
@@ -123,11 +126,11 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public static T DeserializeFromXmlString<T>(this string xmlString, string nameSpace, string elementName)
         {
-            XmlSerializer xs = new XmlSerializer(typeof(T), new XmlRootAttribute()
+            XmlSerializer xs = RootSerializers.GetOrAdd(Tuple.Create(typeof(T), nameSpace, elementName), k => new XmlSerializer(k.Item1, new XmlRootAttribute()
             {
-                ElementName = elementName,
-                Namespace = nameSpace
-            });
+                ElementName = k.Item3,
+                Namespace = k.Item2
+            }));
 
             using (var sr = new StringReader(xmlString))
             {
