@@ -178,6 +178,7 @@ namespace LormeVan.BusinesLogic
                     var ordInStock = reader.GetOrdinal("InStock");
                     var ordComponentID = reader.GetOrdinal("ComponentID");
                     var ordQuantity = reader.GetOrdinal("Quantity");
+                    var ordNote = reader.GetOrdinal("Note");
                     do
                     {
                         // The join returns one row per component, so the set is created on its
@@ -193,7 +194,8 @@ namespace LormeVan.BusinesLogic
                                 PriceOut = reader.GetDecimal(ordPriceOut),
                                 Name = reader.GetString(ordName),
                                 Object = item,
-                                InStock = reader.GetDecimal(ordInStock)
+                                InStock = reader.GetDecimal(ordInStock),
+                                Note = reader.IsDBNull(ordNote) ? string.Empty : reader.GetString(ordNote)
                             };
 
                             TeltaRexData.Sets.Add(setItem);
