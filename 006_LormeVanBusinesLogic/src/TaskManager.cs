@@ -99,12 +99,12 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         private void EnsureSyncContext()
         {
-            // The context is captured once, from whichever thread first calls RequestRun. If that
-            // thread has no Windows Forms context, a new one is created, and posts go to that
-            // thread's message loop.
+            // The Windows Forms context is captured once, from the first thread that has one and
+            // calls RequestRun. Until then a default context is used, and posts go to the thread
+            // pool.
             if (_syncContext is System.Windows.Forms.WindowsFormsSynchronizationContext) return;
             _syncContext = SynchronizationContext.Current as System.Windows.Forms.WindowsFormsSynchronizationContext
-                ?? new System.Windows.Forms.WindowsFormsSynchronizationContext();
+                ?? new SynchronizationContext();
         }
 
         /// <summary>
@@ -147,8 +147,8 @@ namespace LormeVan.BusinesLogic
                 task = _taskQueue.Dequeue();
                 _isExecuting = true;
                 _runningTasks.Add(task.Id);
-                // The task runs on the captured Windows Forms context, so tasks execute one after
-                // another on that thread. _isExecuting stays true across awaits, so the next task
+                // The task runs on the captured context, and tasks execute one after
+                // another. _isExecuting stays true across awaits, so the next task
                 // starts only after the previous one's Task completes.
                 _syncContext.Post(async _ =>
                 {
@@ -164,7 +164,7 @@ namespace LormeVan.BusinesLogic
                     }
                     finally
                     {
-                        // Lock is re-entered on the UI thread after the await. Monitor is
+                        // Lock is re-entered after the await. Monitor is
                         // reentrant, so the nested TryExecuteNext call can take it again without
                         // deadlock.
                         lock (_lock)
