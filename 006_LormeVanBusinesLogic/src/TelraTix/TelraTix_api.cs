@@ -40,10 +40,10 @@ namespace LormeVan.BusinesLogic.TelraTix
                 System.Net.ServicePointManager.Expect100Continue = true;
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-                // The JSON is built here as a string and then handed to AddJsonBody.
+                // The JSON is built here as a string and then handed over as the raw request body.
                 var Params = JsonConvert.SerializeObject(requestBody, Formatting.Indented);
                 var request = new RestSharp.RestRequest(RestSharp.Method.POST);
-                request.AddJsonBody(Params);
+                request.AddParameter("application/json", Params, RestSharp.ParameterType.RequestBody);
                 request.AddHeader("Content-Type", "application/json");
 
 
@@ -112,7 +112,7 @@ namespace LormeVan.BusinesLogic.TelraTix
                 Params = JsonConvert.SerializeObject(requestBody, Formatting.Indented);
 
                 var request = new RestSharp.RestRequest();
-                request.AddJsonBody(Params);
+                request.AddParameter("application/json", Params, RestSharp.ParameterType.RequestBody);
                 request.Method = RestSharp.Method.POST;
 
                 var response = restClient.Post(request);
@@ -261,7 +261,7 @@ namespace LormeVan.BusinesLogic.TelraTix
                 AppLogs.MessageLog("Отправляемые данные в " + CurrentSettings_v2.TelraTixApiUrl + ": " + JsonConvert.SerializeObject(requestBody.Customer, Formatting.Indented), ELogStatus.Special);
 
                 var request = new RestSharp.RestRequest();
-                request.AddJsonBody(Params);
+                request.AddParameter("application/json", Params, RestSharp.ParameterType.RequestBody);
                 request.Method = RestSharp.Method.POST;
 
                 var response = restClient.Post(request);
