@@ -94,7 +94,7 @@ namespace LormeVan.BusinesLogic {
 				this.RaiseListChangedEvents = true;
 				OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
 			}
-
+			this.RaiseListChangedEvents = true;
 		}
 		public void RemoveSort() => RemoveSortCore();
 		public override void EndNew(int itemIndex) {
@@ -143,6 +143,7 @@ namespace LormeVan.BusinesLogic {
 		}
 
 		public TeltaRexBindingList(IList<T> collection) : base(collection) {
+			this.List.AddRange(collection);
 		}
 
 		/// <summary>
@@ -175,9 +176,8 @@ namespace LormeVan.BusinesLogic {
 					}
 				}
 				if (e.ListChangedType == ListChangedType.ItemAdded) {
-					// Added items are mirrored into OriginalList at the end. ItemDeleted removes
-					// from OriginalList at the grid index, which only matches when no filter or
-					// sort is active.
+					// Added items are mirrored into OriginalList at the end. RemoveItem removes
+					// the same item from OriginalList.
 					this.OriginalList.Add(this[e.NewIndex]);
 					if (!String.IsNullOrWhiteSpace(this.Filter)) {
 						var thioObj = this.Filter;
@@ -185,13 +185,14 @@ namespace LormeVan.BusinesLogic {
 						this.Filter = thioObj;
 					}
 				}
-				if (e.ListChangedType == ListChangedType.ItemDeleted) {
-					this.OriginalList.RemoveAt(e.NewIndex);
-				}
+			} finally {
 				base.OnListChanged(e);
-			} catch {
 			}
-		} 
+		}
+		protected override void RemoveItem(int index) {
+			this.OriginalList.Remove(this[index]);
+			base.RemoveItem(index);
+		}
 		private void ApplyFilter(string filter, params string[] NamesProp) {
 			List<T> NewList = new List<T>();
 			foreach (T obj in this) {
@@ -217,9 +218,9 @@ namespace LormeVan.BusinesLogic {
 				}
 			}
 			this.ClearItems();
-			// Add inserts at index 0, so the filtered items end up in reverse order, and each one
-			// raises ItemAdded.
-			foreach (T obj in NewList) if (!this.Contains(obj)) Add(obj);
+			// Items are appended directly, so the filtered items keep their order and raise no
+			// ItemAdded.
+			foreach (T obj in NewList) if (!this.Contains(obj)) this.Items.Add(obj);
 		}
 
 	}
