@@ -1032,6 +1032,7 @@ namespace LormeVan.BusinesLogic
                                 case "NotPay":
                                 case "NotFiscalPrint":
                                 case "ChangeGroupPositionInShop":
+                                case "MassChangeDictionaries":
                                 case "CalcPrice":
                                 case "AccessStartScreen":
                                 case "WriteOffCertificateBalance":
