@@ -341,7 +341,7 @@ namespace ZalvaLio.SpecialMethods
         {
             // Invariant parse goes first because index texts come from ToString in the current
             // culture; the current-culture parse covers "12,5" stored under a comma culture.
-            if (decimal.TryParse(columnText, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out decimal invariantValue)
+            if (decimal.TryParse(columnText, System.Globalization.NumberStyles.Any & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out decimal invariantValue)
                 && invariantValue == numericValue)
             {
                 return true;
