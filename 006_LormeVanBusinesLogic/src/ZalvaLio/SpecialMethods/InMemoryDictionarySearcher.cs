@@ -12,8 +12,8 @@ namespace ZalvaLio.SpecialMethods
     public static class InMemoryDictionarySearcher
     {
         /// <summary>
-        /// Per-type cache of resolved column properties; not locked, so parallel searches share it
-        /// unguarded.
+        /// Per-type cache of resolved column properties; access is serialized by locking on the
+        /// cache itself.
         /// </summary>
         private static readonly Dictionary<Type, Dictionary<string, PropertyInfo>> PropertyCache =
             new Dictionary<Type, Dictionary<string, PropertyInfo>>();
@@ -102,35 +102,38 @@ namespace ZalvaLio.SpecialMethods
         {
             // Hits and newly resolved properties are both cached; missing columns are not cached,
             // so they are looked up again on each row.
-            if (!PropertyCache.TryGetValue(itemType, out Dictionary<string, PropertyInfo> cache))
+            lock (PropertyCache)
             {
-                cache = new Dictionary<string, PropertyInfo>(StringComparer.OrdinalIgnoreCase);
-                PropertyCache[itemType] = cache;
-            }
-
-            Dictionary<string, PropertyInfo> result = new Dictionary<string, PropertyInfo>(StringComparer.OrdinalIgnoreCase);
-            foreach (string column in columns)
-            {
-                if (cache.TryGetValue(column, out PropertyInfo cachedProperty))
+                if (!PropertyCache.TryGetValue(itemType, out Dictionary<string, PropertyInfo> cache))
                 {
-                    result[column] = cachedProperty;
-                    continue;
+                    cache = new Dictionary<string, PropertyInfo>(StringComparer.OrdinalIgnoreCase);
+                    PropertyCache[itemType] = cache;
                 }
 
-                PropertyInfo property = itemType.GetProperty(
-                    column,
-                    BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance);
-
-                if (property == null || !property.CanRead)
+                Dictionary<string, PropertyInfo> result = new Dictionary<string, PropertyInfo>(StringComparer.OrdinalIgnoreCase);
+                foreach (string column in columns)
                 {
-                    continue;
+                    if (cache.TryGetValue(column, out PropertyInfo cachedProperty))
+                    {
+                        result[column] = cachedProperty;
+                        continue;
+                    }
+
+                    PropertyInfo property = itemType.GetProperty(
+                        column,
+                        BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance);
+
+                    if (property == null || !property.CanRead)
+                    {
+                        continue;
+                    }
+
+                    cache[column] = property;
+                    result[column] = property;
                 }
 
-                cache[column] = property;
-                result[column] = property;
+                return result;
             }
-
-            return result;
         }
     }
 }
