@@ -241,6 +241,7 @@ namespace ZalmeTro.Controllers
                         }
                     }
 
+                    item.ID = 0;       // Строка добавляется как новая, ключ назначит база
                     item.Status = 1;   // 1 статус по умолчанию
                     item.CreatedDateTime = DateTime.Now;
 
