@@ -99,7 +99,7 @@ namespace ZalmeTro.Controllers
 
                 foreach (UserDict item in alldatabase.UserDict)
                 {
-                    item.Password = item.PasswordEncrypt;
+                    item.Password = null;
                 }
 
                 GetFiles(alldatabase.FilesCheck);
