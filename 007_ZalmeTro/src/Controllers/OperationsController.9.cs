@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
@@ -80,6 +81,7 @@ namespace ZalmeTro.Controllers
         private static HashSet<OrdersFromPC> ordersforprint = new HashSet<OrdersFromPC>();
         private static HashSet<string> subscribers = new HashSet<string>();
         private static readonly object lockObject = new object();
+        private static readonly SemaphoreSlim createOrderLock = new SemaphoreSlim(1, 1);
         private static readonly Dictionary<string, string> AllowedTypes = new(StringComparer.OrdinalIgnoreCase)
         {
             { "image/png", "png" },
@@ -100,6 +102,7 @@ namespace ZalmeTro.Controllers
         [HttpPost("api/createOrder")]
         public async Task<ActionResult> CreateOrder([FromBody] Orders order)
         {
+            await createOrderLock.WaitAsync();
             try
             {
                 var exr = db.Orders.AsNoTracking().Where(x => x.ObjectID == order.ObjectID);
@@ -137,6 +140,10 @@ namespace ZalmeTro.Controllers
                 System.IO.File.WriteAllText(pathDB + "lgg.txt", ex.InnerException?.Message ?? ex.Message);
 
                 return BadRequest(ex.Message);
+            }
+            finally
+            {
+                createOrderLock.Release();
             }
         }
 
