@@ -145,14 +145,18 @@ public class Startup
 
     public void Configure(IApplicationBuilder app, IWebHostEnvironment env)
     {
-        app.UseDeveloperExceptionPage();
+        if (env.IsDevelopment())
+            app.UseDeveloperExceptionPage();
         string guestMenuPageFile = GuestMenuPageResolver.Resolve(env.WebRootPath, ServiceRuntimeSettings.Current.GuestMenuPage);
 
         // «Упс» для гостя на страницах админки — внутренняя (LAN) часть, гостям недоступна.
         app.Use(async (context, next) =>
         {
-            string p = context.Request.Path.Value ?? string.Empty;
+            string p = (context.Request.Path.Value ?? string.Empty).TrimEnd('/');
             bool isAdmin = p.Equals("/guestmenu-settings", StringComparison.OrdinalIgnoreCase)
+                || p.StartsWith("/guestmenu-settings/", StringComparison.OrdinalIgnoreCase)
+                || p.StartsWith("/api/restaurant/guestmenuconfig/", StringComparison.OrdinalIgnoreCase)
+                || p.StartsWith("/api/restaurant/guestmenulogo/", StringComparison.OrdinalIgnoreCase)
                 || p.Equals("/guestmenu-settings.html", StringComparison.OrdinalIgnoreCase)
                 || p.Equals("/guestmenu-settings.js", StringComparison.OrdinalIgnoreCase)
                 || p.Equals("/api/restaurant/guestmenuconfig", StringComparison.OrdinalIgnoreCase)
