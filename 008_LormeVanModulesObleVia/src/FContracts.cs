@@ -323,6 +323,7 @@ namespace LormeVan.Modules.ObleVia
             dgvDocs.Enabled = false;
 
             currentDoc = new Documents();
+            curOrganization = null;
             // The tag holds the boxed value of the type's "ID" column, and unboxing with (int)
             // only works when that column really is Int32. A long or decimal column would throw
             // InvalidCastException here.
@@ -343,6 +344,15 @@ namespace LormeVan.Modules.ObleVia
             if (currentDoc != null && currentDoc.ID != 0)
             {
                 currentDoc.DocumentsDetails = MethodsContracts.GetListDocsDetails(currentDoc.ID);
+                Documents stored = MethodsContracts.GetListDocs(currentDoc.PartnerID).FirstOrDefault(d => d.ID == currentDoc.ID);
+                if (stored != null)
+                {
+                    currentDoc.OrganizationID = stored.OrganizationID;
+                    currentDoc.DocNumber = stored.DocNumber;
+                    currentDoc.DocStartDate = stored.DocStartDate;
+                    currentDoc.DocEndDate = stored.DocEndDate;
+                    currentDoc.DocCreatedDate = stored.DocCreatedDate;
+                }
             }
             ExitEditMode();
         }
@@ -606,6 +616,7 @@ namespace LormeVan.Modules.ObleVia
             // The report is rendered into this control, which is then placed in pnlPrint instead
             // of opening a separate preview window.
             report.Preview = previewControl;
+            previewControl.Tag = report;
 
             if (isDesigne)
             {
@@ -617,6 +628,12 @@ namespace LormeVan.Modules.ObleVia
                 tlpMain.SetColumn(pnlPrint, 1);
                 // The previous preview control is removed first, so the panel only ever shows the
                 // latest report.
+                foreach (Control old in pnlPrint.Controls.Cast<Control>().ToList())
+                {
+                    IDisposable oldReport = old.Tag as IDisposable;
+                    old.Dispose();
+                    oldReport?.Dispose();
+                }
                 pnlPrint.Controls.Clear();
                 pnlPrint.Controls.Add(previewControl);
                 if (isShowPrint) tcMain.SelectedTab = tpPrint;
