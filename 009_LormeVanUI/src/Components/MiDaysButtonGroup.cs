@@ -82,6 +82,7 @@ namespace LormeVan.UI.Components
             // Clears the designer's placeholder caption. It has to run after InitializeComponent,
             // which sets it.
             this.lblMain.Text = string.Empty;
+            this.Disposed += (s, e) => { if (this.opData != null) this.opData.VisibleGroup -= new OperationData.VisibleHandler(this.Button_Visible); };
             if (this.opData != null)
             {
                 this.opData.VisibleGroup += new OperationData.VisibleHandler(this.Button_Visible);                
@@ -136,6 +137,10 @@ namespace LormeVan.UI.Components
 
         public void DisposeAll()
         {
+            if (this.opData != null)
+                this.opData.VisibleGroup -= new OperationData.VisibleHandler(this.Button_Visible);
+            while (this.Controls.Count > 0)
+                this.Controls[0].Dispose();
             this.Controls.Clear();
         }
         
