@@ -381,6 +381,7 @@ namespace LormeVan.UI.Components
         {
             // Only Apply copies the edited date and time back to selectedDate. Close leaves it
             // unchanged.
+            ChangeDate();
             selectedDate = currentDate;
             CloseTlp(DialogResult.OK);
         }
