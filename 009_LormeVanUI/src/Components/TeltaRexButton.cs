@@ -162,6 +162,7 @@ namespace LormeVan.UI.Components
                 // Only tiles built with a non-null opData react to group changes, so
                 // Button_Visible can rely on opData.
                 this.opData.VisibleGroup += new OperationData.VisibleHandler(Button_Visible);
+                this.Disposed += (s, e) => this.opData.VisibleGroup -= new OperationData.VisibleHandler(Button_Visible);
             }
         }
 
@@ -343,6 +344,8 @@ namespace LormeVan.UI.Components
 
         public void DisposeAll()
         {
+            while (this.Controls.Count > 0)
+                this.Controls[0].Dispose();
             this.Controls.Clear();
         }
     }
