@@ -129,6 +129,8 @@ namespace LormeVan.UI.Components
 
         public void DisposeAll()
         {
+            foreach (Control c in Controls.Cast<Control>().ToList())
+                c.Dispose();
             Controls.Clear();
         }
 
@@ -150,6 +152,8 @@ namespace LormeVan.UI.Components
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && opData != null)
+                opData.VisibleGroup -= new OperationData.VisibleHandler(Button_Visible);
             if (disposing && components != null)
                 components.Dispose();
             base.Dispose(disposing);
