@@ -184,6 +184,10 @@ namespace LormeVan.UI.Components
 
         public void DisposeAll()
         {
+            while (Controls.Count > 0)
+            {
+                Controls[0].Dispose();
+            }
             Controls.Clear();
         }
     }

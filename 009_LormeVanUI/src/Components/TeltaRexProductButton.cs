@@ -172,7 +172,10 @@ namespace LormeVan.UI.Components
             // changes, so a tile made without OperationData never hides itself.
             this.lblMain.Text = string.Empty;
             if (this.opData != null)
+            {
                 this.opData.VisibleGroup += Button_Visible;
+                this.Disposed += (s, e) => this.opData.VisibleGroup -= Button_Visible;
+            }
         }
 
         public TeltaRexProductButton()
@@ -362,6 +365,8 @@ namespace LormeVan.UI.Components
 
         public void DisposeAll()
         {
+            while (this.Controls.Count > 0)
+                this.Controls[0].Dispose();
             this.Controls.Clear();
         }
     }
