@@ -81,13 +81,7 @@ namespace UI.Tests
             using (var dialogs = new Dialogs().On("", task => Dialogs.All(task).OfType<Button>().First().PerformClick()))
             using (var form = new FMinQuantityChanged())
             {
-                form.Show();
-                Application.DoEvents();
-                Dialogs.Field<ComboBox>(form, "cbObjects").SelectedValue = store.ID;
-                Dialogs.Invoke(form, "btnApply_Click", null, EventArgs.Empty);
-                var grid = Dialogs.Field<DataGridView>(form, "dgvMain");
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((MinQuantity)r.DataBoundItem).GoodID == good.ID);
-                Dialogs.Type(row.Cells["colMinQuantity"], "10");
+                TypeMinimum(form, store, good, "10");
                 Dialogs.Invoke(form, "btnOK_Click", null, EventArgs.Empty);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -118,6 +112,25 @@ namespace UI.Tests
                 cmd.Parameters.AddWithValue("good", good.ID);
                 Assert.Equal(7m, Convert.ToDecimal(cmd.ExecuteScalar()));
             }
+        }
+
+        /// <summary>FMinQuantityChanged: a minimum typed, then «Показать» again; the save question is answered «Сохранить» and the minimum is kept.</summary>
+        [Fact]
+        public void MinimumQuantityTypedKeptWhenShownAgain()
+        {
+            var store = new Object_v3 { DisplayName = "Склад на Луговой", Status = 1 };
+            var good = new Good_v3 { DisplayName = "Кефир 1 л" };
+            Assert.True(store.Add() && good.Add());
+
+            using (var dialogs = new Dialogs().On("", task => Dialogs.All(task).OfType<Button>().First().PerformClick()))
+            using (var form = new FMinQuantityChanged())
+            {
+                TypeMinimum(form, store, good, "10");
+                Dialogs.Invoke(form, "btnApply_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            ControlQuantity.GetAllQuantityControl(store.ID, out List<ControlQuantity> minimums);
+            Assert.Equal(10m, minimums.SingleOrDefault(m => m.GoodID == good.ID)?.Quantity);
         }
 
         /// <summary>F9 in FAutoRequest orders by the method chosen in its box: by supplier, only the goods bought from that supplier.</summary>
@@ -225,6 +238,17 @@ namespace UI.Tests
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         /// <summary>Posts a one-line document on the store, as the documents form saves it.</summary>
+        /// <summary>Shows FMinQuantityChanged's minimums of the store with «Показать» and types one for the good.</summary>
+        private static void TypeMinimum(FMinQuantityChanged form, Object_v3 store, Good_v3 good, string minimum)
+        {
+            form.Show();
+            Application.DoEvents();
+            Dialogs.Field<ComboBox>(form, "cbObjects").SelectedValue = store.ID;
+            Dialogs.Invoke(form, "btnApply_Click", null, EventArgs.Empty);
+            var grid = Dialogs.Field<DataGridView>(form, "dgvMain");
+            Dialogs.Type(grid.Rows.Cast<DataGridViewRow>().Single(r => ((MinQuantity)r.DataBoundItem).GoodID == good.ID).Cells["colMinQuantity"], minimum);
+        }
+
         private static void Book(ECodeOperationType type, Object_v3 store, Partner_v3 partner, Good_v3 good, decimal quantity)
         {
             var helper = new OperationHelper().Init(type, new OperationData { TypeOperation = (int)type, Object = store, Partner = partner, CurrentDocDate = DateTime.Now.AddMinutes(-1) });

@@ -24,6 +24,7 @@ namespace LormeVan.UI.DialogForms
         private List<BusinesLogic.MinQuantity> quantities = new List<BusinesLogic.MinQuantity>();
         private List<BusinesLogic.MinQuantity> filteredQuantities = new List<BusinesLogic.MinQuantity>();
         private string groupsID = string.Empty;
+        private int loadedObjectId;
 
         private StockHighlightFilter stockFilter = StockHighlightFilter.All;
         private string sortProperty;
@@ -193,6 +194,10 @@ namespace LormeVan.UI.DialogForms
             {
                 return;
             }
+            if (!EnsureNoUnsavedChanges())
+            {
+                return;
+            }
 
             // Loading replaces the whole in-memory list for the chosen object, or for all objects
             // when 0 is selected.
@@ -201,6 +206,7 @@ namespace LormeVan.UI.DialogForms
             {
                 UpdateObjectColumnVisibility();
                 MinQuantity.GetAllMinQuantities(out quantities, SelectedObjectId);
+                loadedObjectId = SelectedObjectId;
                 ApplyFilters();
             }
             finally
@@ -282,6 +288,7 @@ namespace LormeVan.UI.DialogForms
             // Layout is suspended only around rebinding, so the grid lays out once for the new
             // list.
             bsQuantities.DataSource = filteredQuantities;
+            bsQuantities.ResetBindings(false);
             dgvMain.ResumeLayout();
 
             UpdateRowCount();
@@ -949,7 +956,7 @@ namespace LormeVan.UI.DialogForms
                 case RowScope.AllOnObject:
                     // "All on object" requires a specific object. Under "all objects" the loaded
                     // list would mix several objects.
-                    if (SelectedObjectId <= 0)
+                    if (loadedObjectId <= 0)
                     {
                         MessageExtra.ShowWarning(this, Lang.Внимание, "Выберите объект", "Вариант «Все с текущего объекта» доступен только при выбранном конкретном объекте.");
                         return false;
@@ -1064,7 +1071,7 @@ namespace LormeVan.UI.DialogForms
                 return;
             }
             // The source must be one object. Copying from the "all" view is refused.
-            if (SelectedObjectId <= 0)
+            if (loadedObjectId <= 0)
             {
                 MessageExtra.ShowWarning(this, Lang.Внимание, "Выберите объект", "Копирование выполняется с текущего выбранного объекта. Выберите объект и нажмите «Показать».");
                 return;
@@ -1073,7 +1080,7 @@ namespace LormeVan.UI.DialogForms
             {
                 return;
             }
-            if (!TryAskRowScope("Копировать минимальные количества", "С объекта «" + ((BusinesLogic.Object_v3)cbObjects.SelectedItem)?.DisplayName + "». Какие строки копировать?", true, out RowScope scope))
+            if (!TryAskRowScope("Копировать минимальные количества", "С объекта «" + TeltaRexData.Objects.FirstOrDefault(o => o.ID == loadedObjectId)?.DisplayName + "». Какие строки копировать?", true, out RowScope scope))
             {
                 return;
             }
@@ -1087,7 +1094,7 @@ namespace LormeVan.UI.DialogForms
                 return;
             }
             // An object cannot be copied onto itself.
-            if (destObject.ID == SelectedObjectId)
+            if (destObject.ID == loadedObjectId)
             {
                 MessageExtra.ShowWarning(this, Lang.Внимание, "Объекты совпадают", "Выберите другой объект-приёмник.");
                 return;
