@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Krypton.Toolkit;
@@ -124,7 +125,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
 			if (loginEmpty && passwordEmpty)
 			{
 				tbLogin.Text = "admin";
-				tbPassword.Text = "Placeholder01";
+				tbPassword.Text = GeneratePassword();
 			}
 			else if (loginEmpty || passwordEmpty)
 			{
@@ -141,6 +142,21 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
 			var process = RunAtol($"add {QuoteArgument(tbLogin.Text)} {QuoteArgument(tbPassword.Text)}");
 			if (!string.IsNullOrWhiteSpace(process))
 				AppLogs.ShowInfo("AtolWeb добавление пользователя:\n" + process);
+		}
+
+		private static string GeneratePassword()
+		{
+			var sets = new[] { "ABCDEFGHJKLMNPQRSTUVWXYZ", "abcdefghijkmnopqrstuvwxyz", "23456789" };
+			var bytes = new byte[12];
+			using (var rng = RandomNumberGenerator.Create())
+				rng.GetBytes(bytes);
+			var sb = new StringBuilder();
+			for (var i = 0; i < bytes.Length; i++)
+			{
+				var set = sets[i % sets.Length];
+				sb.Append(set[bytes[i] % set.Length]);
+			}
+			return sb.ToString();
 		}
 
 		/// <summary>
