@@ -351,7 +351,7 @@ namespace LormeVan.UI
             // 
             this.kbRemoveRange.Values.DropDownArrowColor = System.Drawing.Color.Empty;
             this.kbRemoveRange.Values.Image = (System.Drawing.Image)resources.GetObject("kbRemoveRange.Values.Image");
-            this.kbRemoveRange.Values.Text = "Закрыть";
+            this.kbRemoveRange.Values.Text = "Удалить";
             this.kbRemoveRange.Click += new System.EventHandler(this.kbRemoveRange_Click);
             // 
             // dgvRanges
