@@ -291,7 +291,8 @@ namespace LormeVan.UI
         {
             using (FCalendar fCalendar = new FCalendar(TeltaRexCalendar.ETypeCalendar.Calendar))
             {
-                fCalendar.ShowDialog(this);
+                if (fCalendar.ShowDialog(this) != DialogResult.OK)
+                    return;
                 warrantyDate = fCalendar.selectedDate;
 
                 btnToday.Text = warrantyDate.Date == DateTime.Now.Date ?
