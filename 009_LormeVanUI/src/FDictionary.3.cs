@@ -259,10 +259,11 @@ namespace LormeVan.UI
             {
                 pbPreview.Image.Dispose();
                 pbPreview.Image = null;
+                pbPreview.Tag = null;
             }
 
             // The old picture is disposed before this check, so collapsing either panel still
-            // frees it. Tag is left unchanged here.
+            // frees it. Tag is cleared together with it.
             if (khgDataInfo.Collapsed || khgImage.Collapsed) return;
 
             // Under TypeData 2 the current item must be a Good_v3 or null; any other type makes
@@ -537,7 +538,8 @@ namespace LormeVan.UI
             {
                 // Renaming depends on tvDictionary.LabelEdit, which LockElementMenu ties to the
                 // change right for goods and partners.
-                tvDictionary.SelectedNode.BeginEdit();
+                if (tvDictionary.LabelEdit && tvDictionary.SelectedNode != null)
+                    tvDictionary.SelectedNode.BeginEdit();
             }
             else if (e.KeyCode == Keys.Delete)
             {
