@@ -518,10 +518,9 @@ namespace LormeVan.UI
 				// Stays false whenever the delayed check skips filtering. It becomes true only
 				// after TextBoxSearch_v2 completes.
 				this.IsFinishFilter = false;
-				if (await Task.Run(()=> {
-						System.Threading.Thread.Sleep(1000);
-						return this.ktbSearch.Text.Length != sender.ToString().Length || this.ktbSearch.Text != sender.ToString();
-					}))
+				string text = this.ktbSearch.Text;
+				await Task.Run(() => System.Threading.Thread.Sleep(1000));
+				if (this.ktbSearch.Text != text)
 				{
 					return;
 				}
