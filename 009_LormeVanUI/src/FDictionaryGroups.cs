@@ -69,6 +69,9 @@ namespace LormeVan.UI
                 }
 
                 DictionaryGroups.FillTreeView(tvGroups, tags, Groups);
+
+                if (isOneGroup)
+                    tvGroups.CheckBoxes = false;
             }
             else
             {
