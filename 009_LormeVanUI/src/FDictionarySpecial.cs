@@ -246,6 +246,8 @@ namespace LormeVan.UI
                     }
                 }
             }
+
+            FilterBuilder(0, filter);
         }
         #endregion
 
@@ -274,7 +276,7 @@ namespace LormeVan.UI
 
                 if (SearchText != "")
                 {
-                    FilterName = string.Format("{0} AND ({1})", FilterName, SearchText);
+                    FilterName = FilterName == "" ? string.Format("({0})", SearchText) : string.Format("{0} AND ({1})", FilterName, SearchText);
                 }
                 else
                 {
@@ -307,7 +309,7 @@ namespace LormeVan.UI
                 return;
             }
 
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && !isSelect && !tbSearch.Focused)
             {
                 RemoveRecord();
                 return;
