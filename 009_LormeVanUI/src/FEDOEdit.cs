@@ -137,8 +137,14 @@ namespace LormeVan.UI
             device.Name = string.IsNullOrWhiteSpace(ktbDisplayName.Text) ? "ЭДО" : ktbDisplayName.Text;
             device.Sert = tbSertifikat.Text;
             device.ObjectID = (int)cbObjects.SelectedValue;
-            device.VatGroupID = ((VAT)cbVatGroups.SelectedItem).ID;
-            device.TaxSystem = ((ItemType)cbTaxSystem.SelectedItem).ID;
+            if (cbVatGroups.SelectedItem is VAT vat)
+            {
+                device.VatGroupID = vat.ID;
+            }
+            if (cbTaxSystem.SelectedItem is ItemType taxType)
+            {
+                device.TaxSystem = taxType.ID;
+            }
 
             device.MarkType = ConvertString.ToInt(((ItemType)cbMarkType.SelectedItem).Value);
             device.Driver = (int)cbEDOProvider.SelectedValue;
