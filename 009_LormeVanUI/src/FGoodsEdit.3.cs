@@ -197,8 +197,11 @@ namespace LormeVan.UI
                 {
                     // The old bitmap is released before the new one replaces it, so switching rows
                     // does not pile up undisposed images.
-                    ClearPictureBoxImage(pbImageAttribute);
-                    pbImageAttribute.Image = new Bitmap(ms);
+                    using (Bitmap loaded = new Bitmap(ms))
+                    {
+                        ClearPictureBoxImage(pbImageAttribute);
+                        pbImageAttribute.Image = new Bitmap(loaded);
+                    }
                 }
             }
             else
