@@ -294,7 +294,8 @@ namespace LormeVan.UI
 				// The text of the code field is used as the barcode to look up. Focus moves to the
 				// name so the result can be checked there.
 				await GetDataGood(ktbCode.Text).ContinueWith(
-					result => SetDataBarodeService(result.Result, ktbCode.Text));
+					result => SetDataBarodeService(result.Result, ktbCode.Text),
+					TaskScheduler.FromCurrentSynchronizationContext());
 			}
 		}
 
