@@ -589,8 +589,8 @@ namespace LormeVan.UI
             if (typeChange != TypesChanges.Change)
                 return;
 
-            // The binding source's current item is taken as the row being deleted.
-            GoodAttribute_v3 attr = (GoodAttribute_v3)bsAttributes.Current;
+            // The deleted row's bound item is taken as the attribute being deleted.
+            GoodAttribute_v3 attr = (GoodAttribute_v3)e.Row.DataBoundItem;
 
             if (attr.ID == 0)
                 return;
