@@ -699,6 +699,7 @@ namespace LormeVan.UI
                                 break;
                             }
                         case "bsaPreparingBarcode":
+                        case "bsaPreparingWeight":
                         case "bsaBarcodeDown":
                             {
                                 good.UpdateBarcodeMain(id);
@@ -878,6 +879,10 @@ namespace LormeVan.UI
                 if (good.Analogs.FirstOrDefault(a => a.AnalogID == analog.ID) != null)
                 {
                     AppLogs.MessageLog(Lang.ВыбранныйТоварУжеЯвляетсяАналогомДляТекущегоТовара, ELogStatus.Warning, true);
+                    return false;
+                }
+                if (model == null)
+                {
                     return false;
                 }
                 model.AnalogID = analog.ID;
