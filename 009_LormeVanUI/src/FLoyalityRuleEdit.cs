@@ -461,6 +461,14 @@ namespace LormeVan.UI
                             return;
                         }
 
+                        // Actions are flat: they always go in at top level under their own root.
+                        var branch = ((ItemSimple)e.ClickedItem.Tag).Name;
+                        if (branch == "tnAction" || branch == "tnItemAction")
+                        {
+                            tvMain.SelectedNode = tvMain.Nodes[branch == "tnAction" ? 2 : 3];
+                            break;
+                        }
+
                         parentRule = (ConditionNode)tvMain.SelectedNode.Tag;
                         // if level 2 or greater
                         if (tvMain.SelectedNode.Level >= 2)

@@ -101,11 +101,7 @@ namespace UI.Tests
             Assert.True(good.Add());
             TeltaRexData.LoadGoods();
 
-            using (var dialogs = new Dialogs().On("FCheckPrice", value =>
-            {
-                Dialogs.Field<Control>(value, "tbValue").Text = "15";
-                Dialogs.Invoke(value, "btnOK_Click", null, EventArgs.Empty);
-            }))
+            using (var dialogs = AnswerValue15())
             using (var form = new FLoyalityRuleEdit())
             {
                 form.Show();
@@ -235,6 +231,38 @@ namespace UI.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
         }
+
+        /// <summary>FLoyalityRuleEdit: an item action added while another is selected goes in beside it, and the selected one keeps its type.</summary>
+        [Fact]
+        public void LoyaltyRuleActionAddedBesideSelectedAction()
+        {
+            using (var dialogs = AnswerValue15())
+            using (var form = new FLoyalityRuleEdit())
+            {
+                form.Show();
+                Application.DoEvents();
+                var tree = Dialogs.Field<TreeView>(form, "tvMain");
+                var menu = Dialogs.Field<ContextMenuStrip>(form, "cmsAddNode");
+                tree.SelectedNode = tree.Nodes["tnItemAction"];
+                foreach (var type in new[] { ERuleTypes.ChangeDiscount, ERuleTypes.ChangePriceModifier })
+                {
+                    ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => ((ItemSimple)i.Tag).ID == (int)type);
+                    Dialogs.Invoke(form, "cmsAddNode_ItemClicked", menu, new ToolStripItemClickedEventArgs(item));
+                    // The action just added is selected.
+                    tree.SelectedNode = tree.Nodes["tnItemAction"].LastNode;
+                }
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(new[] { (int)ERuleTypes.ChangeDiscount, (int)ERuleTypes.ChangePriceModifier },
+                    tree.Nodes["tnItemAction"].Nodes.Cast<TreeNode>().Select(n => ((ConditionNode)n.Tag).TypeId).ToArray());
+            }
+        }
+
+        /// <summary>Dialogs that answer the value window FCheckPrice of a new action with 15.</summary>
+        private static Dialogs AnswerValue15() => new Dialogs().On("FCheckPrice", value =>
+        {
+            Dialogs.Field<Control>(value, "tbValue").Text = "15";
+            Dialogs.Invoke(value, "btnOK_Click", null, EventArgs.Empty);
+        });
 
         private static decimal DiscountOfSale()
         {
