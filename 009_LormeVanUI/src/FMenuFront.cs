@@ -656,7 +656,7 @@ namespace LormeVan.UI
                     listPrintDocuments = listPrintDocuments.Where(x => filterList.Contains(x.GUID));
                 }
             }
-            if (listPrintDocuments == null)
+            if (listPrintDocuments == null || !listPrintDocuments.Any())
             {
                 AppLogs.ShowInfo(Resources.Lang.ВозможноДокументПоУмолчаниюНеУстановленПроверьтеНастройкиПечати);
                 return;
@@ -681,6 +681,7 @@ namespace LormeVan.UI
                 }
 
                 template.GetPositionsBasePrint();
+                dataSource.Clear();
                 dataSource.Add(template);
 
                 rpt.Load(documentFilePath);
