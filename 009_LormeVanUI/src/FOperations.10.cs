@@ -76,7 +76,7 @@ namespace LormeVan.UI
                     ((Operation) bsSubOperation.Current).Quantity = (op.Quantity * (componentQuantity / 100));
                     ((Operation) bsSubOperation.Current).GoodTotal = op.Quantity * (componentQuantity / 100) * component.PriceIn;
                 }
-                sum += component.Quantity * component.PriceIn;
+                sum += (componentQuantity / 100) * component.PriceIn;
             }
             op.PriceIn = sum;
             op.VatIn = GlobalCommon.CalcVat(op.PriceIn, op.VatInGroup.VatValue);
@@ -84,7 +84,7 @@ namespace LormeVan.UI
 
         private void FillComponents(Operation op)
         {
-            if (op.Good?.ID == 0)
+            if (op.Good == null || op.Good.ID == 0)
                 return;
             op.Good.FillComponents();
 
