@@ -256,7 +256,7 @@ namespace LormeVan.UI
                 dgvOperation["PriceOut", rowIndex].ToolTipText = "";
             }
 
-            if (((Operation)bsOperations.Current).MinQuantity < ((Operation)bsOperations.Current).RealQuantity - ((Operation)bsOperations.Current).Quantity)
+            if (((Operation)bsOperations.Current).MinQuantity > ((Operation)bsOperations.Current).RealQuantity - ((Operation)bsOperations.Current).Quantity)
             {
                 dgvOperation["MinQuantity", rowIndex].Style.ForeColor = Color.Red;
                 dgvOperation["MinQuantity", rowIndex].ToolTipText = Lang.МеньшеМинимальногоКоличества;
@@ -440,7 +440,7 @@ namespace LormeVan.UI
 
                 // Goods that are not sold by weight must have a whole-number quantity. A
                 // fractional value reverts the edit.
-                if (!((Operation) bindingSource.Current).Good.IsWeight && value % 1 != 0)
+                if (((Operation) bindingSource.Current).Good?.IsWeight == false && value % 1 != 0)
                 {
                     bindingSource.CancelEdit();
                     return;
