@@ -266,6 +266,8 @@ namespace LormeVan.UI
             }
             catch (Exception ex)
             {
+                dgvOperation.Visible = true;
+                tsslStatus.Text = string.Empty;
                 AppLogs.MessageLog(ex, "Метод [FOperations.tsmiSelectedGoodsInFile]");
             }
         }
@@ -389,8 +391,22 @@ namespace LormeVan.UI
             }
         }
 
+        private DateTime checkedDateOperation;
+
+        private void dtpDateOperation_Enter(object sender, EventArgs e)
+        {
+            checkedDateOperation = kdtpDateOperation.Value;
+        }
+
         private void dtpDateOperation_Leave(object sender, EventArgs e)
         {
+            // A date left as it was on entering the field, such as one set back by the previous
+            // check, is not checked again.
+            if (kdtpDateOperation.Value == checkedDateOperation)
+            {
+                return;
+            }
+
             ChangeDateTimeOperations();
         }
 

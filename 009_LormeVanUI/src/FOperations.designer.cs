@@ -1679,6 +1679,7 @@ namespace LormeVan.UI
             this.kdtpDateOperation.StateCommon.Border.Draw = Krypton.Toolkit.InheritBool.False;
             this.kdtpDateOperation.TabIndex = 0;
             this.kdtpDateOperation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtpDateOperation_KeyDown);
+            this.kdtpDateOperation.Enter += new System.EventHandler(this.dtpDateOperation_Enter);
             this.kdtpDateOperation.Leave += new System.EventHandler(this.dtpDateOperation_Leave);
             // 
             // tAutoSave
