@@ -365,9 +365,9 @@ namespace LormeVan.UI
 
                 var v = CurrenciesExchange.GetRate(main.CodeISO, item.CodeISO);
 
-                // Only rates above 1 are saved, so a zero or failed result leaves the stored value
+                // Only positive rates are saved, so a zero or failed result leaves the stored value
                 // unchanged.
-                if (v > 1m)
+                if (v > 0m)
                 {
                     item.Value = v;
                     item.UpdateCurrency();
