@@ -370,7 +370,7 @@ namespace LormeVan.UI
                                 }
                                 if (item.GoodID == row.Good?.ID && item.AttributeID == row.AttributeID)
                                 {
-                                    ((Operation)bsCurrentOperation.Current).Quantity = item.Quantity;
+                                    row.Quantity = item.Quantity;
                                     break;
                                 }
                             }
