@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Diagnostics.Eventing.Reader;
 using System.Drawing;
 using System.IO.Ports;
+using System.Linq;
 using System.Transactions;
 using System.Windows.Forms;
 using System.Drawing.Printing;
@@ -92,6 +93,7 @@ namespace LormeVan.UI
                         // still carries the book value at the price side chosen by InventoryPrice.
                         op.TotalVAT = decimal.Zero;
                         op.GoodVatTotal = decimal.Zero;
+                        op.GoodAnotherTotal = decimal.Zero;
                         op.GoodAnotherTotal2 = CurrentSettings_v2.InventoryPrice == 0 ? GlobalCommon.GetTotalWithDiscount(op.PriceOut, 0, op.Quantity) : GlobalCommon.GetTotalWithDiscount(op.PriceIn, 0, op.Quantity);
                         op.GoodTotal = decimal.Zero;
                     }
@@ -594,14 +596,21 @@ namespace LormeVan.UI
             if (this.isApplyingOperationSearch || this.dgvOperation == null || this.dgvOperation.IsDisposed) return;
 
             this.isApplyingOperationSearch = true;
+            CurrencyManager cm = this.dgvOperation.DataSource != null && this.dgvOperation.BindingContext != null
+                ? this.dgvOperation.BindingContext[this.dgvOperation.DataSource, this.dgvOperation.DataMember] as CurrencyManager
+                : null;
             try
             {
                 string filter = (this.ktbSearch.Text ?? string.Empty).Trim();
                 bool hasFilter = filter.Length > 0;
 
                 // DataGridView refuses to hide the row holding the current cell, so the current
-                // cell is dropped before any row visibility changes.
+                // cell is dropped before any row visibility changes. It refuses the row at the
+                // binding's position too, so the position moves to the first row the filter keeps.
                 this.dgvOperation.CurrentCell = null;
+                DataGridViewRow kept = hasFilter ? this.dgvOperation.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => !r.IsNewRow && OperationRowMatchesSearch(r, filter)) : null;
+                if (cm != null && kept != null)
+                    cm.Position = kept.Index;
 
                 foreach (DataGridViewRow row in this.dgvOperation.Rows)
                 {
@@ -618,7 +627,7 @@ namespace LormeVan.UI
                         continue;
                     }
 
-                    row.Visible = OperationRowMatchesSearch(row, filter);
+                    row.Visible = OperationRowMatchesSearch(row, filter) || row.Index == cm?.Position;
                 }
             }
             finally

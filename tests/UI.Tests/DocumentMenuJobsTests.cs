@@ -99,7 +99,7 @@ namespace UI.Tests
             }
         }
 
-        /// <summary>Документы → Инвентаризация: the store typed, two goods typed into the grid with the counted quantities; posted with F9 without a partner or payment, the stock is what was counted. With no lines posting is refused.</summary>
+        /// <summary>Документы → Инвентаризация: the store typed, two goods typed into the grid with the counted quantities, and a search for one shows only its line; posted with F9 without a partner or payment, the stock is what was counted. With no lines posting is refused.</summary>
         [Fact]
         public void InventoryPostsCountedStock()
         {
@@ -114,6 +114,17 @@ namespace UI.Tests
                 Press(form, Keys.F9);
                 Assert.Equal(LormeVan.Resources.Lang.НетДанныхВОперацииИлиКоличестваНулевыеНеВозможноПровестиДокумент, Dialogs.Field<Krypton.Toolkit.KryptonButton>(form, "kbSaveApply").ToolTipValues.Description);
                 TypeLines(form, "Quantity", (bread, "7"), (milk, "9"));
+                // With the first line clicked, a search for the second good leaves only its line shown; an empty one shows both.
+                var rows = Dialogs.Field<DataGridView>(form, "dgvOperation");
+                Dialogs.MouseClick(rows, rows.GetCellDisplayRectangle(rows.Columns["DisplayName"].Index, 0, false), MouseButtons.Left);
+                Application.DoEvents();
+                var search = Dialogs.Field<Control>(form, "ktbSearch");
+                search.Text = "Молоко";
+                Dialogs.Invoke(form, "KtbSearch_KeyDown", search, new KeyEventArgs(Keys.Enter));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(new object[] { milk.DisplayName }, rows.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["DisplayName"].Value).ToArray());
+                search.Text = "";
+                Dialogs.Invoke(form, "KtbSearch_KeyDown", search, new KeyEventArgs(Keys.Enter));
                 Press(form, Keys.F9);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.Empty(dialogs.Messages);
