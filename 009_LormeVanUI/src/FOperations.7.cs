@@ -116,7 +116,7 @@ namespace LormeVan.UI
                                     Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", 0);
                                             if (op.Good.TypeID == 2)
                                             {
-                                                Price_v3.ChangePrice(op.Good.ID, priceIn, opData.PriceGroupID, -1, "", op.Attribute.ID);
+                                                Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", op.Attribute.ID);
                                             }
                                             else if (op.Good.TypeID == 1 || op.Good.TypeID == 5)
                                             {
