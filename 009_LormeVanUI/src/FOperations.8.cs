@@ -481,7 +481,7 @@ namespace LormeVan.UI
             isSaveClick = false;
 
             if (dgvOperation.IsCurrentCellDirty)
-                dgvOperation.CancelEdit();
+                dgvOperation.CommitEdit(DataGridViewDataErrorContexts.Commit);
 
             // Turning IsAutoSave off makes SaveNotApplyAsync return false while the manual save
             // runs. Every exit path turns it back on.

@@ -58,7 +58,7 @@ namespace LormeVan.UI
             }
 
             //Обновление остатков
-            if (opData.TypeOperation == (int)ECodeOperationType.Inventory && kdtpDateOperation.Value.Date == DateTime.Now.Date)
+            if (opData.TypeOperation == (int)ECodeOperationType.Inventory && kdtpDateOperation.Value.Date == DateTime.Now.Date && opData.Object != null)
             {
                 isNeedUpdateQuantity = true;
 
@@ -218,10 +218,10 @@ namespace LormeVan.UI
             else
                 isSaveApplyClick = false;
 
-            // An unfinished cell edit is discarded, so the check does not read half-typed input.
+            // An unfinished cell edit is committed, so the check reads the last typed value.
             if (dgvOperation.IsCurrentCellDirty)
             {
-                dgvOperation.CancelEdit();
+                dgvOperation.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
 
             IsAutoSave  = false;
@@ -387,11 +387,11 @@ namespace LormeVan.UI
             }
 
             // Goods whose group is in this comma-separated setting get no discount. The group is
-            // read from the current row of the goods table, not from op, and matched as exact
+            // read from op and matched as exact
             // text, so "3, 5" does not match group 5.
             foreach (string s in CurrentSettings_v2.GoodsGroupsChangePrice.Split(','))
             {
-                if (s == ((Operation)bsCurrentOperation.Current).GroupID.ToString())
+                if (s == op.GroupID.ToString())
                 {
                     return decimal.Zero;
                 }
