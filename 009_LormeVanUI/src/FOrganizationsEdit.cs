@@ -792,7 +792,7 @@ namespace LormeVan.UI
 		private bool CheckDataSave()
 		{
 			// Every check sits inside the loop and runs once per organization. With an empty
-			// collection none runs and the method returns true. Only failures that set ok to false
+			// collection the checks run once against this organization itself. Only failures that set ok to false
 			// block the save: missing code or names, an INN failing IsValidINN, a TaxNumber not 9
 			// long, a duplicate unique code, token or bank account, and a wrong BIC or SWIFT
 			// length. A duplicate name, print name, INN or TaxNumber, and any email problem, only
@@ -800,7 +800,7 @@ namespace LormeVan.UI
 			// focus.
 			bool ok = true;
 			string pattern = @"^(?("")(""[^""]+?""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9]{2,17}))$";
-			foreach (Organization_v3 o in TeltaRexData.Organizations)
+			foreach (Organization_v3 o in TeltaRexData.Organizations.DefaultIfEmpty(organization))
 			{
 				// Если код дублируется либо не указан
 				if (organization.ID != o.ID && o.Code == tbCode.Text || string.IsNullOrWhiteSpace(tbCode.Text))
@@ -1108,6 +1108,8 @@ namespace LormeVan.UI
 		private void dgvContacts_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
 		{
 			OrganizationContact contact = (OrganizationContact)bsContacts[e.Row.Index];
+			if (contact != null && contact.ID == 0)
+				organization.Contacts.Remove(contact);
 			// Если в строка пуста - ничего не нужно
 			if (contact == null || contact.ID == 0)
 				return;
@@ -1119,6 +1121,8 @@ namespace LormeVan.UI
 		private void dgvPropery_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
 		{
 			OrganizationProperty property = (OrganizationProperty)bsProperties[e.Row.Index];
+			if (property != null && property.ID == 0)
+				organization.Properties.Remove(property);
 			// Если в строка пуста - ничего не нужно
 			if (property == null || property.ID == 0)
 				return;
