@@ -492,6 +492,7 @@ namespace LormeVan.UI
                             return;
                     }
 
+                    d = GetPosDevice();
                     if (OplatiBy.GetTocken(d, out string tockenComment))
                     {
                         // A blank token comment keeps the previous DeviceID. The new value reaches
