@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
@@ -452,8 +453,8 @@ namespace LormeVan.UI
 
         /// <summary>
         /// Runs once before saving. Returns false if any blocking rule fails. Every check runs
-        /// again for each partner in the list, so when Partners is empty nothing is checked and the
-        /// result is true. When several checks fail, the last one to run decides the selected page
+        /// again for each partner in the list. When Partners is empty, the checks run once against
+        /// the edited partner itself. When several checks fail, the last one to run decides the selected page
         /// and focus.
         /// </summary>
         private bool CheckDataSave()
@@ -464,7 +465,7 @@ namespace LormeVan.UI
               @"^(?("")(""[^""]+?""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))"
               + @"(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9]{2,17}))$";
 
-            foreach (Partner_v3 item in TeltaRexData.Partners)
+            foreach (Partner_v3 item in TeltaRexData.Partners.Cast<Partner_v3>().DefaultIfEmpty(partner))
             {
                 // A duplicate code is replaced with GetMaxCode() and compared again with the same
                 // partner. Saving fails only if the new code still matches it.
