@@ -39,6 +39,8 @@ namespace LormeVan.UI
         private void dgvContacts_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             var contact = (PartnerContact)bsContacts[e.Row.Index];
+            if (contact != null && contact.ID == 0)
+                partner.Contacts.Remove(contact);
             if (contact == null || contact.ID == 0)
                 return;
             partner.Contacts.FirstOrDefault(c => c.ID == contact.ID).ChangedType = ListChangedType.ItemDeleted;
@@ -51,7 +53,10 @@ namespace LormeVan.UI
 
             var selectDocuments = partner.GetPartnerDoc(dateStart, dateEnd, dtpStart.Checked, dtpEnd.Checked);
             if (selectDocuments == null || selectDocuments.Count == 0)
+            {
+                dgvPartnerDocs.DataSource = null;
                 return;
+            }
 
             var bindSourse = new BindingSource();
             bindSourse.DataSource = selectDocuments;
