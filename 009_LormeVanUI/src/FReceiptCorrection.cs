@@ -219,6 +219,7 @@ namespace LormeVan.UI
         private bool paperReady;
         private bool uiLock;
         private bool rebuildQueued;
+        private bool printDone;
 
         public FReceiptCorrection(LormeVan.BusinesLogic.Document _selectedDocument)
         {
@@ -571,7 +572,7 @@ namespace LormeVan.UI
         {
             kbBack.Visible = step != WizardStep.Data;
             kbPay.Values.Text = step == WizardStep.Pay ? "Напечатать" : "Далее";
-            kbPay.Enabled = true;
+            kbPay.Enabled = step != WizardStep.Pay || !printDone;
 
             chkSno.Visible = IsFix();
             bool data = step == WizardStep.Data;
@@ -1376,6 +1377,7 @@ namespace LormeVan.UI
                         }
 
                         printed = true;
+                        printDone = true;
                         if (piece.Kind != PieceKind.Cancel)
                         {
                             doneRight = true;

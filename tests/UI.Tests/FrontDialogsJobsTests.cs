@@ -47,9 +47,17 @@ namespace UI.Tests
 
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                     Assert.Equal(new[] { "Чек коррекции напечатан." }, dialogs.Messages);
+
+                    // «Назад», «Далее» and «Напечатать» once more send no second correction receipt.
+                    var pay = Dialogs.Field<Button>(form, "kbPay");
+                    Dialogs.Field<Button>(form, "kbBack").PerformClick();
+                    pay.PerformClick();
+                    pay.PerformClick();
+                    Assert.Equal(new[] { "Чек коррекции напечатан." }, dialogs.Messages);
                 }
 
                 string printed = File.ReadAllText(StandInOutput.FileFor(printer.Name));
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(printed, "КОРРЕКЦИЯ САМОСТОЯТЕЛЬНО").Cast<System.Text.RegularExpressions.Match>());
                 Assert.Contains("КАССОВЫЙ ЧЕК / ПРИХОД / КОРРЕКЦИЯ САМОСТОЯТЕЛЬНО", printed);
                 Assert.Contains("Кофе зерновой", printed);
                 Assert.Contains("ИТОГ: 900.00", printed);
