@@ -178,7 +178,7 @@ namespace LormeVan.UI
             //phone
             else
             {
-                if (((MaskedTextBox)sender).Text.Length == 11)
+                if (!((MaskedTextBox)sender).MaskFull)
                 {
                     ((MaskedTextBox)sender).BackColor = Color.LightSalmon;
                 }
