@@ -355,6 +355,7 @@ namespace LormeVan.UI
                 case EModelScale.ScalesDriver:
                 case EModelScale.AtolSmartShell2:
                 case EModelScale.SmartR:
+                case EModelScale.OFD_Product_Hub:
                     // deviceId and printGroups are rebuilt only for these models. For the rest,
                     // printGroups keeps the value read in FDevicesEdit_Load.
                     deviceId = string.IsNullOrWhiteSpace(deviceId) ? "1" : deviceId;
