@@ -33,7 +33,11 @@ namespace LormeVan.UI
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The list must not be empty: the cast needs SelectedValue to hold an int ID.
+            // With an empty list SelectedValue is null and the selection is refused; otherwise it holds an int ID.
+            if (this.kcbData.SelectedValue == null)
+            {
+                return;
+            }
             this.selectedItem = (int)this.kcbData.SelectedValue;
             this.DialogResult = DialogResult.OK;
         }
