@@ -1184,6 +1184,7 @@ namespace LormeVan.UI
             tbMessage.Location = new Point(3, 75);
             tbMessage.MaxLength = MessageHardLimitCabinet;
             tbMessage.Multiline = true;
+            tbMessage.AcceptsReturn = true;
             tbMessage.Name = "tbMessage";
             tbMessage.ScrollBars = ScrollBars.Vertical;
             tbMessage.Size = new Size(646, 190);
