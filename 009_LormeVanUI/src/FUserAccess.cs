@@ -174,7 +174,10 @@ namespace LormeVan.UI
             filter = string.IsNullOrWhiteSpace(filter) ? string.Empty : filter.Trim();
             string lowerFilter = string.IsNullOrWhiteSpace(filter) ? string.Empty : filter.ToLower();
 
+            Control[] oldControls = tlpConfigurations.Controls.Cast<Control>().ToArray();
             tlpConfigurations.Controls.Clear();
+            foreach (Control oldControl in oldControls)
+                oldControl.Dispose();
             tlpConfigurations.RowCount = 1;
 
             if (!showUserRights)
