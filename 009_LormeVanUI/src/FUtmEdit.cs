@@ -148,6 +148,16 @@ namespace LormeVan.UI
                 AppLogs.ShowWarning(Lang.ОрганизацияНеВыбрана);
                 return;
             }
+            else if (cbVatGroups.SelectedItem is null)
+            {
+                AppLogs.ShowWarning("НДС не выбран.");
+                return;
+            }
+            else if (cbTaxSystem.SelectedItem is null)
+            {
+                AppLogs.ShowWarning("СНО не выбрана.");
+                return;
+            }
             else if (chbUseUTMSale.Checked && string.IsNullOrWhiteSpace(ktbFsrarId.Text))
             {
                 AppLogs.ShowWarning("ФСРАР ИД не заполнен.");
