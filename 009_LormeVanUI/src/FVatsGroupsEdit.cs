@@ -42,6 +42,7 @@ namespace LormeVan.UI
             // KeyPreview is set, so these keys reach the form even while a text box has focus.
             if (e.KeyCode == Keys.Escape)
             {
+                bsDSpecial.CancelEdit();
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
@@ -240,9 +241,9 @@ namespace LormeVan.UI
             foreach (DataRowView dataRow in bsDSpecial)
             {
                 // A duplicate or blank code is replaced by the code from GetMaxCode. The field
-                // turns red only if that code also clashes with this same row. The name check
-                // repeats for every row. With no rows, neither check runs and the method returns
-                // true.
+                // turns red only if that code also clashes with this same row. A code still blank
+                // after the loop, and a blank name, are flagged once the loop has run, even with
+                // no rows.
                 if ((vatGood.ID != (int)dataRow["ID"] && dataRow["Code"].ToString() == tbCode.Text) || string.IsNullOrWhiteSpace(tbCode.Text))
                 {
                     vatGood.GetMaxCode();
@@ -257,14 +258,22 @@ namespace LormeVan.UI
                         result = false;
                     }
                 }
+            }
 
-                if (string.IsNullOrWhiteSpace(tbDisplayName.Text))
-                {
-                    tbDisplayName.BackColor = Color.LightSalmon;
-                    ttVatsGroupsEdit.SetToolTip(tbDisplayName, Lang.ИмяНеУказано);
-                    tbDisplayName.Focus();
-                    result = false;
-                }
+            if (string.IsNullOrWhiteSpace(tbCode.Text))
+            {
+                tbCode.BackColor = Color.LightSalmon;
+                ttVatsGroupsEdit.SetToolTip(tbCode, Lang.КодДублируетсяИлиНеУказан);
+                tbCode.Focus();
+                result = false;
+            }
+
+            if (string.IsNullOrWhiteSpace(tbDisplayName.Text))
+            {
+                tbDisplayName.BackColor = Color.LightSalmon;
+                ttVatsGroupsEdit.SetToolTip(tbDisplayName, Lang.ИмяНеУказано);
+                tbDisplayName.Focus();
+                result = false;
             }
 
             return result;
