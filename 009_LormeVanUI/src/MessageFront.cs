@@ -96,6 +96,11 @@ namespace LormeVan.UI
                 {
                     Action action = new Action(() =>
                     {
+                        if (fMessageBox != null)
+                        {
+                            opData.SetResponse(message, EResponseCodeDevice.DialogOpen);
+                            return;
+                        }
                         // When WindowStateShop is false, the backdrop is inset from the host
                         // window's outer edges. For example, a 1024x768 host at (100, 50) gives a
                         // 1006x726 backdrop at (109, 82).
