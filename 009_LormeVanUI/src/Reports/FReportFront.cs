@@ -528,6 +528,7 @@ namespace LormeVan.UI.Reports
         /// </summary>
         private void btnShowSize_Click(object sender, EventArgs e)
         {
+            if (fsrep == null) return;
             fsrep.Preview = null;
             pvcControl.Clear();
             var device = DevicesRegistry.OfTypeActive<PrinterDevice>().FirstOrDefault(d => d.IsPrintReport);
@@ -550,6 +551,7 @@ namespace LormeVan.UI.Reports
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            if (fsrep == null) return;
             var devicePrint = DevicesRegistry.OfTypeActive<PrinterDevice>().FirstOrDefault(d => d.IsPrintReport);
             if (devicePrint == null)
             {
@@ -721,6 +723,7 @@ namespace LormeVan.UI.Reports
         /// </summary>
         private void btnShowDesign_Click(object sender, EventArgs e)
         {
+            if (fsrep == null) return;
             fsrep.PrintSettings.ShowDialog = true;
             fsrep.SetParameterValue(@"PaperWidth", 57);
             fsrep.PrintSettings.PrintOnSheetWidth = 57;
