@@ -311,7 +311,10 @@ namespace LormeVan.UI.Reports
                 pnlReport.SuspendLayout();
                 // Only one preview lives in the panel at a time. The hot-key methods rely on this
                 // when they take the first one found.
+                var oldControls = pnlReport.Controls.Cast<Control>().ToArray();
                 pnlReport.Controls.Clear();
+                foreach (var oldControl in oldControls)
+                    oldControl.Dispose();
                 pnlReport.Controls.Add(freport);
                 pnlReport.ResumeLayout();
             }
