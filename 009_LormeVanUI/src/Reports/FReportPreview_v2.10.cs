@@ -123,14 +123,14 @@ namespace LormeVan.UI.Reports
         public static string ReplaceWholeWord_Words(this string original, string wordToFind, string replacement, RegexOptions regexOptions = RegexOptions.None)
         {
             var replaces = new List<string>();
-            var strand = original.ToLower().TrimStart(' ').StartsWith("and") ? "and" : (original.TrimStart(' ').StartsWith("or") ? "or" : string.Empty);
+            var strand = original.ToLower().TrimStart(' ').StartsWith("and") ? "and" : (original.ToLower().TrimStart(' ').StartsWith("or") ? "or" : string.Empty);
 
             // The operators, the parameter and the quotes are stripped to leave the lowercased
             // column: " and Name = @p" becomes " name" once "and" is removed below.
-            var _original = original.ToLower().Replace("=", string.Empty).Replace("like", string.Empty).Replace("in", string.Empty).Replace(wordToFind.ToLower(), string.Empty).TrimStart(' ').TrimEnd(' ').Replace("'", string.Empty);
+            var _original = Regex.Replace(original.ToLower().Replace(wordToFind.ToLower(), string.Empty).Replace("=", string.Empty), @"\b(like|in)\b", string.Empty).TrimStart(' ').TrimEnd(' ').Replace("'", string.Empty);
             if (!string.IsNullOrWhiteSpace(strand))
             {
-                _original = _original.Replace(strand, string.Empty);
+                _original = Regex.Replace(_original, "^" + strand, string.Empty);
             }
 
             foreach (var word in replacement.Split(','))
