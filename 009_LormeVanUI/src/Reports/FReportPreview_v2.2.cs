@@ -31,7 +31,7 @@ namespace LormeVan.UI.Reports
                 {
                     // A saved index past the end of the menu is reset to 0. Loading then stops, so
                     // no template is chosen and no filters are built.
-                    if (cmsTypeReport.Items.Count < CurrentTypeReport)
+                    if (cmsTypeReport.Items.Count <= CurrentTypeReport)
                     {
                         CurrentTypeReport = 0;
                         return;
@@ -374,9 +374,12 @@ namespace LormeVan.UI.Reports
                     return;
                 }
 
-                // Overwrites CurrentTypeReport with the last-used report type before the layout is
-                // looked up.
-                CurrentTypeReport = serData.FormReportPreview_v2.LastUseReportType;
+                // Unless a report type was explicitly requested, CurrentTypeReport is overwritten
+                // with the last-used report type before the layout is looked up.
+                if (string.IsNullOrWhiteSpace(reportType))
+                {
+                    CurrentTypeReport = serData.FormReportPreview_v2.LastUseReportType;
+                }
                 var currentTypeRep = serData.FormReportPreview_v2.ListReportType.FirstOrDefault(x => x.UseReportType == CurrentTypeReport);
                 if (currentTypeRep == null)
                 {
@@ -538,7 +541,10 @@ namespace LormeVan.UI.Reports
                     }
                     else if (tmpControl is ComboBox)
                     {
-                        ((ComboBox)tmpControl).SelectedIndex = Convert.ToInt32(dict.Value);
+                        if (Convert.ToInt32(dict.Value) < ((ComboBox)tmpControl).Items.Count)
+                        {
+                            ((ComboBox)tmpControl).SelectedIndex = Convert.ToInt32(dict.Value);
+                        }
                     }
                     else if (tmpControl is CheckBox)
                     {

@@ -361,7 +361,7 @@ namespace LormeVan.UI.Reports
             {
                 if (CurrentTypeReport > 0)
                 {
-                    if (cmsTypeReport.Items.Count < CurrentTypeReport)
+                    if (cmsTypeReport.Items.Count <= CurrentTypeReport)
                     {
                         CurrentTypeReport = 0;
                         return;
