@@ -543,10 +543,10 @@ namespace LormeVan.UI.Reports
                 checkBoxButton.Edge = PaletteRelativeEdgeAlign.Near;
                 checkBoxButton.Style = PaletteButtonStyle.Standalone;
                 // The button starts unchecked and shows the Unchecked16 image. The Checked16
-                // images are used for the normal and tracking image states.
+                // images are used for the checked normal and tracking image states.
                 checkBoxButton.Image = GlobalResources.Unchecked16;
                 checkBoxButton.ImageStates.ImageTracking = GlobalResources.Checked16;
-                checkBoxButton.ImageStates.ImageNormal = GlobalResources.Checked16;
+                checkBoxButton.ImageStates.ImageCheckedNormal = GlobalResources.Checked16;
                 tbFilterValue.ButtonSpecs.Add(checkBoxButton);
             }
         }
