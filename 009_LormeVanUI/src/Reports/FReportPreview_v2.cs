@@ -498,10 +498,13 @@ namespace LormeVan.UI.Reports
                 bsVariables.Sort = "Name";
                 var json2 = File.ReadAllText(ReportFileResolved);
                 templateReport = JsonConvert.DeserializeObject<TemplateReport>(json2);
+                // A variant removed from the file since it was loaded falls back to the first one.
+                if (CurrentTypeReport >= templateReport.Template.Count)
+                    CurrentTypeReport = 0;
                 Text = Lang.Отчёт + ": " + templateReport.NameValue;
                 khgReport.ValuesPrimary.Heading = templateReport.NameValue;
-                khgReport.ValuesSecondary.Heading = templateReport.Template[0].QueryNameValue;
-                Diagram = templateReport.Template[0].TemplateDiagram;
+                khgReport.ValuesSecondary.Heading = templateReport.Template[CurrentTypeReport].QueryNameValue;
+                Diagram = templateReport.Template[CurrentTypeReport].TemplateDiagram;
                 BuildFilters();
                 if (!string.IsNullOrWhiteSpace(reportType))
                     CurrentTypeReport = templateReport.Template.IndexOf(templateReport.Template.FirstOrDefault(x => x.QueryNameValue == reportType));
@@ -517,7 +520,7 @@ namespace LormeVan.UI.Reports
                         ts.Tag = templateReport.Template.IndexOf(item);
                         cmsTypeReport.Items.Add(ts);
                     }
-                    (cmsTypeReport.Items[0] as ToolStripMenuItem).Checked = true;
+                    (cmsTypeReport.Items[CurrentTypeReport] as ToolStripMenuItem).Checked = true;
                 }
 
                 tlpMain.RowStyles[1].Height = 0;
