@@ -127,11 +127,9 @@ namespace LormeVan
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // While a task with a known ID is selected, every command key except F2 and Delete is
-            // swallowed here, so only those two reach the calendar. GetCurrentTask also moves
-            // bsScheduler to that task as a side effect.
-            if (GetCurrentTask(out var calendarItem) && keyData != Keys.F2 && keyData != Keys.Delete)
-                return true;
+            // Every key reaches the calendar. GetCurrentTask moves bsScheduler to the selected task
+            // with a known ID, so F2 and Delete act on that task.
+            GetCurrentTask(out var calendarItem);
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
