@@ -52,7 +52,7 @@ namespace TaldaVio.VetisAPI
         }
 
         [XmlArrayAttribute(Order = 2)]
-        [XmlArrayItemAttribute("condition", typeof(RegionalizationCondition), IsNullable = false)]
+        [XmlArrayItemAttribute("condition", typeof(RegionalizationCondition[]), IsNullable = false)]
         public RegionalizationCondition[][] conditionGroup
         {
             get
