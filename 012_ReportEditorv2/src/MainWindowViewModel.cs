@@ -374,6 +374,7 @@ public sealed class MainWindowViewModel : NotifyBase
         }
 
         File.WriteAllText(path, outJson);
+        _currentReport.Path = Path.GetFileName(path);
         CurrentFileName = path;
         LastDirectory = Path.GetDirectoryName(path);
         _originalJson = outJson;
