@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
 
 namespace ReportEditor_v2
 {
@@ -62,8 +64,50 @@ namespace ReportEditor_v2
                 return fromModel.ToString(Formatting.Indented);
             }
 
+            var fullModel = JObject.FromObject(report, JsonSerializer.Create(new JsonSerializerSettings { ContractResolver = new IncludeDefaultsResolver() }));
+            AddClearedValues(fromModel, fullModel, merged);
             MergeOnto(merged, fromModel);
             return merged.ToString(Formatting.Indented);
+        }
+
+        /// <summary>
+        /// Puts back into the model JSON the null and default values that Ignore dropped, but only
+        /// for keys the original still holds, so a value the user cleared overwrites the old one.
+        /// RemovableWhenAbsent keys stay absent and are deleted on merge. Arrays pair up by index.
+        /// </summary>
+        private static void AddClearedValues(JObject model, JObject full, JObject original)
+        {
+            foreach (var prop in full.Properties())
+            {
+                JToken old = original[prop.Name];
+                JToken cur = model[prop.Name];
+                if (old == null) continue;
+                if (cur == null)
+                {
+                    if (!RemovableWhenAbsent.Contains(prop.Name))
+                        model[prop.Name] = prop.Value.DeepClone();
+                }
+                else if (cur is JObject curObj && prop.Value is JObject fullObj && old is JObject oldObj)
+                    AddClearedValues(curObj, fullObj, oldObj);
+                else if (cur is JArray curArr && prop.Value is JArray fullArr && old is JArray oldArr)
+                {
+                    for (int i = 0; i < curArr.Count && i < oldArr.Count; i++)
+                        if (curArr[i] is JObject c && fullArr[i] is JObject f && oldArr[i] is JObject o)
+                            AddClearedValues(c, f, o);
+                }
+            }
+        }
+
+        /// <summary>Serializes every property, nulls and defaults too, whatever its own attribute says.</summary>
+        private sealed class IncludeDefaultsResolver : DefaultContractResolver
+        {
+            protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
+            {
+                var property = base.CreateProperty(member, memberSerialization);
+                property.DefaultValueHandling = DefaultValueHandling.Include;
+                property.NullValueHandling = NullValueHandling.Include;
+                return property;
+            }
         }
 
         /// <summary>

@@ -51,6 +51,18 @@ namespace ReportEditor.Tests
 
             Assert.Null(saved["Template"][0]["Postgres"]);
         }
+
+        [Fact]
+        public void ColumnShownAgainIsSavedAsShown()
+        {
+            const string original = @"{ ""Name"": ""Остатки"", ""Template"": [ { ""QueryName"": ""Основной"", ""SQL"": ""SELECT 1"", ""Columns"": [ { ""Name"": ""Cost"", ""IsHide"": true } ] } ] }";
+            var report = JsonConvert.DeserializeObject<TemplateReport>(original, ReportJsonStore.Settings);
+            report.Template[0].Columns[0].IsHide = false;
+
+            var saved = JObject.Parse(ReportJsonStore.SerializeMerged(report, original));
+
+            Assert.False((bool)saved["Template"][0]["Columns"][0]["IsHide"]);
+        }
     }
 
     public class ReportValidatorTests
