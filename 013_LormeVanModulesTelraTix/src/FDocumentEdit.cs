@@ -13,6 +13,7 @@ namespace LormeVan.Modules.TelraTix
     public partial class FDocumentEdit : Form
     {
         List<string> listGrouping = new List<string>();
+        string loadedDokNumbers = string.Empty;
 
         /// <summary>
         /// Конструктор
@@ -50,6 +51,7 @@ namespace LormeVan.Modules.TelraTix
                 // SelectGrouping.
                 listGrouping = new List<string>();
                 listGrouping = SelectGrouping(dokNumbers);
+                loadedDokNumbers = dokNumbers;
                 var infoList = InfoDok(dokNumbers);
 
                 tsslnfoCaption.Text = string.Empty;              
@@ -220,14 +222,13 @@ namespace LormeVan.Modules.TelraTix
 
                 if (CurrentSettings_v2.DatabaseType == 2)
                 {
-                    // REPLACE works on substrings, so an old value that occurs inside a longer
-                    // cycle number is changed there too. The loop applies one value after another,
-                    // so a new value that contains a later old value can be replaced again.
-                    sql = $"UPDATE goodsattributes SET grouping = REPLACE(grouping, :oldGrouping, :newGrouping) WHERE id IN (SELECT attributeid FROM operations WHERE docnumber IN ({docNumbers}) AND opertype = 1)";
+                    // Only cycle numbers equal to an old value, with or without one of the
+                    // stripped prefixes, are changed, so longer numbers are left alone.
+                    sql = $"UPDATE goodsattributes SET grouping = REPLACE(grouping, :oldGrouping, :newGrouping) WHERE grouping IN (:oldGrouping, 'Дефект. ' || :oldGrouping, 'Отложенный. ' || :oldGrouping, 'Брак. ' || :oldGrouping) AND id IN (SELECT attributeid FROM operations WHERE docnumber IN ({docNumbers}) AND opertype = 1)";
                 }
                 else
                 {
-                    sql = $"Update GoodsAttributes set grouping = replace(grouping, @oldGrouping, @NewGrouping) where ID in " +
+                    sql = $"Update GoodsAttributes set grouping = replace(grouping, @oldGrouping, @NewGrouping) where grouping in (@oldGrouping, 'Дефект. ' + @oldGrouping, 'Отложенный. ' + @oldGrouping, 'Брак. ' + @oldGrouping) and ID in " +
                                   $"(select attributeid from operations where docnumber in ({docNumbers}) and opertype = 1)";
                 }
 
@@ -334,10 +335,9 @@ namespace LormeVan.Modules.TelraTix
 
                 ApplicationLog.AddRecord("Пользователь запустил операцию изменения номера цикла", ELogStatus.Information, "TeltaRex Commerce");
 
-                // A period is turned into a comma before the list is passed on. UpdateDok
-                // re-sanitizes the raw text itself, so the list need not match the one that was
-                // loaded.
-                UpdateDok(tbDokList.Text.Replace('.', ','), listGrouping, tbNewGrouping.Text);
+                // The document numbers used on load are passed on, so the list matches the one
+                // that was loaded.
+                UpdateDok(loadedDokNumbers, listGrouping, tbNewGrouping.Text);
 
                 string text = "Изменение номера цикла завершено";
 

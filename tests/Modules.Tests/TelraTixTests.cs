@@ -303,6 +303,28 @@ namespace Modules.Tests
             }
         }
 
+        [Fact]
+        public void CycleNumbersOfADocumentChangedTogetherAllBecomeTheNewNumber()
+        {
+            // An incoming document holds an item of cycle 1 and one of cycle 12; both move to cycle 21.
+            Good_v3 good = ModulesDatabase.NewGood("Блузка жен", "4600000000970", 0m);
+            int doc = int.Parse(Dbs.Scalar("SELECT COALESCE(MAX(docnumber), 0) + 1 FROM operations"));
+            foreach (string cycle in new[] { "1", "12" })
+                Dbs.Scalar("WITH a AS (INSERT INTO goodsattributes (goodid, grouping, value) VALUES (@g, @c, '0,300') RETURNING id) INSERT INTO operations (opertype, docnumber, goodid, attributeid) SELECT 1, @d, @g, id FROM a", ("g", good.ID), ("c", cycle), ("d", doc));
+
+            using (var dialogs = new Dialogs())
+            using (var edit = new FDocumentEdit())
+            {
+                edit.Show();
+                Dialogs.Field<TextBox>(edit, "tbDokList").Text = doc.ToString();
+                Dialogs.Click(Dialogs.Field<Button>(edit, "btnLoadDok"));
+                Dialogs.Field<TextBox>(edit, "tbNewGrouping").Text = "21";
+                Dialogs.Click(Dialogs.Field<Button>(edit, "btnGo"));
+                Assert.Equal("Изменение номера цикла завершено", dialogs.Messages.Last());
+            }
+            Assert.Equal("21,21", Dbs.Scalar("SELECT string_agg(grouping, ',') FROM goodsattributes WHERE goodid = @g", ("g", good.ID)));
+        }
+
         private sealed class KioskScreen : IUiService
         {
             public DialogResult ShowDialog(Form form) => form.ShowDialog();
