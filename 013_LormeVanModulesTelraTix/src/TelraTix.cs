@@ -232,10 +232,10 @@ namespace LormeVan.Modules.TelraTix
             DisountItem item = new DisountItem();
             item.GetDiscountModel();
 
-            // A new cycle starts only on the exact day count equal to DayCycle. With the default
+            // A new cycle starts once the day count reaches DayCycle. With the default
             // of 14, a start on the 1st rolls over on the 15th; if that day is missed, the
-            // rollover does not happen later.
-            if (Math.Abs(dayInterval.Days) == item.DayCycle)
+            // rollover happens at the next check.
+            if (Math.Abs(dayInterval.Days) >= item.DayCycle)
             {
                 Configuration_v2.AddUpdate("TelraTixDiscount", nowData.ToShortDateString());
                 TelraTixDiscount = nowData.ToShortDateString();
@@ -404,7 +404,7 @@ namespace LormeVan.Modules.TelraTix
         public void GetCurrentDiscount(int day)
         {
             // If several entries share the same Day, the first one wins.
-            DayDiscount dayDiscountData = ListDiscount.Where(x => x.Day == day).FirstOrDefault();
+            DayDiscount dayDiscountData = ListDiscount?.Where(x => x.Day == day).FirstOrDefault();
             decimal cDiscount = dayDiscountData == null ? decimal.Zero : dayDiscountData.Discount;
             bool isPrice = dayDiscountData != null && dayDiscountData.IsPrice;
 
