@@ -96,6 +96,11 @@ namespace CyviMex.Controls
 
         private void Order_ChangeStatus(object sender, OrderEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(ChangeColor));
+                return;
+            }
             ChangeColor();
         }
 
