@@ -43,7 +43,7 @@ namespace LormeVan
         {
             lock (_sync)
             {
-                if (loadingForm != null && !loadingForm.IsDisposed)
+                if (_isOpening || (loadingForm != null && !loadingForm.IsDisposed))
                 {
                     // форма уже показывается
                     return;
