@@ -167,7 +167,9 @@ namespace CylaRen
                         cmd.AddParameter("@Status", Status, true);
                         cmd.AddParameter("@EditedDateTime", DateTime.Now, true);
 
-                        cmd.AddParameter("@Note", ToJson(), true);
+                        Note = null;
+                        Note = ToJson();
+                        cmd.AddParameter("@Note", Note, true);
                         cmd.AddParameter("@FileData", UPDDocByte, true);
                         // No row count is checked, so a missing id still returns true.
                         cmd.ExecuteScalar();
