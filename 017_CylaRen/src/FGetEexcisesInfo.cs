@@ -62,6 +62,7 @@ namespace CylaRen
                 DialogResult = DialogResult.Cancel;
                 return;
             }
+            kbRequest.Enabled = true;
         }
         private void bshgStartCheck_Click(object sender, EventArgs e)
         {
@@ -184,6 +185,7 @@ namespace CylaRen
                                 if (!row.boolFPType)
                                     row.IsEdit = true;
                                 row.edoset.TypeMark = 1520;
+                                row.boolFPType = true;
                             }
                             return;
                         case EnumTypeGood.shoes:
@@ -197,7 +199,7 @@ namespace CylaRen
                                 if (row.Quantity!= row.ListExcisesInfo.Count)
                                 {
                                     var ratio = row.SumPriceInNDS / row.Quantity;
-                                    row.Quantity = excises.Count;
+                                    row.Quantity = row.ListExcisesInfo.Count;
                                     var ratioNew = row.SumPriceInNDS / row.Quantity;
                                     row.Ratio = ratio/ratioNew;
                                     row.IsEdit = true;                                    
