@@ -112,6 +112,13 @@ namespace CylaRen.Methods
                 return false;
             }
 
+            if (seller.Function == null || seller.DateFile == null || seller.TimeFile == null ||
+                seller.DocumentNumber == null || seller.DocumentDate == null)
+            {
+                error = "В файле продавца нет функции, номера или даты документа, даты или времени файла.";
+                return false;
+            }
+
             // Идентификатор файла продавца 5.03: ON_NSCHFDOPPR_..., 12 частей через "_".
             string[] idParts = seller.FileId.Split('_');
             // This requires exactly 12 parts, because parts 2, 3 and 6 to 10 are read by index
@@ -133,8 +140,8 @@ namespace CylaRen.Methods
                      now.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "_" + Guid.NewGuid().ToString("D") + "_" + sellerFileSuffix + "_00";
 
             // XAttribute rejects a null value. DateFile, TimeFile, DocumentNumber, DocumentDate
-            // and Function must be non-null here or construction throws. Earlier checks only cover
-            // DocumentName, FileId, the signature and signer fields.
+            // and Function must be non-null here or construction throws. Earlier checks cover them
+            // together with DocumentName, FileId, the signature and signer fields.
             XElement document = new XElement("Документ",
                 new XAttribute("КНД", "1115132"),
                 new XAttribute("ДатаИнфПок", now.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture)),
