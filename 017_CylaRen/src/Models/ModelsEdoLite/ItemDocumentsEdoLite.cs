@@ -45,6 +45,7 @@ namespace CylaRen.Models.ModelsEdoLite
             {
                 if (value == statusBaseInt) return;
                 statusBaseInt = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(StatusBase)));
                 Notify();
             }
         }
