@@ -13,9 +13,9 @@ namespace CylaRen
     {
         private void PreparingText()
         {
-            // Any exception here, such as a missing signer or an empty goods table, is swallowed,
-            // so every control after the failing step keeps its designer default with no message
-            // to the user.
+            // Any exception here, such as a missing signer or an empty goods table, ends the fill,
+            // so every control after the failing step keeps its designer default; the error is
+            // shown to the user.
             try
             {
                 var signer = doc.Документ.Подписант[0];
@@ -77,10 +77,9 @@ namespace CylaRen
                 {
                     dtpDateOperation.Checked = false;
                 }
-                // The null-conditional chain still indexes Items, so a present СвПер with a null
-                // or empty Items array throws and skips the releasing person, buyer, consignee and
-                // goods.
-                if (doc.Документ.СвПродПер?.СвПер?.Items[0] != null)
+                // The base document reference is read only when Items holds at least one entry,
+                // so a null or empty Items array leaves these fields as they are.
+                if (doc.Документ.СвПродПер?.СвПер?.Items?.Length > 0 && doc.Документ.СвПродПер.СвПер.Items[0] != null)
                 {
                     if (doc.Документ.СвПродПер?.СвПер?.Items[0] is Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.РеквДокТип rekv)
                     {
@@ -140,8 +139,9 @@ namespace CylaRen
 
                 LabelSum();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
