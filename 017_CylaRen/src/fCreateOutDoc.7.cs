@@ -101,10 +101,9 @@ namespace CylaRen
                         var temp = newItemMark;
                         temp.ItemsElementName = new ItemsChoiceType[1];
 
-                        // This assumes the merged row already has a ДопСведТов.НомСредИдентТов
-                        // array. A row first created from an unmarked good has no such array, and
-                        // ToList on it would throw.
-                        var markList = findGood.ДопСведТов.НомСредИдентТов.ToList();
+                        // A row first created from an unmarked good has no ДопСведТов.НомСредИдентТов
+                        // array yet, so an empty one is used in its place.
+                        var markList = (findGood.ДопСведТов.НомСредИдентТов ?? new ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов[0]).ToList();
                         markList.Add(temp);
                         findGood.ДопСведТов.НомСредИдентТов = markList.ToArray();
                     }
@@ -653,8 +652,9 @@ namespace CylaRen
         private void bsaBuyerSelect_Click(object sender, EventArgs e)
         {
             OpenDictionaryPartners(out Partner_v3 partner);
+            if (partner == null) return;
 
-            // This reads partner without a null check. If the buyer's price group differs from the
+            // If the buyer's price group differs from the
             // object's, the user can reload goods priced for the buyer.
             if (partner.PriceGroupID != CurrentSettings_v2.EDOObject.PriceGroupID)
             {
