@@ -62,10 +62,11 @@ namespace CylaRen
                 listGoods = new TeltaRexBindingList<ФайлДокументТаблСчФактСведТов>();
                 dgvGoods.DataSource = listGoods;
             }
+            listGoods.Clear();
             foreach (Operation op in doc.Items)
             {
-                // Line number = list size + 1, so lines added here continue after any rows already
-                // present. The list is not cleared first.
+                // Line number = list size + 1. The list is cleared first, so the goods from the
+                // operation replace any rows already present.
                 Item tmpItem = new Item(op.Good);
                 var TmpSpGood = new ФайлДокументТаблСчФактСведТов
                 {
@@ -240,8 +241,8 @@ namespace CylaRen
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
 
-            // Uses the selected row, not the row under the cursor.
-            DataGridViewRow gridView = dgvGoods.SelectedRows[0];
+            // Uses the row under the cursor.
+            DataGridViewRow gridView = dgvGoods.Rows[e.RowIndex];
 
             if (gridView == null)
                 return;
@@ -290,19 +291,19 @@ namespace CylaRen
                             case ФайлДокументТаблСчФактСведТовНалСт.Item20:
                                 tmpNds = 20;
                                 break;
-                            // The combined rate values give divisors 2.10, 2.05, 2.07 and 2.20.
-                            // For example, 110 gives price/2.10.
+                            // The combined rate values give divisors 1.10, 1.05, 1.07 and 1.20.
+                            // For example, 10/110 gives price/1.10.
                             case ФайлДокументТаблСчФактСведТовНалСт.Item10110:
-                                tmpNds = 110;
+                                tmpNds = 10;
                                 break;
                             case ФайлДокументТаблСчФактСведТовНалСт.Item5105:
-                                tmpNds = 105;
+                                tmpNds = 5;
                                 break;
                             case ФайлДокументТаблСчФактСведТовНалСт.Item7107:
-                                tmpNds = 107;
+                                tmpNds = 7;
                                 break;
                             case ФайлДокументТаблСчФактСведТовНалСт.Item20120:
-                                tmpNds = 120;
+                                tmpNds = 20;
                                 break;
                         }
                         // Unlike the fill from a sale, the tax amount is rounded to 2 places here.

@@ -216,5 +216,39 @@ namespace CylaRen.Tests
             Assert.Equal(new DateTime(2025, 2, 28), date.Date);
             Assert.Equal(new DateTime(2025, 2, 28), shipped.Date);
         }
+
+        /// <summary>
+        /// K5: «Изменить цену» on a line of a stored UPD taxed at the calculated rate 10/110 takes the tax out of the
+        /// new price: 110 gives 100 without VAT and 10 of VAT.
+        /// </summary>
+        [Fact]
+        public void NewPriceOnA10To110Line_GivesItsVatAndNetFromThatPrice()
+        {
+            string xml = EdoJobsTests.Upd("503", ("Сироп", "4600000000109", 1, 50)).Replace("НалСт=\"без НДС\"", "НалСт=\"10/110\"")
+                .Replace("<СумНал><БезНДС>без НДС</БезНДС></СумНал>", "<СумНал><СумНал>0</СумНал></СумНал>");
+            var upd = new BaseOutDoc { UPDDocByte = Encoding.GetEncoding(1251).GetBytes(xml), DocNumberXML = "503", SenderOrgID = 1 };
+            Assert.True(upd.InserBase());
+
+            using (var dialogs = new Dialogs().On("FCheckPrice", f =>
+            {
+                Dialogs.Field<Control>(f, "tbValue").Text = "110";
+                Dialogs.Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+            }))
+            using (var form = new fCreateOutDoc(upd))
+            {
+                form.Show();
+                // A right click on the line opens its menu; «Изменить цену» is chosen there.
+                var grid = Dialogs.Field<DataGridView>(form, "dgvGoods");
+                Dialogs.Invoke(form, "dgvGoods_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                // The menu is made on the click and kept in no field: it is the shown one among the tool strips.
+                var strips = (System.Collections.IList)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                ContextMenuStrip menu = strips.Cast<WeakReference>().Select(w => w.Target).OfType<ContextMenuStrip>().Last(m => m.Visible);
+                menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Изменить цену").PerformClick();
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                var line = (CylaRen.Models.ru_SchemsDoc.UPD.ON_NSCHFDOPPR.ФайлДокументТаблСчФактСведТов)grid.Rows[0].DataBoundItem;
+                Assert.Equal(new[] { 110m, 100m, 10m }, new[] { line.СтТовУчНал, line.СтТовБезНДС, (decimal)line.СумНал.Item });
+            }
+        }
     }
 }
