@@ -81,6 +81,10 @@ namespace CylaRen
                     return;
                 }
                 object currentRow = bsUnFormalDocs.Current;
+                if (currentRow == null)
+                {
+                    return;
+                }
                 int idDoc = 0;
                 switch (CurrentSettings_v2.EDOProvider)
                 {
