@@ -207,6 +207,7 @@ namespace CylaRen
                 Directory.CreateDirectory(pathOut);
             var fileName = (pathOut + Guid.NewGuid().ToString() + ".xml");
             var bm = bsFormalDocs.Current;
+            if (bm == null) return;
             var id = 0;
             // Each provider fills methods.documentContent; for other providers the content from an
             // earlier call may remain and be saved.
@@ -252,6 +253,7 @@ namespace CylaRen
             }
 
             var bm = bsFormalDocs.Current;
+            if (bm == null) return;
             var id = 0;
             switch (CurrentSettings_v2.EDOProvider)
             {
