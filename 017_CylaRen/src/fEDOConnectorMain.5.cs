@@ -94,18 +94,15 @@ namespace CylaRen
                 row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.DocumentAgreement;
                 AppLogs.MessageLog(EnumsEDO.StatusBaseDoc.SigningApproved.ToString(), ELogStatus.Information, false);
             }
-            // This assignment runs unconditionally, so every document reaches the next checks as
-            // DocumentAgreement and neither the SigningCancelled nor the DocumentDenied branch
-            // below can match as written.
-            row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.DocumentAgreement;
-
-            if (row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.SigningCancelled)
+            // An accepted document is signed as SigningAgreement and a denied one as
+            // SigningCancelled, which SignDoc sends as a rejection; other statuses stay as they are.
+            if (row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.DocumentAgreement)
             {
-                row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.DocumentAgreement;
+                row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningAgreement;
             }
             else if (row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.DocumentDenied)
             {
-                row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningAgreement;
+                row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningCancelled;
             }
 
             bsFormalDocs.CurrencyManager.Refresh();

@@ -229,5 +229,41 @@ namespace CylaRen.Tests
             }
             File.Delete(DevicesRegistry.FilePath);
         }
+
+        /// <summary>
+        /// K5: an incoming UPD that the user rejects in the opened document and then signs reaches the operator as
+        /// rejected, not accepted.
+        /// </summary>
+        [Fact]
+        public void RejectedIncomingUpd_IsSignedAsRejection()
+        {
+            fixture.Post("/platforma/documents", JsonConvert.SerializeObject(new
+            {
+                senderInn = EdoFixture.SupplierInn, recipientInn = EdoFixture.OurInn, type = "UTD", invoice_num = "93", content = Upd("93", ("Тоник", "4600000000093", 1, 30))
+            }));
+            Assert.True(fixture.Http.PutAsync("/platforma/licenses/" + fixture.OurGid, new StringContent("{\"documentBalance\":100}", Encoding.UTF8, "application/json")).Result.IsSuccessStatusCode);
+            DevicesRegistry.Upsert(new EdoDevice { Name = "Платформа ОФД", Driver = 1, ObjectID = 1, Sert = fixture.Certificate.Thumbprint, InnOrg = EdoFixture.OurInn, IsTestContur = true });
+            DevicesRegistry.Save();
+
+            // «Отклонить» in the opened document, then «Подписать» in the list.
+            using (var dialogs = new Dialogs().On("fOpenDoc", f => Dialogs.Invoke(f, "btnReject_Click", f, EventArgs.Empty)))
+            using (var main = new LormeVan.FMain_v2())
+            {
+                main.Show();
+                var edo = Assert.IsType<fEDOConnectorMain>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiEdo"));
+                DataGridViewRow upd = Dialogs.Field<DataGridView>(edo, "dgvFormalDocs").Rows.Cast<DataGridViewRow>().Single(r => "93".Equals(r.Cells["colInvoice_num"].FormattedValue));
+                Dialogs.Field<BindingSource>(edo, "bsFormalDocs").Position = upd.Index;
+                Dialogs.Invoke(edo, "btnViewDoc_Click", edo, EventArgs.Empty);
+                Dialogs.Invoke(edo, "btnSign_Click", edo, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                main.Close();
+            }
+            File.Delete(DevicesRegistry.FilePath);
+
+            var methods = new MethodsEDO();
+            Assert.True(methods.GetMethods());
+            Assert.True(methods.GetDocuments("UTD, NEW_UTD, COR_UTD, NEW_COR_UTD, TRADE"), methods.documentsJson);
+            Assert.Equal("REJECTED", JsonConvert.DeserializeObject<List<ItemDocumentsPlatforma>>(methods.documentsJson).Single(d => d.invoice_num == "93").status);
+        }
     }
 }
