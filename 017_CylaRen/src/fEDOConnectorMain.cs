@@ -204,10 +204,8 @@ namespace CylaRen
                     CurrentSettings_v2.UsedEDO = device1.GUID;
                     CurrentSettings_v2.SetSetting("UsedEDO", CurrentSettings_v2.UsedEDO);
                     // Runs the whole check again now that UsedEDO is set, so it goes through the
-                    // else branch below. Its result is ignored and true is returned even if that
-                    // second pass failed.
-                    CheckConfiguration();
-                    return true;
+                    // else branch below. Its result is returned as the result of this call.
+                    return CheckConfiguration();
                 }
 
                 AppLogs.MessageLog("Для продолжения работы потребуется выбрать ЭДО, которое будет использоваться по умолчанию.",
