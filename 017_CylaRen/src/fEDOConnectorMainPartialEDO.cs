@@ -106,10 +106,12 @@ namespace CylaRen
         {
             DataGridView dgv = new DataGridView();
 
-            // Any tab other than the formal one, including the out-documents tab, toggles columns
-            // in the unformal grid.
+            // The out-documents tab toggles columns in its own grid; any other tab than the formal
+            // one toggles columns in the unformal grid.
             if (tcMain.SelectedTab.Name == nameof(tpFormalDoc))
                 dgv = dgvFormalDocs;
+            else if (tcMain.SelectedTab.Name == nameof(tpOutDoc))
+                dgv = dgvOutDocs;
             else
                 dgv = dgvUnFormalDocs;
 
