@@ -678,6 +678,7 @@ namespace CylaRen
         private void BsGoods_CurrentItemChanged(object sender, EventArgs e)
         {
             ViewDocModel CurDoc = (ViewDocModel)bsGoods.Current;
+            if (CurDoc == null) return;
             if (krhgExcises.Collapsed)
             {
                 krhgExcises.Enabled = CurDoc.isMarkingGoods;
@@ -709,25 +710,19 @@ namespace CylaRen
                         return SerializeUKD();
                     case "DP_REZRUISP":
                     case "DP_REZRUZAK":
-                        SerializeAkt();
-                        break;
+                        return SerializeAkt();
                     case "ON_SCHET":
-                        SerializeSchet();
-                        break;
+                        return SerializeSchet();
                     case "DP_TOVTORGPOKCHET":
                     case "DP_TOVTORGPR":
-                        SerializeNakl();
-                        break;
+                        return SerializeNakl();
                     case "DP_PRIRASXDOP":
                     case "DP_PRIRASXPRIN":
-                        SerializeNakl();
-                        break;
+                        return SerializeNakl();
                     case "EINVOICE":
-                        SerializeBelarus_Einvoice();
-                        break;
+                        return SerializeBelarus_Einvoice();
                     case "EWAYBILL":
-                        SerializeBelarus_EWaybill();
-                        break;
+                        return SerializeBelarus_EWaybill();
                 }
                 return true;
             }
