@@ -164,7 +164,7 @@ namespace CylaRen
                 }
                 // Duplicates are checked before the status lookup, so an already-listed mark never
                 // reaches the service query.
-                if (listWrite.Any(x => x.Cis == beerTap.Mark))
+                if (listWrite.Any(x => x.Cis == beerTap.Mark.Replace("\x1D", string.Empty)))
                 {
                     AppLogs.MessageLog("Данная марка уже добавлена в документ, повторное добавление не требуется", ELogStatus.Information, true);
                     return;
