@@ -201,6 +201,10 @@ namespace LormeVan.Database
                 }
                 return true;
             }
+            catch (SqlException)
+            {
+                throw;
+            }
             catch (Exception)
             {
                 return false;
