@@ -107,7 +107,15 @@ namespace ZalleDor.Api
 
                 if (result.Ok)
                 {
-                    var answer = JsonConvert.DeserializeObject<TokenAnswer>(result.Content);
+                    TokenAnswer answer = null;
+                    try
+                    {
+                        answer = JsonConvert.DeserializeObject<TokenAnswer>(result.Content);
+                    }
+                    catch (JsonException)
+                    {
+                        attempts.AppendLine(url + ": ответ не является JSON.");
+                    }
                     if (answer != null && string.IsNullOrWhiteSpace(answer.error) &&
                         !string.IsNullOrWhiteSpace(answer.access_token))
                         return ApplyTokenAnswer(answer, url);
