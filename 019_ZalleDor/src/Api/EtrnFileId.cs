@@ -145,11 +145,11 @@ namespace ZalleDor.Api
             }
 
             // As a fallback, any invariant-culture date is accepted; RoundtripKind keeps a
-            // trailing Z or offset, and the value is then converted to local time.
+            // trailing Z or offset, and a value carrying one is then converted to local time.
             if (DateTime.TryParse(s, System.Globalization.CultureInfo.InvariantCulture,
                 System.Globalization.DateTimeStyles.RoundtripKind, out var dt2))
             {
-                return dt2.ToLocalTime();
+                return dt2.Kind == DateTimeKind.Unspecified ? dt2 : dt2.ToLocalTime();
             }
 
             return null;
