@@ -438,8 +438,8 @@ namespace ZalleDor.Api
                     ["рекВладИнф"] = null,
                     ["идентРекГО"] = new JObject
                     {
-                        ["иннюл"] = Digits(f.GoInn),
-                        ["иннфл"] = null,
+                        ["иннюл"] = IsLegalEntityInn(f.GoInn) ? Digits(f.GoInn) : null,
+                        ["иннфл"] = IsLegalEntityInn(f.GoInn) ? null : Digits(f.GoInn),
                         ["даннИно"] = null,
                         ["наимОИВ"] = null
                     }
@@ -452,8 +452,8 @@ namespace ZalleDor.Api
                     ["рекЛицПогрГр"] = null,
                     ["идентРекГО"] = new JObject
                     {
-                        ["иннюл"] = Digits(f.GoInn),
-                        ["иннфл"] = null,
+                        ["иннюл"] = IsLegalEntityInn(f.GoInn) ? Digits(f.GoInn) : null,
+                        ["иннфл"] = IsLegalEntityInn(f.GoInn) ? null : Digits(f.GoInn),
                         ["даннИно"] = null,
                         ["наимОИВ"] = null
                     }
