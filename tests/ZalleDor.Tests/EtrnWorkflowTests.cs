@@ -79,6 +79,37 @@ namespace ZalleDor.Tests
         }
 
         /// <summary>
+        /// A sent T1 with a fractional cargo weight and volume, loaded back from the operator on a Russian system,
+        /// keeps both values.
+        /// </summary>
+        [Fact]
+        public void T1LoadedBackFromTheOperatorKeepsFractionalWeightAndVolume()
+        {
+            var form = Form("ТН-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            form.CargoWeightKg = 350.5m;
+            form.CargoVolume = 2.5m;
+            var sent = new EtrnOutDoc();
+            Assert.True(new EtrnWorkflowService().SignOnPlatform(sent, form).Ok);
+            var loaded = new EtrnOutDoc { PlatformEtrnId = sent.PlatformEtrnId };
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            EpdApiResult result;
+
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+            try
+            {
+                result = new EtrnWorkflowService().HydrateFromPlatform(loaded);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.True(result.Ok, result.Error);
+            Assert.Equal(350.5m, loaded.Form.CargoWeightKg);
+            Assert.Equal(2.5m, loaded.Form.CargoVolume);
+        }
+
+        /// <summary>
         /// After the shipper's T1 is signed and sent, the carrier, signed in with its own certificate, is offered its T2.
         /// </summary>
         [Fact]

@@ -229,7 +229,7 @@ namespace ZalleDor.Api
                 // The invariant culture means "82.5" parses as 82.5 on any system locale.
                 // NumberStyles.Any also accepts group separators, so "1,234.5" gives 1234.5. On
                 // failure the old value stays.
-                if (decimal.TryParse(Str(pr["вместим"]),
+                if (decimal.TryParse(NumStr(pr["вместим"]),
                     System.Globalization.NumberStyles.Any,
                     System.Globalization.CultureInfo.InvariantCulture,
                     out var vol))
@@ -249,7 +249,7 @@ namespace ZalleDor.Api
             // This parse uses the current culture, unlike the decimals.
             if (int.TryParse(Str(g["колМестГр"]), out var places))
                 f.CargoPlaces = places;
-            if (decimal.TryParse(Str(g["объем"]),
+            if (decimal.TryParse(NumStr(g["объем"]),
                 System.Globalization.NumberStyles.Any,
                 System.Globalization.CultureInfo.InvariantCulture,
                 out var vol))
@@ -273,7 +273,7 @@ namespace ZalleDor.Api
             }
 
             if (g["плМасГруз"] is JObject w
-                && decimal.TryParse(Str(w["масБрутЗнач"]),
+                && decimal.TryParse(NumStr(w["масБрутЗнач"]),
                     System.Globalization.NumberStyles.Any,
                     System.Globalization.CultureInfo.InvariantCulture,
                     out var kg))
@@ -316,6 +316,14 @@ namespace ZalleDor.Api
         /// </summary>
         private static string Str(JToken t)
             => t == null || t.Type == JTokenType.Null ? "" : (t.ToString() ?? "").Trim();
+
+        /// <summary>
+        /// Like <see cref="Str"/>, but JSON values are written with the invariant culture.
+        /// </summary>
+        private static string NumStr(JToken t)
+            => t is JValue v && v.Type != JTokenType.Null
+                ? (v.ToString(System.Globalization.CultureInfo.InvariantCulture) ?? "").Trim()
+                : Str(t);
 
         private static DateTime? ParseRuDate(JToken t)
         {
