@@ -58,9 +58,10 @@ namespace ZalleDor.Models
             // containing both "прием" and "грузополуч" is classified T2. Short tokens such as "t1"
             // also match inside longer words.
             var lower = s.ToLowerInvariant();
+            if (lower.Contains("стоимость") && lower.Contains("грузоотправ")) return EtrnTitleKind.T6;
             if (lower.Contains("t1") || lower.Contains("грузоотправ") || lower.Contains("trnaclgrot")) return EtrnTitleKind.T1;
             if (lower.Contains("t2") || lower.Contains("прием") || lower.Contains("приём") || lower.Contains("trnaclpprin")) return EtrnTitleKind.T2;
-            if (lower.Contains("t3") || lower.Contains("грузополуч") || lower.Contains("trnaclgrpo") || lower.Contains("выгруз")) return EtrnTitleKind.T3;
+            if (lower.Contains("t3") || lower.Contains("грузополуч") || lower.Contains("trnaclgrpo") || (lower.Contains("выгруз") && !lower.Contains("выдач"))) return EtrnTitleKind.T3;
             if (lower.Contains("t4") || lower.Contains("выдач") || lower.Contains("trnaclpvyn")) return EtrnTitleKind.T4;
             if (lower.Contains("t5") || lower.Contains("pudper") || (lower.Contains("стоимость") && lower.Contains("перевоз"))) return EtrnTitleKind.T5;
             if (lower.Contains("t6") || lower.Contains("pudgo")) return EtrnTitleKind.T6;
