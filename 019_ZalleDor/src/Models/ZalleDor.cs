@@ -93,7 +93,7 @@ namespace ZalleDor.Models
         /// </summary>
         private static readonly Regex HouseRx = new Regex(@"(?:^|[\s,])(?:д\.?|дом)\s*([0-9]+[А-Яа-яA-Za-z/\-]*)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant);
         private static readonly Regex StreetRx = new Regex(@"(?:ул\.?|улица|пр-?кт\.?|проспект|пер\.?|переулок|ш\.?|шоссе|б-?р\.?|бульвар|наб\.?|набережная|пл\.?|площадь)\s+([^,]+)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant);
-        private static readonly Regex SettlementRx = new Regex(@"(?:^|[\s,])(?:г\.?|город|пгт\.?|пос\.?|поселок|посёлок|с\.?|село|дер\.?|деревня|рп\.?)\s*([^,]+)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        private static readonly Regex SettlementRx = new Regex(@"(?:^|[\s,])(?:г\.?|город|пгт\.?|пос\.?|поселок|посёлок|с\.?|село|дер\.?|деревня|рп\.?)\s*([^,\s.][^,]*)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant);
         /// <summary>
         /// Matches the "Тверь г." form, where the marker comes after the name. It is tried only
         /// when no prefix form was found.
@@ -330,7 +330,7 @@ namespace ZalleDor.Models
                     if (string.IsNullOrEmpty(shortName) || shortName == nm)
                         continue;
                     idx = hay.IndexOf(shortName, StringComparison.Ordinal);
-                    if (idx < 0)
+                    if (idx < 0 || IsInsideStreet(text, idx))
                         continue;
                     // The span is cut from the original text at the index found in the lower-cased
                     // copy. This gives the span with its original casing, which RemoveFirst then
@@ -355,6 +355,16 @@ namespace ZalleDor.Models
             name = name.Replace("г. ", "").Replace("город ", "");
             name = Regex.Replace(name, @"\s+(область|край|республика|автономный округ|ао — югра|ао)$", "", RegexOptions.IgnoreCase).Trim();
             return name;
+        }
+
+        private static bool IsInsideStreet(string text, int idx)
+        {
+            var start = text.LastIndexOf(',', idx) + 1;
+            var end = text.IndexOf(',', idx);
+            if (end < 0)
+                end = text.Length;
+            var sm = StreetRx.Match(text.Substring(start, end - start));
+            return sm.Success && sm.Groups[1].Index <= idx - start;
         }
 
         private static string RemoveFirst(string text, string span)
