@@ -186,12 +186,15 @@ namespace NortaDor
   WHERE con.contype = 'f'
     AND n.nspname = 'public'
 )
+SELECT object_id, name, depth FROM (
 SELECT DISTINCT ON (object_id)
   object_id,
   name,
   depth
 FROM table_deps
-ORDER BY object_id, depth DESC;";
+ORDER BY object_id, depth DESC
+) deps
+ORDER BY depth;";
 
                     table = QueryAllPostgres(queryTablesList, modelOut.ConnectionString);
                 }
