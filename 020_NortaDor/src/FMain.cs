@@ -555,7 +555,8 @@ namespace NortaDor
         {
             // Guards against re-entry. Binding a combo or copying fields to the target can raise
             // change events that would start a second refresh while this one is still running.
-            if (refreshingDbList)
+            // While a conversion runs, the models it writes through are kept as they are.
+            if (refreshingDbList || (convertWorker != null && convertWorker.IsBusy))
                 return false;
 
             string fingerprint = BuildConnFingerprint(source);
