@@ -122,11 +122,13 @@ namespace NortaDor
                 case "time":
                     importer.Write(val is TimeSpan ts ? ts : TimeSpan.Parse(val.ToString(), CultureInfo.InvariantCulture), NpgsqlDbType.Time);
                     return;
-                // Both timestamp and timestamptz are written as Timestamp; any DateTime Kind
-                // handling is left to Npgsql.
+                // timestamp is written as Timestamp with any DateTime Kind handling left to Npgsql;
+                // timestamptz is converted to UTC and written as TimestampTz.
                 case "timestamp":
-                case "timestamptz":
                     importer.Write(Convert.ToDateTime(val, CultureInfo.InvariantCulture), NpgsqlDbType.Timestamp);
+                    return;
+                case "timestamptz":
+                    importer.Write(Convert.ToDateTime(val, CultureInfo.InvariantCulture).ToUniversalTime(), NpgsqlDbType.TimestampTz);
                     return;
                 // Non-byte[] values are taken as Base64 text; other text throws FormatException
                 // and goes to the failure diagnostic.
