@@ -75,7 +75,7 @@ namespace LormeVan.Modules.FrontOffice
             lblDeviceResponse.Text = e.Response;
             // Refresh forces an immediate repaint because the UI thread may be busy in FiscalPrint
             // and would not process paint messages otherwise.
-            lblMessage.Refresh();
+            lblDeviceResponse.Refresh();
         }
 
         private void FClientPay_Load(object sender, EventArgs e)

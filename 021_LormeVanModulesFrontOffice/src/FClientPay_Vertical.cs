@@ -50,9 +50,9 @@ namespace LormeVan.Modules.FrontOffice
         {
             int code = e.ResponseCode;
             lblDeviceResponse.Text = e.Response;
-            // Refresh forces an immediate repaint of lblMessage, not of the label that just
-            // changed.
-            lblMessage.Refresh();
+            // Refresh forces an immediate repaint of the label that just changed, because the UI
+            // thread may be busy in FiscalPrint.
+            lblDeviceResponse.Refresh();
         }
 
         /// <summary>
