@@ -259,7 +259,7 @@ namespace LormeVan.Modules.FrontOffice
 
 		private void Apply()
 		{
-			if (string.IsNullOrWhiteSpace(tbNote.Text) && string.IsNullOrWhiteSpace(cbNote.Text) && !mtbNote.Visible && !mtbNote.MaskCompleted)
+			if (string.IsNullOrWhiteSpace(tbNote.Text) && string.IsNullOrWhiteSpace(cbNote.Text) && mtbNote.Visible && !mtbNote.MaskCompleted)
 			{
 				DialogResult = DialogResult.Cancel;
 				return;
