@@ -327,6 +327,8 @@ namespace LormeVan.Modules.FrontOffice
             // flag is now false, green when it is now true.
             if (Front.IsEditInterface) //Раскраска кнопок в настройках интерфейса
             {
+                if (serData == null)
+                    return;
                 switch (eAdvPanelAction)
                 {
                     case EAdvPanelAction.ClearOperation:
