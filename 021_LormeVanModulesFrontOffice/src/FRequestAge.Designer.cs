@@ -94,7 +94,7 @@ namespace LormeVan.Modules.FrontOffice
             this.tlpStartInfo.Controls.Add(this.lblLeftInfo, 0, 1);
             this.tlpStartInfo.Controls.Add(this.lblRightInfo, 2, 1);
             this.tlpStartInfo.Controls.Add(this.kgbImage, 1, 1);
-            this.tlpStartInfo.Controls.Add(this.kbCancel, 3, 5);
+            this.tlpStartInfo.Controls.Add(this.kbCancel, 2, 5);
             this.tlpStartInfo.Controls.Add(this.kgbQR, 0, 3);
             this.tlpStartInfo.Controls.Add(this.kbApply, 0, 5);
             this.tlpStartInfo.Controls.Add(this.lblWarning, 0, 2);
