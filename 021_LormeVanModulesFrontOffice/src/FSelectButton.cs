@@ -847,7 +847,7 @@
                         }
                         else if (!selectedTable.IsCheck(opData.Object.ID))
                         {
-                            if (eBlockingTable == EBlockingTable.Block)
+                            if (eBlockingTable != EBlockingTable.Block)
                             {
                                 if (!MessageFront.ShowBool("Выбранный столик уже занят. Вы действительно хотите его выбрать?", "", "Выбрать", "", "Отмена"))
                                     return;
