@@ -281,9 +281,9 @@ namespace LormeVan.Modules.FrontOffice
             }
             finally
             {
-                // Apply is re-enabled only if the dialog stayed open and did not succeed. This
-                // prevents a second click while printing.
-                if (!IsDisposed && DialogResult != DialogResult.OK) apply.Enabled = true;
+                // Apply is re-enabled only if the dialog stayed open, did not succeed and no
+                // receipt was printed. This prevents a second click while printing.
+                if (!IsDisposed && DialogResult != DialogResult.OK && !receiptPrinted) apply.Enabled = true;
             }
         }
 
@@ -604,6 +604,7 @@ namespace LormeVan.Modules.FrontOffice
                                       : data.Response, "", "", "Понятно", "");
                 return false;
             }
+            receiptPrinted = true;
             return true;
         }
 
@@ -681,6 +682,7 @@ namespace LormeVan.Modules.FrontOffice
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, string lParam);
         private int selectedPay = 1;
+        private bool receiptPrinted;
         private List<PrinterDevice> fiscalRegisters = new List<PrinterDevice>();
         private List<PrinterDevice> registers = new List<PrinterDevice>();
 
@@ -763,9 +765,10 @@ namespace LormeVan.Modules.FrontOffice
             // The other separator is accepted in place of the configured one, unless both kinds
             // appear together. That case is rejected above.
             if (text.IndexOf(separator) < 0) text = text.Replace(other, separator);
-            // Parsing uses the current culture even though the separator comes from settings.
-            // Negative sums are rejected.
-            if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out sum) && sum >= 0) return true;
+            // Parsing uses the separator from settings. Negative sums are rejected.
+            var format = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
+            format.NumberDecimalSeparator = separator.ToString();
+            if (decimal.TryParse(text, NumberStyles.Number & ~NumberStyles.AllowThousands, format, out sum) && sum >= 0) return true;
             MessageFront.Show("Сумма введена неверно.", "", "", "Понятно", "");
             sum = 0;
             return false;
