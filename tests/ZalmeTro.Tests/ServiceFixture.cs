@@ -101,7 +101,7 @@ public sealed class ServiceFixture : IDisposable
             create.ExecuteNonQuery();
         }
 
-        string queries = Path.Combine(RepositoryRoot(), "018_LormeVanDatabase", "src", "Query", "PostgreSQL");
+        string queries = Path.Combine(RepositoryRoot(), "LormeVan.Database", "src", "Query", "PostgreSQL");
         using JsonDocument createBase = JsonDocument.Parse(File.ReadAllText(Path.Combine(queries, "CreateBase.json")));
         using var con = new NpgsqlConnection(ConnectionString);
         con.Open();
