@@ -107,7 +107,7 @@ namespace CylaRen
                     return false;
                 }
                 var updated_500_SQL_1 = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     updated_500_SQL_1 = @"INSERT INTO edofiles (opertype, docnumber, objectid, createddatetime, editeddatetime, status, filedata, response, note) VALUES (:OperType, :DocNumber, :ObjectID, :CreatedDateTime, :EditedDateTime, :Status, :FileData, :Response, :Note) RETURNING id";
                 }
@@ -149,7 +149,7 @@ namespace CylaRen
             try
             {
                 string sqlString = String.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sqlString = @"UPDATE edofiles SET editeddatetime = :EditedDateTime, filedata = :FileData, note = :Note, response = :Response, status = :Status WHERE id = :id";
                 }
@@ -205,7 +205,7 @@ namespace CylaRen
             try
             {
                 string sqlString = String.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The next number is one above the highest in both edofiles and documentsfiles
                     // for this operation type and object; with no rows it is 1. For example, a

@@ -107,7 +107,7 @@ namespace LormeVan.BusinesLogic
                 // DatabaseType 2 uses colon-prefixed parameters, NOW() and the MachineName
                 // parameter. Other types use @ parameters with HOST_NAME() and GETDATE(), so the
                 // MachineName parameter is added but not referenced by that statement.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = "INSERT INTO applicationlog (messagesource, message, userid, machinename, userrealtime, status) VALUES (:MessageSource, :Message, :UserID, :MachineName, NOW(), :Status)";
                 }
@@ -173,7 +173,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string commandText = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = "INSERT INTO applicationlog (messagesource, message, userid, machinename, userrealtime, status) VALUES (:MessageSource, :Message, :UserID, :MachineName, NOW(), :Status)";
                 }

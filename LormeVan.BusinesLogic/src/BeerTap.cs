@@ -566,7 +566,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     sql = "SELECT id, serialnumber, model, description, warrantydate, licensedate, firmware, " +
                     "ownerid, location, login, password, partnerid, startdate, enddate, equipmentid, quantity, " +
@@ -653,7 +653,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     sql = "INSERT INTO equipment (serialnumber, model, description, warrantydate, licensedate, firmware, ownerid, " +
                             "location, login, password, partnerid, startdate, enddate, equipmentid, quantity, typeid, groupid, status) " +
@@ -713,7 +713,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     // This does not write the dates or group; UpdateMarkBase writes the dates, and
                     // the group is written only on insert.
@@ -756,7 +756,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     // Only the mark, capacity and dates change here, for linking or unlinking a
                     // keg without touching the other tap fields.
@@ -796,7 +796,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     // The empty-location condition repeats the Remove check inside the database,
                     // so a tap that gained a mark meanwhile is not deleted and zero rows are

@@ -75,7 +75,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     // The balance per good is the sum of value times sign; for example a sale of
                     // 1000 and a redemption of 400 leave 600. Fully used codes, with a sum of 0 or
@@ -123,7 +123,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     sql = "SELECT DISTINCT id FROM certificates WHERE goodid = :GoodID AND code = :Code";
                 }
@@ -160,7 +160,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2) //DatabaseType.PostgreSQL
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //DatabaseType.PostgreSQL
                 {
                     sql = "INSERT INTO certificates (goodid, code, value, sign, createddatetime, note) " +
                         "VALUES (:GoodID, :Code, :Value, :Sign, :CreatedDateTime, :Note) RETURNING id";

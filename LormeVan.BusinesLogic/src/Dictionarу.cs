@@ -61,7 +61,7 @@ namespace LormeVan.BusinesLogic
                 string query;
                 // Only numeric codes shorter than 10 digits are counted, so text codes and long
                 // barcode-like codes do not break the cast.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = $"SELECT COALESCE(MAX(CAST(code AS INTEGER)), 0) + 1 FROM {tableName} WHERE CAST(code AS TEXT) ~ '^[0-9]+$' AND LENGTH(CAST(code AS TEXT)) < 10"
                         + (groupId != 0 ? " AND groupid = :GroupID" : string.Empty);
                 else
@@ -99,7 +99,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = $"UPDATE {tableName} SET status = :Status WHERE " + (isOneRecord ? "id = :RecordID" : "groupid = :GroupID");
                 else
                     query = $"UPDATE [{tableName}] SET [Status] = @Status WHERE " + (isOneRecord ? "[ID] = @RecordID" : "[GroupID] = @GroupID");

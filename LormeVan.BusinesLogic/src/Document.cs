@@ -343,7 +343,7 @@ namespace LormeVan.BusinesLogic
                 var sb = new StringBuilder();
 
                 object parameters = null;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The dates are widened to whole days, for example 2024-03-05 14:20 gives
                     // 00:00:00 to 23:59:59 of the same day. A MinValue date is skipped below, so
@@ -595,7 +595,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sb = new StringBuilder();
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sb.Append("SELECT doc.opertype, doc.docprefix, doc.docnumber, COALESCE(receipt.receiptnumber, 0) AS receiptnumber, doc.partnerid, doc.objectid, SUM(CAST(doc.priceout - doc.priceout / 100 * doc.discount AS DECIMAL(30,2)) * CAST(doc.quantity AS DECIMAL(30,3)) - doc.roundsum) AS sumpriceout, SUM(doc.total) AS total, COALESCE(ABS(paydoc.paysum), 0) AS paysum, doc.createddatetime, doc.createduserid, doc.employeeid, doc.note, doc.machinename, doc.status " +
                             "FROM operations AS doc " +
@@ -680,7 +680,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The document number comes from the lowest docnumber among Sale or Refund
                     // receipts with this receipt number. If no receipt matches, no rows are
@@ -777,7 +777,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sb = new StringBuilder();
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sb.Append("SELECT op.id, op.goodid, op.opertype, op.objectid, g.displayname, g.printname, g.measuremain AS measure, g.groupid, vg.code AS vatgroupcode, vg.vatvalue, op.attributeid, COALESCE(ga.value, '') AS attributevalue, op.quantity, op.sign, " +
                                         "op.pricein, op.priceinnotedit, op.priceout, op.priceoutnotedit, op.discount, op.pricefirstsupplier, op.vatin, op.vatingroupid, op.vatinrate, op.vatout, op.vatoutgroupid, op.vatoutrate, op.currencyid, op.currencyvalue, op.employeeid, op.note, op.createduserid, op.createddatetime, op.docinnote, op.docindate, op.roundsum, op.isshipped, op.taxsystem " +
@@ -879,7 +879,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "SELECT op.id, g.id AS goodid, g.code, g.displayname, g.printname, g.measuremain AS measure, op.attributeid, COALESCE(ga.value, '') AS attributevalue, op.quantity, " +
                                 "op.pricein, op.priceinnotedit, op.priceout, op.priceoutnotedit, op.discount, op.vatin, op.vatout, (CASE op.total WHEN 0 THEN op.priceout * op.quantity ELSE op.total END) AS goodtotal, " +
@@ -940,7 +940,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "SELECT DISTINCT ob.id AS objectid, ob.displayname AS objectdisplayname, op.docprefix FROM operations op, objects ob WHERE op.objectid = ob.id AND op.docprefix = :DocPrefix AND op.docnumber = :DocNumber AND op.opertype = :OperType";
                 }
@@ -989,7 +989,7 @@ namespace LormeVan.BusinesLogic
             {
                 var sb = new StringBuilder();
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sb.Append("SELECT op.id, op.opertype, op.objectid, op.partnerid, op.goodid, g.displayname, g.printname, g.measuremain, g.groupid, op.attributeid, COALESCE(ga.value, '') AS attributevalue, op.quantity, op.sign, op.pricein, op.priceinnotedit, op.priceout, op.priceoutnotedit, op.discount, op.pricefirstsupplier, op.vatingroupid, op.vatinrate, op.vatin, op.vatoutgroupid, op.vatoutrate, " +
                                 "op.vatout, op.currencyid, op.currencyvalue, op.employeeid, op.note, op.createduserid, op.createddatetime, op.docinnote, op.docindate, op.roundsum, op.isshipped, op.editeduserid, op.editeddatetime, op.taxsystem " +
@@ -1212,7 +1212,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // DocInDate and DocInNote are bound below and written with the other fields.
                     sql = "UPDATE operations SET partnerid = :PartnerID, employeeid = :EmployeeID, organizationid = :OrganizationID, note = :Note, docinnote = :DocInNote, docindate = :DocInDate, editeduserid = :EditedUserID, editeddatetime = NOW() WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype = :OperType AND machinename = :MachineName";
@@ -1251,7 +1251,7 @@ namespace LormeVan.BusinesLogic
                                 return false;
                             }
 
-                            if (CurrentSettings_v2.DatabaseType == 2)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             {
                                 // The partner update on payments matches the number, prefix, type
                                 // and machine name of this document.
@@ -1402,7 +1402,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE operations SET status = :Status WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype IN (" + operType + ") AND machinename = :MachineName";
                 }
@@ -1427,7 +1427,7 @@ namespace LormeVan.BusinesLogic
 
                             cmd.ExecuteNonQuery();
 
-                            if (CurrentSettings_v2.DatabaseType == 2)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             {
                                 sql = "UPDATE payments SET sign = :SignPay WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND objectid = :ObjectID AND opertype IN (" + operType + ") AND machinename = :MachineName";
                             }
@@ -1468,7 +1468,7 @@ namespace LormeVan.BusinesLogic
                 string operType = (OperType == ECodeOperationType.Transfer || OperType == ECodeOperationType.TransferIn ? "7,8" : ((int)OperType).ToString());
 
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "DELETE FROM operations WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype IN (" + operType + ") AND machinename = :MachineName";
                 }
@@ -1490,7 +1490,7 @@ namespace LormeVan.BusinesLogic
                             cmd.AddParameter("MachineName", MachineName);
                             cmd.ExecuteNonQuery();
 
-                            if (CurrentSettings_v2.DatabaseType == 2)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             {
                                 // Payments are deleted by number, prefix, type and machine.
                                 sql = "DELETE FROM payments WHERE docnumber = :DocNumber AND docprefix = :DocPrefix AND opertype IN (" + operType + ") AND machinename = :MachineName";

@@ -297,7 +297,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = @"SELECT imagedata FROM goodsimages WHERE goodid = :GoodID AND attributeid = :AttributeID";                  
                 }
@@ -353,7 +353,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = @"SELECT id FROM goodsimages WHERE goodid = :GoodID AND attributeid = :AttributeID";                   
                 }
@@ -372,7 +372,7 @@ namespace LormeVan.BusinesLogic
 
                         if (cmd.ExecuteScalar() != null)
                         {
-                            if (CurrentSettings_v2.DatabaseType == 2)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             {
                                 sql = @"UPDATE goodsimages SET filename = :FileName, imagedata = :ImageData WHERE goodid = :GoodID AND attributeid = :AttributeID";                               
                             }
@@ -398,7 +398,7 @@ namespace LormeVan.BusinesLogic
                         }
                         else
                         {
-                            if (CurrentSettings_v2.DatabaseType == 2)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             {
                                 sql = @"INSERT INTO goodsimages ( goodid, attributeid, filename, imagedata ) VALUES ( :GoodID, :AttributeID, :FileName, :ImageData )";                               
                             }

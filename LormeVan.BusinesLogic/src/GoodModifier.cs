@@ -125,7 +125,7 @@ namespace LormeVan.BusinesLogic
 
             try
             {
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql =   @"INSERT INTO goodsmodifiers (
                                 goodid, 
@@ -189,7 +189,7 @@ namespace LormeVan.BusinesLogic
 
             try
             {
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql =   @"UPDATE goodsmodifiers SET 
                                 quantity = :Quantity,
@@ -243,7 +243,7 @@ namespace LormeVan.BusinesLogic
 
             try
             {
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = @"DELETE FROM goodsmodifiers WHERE modifierid = :ModifierID AND goodid = :GoodID";
                 }

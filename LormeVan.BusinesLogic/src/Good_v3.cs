@@ -2601,7 +2601,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT COALESCE(MAX(CAST(code AS INTEGER)) + 1, 1) 
                         FROM goods 
                         WHERE barcode LIKE '%w%' AND code ~ '^[0-9]+$' AND LENGTH(code) < 10";
@@ -2645,7 +2645,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT imagedata FROM goodsimages WHERE goodid = :GoodID AND attributeid = :AttributeID";
                 else
                     query = @"SELECT [ImageData] FROM [GoodsImages] WHERE [GoodID]=@GoodID AND [AttributeID]=@AttributeID";
@@ -2685,7 +2685,7 @@ namespace LormeVan.BusinesLogic
                 if (string.IsNullOrWhiteSpace(fileName))
                     fileName = $"{Guid.NewGuid()}.jpg";
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT id FROM goodsimages WHERE goodid = :GoodID AND attributeid = :AttributeID";
                 else
                     query = @"SELECT ID FROM [GoodsImages] WHERE [GoodID]=@GoodID AND [AttributeID]=@AttributeID";
@@ -2700,7 +2700,7 @@ namespace LormeVan.BusinesLogic
                     if (command.ExecuteScalar() != null)
                     {
                         // Обновляем
-                        if (CurrentSettings_v2.DatabaseType == 2)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             query = @"UPDATE goodsimages SET filename = :FileName, imagedata = :ImageData 
                                     WHERE goodid = :GoodID AND attributeid = :AttributeID";
                         else
@@ -2720,7 +2720,7 @@ namespace LormeVan.BusinesLogic
                     else
                     {
                         // Добавляем
-                        if (CurrentSettings_v2.DatabaseType == 2)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             query = @"INSERT INTO goodsimages (goodid, attributeid, filename, imagedata) 
                                       VALUES (:GoodID, :AttributeID, :FileName, :ImageData)";
                         else
@@ -2755,7 +2755,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"DELETE FROM goodsimages 
                             WHERE goodid = :GoodID AND attributeid = :AttributeID";
                 else
@@ -2787,7 +2787,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"DELETE FROM goods 
                             WHERE id = :GoodID 
                             AND id NOT IN (SELECT DISTINCT goodid FROM operations WHERE goodid = :GoodID) 
@@ -2823,7 +2823,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = attributeId == 0 ?
                         "SELECT COALESCE(COUNT(goodid), 0) FROM operations WHERE goodid = :GoodID"
                         : "SELECT COALESCE(COUNT(goodid), 0) FROM operations WHERE goodid = :GoodID AND attributeid = :AttributeID";
@@ -2865,7 +2865,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 StringBuilder text = new StringBuilder();
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     text.AppendLine(@"SELECT
   CAST(o.createddatetime AS date) AS dateop,
@@ -3045,7 +3045,7 @@ ORDER BY o.createddatetime");
             try
             {
                 StringBuilder text = new StringBuilder();
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     text.AppendLine(@"SELECT createddatetime AS dateoperation, docnumber, pg.name AS pricegroupname, 
                         priceoutnotedit AS oldprice, 
@@ -3143,7 +3143,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT SUM(quantity * sign) FROM operations WHERE goodid = :goodID 
                     AND objectid = :objectID AND createddatetime <= :dateTime AND status = 1";
                 else
@@ -3178,7 +3178,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"INSERT INTO goods (code, article, displayname, printname, buttonname, 
                                                 description, barcode, barcodeweight, measuremain, 
                                                 measureadv, ratio, isweight, vatgroupid, groupid, 
@@ -3245,7 +3245,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"UPDATE goods SET code = :Code, article = :Article, displayname = :DisplayName, printname = :PrintName, 
                             buttonname = :ButtonName, description = :Description, barcode = :Barcode, barcodeweight = :BarcodeWeight, 
                             measuremain = :MeasureMain, measureadv = :MeasureAdv, ratio = :Ratio, isweight = :IsWeight, vatgroupid = :VatGroupID, 
@@ -3302,7 +3302,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = groupId == 0 ? @"UPDATE goods SET vatgroupid = :VatGroupID" :
                         @"UPDATE goods SET vatgroupid = :VatGroupID WHERE groupid = " + groupId.ToString();
                 else
@@ -3333,7 +3333,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"UPDATE goods SET typeid = :TypeID WHERE id = :GoodID";
                 else
                     query = @"UPDATE [Goods] SET [TypeID] = @TypeID WHERE [ID] = @GoodID";
@@ -3362,7 +3362,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = groupId == 0
                         ? string.Format(@"UPDATE goods SET barcode = CAST(({0} || '00000')::text || code AS text) || 'ww.wwwc' 
@@ -3403,7 +3403,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = isMeasureAdv
                         ? @"UPDATE goods SET measureadv = :Measure"
@@ -3447,7 +3447,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = groupId == 0 ? @"UPDATE goods SET ratio = :Ratio"
                         : string.Format(@"UPDATE goods SET ratio = :Ratio WHERE groupid = {0}", groupId);
                 else
@@ -3485,7 +3485,7 @@ ORDER BY o.createddatetime");
                     return false;
 
                 string query;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = groupId > 0
                         ? string
                            .Format($"UPDATE goods SET {nameValue.ToLower()} = :Value WHERE groupid = {groupId}")
@@ -3518,7 +3518,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT COALESCE(MAX(CAST(uniquebarcode.bcode AS INTEGER)) + 1, 1) FROM 
                             (SELECT DISTINCT SUBSTRING(barcode, 4, 9) AS bcode FROM goods WHERE LEFT(barcode, 2) = :Prefix 
                             AND barcode <> '' AND barcode ~ '^[0-9]+$' UNION ALL 
@@ -3555,7 +3555,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT COALESCE(MAX(CAST(uniquebarcode.bcode AS INTEGER)) + 1, 1) FROM 
                             (SELECT DISTINCT SUBSTRING(barcode, 8, 5) AS bcode FROM goodsattributes WHERE LEFT(barcode, 2) = :Prefix 
                             AND barcode <> '' AND barcode ~ '^[0-9]+$') AS uniquebarcode";
@@ -3586,7 +3586,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT COALESCE(MAX(CAST(uniquebarcode.bcode AS INTEGER)) + 1, 1) FROM 
                             (SELECT DISTINCT SUBSTRING(barcode, 5, 8) AS bcode FROM goodsattributes WHERE LEFT(barcode, 2) = :Prefix 
                             AND barcode <> '' AND barcode ~ '^[0-9]+$') AS uniquebarcode";
@@ -3619,7 +3619,7 @@ ORDER BY o.createddatetime");
             try
             {
                 string query = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = @"SELECT COALESCE(MAX(CAST(SUBSTRING(barcodeweight, 3, 5) AS INTEGER)), 0) + 1 
                             FROM goods WHERE LEFT(barcodeweight, 2) = :Prefix";
                 else

@@ -549,7 +549,7 @@ namespace LormeVan.BusinesLogic
                 string query = string.Empty;
 
                 // Вывод из базы данных
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // NULL validity dates come back as 1900-01-01 and NULL priorities as 0, so
                     // GetDateTime and GetByte below never see a DBNull in those columns; rows are
@@ -644,7 +644,7 @@ namespace LormeVan.BusinesLogic
                 // DatabaseType 2 selects the PostgreSQL dialect with colon-prefixed parameters and
                 // RETURNING id; any other value uses the SQL Server dialect with @ parameters and
                 // SCOPE_IDENTITY.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "INSERT INTO pricesrules (name, script, scriptjson, validitydate, objectid, typestart, priority, note, status) " +
                             "VALUES (:Name, :Script, :ScriptJson, :ValidityDate, :ObjectID, :TypeStart, :Priority, :Note, :Status) " +
@@ -695,7 +695,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "UPDATE pricesrules " +
                              "SET name = :Name, script = :Script, scriptjson = :ScriptJson, validitydate = :ValidityDate, " +
@@ -748,7 +748,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "UPDATE pricesrules SET status = :Status WHERE id = :ID";
                 }
@@ -797,7 +797,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "DELETE FROM pricesrules WHERE id = :ID";
                 }

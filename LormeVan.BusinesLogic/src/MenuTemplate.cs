@@ -128,7 +128,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var queryString = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "INSERT INTO menu (name, note, validitydate, status) ";
@@ -181,7 +181,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var queryString = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "UPDATE menu SET name = :Name, note = :Note, ";
@@ -228,7 +228,7 @@ namespace LormeVan.BusinesLogic
             {
                 var queryString = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "DELETE FROM goodsgroups WHERE COALESCE(menuid, 0) ";
@@ -250,7 +250,7 @@ namespace LormeVan.BusinesLogic
 
                         // Runs on the same provider as the group delete, with no transaction. If
                         // the menu delete fails, the groups are already gone.
-                        if (CurrentSettings_v2.DatabaseType == 2)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                         {
                             //Postgre
                             queryString = "DELETE FROM menu WHERE id = :MenuID";
@@ -289,7 +289,7 @@ namespace LormeVan.BusinesLogic
             {
                 var queryString = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "SELECT id, name, note, validitydate, status FROM menu";
@@ -345,7 +345,7 @@ namespace LormeVan.BusinesLogic
             {
                 var queryString = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "SELECT g.id, g.displayname, g.measuremain, ";
@@ -427,7 +427,7 @@ namespace LormeVan.BusinesLogic
                 dtPositions.Rows.Clear();
                 var queryString = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "SELECT g.id, g.code, g.article, g.printname, g.displayname, g.measuremain, ";
@@ -474,7 +474,7 @@ namespace LormeVan.BusinesLogic
                 dtPositions.Rows.Clear();
                 var queryString = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "SELECT g.id, g.code, g.article, g.printname, g.displayname, g.measuremain, ";
@@ -529,7 +529,7 @@ namespace LormeVan.BusinesLogic
             {
                 var queryString = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     //Postgre
                     queryString += "SELECT COUNT(id) FROM menu ";

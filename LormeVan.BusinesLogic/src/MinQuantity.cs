@@ -173,7 +173,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = @"
                         SELECT COALESCE(gqc.goodid, 0) AS goodid,
@@ -246,7 +246,7 @@ namespace LormeVan.BusinesLogic
                 bool hasGroupFilter = distinctGroups.Count > 0;
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = @"
                         SELECT g.id AS id,
@@ -398,7 +398,7 @@ namespace LormeVan.BusinesLogic
 
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = @"
                         SELECT g.id AS id,
@@ -546,7 +546,7 @@ namespace LormeVan.BusinesLogic
                 using (var query = new QueryProvider())
                 {
                     sql =
-                        CurrentSettings_v2.DatabaseType == 2
+                        CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                             ? "SELECT goodid FROM goodsquantitycontrol WHERE goodid = :GoodID AND objectid = :ObjectID"
                             : "SELECT [GoodID] FROM [GoodsQuantityControl] WHERE [GoodID] = @GoodID AND [ObjectID] = @ObjectID";
 
@@ -570,7 +570,7 @@ namespace LormeVan.BusinesLogic
                             }
 
                             sql =
-                                CurrentSettings_v2.DatabaseType == 2
+                                CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                                     ? "INSERT INTO goodsquantitycontrol (goodid, objectid, quantity) VALUES (:GoodID, :ObjectID, :Quantity)"
                                     : "INSERT INTO [GoodsQuantityControl] ([GoodID], [ObjectID], [Quantity]) VALUES (@GoodID, @ObjectID, @Quantity)";
 
@@ -590,7 +590,7 @@ namespace LormeVan.BusinesLogic
                             if (Quantity > decimal.Zero)
                             {
                                 sql =
-                                    CurrentSettings_v2.DatabaseType == 2
+                                    CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                                         ? "UPDATE goodsquantitycontrol SET quantity = :Quantity WHERE goodid = :GoodID AND objectid = :ObjectID"
                                         : "UPDATE [GoodsQuantityControl] SET [Quantity] = @Quantity WHERE [GoodID] = @GoodID AND [ObjectID] = @ObjectID";
 
@@ -608,7 +608,7 @@ namespace LormeVan.BusinesLogic
                             else
                             {
                                 sql =
-                                    CurrentSettings_v2.DatabaseType == 2
+                                    CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                                         ? "DELETE FROM goodsquantitycontrol WHERE goodid = :GoodID AND objectid = :ObjectID"
                                         : "DELETE FROM [GoodsQuantityControl] WHERE [GoodID] = @GoodID AND [ObjectID] = @ObjectID";
 

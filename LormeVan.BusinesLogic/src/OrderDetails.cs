@@ -155,7 +155,7 @@ namespace LormeVan.BusinesLogic
 
                 // DatabaseType 2 selects PostgreSQL syntax: colon parameters, and RETURNING to get
                 // the new id. Any other value uses SQL Server syntax with SCOPE_IDENTITY().
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = @"INSERT INTO ordersdetails (orderid, goodid, attributeid, mark, quantity, price, discount, note, status, createddatetime) VALUES (:OrderID, :GoodID, :AttributeID, :Mark, :Quantity, :Price, :Discount, :Note, :Status, :CreatedDateTime) RETURNING id";
                 }
@@ -212,7 +212,7 @@ namespace LormeVan.BusinesLogic
             {
                 string commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = @"UPDATE ordersdetails SET quantity = :Quantity, price = :Price, note = :Note, status = :Status WHERE id = :OrderID";
                 }
@@ -252,7 +252,7 @@ namespace LormeVan.BusinesLogic
             {
                 string commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = @"SELECT status FROM ordersdetails  WHERE id = :OrderID";
                 }
@@ -285,7 +285,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         private static object CreatedParameter(DateTime created)
         {
-            if (CurrentSettings_v2.DatabaseType == 2)
+            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
             {
                 return created;
             }

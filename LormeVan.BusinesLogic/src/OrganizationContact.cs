@@ -147,7 +147,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "SELECT id, organizationid, name, phone, email, position, note " +
                         "FROM organizationscontacts " +
@@ -216,7 +216,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Both branches return the new id, which is stored in the ID of this object
                     // after the insert.
@@ -261,7 +261,7 @@ namespace LormeVan.BusinesLogic
 
                 // OrganizationID is not updated; a contact stays with the organization it was
                 // created for.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "UPDATE organizationscontacts " +
                         "SET name = :Name, phone = :Phone, email = :Email, position = :Position, note = :Note " +
@@ -301,7 +301,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM organizationscontacts WHERE id = :ID";
                 else
                     query = "DELETE FROM [OrganizationsContacts] WHERE [ID] = @ID";

@@ -125,7 +125,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "SELECT id, code, name, organizationid, typeid " +
                         "FROM organizationsproperties " +
@@ -188,7 +188,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The new id is not read back, so this object keeps ID 0 until the list is
                     // reloaded.
@@ -229,7 +229,7 @@ namespace LormeVan.BusinesLogic
 
                 // OrganizationID is not in SET; a field cannot move to another organization this
                 // way.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "UPDATE organizationsproperties " +
                         "SET code = :Code, name = :Name, typeid = :TypeID " +
@@ -268,7 +268,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     query = "DELETE FROM organizationsproperties WHERE id = :ID";
                 else
                     query = "DELETE FROM [OrganizationsProperties] WHERE [ID] = @ID";

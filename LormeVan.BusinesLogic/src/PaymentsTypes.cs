@@ -159,7 +159,7 @@ namespace LormeVan.BusinesLogic
 
                 // Type 2 selects the PostgreSQL syntax with colon parameters; any other value
                 // takes the SQL Server branch.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "INSERT INTO paymentstypes (name) " +
                         "VALUES (:Name) " +
@@ -194,7 +194,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "UPDATE paymentstypes " +
                           "SET name = :Name " +
@@ -230,7 +230,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "DELETE FROM paymentstypes " +
                              "WHERE id = :ID";

@@ -130,7 +130,7 @@ namespace LormeVan.BusinesLogic
         {
             string connectionString = CurrentSettings_v2.ConnectionString;
 
-            if (CurrentSettings_v2.DatabaseType == 2)
+            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
             {
                 return new NpgsqlConnection(connectionString);
             }
@@ -154,7 +154,7 @@ namespace LormeVan.BusinesLogic
             if (dt == null || dt.Rows.Count == 0)
                 return false;
 
-            if (CurrentSettings_v2.DatabaseType == 2)
+            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
             {
                 return BulkPostgreSQL(dt, columnMappings, timeout);
             }

@@ -29,7 +29,7 @@ namespace LormeVan.BusinesLogic
         public string QueryPostgreSQL { get; set; }
 
         /// <summary>Запрос для работы с текущей БД.</summary>
-        public string QueryDefault => CurrentSettings_v2.DatabaseType == 2 ? QueryPostgreSQL : Query;
+        public string QueryDefault => CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? QueryPostgreSQL : Query;
 
         /// <summary>
         /// A non-null Diagram marks the report as a chart; SendTelegram skips these and sends only

@@ -151,7 +151,7 @@ namespace LormeVan.BusinesLogic
                 String command = String.Empty;
                 // DatabaseType 2 selects PostgreSQL syntax: ":" parameters and RETURNING id. Any
                 // other value uses SQL Server syntax: "@" parameters and SCOPE_IDENTITY.
-                if (CurrentSettings_v2.DatabaseType == 2) //to: postgre
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //to: postgre
                 {
                     command = "INSERT INTO rates (name, tableid, timestart, timeend, price) VALUES (:Name, :TableID, :TimeStart, :TimeEnd, :Price) RETURNING id";
                 }
@@ -191,7 +191,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 String command = String.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2) //to: postgre
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //to: postgre
                 {
                     // TableID is not in the SET list, so a rate stays bound to the table it was
                     // created for.
@@ -230,7 +230,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 String command = String.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2) //to: postgre
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //to: postgre
                 {
                     command = "DELETE FROM rates WHERE id = :ID";
                 }

@@ -127,7 +127,7 @@ namespace LormeVan.BusinesLogic
 
                 // Type 2 is PostgreSQL with colon parameters; anything else is SQL Server with @
                 // parameters.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // No generated key is returned: the row is identified by the recipe id and
                     // component id supplied by the caller.
@@ -175,7 +175,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The key columns are not in SET; to change the component of a line, remove it
                     // and add it again.
@@ -221,7 +221,7 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     query = "DELETE FROM recipes " +
                         "WHERE recipeid = :RecipeID AND componentid = :ComponentID";

@@ -163,7 +163,7 @@ namespace LormeVan.BusinesLogic
 
                 // Filters compare dates only, so a task counts when it starts on or after
                 // startDate's day and ends on or before endDate's day; status 0 rows are excluded.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "SELECT id, name, description, startdate, enddate, objectid, partnerid, employeeid, COALESCE(tableid, 0) AS tableid, docnumber, typeid, guests, status " +
                         "FROM scheduler " +
@@ -272,7 +272,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "INSERT INTO scheduler (name, description, startdate, enddate, objectid, partnerid, employeeid, tableid, docnumber, typeid, guests, status)" +
                                " VALUES (:Name, :Description, :StartDate, :EndDate, :ObjectID, :PartnerID, :EmployeeID, :TableID, :DocNumber, :TypeID, :Guests, :Status) RETURNING id";
@@ -327,7 +327,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE scheduler SET name = :Name, description = :Description, startdate = :StartDate, enddate = :EndDate, objectid = :ObjectID, " +
                         "partnerid = :PartnerID, employeeid = :EmployeeID, tableid = :TableID, docnumber = :DocNumber, typeid = :TypeID, guests = :Guests, status = :Status " +
@@ -380,7 +380,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE scheduler SET startdate = :StartDate, enddate = :EndDate WHERE id = :ID";
                 }
@@ -415,7 +415,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE scheduler SET name = :Name WHERE id = :ID";
                 }
@@ -453,7 +453,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "UPDATE scheduler SET typeid = :TypeID, status = :Status WHERE id = :ID";
                 }
@@ -491,7 +491,7 @@ namespace LormeVan.BusinesLogic
             {
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "DELETE FROM scheduler WHERE id = :ID";
                 }

@@ -407,7 +407,7 @@ namespace LormeVan.BusinesLogic
                 ? new string[0]
                 : CurrentSettings_v2.TablesGroups.Split(',').Select(g => { int v; return int.TryParse(g.Trim(), out v) ? v.ToString() : null; }).Where(g => g != null).ToArray();
             var GroupID = groupIds.Length == 0 ? String.Empty : "AND t.groupid IN (" + String.Join(", ", groupIds) + ") ";
-            var paramPrefix = CurrentSettings_v2.DatabaseType == 2 ? ":" : "@";
+            var paramPrefix = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? ":" : "@";
             // Only tables with status 1 are returned. isused is 1 when the table has an order for
             // this ObjectID whose status is not 0 or 5. Price is not selected, so it stays 0 on
             // these objects.
@@ -478,7 +478,7 @@ namespace LormeVan.BusinesLogic
             {
                 string command = "SELECT COUNT([TableID]) FROM [Orders] WHERE [TableID] = @TableID AND [ObjectID] = @ObjectID AND [Status] NOT IN (0, 5)";
                 //to: postgre
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     command = "SELECT COUNT(tableid) FROM orders WHERE tableid = :TableID AND objectid = :ObjectID AND status NOT IN (0, 5)";
 
                 using (var provider = new QueryProvider())
@@ -504,7 +504,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 String command = String.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2) //to: postgre
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //to: postgre
                 {
                     command = "INSERT INTO tables (code, displayname, printname, location, price, guests, note, groupid, status) VALUES (:Code, :DisplayName, :PrintName, :Location, :Price, :Guests, :Note, :GroupID, :Status) RETURNING id";
                 }
@@ -543,7 +543,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 String command = String.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2) //to: postgre
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //to: postgre
                 {
                     command = "UPDATE tables SET code = :Code, displayname = :DisplayName, printname = :PrintName, location = :Location, price = :Price, guests = :Guests, note = :Note, groupid = :GroupID, status = :Status WHERE id = :ID";
                 }
@@ -582,7 +582,7 @@ namespace LormeVan.BusinesLogic
             try
             {
                 String command = String.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2) //to: postgre
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL) //to: postgre
                 {
                     // The subquery turns the delete into a no-op while any order references the
                     // table, so it affects 0 rows.
@@ -618,7 +618,7 @@ namespace LormeVan.BusinesLogic
                 string command = "UPDATE [Tables] SET [Location] = @Location";
 
                 //to: postgre
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     command = "UPDATE tables SET location = :Location";
 
                 // A groupId of 0 or less applies the location to every table. A positive groupId

@@ -658,7 +658,7 @@ namespace LormeVan.BusinesLogic
             {
                 var commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = "INSERT INTO users (code, displayname, printname, position, passport, address, uniquecode, phone, email, cardnumber, note, password, roleid, groupid, organizationid, objectid, birthday, status) VALUES (:code, :displayname, :printname, :position, :passport, :address, :uniquecode, :phone, :email, :cardnumber, :note, :password, :roleid, :groupid, :organizationid, :objectid, :birthday, :status) RETURNING id";
                 }
@@ -713,7 +713,7 @@ namespace LormeVan.BusinesLogic
             {
                 var commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = "UPDATE users SET code = :Code, displayname = :DisplayName, printname = :PrintName, position = :Position, passport = :Passport, address = :Address, uniquecode = :UniqueCode, phone = :Phone, email = :Email, cardnumber = :CardNumber, note = :Note, password = :Password, roleid = :RoleID, groupid = :GroupID, organizationid = :OrganizationID, objectid = :ObjectID, birthday = :Birthday, status = :Status WHERE id = :ID";
                 }
@@ -769,7 +769,7 @@ namespace LormeVan.BusinesLogic
             {
                 var commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     commandText = "DELETE FROM users u WHERE u.id = :UserID AND NOT EXISTS (SELECT 1 FROM organizations o WHERE o.directorid = u.id) AND NOT EXISTS (SELECT 1 FROM organizations o WHERE o.accountantid = u.id) AND NOT EXISTS (SELECT 1 FROM operations op WHERE op.createduserid = u.id AND op.createduserid = :UserID) AND NOT EXISTS (SELECT 1 FROM operations op WHERE op.employeeid = u.id AND op.employeeid = :UserID)";
                 }
@@ -1107,7 +1107,7 @@ namespace LormeVan.BusinesLogic
                 
                 var commandText = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     additionalCondition = isDtStart ? " AND userrealtime >= :dateTimeStart" : string.Empty;
                     additionalCondition2 = isDtEnd ? "  AND userrealtime <= :dateTimeEnd " : string.Empty;

@@ -120,7 +120,7 @@ namespace LormeVan.Database
         /// </summary>
         public static IDatabaseManager Get(DatabaseManagerModel dbModel)
         {
-            if (dbModel.DatabaseType == 2)
+            if (dbModel.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 return new ProviderPostgreSQL(dbModel);
            
             return new ProviderMSSQL(dbModel);

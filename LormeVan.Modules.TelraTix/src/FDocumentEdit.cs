@@ -110,7 +110,7 @@ namespace LormeVan.Modules.TelraTix
 
                 // DatabaseType 2 selects the lower-case, colon-parameter dialect. Any other value
                 // uses the bracket-free T-SQL style with isnull and "@" parameters.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The REPLACE calls strip the "Дефект. ", "Отложенный. " and "Брак. "
                     // prefixes, so these variants of one cycle number collapse into a single
@@ -164,7 +164,7 @@ namespace LormeVan.Modules.TelraTix
                 docNumbers = SanitizeDocNumbers(docNumbers);
 
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The weight text has its comma swapped for a point before the cast, so
                     // "1,250" is read as 1.250. NULL weights count as 0. A value that still cannot
@@ -220,7 +220,7 @@ namespace LormeVan.Modules.TelraTix
 
                 string sql = String.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Only cycle numbers equal to an old value, with or without one of the
                     // stripped prefixes, are changed, so longer numbers are left alone.
@@ -278,7 +278,7 @@ namespace LormeVan.Modules.TelraTix
 
                 string sql = string.Empty;
 
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = $"UPDATE goodsattributes SET expirationdate = :dtExp WHERE id IN (SELECT attributeid FROM operations WHERE docnumber IN ({docNumbers}) AND opertype = 1)";
                 }

@@ -110,7 +110,7 @@ namespace LormeVan.Modules.TelraTix
                         "SELECT[ID] FROM[GoodsGroups] WHERE[Name] = @Name AND[ParentID] = @ParentID; ELSE " +
                         "BEGIN INSERT INTO [GoodsGroups] ([Name], [ParentID]) VALUES(@Name, @ParentID) SELECT SCOPE_IDENTITY() END";
 
-                    if (CurrentSettings_v2.DatabaseType == 2)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         query =
                             "WITH found AS (SELECT id FROM goodsgroups WHERE name = :Name AND parentid = :ParentID), " +
@@ -157,7 +157,7 @@ namespace LormeVan.Modules.TelraTix
 
                 // DatabaseType 2 uses COALESCE instead of isnull. Both branches return the same
                 // column aliases, which the reader below reads by name.
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     queryStr =
                     "SELECT g.displayname AS displayname, ga.value AS weight, ga.barcode AS barcode, " +

@@ -293,7 +293,7 @@ namespace LormeVan.UI
             {
                 if (!databaseManager.Test())
                 {
-                    if (databaseManagerModel.DatabaseType == 2)
+                    if (databaseManagerModel.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         AppLogs.MessageLog($"Нет соединения с сервером Postgres.", ELogStatus.Critical, true);
                     }
@@ -321,7 +321,7 @@ namespace LormeVan.UI
             {
                 if (!databaseManager.Test())
                 {
-                    if (databaseManagerModel.DatabaseType == 2)
+                    if (databaseManagerModel.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         AppLogs.MessageLog($"Нет соединения с сервером Postgres.", ELogStatus.Critical, true);
                     }
@@ -333,7 +333,7 @@ namespace LormeVan.UI
                 }
 
 
-                if (databaseManagerModel.DatabaseType == 2)
+                if (databaseManagerModel.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     AppLogs.MessageLog("Соединение с Postgres сервером установлено!", ELogStatus.Information, true);
                 }

@@ -715,7 +715,7 @@ INNER JOIN Objects ob ON p.ObjectID = ob.ID;");
                 {
                     previewMid = ConvertReportBuilder.BuildMidPreview(
                         modelOut.ConnectionString,
-                        modelOut.DatabaseType == 2);
+                        modelOut.DatabaseType == (int)EDatabaseType.PostgreSQL);
                 }
                 catch (Exception ex)
                 {

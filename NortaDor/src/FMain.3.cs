@@ -126,7 +126,7 @@ namespace NortaDor
                 ProgressStep("Очистка данных в таблице-приемнике");
                 // The target is emptied first for the selected groups, with no timeout, because
                 // large tables can take long to clear.
-                if (modelIn.DatabaseType == 2)
+                if (modelIn.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     using (NpgsqlConnection npgsql = new NpgsqlConnection(modelIn.ConnectionString))
                     {
@@ -153,7 +153,7 @@ namespace NortaDor
 
                 string queryTablesList = string.Empty;
                 DataTable table = new DataTable();
-                if (modelOut.DatabaseType == 2)
+                if (modelOut.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // PostgreSQL версия: поддержка зависимостей и CTE
                     queryTablesList = @"WITH RECURSIVE table_deps AS (
@@ -401,7 +401,7 @@ ORDER BY depth;";
                     DataSet inData = new DataSet();
 
                     string SetColumnType1 = string.Empty;
-                    if (modelOut.DatabaseType == 2)
+                    if (modelOut.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         // Builds a SELECT list per table replacing NULLs with type defaults: 0 for
                         // numeric types, false for boolean, a single zero byte for bytea, 00:00 for
@@ -511,7 +511,7 @@ SELECT @TextProduct = @TextProduct
                     }
 
                     ProgressStep($"Перенос таблицы «{SetColumnType1}»");
-                    if (modelIn.DatabaseType == 2)
+                    if (modelIn.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         AppLogs.MessageLog(SetColumnType1, ELogStatus.Information, false);
                         // The last argument is false here and true for stock operations, which are
@@ -531,8 +531,8 @@ SELECT @TextProduct = @TextProduct
                 {
                     ProgressStep("Перенос остатков склада в операции");
 
-                    bool outIsPostgres = modelOut.DatabaseType == 2;
-                    bool inIsPostgres = modelIn.DatabaseType == 2;
+                    bool outIsPostgres = modelOut.DatabaseType == (int)EDatabaseType.PostgreSQL;
+                    bool inIsPostgres = modelIn.DatabaseType == (int)EDatabaseType.PostgreSQL;
 
                     // On PostgreSQL store is refreshed before reading, otherwise it may show stale
                     // or empty stock.
@@ -700,7 +700,7 @@ SELECT @TextProduct = @TextProduct
 
                 // After explicit ids were copied, sequences or IDENTITY counters are moved past
                 // the maximum ids so new rows do not collide.
-                if (modelIn.DatabaseType == 2)
+                if (modelIn.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     ProgressStep("Синхронизация sequence (PostgreSQL)");
                     using (var npgsql = new NpgsqlConnection(modelIn.ConnectionString))

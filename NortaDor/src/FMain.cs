@@ -600,7 +600,7 @@ namespace NortaDor
                     DataTable databaseListOut;
                     // A DatabaseType of 2 selects the PostgreSQL catalogue query. Any other value
                     // is treated as SQL Server.
-                    if (modelOut.DatabaseType == 2)
+                    if (modelOut.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         // The leading empty row lets the combo show "no database chosen". Template
                         // databases are excluded.
@@ -655,7 +655,7 @@ namespace NortaDor
                 }
 
                 DataTable databaseListIn;
-                if (modelIn.DatabaseType == 2)
+                if (modelIn.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     databaseListIn = QueryAllPostgres(
                         "SELECT '' AS dbid, '' AS name UNION ALL " +
@@ -780,7 +780,7 @@ namespace NortaDor
         /// This is false until a target model has been built. Until then, target writes take the
         /// SQL Server path.
         /// </summary>
-        private bool IsTargetPostgres { get { return modelIn != null && modelIn.DatabaseType == 2; } }
+        private bool IsTargetPostgres { get { return modelIn != null && modelIn.DatabaseType == (int)EDatabaseType.PostgreSQL; } }
 
         private void BulkInsTarget(DataTable dt, string tableName, bool keepIdentity = true)
         {

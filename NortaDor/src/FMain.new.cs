@@ -48,7 +48,7 @@ namespace NortaDor
             // For the MiDays → MiDays mode each group is counted when the whole base is copied or
             // when its checkbox is ticked. Operations are also counted for a store transfer, so
             // the source counts match what will be copied.
-            convertReport.CaptureMidSourceCounts(modelOut.ConnectionString, modelOut.DatabaseType == 2,
+            convertReport.CaptureMidSourceCounts(modelOut.ConnectionString, modelOut.DatabaseType == (int)EDatabaseType.PostgreSQL,
                 isAllIn,
                 isAllIn || chbGoods.Checked,
                 isAllIn || chbPartners.Checked,

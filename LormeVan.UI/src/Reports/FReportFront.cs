@@ -361,7 +361,7 @@ namespace LormeVan.UI.Reports
         /// </summary>
         private string BuildQuery()
         {
-            var query = CurrentSettings_v2.DatabaseType == 2 ? template.Postgres : template.SQL;
+            var query = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL ? template.Postgres : template.SQL;
             if (string.IsNullOrWhiteSpace(query))
             {
                 @"Данный отчёт не предназначен для выбранного типа базы данных.".MessageLog();
@@ -383,7 +383,7 @@ namespace LormeVan.UI.Reports
                 {
                     var filter = template.Filters[(int) row[@"Index"]];
                     variable = $@"@{filter.Name}";
-                    if (CurrentSettings_v2.DatabaseType == 2)
+                    if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         // The Postgres fragment falls back to the generic Value when it is blank.
                         val = string.IsNullOrWhiteSpace(filter.ValuePostgres) ? filter.Value : filter.ValuePostgres;

@@ -393,7 +393,7 @@ namespace LormeVan.UI.Reports
             cbFilterValue.ValueMember = "Value";
             // Each entry uses ValuePostgres when DatabaseType is 2 and that text is not blank,
             // otherwise Value.
-            cbFilterValue.DataSource = filter.ComboFilter.Select(f => new { Name = f.Name, Value = (CurrentSettings_v2.DatabaseType == 2 && !String.IsNullOrWhiteSpace(f.ValuePostgres) ? f.ValuePostgres : f.Value) }).ToList();
+            cbFilterValue.DataSource = filter.ComboFilter.Select(f => new { Name = f.Name, Value = (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL && !String.IsNullOrWhiteSpace(f.ValuePostgres) ? f.ValuePostgres : f.Value) }).ToList();
             
             cbFilterValue.DrawMode = DrawMode.OwnerDrawFixed;
             cbFilterValue.DrawMode = DrawMode.OwnerDrawFixed;

@@ -277,7 +277,7 @@ namespace LormeVan.UI.Reports
                 return;
 
             // The pivot path is used only when the template asks for it and DatabaseType is 2.
-            bool isPostgresPivot = template.IsPostgresPivot && CurrentSettings_v2.DatabaseType == 2;
+            bool isPostgresPivot = template.IsPostgresPivot && CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL;
 
             ShowReportInProgress();
             var sw = Stopwatch.StartNew();

@@ -199,7 +199,7 @@ namespace ZalleDor.Models
                 // DatabaseType 2 uses lowercase names, ':' parameters and RETURNING id. The other
                 // branch uses bracketed names and SCOPE_IDENTITY(). Both branches must keep the
                 // same parameter set.
-                var sql = CurrentSettings_v2.DatabaseType == 2
+                var sql = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                     ? "INSERT INTO edofiles (opertype, docnumber, objectid, createddatetime, editeddatetime, status, filedata, response, note) " +
                       "VALUES (:OperType, :DocNumber, :ObjectID, :CreatedDateTime, :EditedDateTime, :Status, :FileData, :Response, :Note) RETURNING id"
                     : "INSERT INTO EDOFiles ([OperType],[DocNumber],[ObjectID],[CreatedDateTime],[EditedDateTime],[Status],[FileData],[Response],[Note]) " +
@@ -237,7 +237,7 @@ namespace ZalleDor.Models
             try
             {
                 EditedDateTime = DateTime.Now;
-                var sql = CurrentSettings_v2.DatabaseType == 2
+                var sql = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL
                     ? "UPDATE edofiles SET editeddatetime=:EditedDateTime, filedata=:FileData, note=:Note, response=:Response, status=:Status, opertype=:OperType WHERE id=:id"
                     : "UPDATE EDOFiles SET [EditedDateTime]=@EditedDateTime,[FileData]=@FileData,[Note]=@Note,[Response]=@Response,[Status]=@Status,[OperType]=@OperType WHERE id=@id";
 
@@ -274,7 +274,7 @@ namespace ZalleDor.Models
                 if (EpdModule.CurrentContext?.Object == null)
                     return result;
 
-                var isPg = CurrentSettings_v2.DatabaseType == 2;
+                var isPg = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL;
                 var sql = isPg
                     ? "SELECT id, docnumber, opertype, status, filedata, response, note, createddatetime FROM edofiles " +
                       "WHERE objectid=:ObjectID AND opertype IN (:OutEtrn, :InEtrn) ORDER BY id DESC"
@@ -333,7 +333,7 @@ namespace ZalleDor.Models
         {
             try
             {
-                var isPg = CurrentSettings_v2.DatabaseType == 2;
+                var isPg = CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL;
                 var sql = isPg
                     ? "SELECT COALESCE(MAX(docnumber), 0) + 1 FROM edofiles WHERE opertype=:OperType AND objectid=:ObjectID"
                     : "SELECT ISNULL(MAX([DocNumber]), 0) + 1 FROM EDOFiles WHERE OperType=@OperType AND ObjectID=@ObjectID";

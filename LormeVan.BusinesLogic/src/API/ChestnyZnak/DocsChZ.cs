@@ -19,7 +19,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
             {
                 TeltaRexBindingList<DocumentChZ> list = new TeltaRexBindingList<DocumentChZ>();
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // Both tables are merged into one shape. For edofiles the "filename" column
                     // carries "created_status_edited" text that DocumentChZ parses, and "filepath"
@@ -84,7 +84,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
             {
                 TeltaRexBindingList<WriteBeer> list = new TeltaRexBindingList<WriteBeer>();
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The query returns codes with status 11 that have no status-13 row for the
                     // same object. For that comparison, GS characters (code 29), code 8596 and a
@@ -157,7 +157,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
             try
             {
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     // The match is exact on excise, unlike SelectExcise, which strips separators
                     // before comparing.

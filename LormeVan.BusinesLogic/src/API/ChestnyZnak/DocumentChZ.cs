@@ -199,7 +199,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                 string sql = string.Empty;
                 // DatabaseType 2 selects PostgreSQL syntax with ":" parameters; anything else uses
                 // SQL Server syntax with "@".
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "SELECT " + 
                         "COALESCE(MAX(docnumber), 0) + 1 " +
@@ -254,7 +254,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                     return false;
 
                 string sql = string.Empty;
-                if (CurrentSettings_v2.DatabaseType == 2)
+                if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     sql = "INSERT INTO edofiles (opertype, docnumber, objectid, createddatetime, editeddatetime, status, filedata, response, note)" +
                         " VALUES (:OperType, :DocNumber, :ObjectID, :CreatedDateTime, :EditedDateTime, " +
@@ -318,7 +318,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                     // written back as file path and file name.
                     if (ID == 0)
                     {
-                        if (CurrentSettings_v2.DatabaseType == 2)
+                        if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                         {
                             sql = "UPDATE documentsfiles " +
                                 "SET filename = :FileName, filepath = :FilePath " +
@@ -347,7 +347,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                         // edit time, response and status change.
                         if (FileData == null)
                         {
-                            if (CurrentSettings_v2.DatabaseType == 2)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             {
                                 sql = "UPDATE edofiles SET editeddatetime = :EditedDateTime, " +
                                     "response = :Response, status = :Status " +
@@ -375,7 +375,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                         {
                             // Status and EditedDate are parsed from DateWithStatus, so callers
                             // must update that string before Update to change them.
-                            if (CurrentSettings_v2.DatabaseType == 2)
+                            if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                             {
                                 sql = "UPDATE edofiles SET editeddatetime = :EditedDateTime, " +
                                 "response = :Response, status = :Status, filedata = :FileData " +
