@@ -236,7 +236,7 @@ namespace LormeVan
         #region Pages
 
         /// <summary>
-        /// Окно ЭПД (019) по выбранному оборудованию ЭПД (UsedEPD), иначе по первому активному
+        /// Окно ЭПД (ZalleDor) по выбранному оборудованию ЭПД (UsedEPD), иначе по первому активному
         /// </summary>
         private Form CreateEpdMain()
         {
@@ -252,7 +252,7 @@ namespace LormeVan
         }
 
         /// <summary>
-        /// ВетИС (011) по выбранному устройству ВетИС: входящие сертификаты (не больше числа из настроек окна ВетИС);
+        /// ВетИС (TaldaVio) по выбранному устройству ВетИС: входящие сертификаты (не больше числа из настроек окна ВетИС);
         /// выбранный гасится приёмкой поставки, выбор повторяется до отмены
         /// </summary>
         private void AcceptVetisCertificate()
@@ -354,7 +354,7 @@ namespace LormeVan
 
         private void CurrentSettings_v2_Action(object sender, OperationEventArgs e)
         {
-            // Новый документ партнёра из его карточки (FPartnersEdit): договоры партнёра FContracts (008)
+            // Новый документ партнёра из его карточки (FPartnersEdit): договоры партнёра FContracts (LormeVan.Modules.ObleVia)
             if (sender is Partner_v3 partner) ShowPage(new LormeVan.Modules.ObleVia.FContracts(this, partner));
         }
 

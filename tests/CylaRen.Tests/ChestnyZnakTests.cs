@@ -20,7 +20,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K6: the workplace lists the object's Chestny Znak documents; a keg-to-tap document filled
+        /// The workplace lists the object's Chestny Znak documents; a keg-to-tap document filled
         /// from the kegs connected at the bar is saved and joins the list.
         /// </summary>
         [Fact]

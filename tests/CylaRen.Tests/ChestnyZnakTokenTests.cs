@@ -57,7 +57,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K6: with CryptoPro's csptest and cmd set up as README says, the Chestny Znak workplace opened from FMain_v2
+        /// With CryptoPro's csptest and cmd set up as README says, the Chestny Znak workplace opened from FMain_v2
         /// signs the service's data with the chosen certificate and receives a token.
         /// </summary>
         [Fact]
@@ -84,7 +84,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K6: «Запрос кодов» of the code check window lists the codes in circulation; asked again, each code stays listed once.
+        /// «Запрос кодов» of the code check window lists the codes in circulation; asked again, each code stays listed once.
         /// </summary>
         [Fact]
         public void CheckCodes_AskedTwice_ListsEachCodeOnce()

@@ -52,7 +52,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5: an incoming UPD from the operator is opened and taken into stock as a purchase; the
+        /// An incoming UPD from the operator is opened and taken into stock as a purchase; the
         /// known good is matched by its barcode, the unknown one is created.
         /// </summary>
         [Fact]
@@ -115,7 +115,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5: an outgoing UPD is made from a sale chosen in the document manager; the document is
+        /// An outgoing UPD is made from a sale chosen in the document manager; the document is
         /// stored among the outgoing documents and written as an XML file.
         /// </summary>
         [Fact]
@@ -194,7 +194,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5 from the main window: the EDO entry of FMain_v2 takes its settings from the active EDO
+        /// From the main window: the EDO entry of FMain_v2 takes its settings from the active EDO
         /// device and lists the operator's incoming documents: a UPD with what its XML holds, an informal
         /// document with its sender's name.
         /// </summary>
@@ -231,7 +231,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5: an incoming UPD that the user rejects in the opened document and then signs reaches the operator as
+        /// An incoming UPD that the user rejects in the opened document and then signs reaches the operator as
         /// rejected, not accepted.
         /// </summary>
         [Fact]

@@ -39,7 +39,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5: an outgoing UPD is signed and sent to the operator; it is stored as sent with the operator's document
+        /// An outgoing UPD is signed and sent to the operator; it is stored as sent with the operator's document
         /// number, so after the window is opened again «Обновить статус» asks the operator for that document.
         /// </summary>
         [Fact]
@@ -75,7 +75,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5: a UPD made by hand goes page by page to the goods page, where a good is typed in by its barcode, and is
+        /// A UPD made by hand goes page by page to the goods page, where a good is typed in by its barcode, and is
         /// stored with it.
         /// </summary>
         [Fact]
@@ -142,7 +142,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5: a code that is not a mark, typed into «Добавление марки к операции» for a marked good of a UPD, is
+        /// A code that is not a mark, typed into «Добавление марки к операции» for a marked good of a UPD, is
         /// refused there: the dialog stays open with the input cleared and says the code is not a mark.
         /// </summary>
         [Fact]
@@ -178,7 +178,7 @@ namespace CylaRen.Tests
             Assert.Equal(string.Empty, input);
         }
 
-        /// <summary>K5: «Просмотреть» on a stored outgoing UPD shows its number and its dd.MM.yyyy date, and the program goes on.</summary>
+        /// <summary>«Просмотреть» on a stored outgoing UPD shows its number and its dd.MM.yyyy date, and the program goes on.</summary>
         [Fact]
         public void StoredUpd_IsViewedWithItsNumberAndDate()
         {
@@ -218,7 +218,7 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// K5: «Изменить цену» on a line of a stored UPD taxed at the calculated rate 10/110 takes the tax out of the
+        /// «Изменить цену» on a line of a stored UPD taxed at the calculated rate 10/110 takes the tax out of the
         /// new price: 110 gives 100 without VAT and 10 of VAT.
         /// </summary>
         [Fact]

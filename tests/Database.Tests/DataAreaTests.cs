@@ -7,7 +7,7 @@ using Xunit;
 namespace Database.Tests
 {
     /// <summary>
-    /// Each data area round-trips through the 006 class its jobs use, on a database the product created.
+    /// Each data area round-trips through the LormeVan.BusinesLogic class its jobs use, on a database the product created.
     /// </summary>
     public class DataAreaTests : IClassFixture<DataAreaTests.StartedDatabase>
     {

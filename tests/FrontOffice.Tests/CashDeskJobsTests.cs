@@ -42,7 +42,7 @@ namespace FrontOffice.Tests
             shop.Dispose();
         }
 
-        /// <summary>F1: «Оплата картой» pays at the bank terminal, prints the receipt as paid by card and stores the card payment.</summary>
+        /// <summary>«Оплата картой» pays at the bank terminal, prints the receipt as paid by card and stores the card payment.</summary>
         [Fact]
         public void CardSaleIsPaidAtTheTerminalAndStoredAsCard()
         {
@@ -71,7 +71,7 @@ namespace FrontOffice.Tests
             Assert.Equal(990m, payment.PaySum);
         }
 
-        /// <summary>F4: «Возврат» picks a sold receipt in FDocuments; its rows come back as a refund receipt, the goods return to stock.</summary>
+        /// <summary>«Возврат» picks a sold receipt in FDocuments; its rows come back as a refund receipt, the goods return to stock.</summary>
         [Fact]
         public void RefundFromThePanelReturnsTheSoldReceipt()
         {
@@ -102,7 +102,7 @@ namespace FrontOffice.Tests
             Assert.Empty(Receipt());
         }
 
-        /// <summary>F4: the goods receipt, the cash drawer and the register's information of the panel go through the device layer.</summary>
+        /// <summary>The goods receipt, the cash drawer and the register's information of the panel go through the device layer.</summary>
         [Fact]
         public void PanelDeviceActionsGoThroughTheRegister()
         {
@@ -136,7 +136,7 @@ namespace FrontOffice.Tests
             Assert.Single(Receipt());
         }
 
-        /// <summary>M9: «Бонусы» opens FBonusesService on the cash desk's receipt; «Чек расхода» prints the receipt FReceiptExpense fills.</summary>
+        /// <summary>«Бонусы» opens FBonusesService on the cash desk's receipt; «Чек расхода» prints the receipt FReceiptExpense fills.</summary>
         [Fact]
         public void PanelOpensBonusesAndPrintsTheExpenseReceipt()
         {
@@ -167,7 +167,7 @@ namespace FrontOffice.Tests
             Assert.Contains("ИТОГ: 300.00", expense);
         }
 
-        /// <summary>M9: with Maxbonus, «Бонусы» finds the customer by card and shows the bonuses the receipt's goods allow.</summary>
+        /// <summary>With Maxbonus, «Бонусы» finds the customer by card and shows the bonuses the receipt's goods allow.</summary>
         [Fact]
         public void PanelBonusesFindsMaxbonusCustomerOnTheReceipt()
         {
@@ -204,7 +204,7 @@ namespace FrontOffice.Tests
             Assert.Contains("Бонусов доступно: " + 300m.ToString("C2"), shown);
         }
 
-        /// <summary>F9, M12: a mark the Chestny Znak check refuses opens FCheckMarkRR with the code's answer; with the sale of unchecked marks
+        /// <summary>A mark the Chestny Znak check refuses opens FCheckMarkRR with the code's answer; with the sale of unchecked marks
         /// barred it offers only «Закрыть» and the good stays out, in permissive mode the cashier adds the good anyway.</summary>
         [Fact]
         public void RefusedMarkShowsTheCheckWindowAndMayBeAdded()

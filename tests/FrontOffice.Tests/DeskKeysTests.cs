@@ -100,7 +100,7 @@ namespace FrontOffice.Tests
             Assert.DoesNotContain(DeferReceipt.All, d => d.receiptDetails.Any(l => l.GoodID == bun.ID));
         }
 
-        /// <summary>F5: «Консультант» switched to «К товару» in the picker sets the picked consultant on the current line only,
+        /// <summary>«Консультант» switched to «К товару» in the picker sets the picked consultant on the current line only,
         /// not on the whole receipt; the line keeps it when the receipt is put aside with F2 and taken back.</summary>
         [Fact]
         public void ConsultantPickedForTheGoodGoesOnTheCurrentLineOnly()
@@ -140,7 +140,7 @@ namespace FrontOffice.Tests
             Assert.Same(consultant, Receipt().Single(o => o.Good.ID == hat.ID).Employee);
         }
 
-        /// <summary>F2: a receipt put aside with the consultant picked for it, taken back after another consultant was picked for a new
+        /// <summary>A receipt put aside with the consultant picked for it, taken back after another consultant was picked for a new
         /// receipt, is sold under its own consultant.</summary>
         [Fact]
         public void DeferredReceiptTakenBackIsSoldUnderItsOwnConsultant()

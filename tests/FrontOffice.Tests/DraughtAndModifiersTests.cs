@@ -89,7 +89,7 @@ namespace FrontOffice.Tests
             Assert.Equal(0m, GoodStore.Get(vanilla.ID, 0, objectId));
         }
 
-        /// <summary>F2: a good with a checked modifier put aside as a new receipt in the deferred receipts' picker, then taken back
+        /// <summary>A good with a checked modifier put aside as a new receipt in the deferred receipts' picker, then taken back
         /// with the receipt's button, comes back with its modifier and its total with it.</summary>
         [Fact]
         public void DeferredReceiptComesBackWithTheCheckedModifier()

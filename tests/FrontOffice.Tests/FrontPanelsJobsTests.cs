@@ -40,7 +40,7 @@ namespace FrontOffice.Tests
             CurrentSettings_v2.FrontMode = (int)EFrontMode.Shop;
         }
 
-        /// <summary>F4: «Очистка операции» chosen in FPanelAdv empties the receipt and moves its deferred file to the removed ones.</summary>
+        /// <summary>«Очистка операции» chosen in FPanelAdv empties the receipt and moves its deferred file to the removed ones.</summary>
         [Fact]
         public void PanelClearOperationEmptiesTheReceipt()
         {
@@ -63,7 +63,7 @@ namespace FrontOffice.Tests
             Assert.Contains(Directory.GetFiles(Paths.GetPathRemovedDeferReceipt), f => f.EndsWith(name));
         }
 
-        /// <summary>F6: with a second monitor the cash desk opens FDisplayClient, which shows the receipt's lines and total.</summary>
+        /// <summary>With a second monitor the cash desk opens FDisplayClient, which shows the receipt's lines and total.</summary>
         [Fact]
         public void CustomerDisplayShowsTheReceipt()
         {
@@ -89,7 +89,7 @@ namespace FrontOffice.Tests
             Assert.Equal("700.00", Dialogs.Field<Label>(display, "lblTotal").Text);
         }
 
-        /// <summary>F7: a table placed in the hall layout editor opened from FMain_v2's menu and saved is there when the editor opens again.</summary>
+        /// <summary>A table placed in the hall layout editor opened from FMain_v2's menu and saved is there when the editor opens again.</summary>
         [Fact]
         public void HallLayoutKeepsAPlacedTable()
         {
@@ -120,7 +120,7 @@ namespace FrontOffice.Tests
             Assert.Equal(new Point(120, 80), placed);
         }
 
-        /// <summary>F8: a note typed in FNote, opened from the panel's «Примечание», is saved with the paid sale.</summary>
+        /// <summary>A note typed in FNote, opened from the panel's «Примечание», is saved with the paid sale.</summary>
         [Fact]
         public void NoteFromThePanelIsSavedWithTheSale()
         {

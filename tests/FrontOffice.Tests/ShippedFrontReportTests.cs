@@ -22,7 +22,7 @@ namespace FrontOffice.Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
-        /// <summary>F8, M16: the shipped «Продажи» / «Продажи по товарам», opened from the cash desk's reports and filtered to today, lists today's sales by goods.</summary>
+        /// <summary>The shipped «Продажи» / «Продажи по товарам», opened from the cash desk's reports and filtered to today, lists today's sales by goods.</summary>
         [Fact]
         public void ShippedFrontReportListsTodaysSalesByGoods()
         {

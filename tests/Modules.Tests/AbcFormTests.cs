@@ -16,7 +16,7 @@ namespace Modules.Tests
     [Collection("Modules")]
     public class AbcFormTests
     {
-        /// <summary>K4: fABC opens, computes the classes of a sales history, shows its two charts at once and exports the table to Excel.</summary>
+        /// <summary>fABC opens, computes the classes of a sales history, shows its two charts at once and exports the table to Excel.</summary>
         [Fact]
         public void AbcFormChartsAndExportsTheAnalysis()
         {

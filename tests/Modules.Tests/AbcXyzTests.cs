@@ -8,7 +8,7 @@ using Xunit;
 namespace Modules.Tests
 {
     /// <summary>
-    /// K4: the ABC-XYZ analysis (005 IxvaTo).
+    /// The ABC-XYZ analysis (IxvaTo).
     /// </summary>
     [Collection("Modules")]
     public class AbcXyzTests

@@ -15,7 +15,7 @@ using TeltaRexShop.Tests;
 namespace Modules.Tests
 {
     /// <summary>
-    /// K2: contracts with a partner (008 ObleVia) through the FContracts window.
+    /// Contracts with a partner (LormeVan.Modules.ObleVia) through the FContracts window.
     /// </summary>
     [Collection("Modules")]
     public class ContractsTests

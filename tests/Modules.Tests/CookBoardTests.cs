@@ -13,7 +13,7 @@ using TeltaRexShop.Tests;
 namespace Modules.Tests
 {
     /// <summary>
-    /// K1: the cook monitor (014 CyviMex).
+    /// The cook monitor (CyviMex).
     /// </summary>
     [Collection("Modules")]
     public class CookBoardTests
@@ -34,7 +34,7 @@ namespace Modules.Tests
             Assert.True(order.AddOrder());
             Assert.True(Order.AddUpdatePosition(order, new Operation { Good = dish, Quantity = 2, PriceOut = 250m }));
 
-            // The waiters' service (007) is stood in for by a listener on the notification address.
+            // The waiters' service (ZalmeTro) is stood in for by a listener on the notification address.
             var listener = new HttpListener();
             int port = FreePort();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
@@ -117,7 +117,7 @@ namespace Modules.Tests
                 }
 
                 Assert.Equal(((int)EOrderStatus.PreparingEnd).ToString(), Dbs.Scalar("SELECT status FROM orders WHERE id = @id", ("id", order.ID)));
-                // The waiters' ready list (007) shows the order by its dishes in status 5.
+                // The waiters' ready list (ZalmeTro) shows the order by its dishes in status 5.
                 Assert.Equal("5", Dbs.Scalar("SELECT MIN(status) FROM ordersdetails WHERE orderid = @id", ("id", order.ID)));
                 Assert.True(notice.Wait(TimeSpan.FromSeconds(10)));
                 Assert.Contains("\"DishNames\":[\"Плов\"]", notice.Result);

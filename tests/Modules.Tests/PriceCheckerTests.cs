@@ -12,7 +12,7 @@ using TeltaRexShop.Tests;
 namespace Modules.Tests
 {
     /// <summary>
-    /// M20: the in-store price checker (015 TelteVia).
+    /// The in-store price checker (TelteVia).
     /// </summary>
     [Collection("Modules")]
     public class PriceCheckerTests

@@ -12,7 +12,7 @@ using TeltaRexShop.Tests;
 namespace Modules.Tests
 {
     /// <summary>
-    /// K3: the second-hand shop module (013 TelraTix): markdown schedule and item intake.
+    /// The second-hand shop module (LormeVan.Modules.TelraTix): markdown schedule and item intake.
     /// </summary>
     [Collection("Modules")]
     public class TelraTixTests

@@ -11,7 +11,7 @@ using TeltaRexShop.Tests;
 namespace Modules.Tests
 {
     /// <summary>
-    /// K3: goods written off at one second-hand shop are sent to another as an Excel file.
+    /// Goods written off at one second-hand shop are sent to another as an Excel file.
     /// </summary>
     [Collection("Modules")]
     public class TelraTixTransferTests

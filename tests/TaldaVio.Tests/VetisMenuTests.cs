@@ -23,7 +23,7 @@ namespace TaldaVio.Tests
         }
 
         /// <summary>
-        /// K8 from FMain_v2: the Vetis entry takes the chosen Vetis device, lists its incoming certificates and accepts
+        /// From FMain_v2: the Vetis entry takes the chosen Vetis device, lists its incoming certificates and accepts
         /// the delivery of the one picked; picked again, the service refuses it as already quenched.
         /// </summary>
         [Fact]

@@ -15,7 +15,7 @@ namespace TeltaRexShop.Tests
         {
         }
 
-        /// <summary>M17: the first menu template of a fresh database is created, gets a group and a good, shows the good in its list and prints through the shipped «Menu» layout of the print settings the program creates.</summary>
+        /// <summary>The first menu template of a fresh database is created, gets a group and a good, shows the good in its list and prints through the shipped «Menu» layout of the print settings the program creates.</summary>
         [Fact]
         public void FirstMenuTemplateIsFilledAndPrinted()
         {

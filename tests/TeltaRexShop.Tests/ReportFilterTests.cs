@@ -18,7 +18,7 @@ namespace TeltaRexShop.Tests
         {
         }
 
-        /// <summary>M15: the shipped «Продажи за период» with a date range, a combo, a partner and a text filter gives the rows they select, charts them, heads its totals and exports them.</summary>
+        /// <summary>The shipped «Продажи за период» with a date range, a combo, a partner and a text filter gives the rows they select, charts them, heads its totals and exports them.</summary>
         [Fact]
         public void SalesReportFiltersReachTheQueryAndExport()
         {
@@ -100,7 +100,7 @@ namespace TeltaRexShop.Tests
         }
 
         /// <summary>
-        /// M15: a row of «Продажи за период» opens its good's card; a right-click on one of the rows selected, the current one
+        /// A row of «Продажи за период» opens its good's card; a right-click on one of the rows selected, the current one
         /// or another, keeps them, so «Создать операцию» makes a document of their goods with the report's quantities; a
         /// right-click on a column's header opens the column's menu, whose colour goes to that column.
         /// </summary>

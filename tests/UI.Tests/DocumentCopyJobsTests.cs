@@ -11,7 +11,7 @@ using Xunit;
 namespace UI.Tests
 {
     /// <summary>
-    /// M6: a document of several lines posted in FOperations and copied: every line stays.
+    /// A document of several lines posted in FOperations and copied: every line stays.
     /// </summary>
     public sealed class DocumentCopyJobsTests : IDisposable
     {

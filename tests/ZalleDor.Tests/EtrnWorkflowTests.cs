@@ -132,7 +132,7 @@ namespace ZalleDor.Tests
         }
 
         /// <summary>
-        /// K7 from the main window: the EPD entry of FMain_v2 prepares the context from the active EPD
+        /// From the main window: the EPD entry of FMain_v2 prepares the context from the active EPD
         /// device, signs in and lists the operator's waybills.
         /// </summary>
         [Fact]

@@ -11,7 +11,7 @@ namespace ZalmeTro.Tests;
 /// <summary>
 /// The service on 127.0.0.1 (a free port) against a PostgreSQL database: the one named by
 /// ZALMETRO_TEST_DB (a connection string to a database the product created), else a new database
-/// made from 018's CreateBase.json / CREATE_TABLE_*.psql scripts. Holds the rows the tests read.
+/// made from LormeVan.Database's CreateBase.json / CREATE_TABLE_*.psql scripts. Holds the rows the tests read.
 /// </summary>
 public sealed class ServiceFixture : IDisposable
 {
