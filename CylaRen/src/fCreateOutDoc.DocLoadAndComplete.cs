@@ -302,7 +302,7 @@ namespace CylaRen
         {
             // Shipment data is written only when at least one of the two dates is ticked;
             // otherwise whatever СвПродПер the document already holds is left unchanged.
-            if ((bool)dtpParentDocDate.Checked || (bool)dtpDateOperation.Checked)
+            if (dtpParentDocDate.Checked || dtpDateOperation.Checked)
             {
                 // The shipment block is replaced as a whole, so values loaded earlier but not
                 // shown on the form are dropped.
@@ -313,7 +313,7 @@ namespace CylaRen
                 {
                     doc.Документ.СвПродПер.СвПер.ВидОпер = tbTypeOperation.Text;
                 }
-                if ((bool)dtpDateOperation.Checked)
+                if (dtpDateOperation.Checked)
                 {
                     doc.Документ.СвПродПер.СвПер.ДатаПер = dtpDateOperation.Value.ToString("dd.MM.yyyy");
                 }

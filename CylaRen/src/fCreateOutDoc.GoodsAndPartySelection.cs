@@ -89,7 +89,7 @@ namespace CylaRen
                 {
                     // Group separator (ASCII 29). Only the part before the first separator is
                     // stored as the identifier. Any parts after it are dropped.
-                    char splitChar = (char)29;
+                    char splitChar = MarkProduction.GS;
                     string[] value = item.Mark.Value.Split(splitChar);
                     var firstElement = value.Length > 0 ? value[0] : string.Empty;
 
@@ -98,13 +98,12 @@ namespace CylaRen
 
                         ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов newItemMark = new ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов();
                         newItemMark.Items = new string[] { firstElement };
-                        var temp = newItemMark;
-                        temp.ItemsElementName = new ItemsChoiceType[1];
+                        newItemMark.ItemsElementName = new ItemsChoiceType[1];
 
                         // A row first created from an unmarked good has no ДопСведТов.НомСредИдентТов
                         // array yet, so an empty one is used in its place.
                         var markList = (findGood.ДопСведТов.НомСредИдентТов ?? new ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов[0]).ToList();
-                        markList.Add(temp);
+                        markList.Add(newItemMark);
                         findGood.ДопСведТов.НомСредИдентТов = markList.ToArray();
                     }
                 }
@@ -192,7 +191,7 @@ namespace CylaRen
                         newGood.ДопСведТов = new ФайлДокументТаблСчФактСведТовДопСведТов();
                     }
 
-                    char splitChar = (char)29;
+                    char splitChar = MarkProduction.GS;
                     string[] value = item.Mark.Value.Split(splitChar);
                     var firstElement = value.Length > 0 ? value[0] : string.Empty;
 
@@ -201,17 +200,16 @@ namespace CylaRen
 
                         ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов newMark = new ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов();
                         newMark.Items = new string[] { firstElement };
-                        var temp = newMark;
-                        temp.ItemsElementName = new ItemsChoiceType[1];
+                        newMark.ItemsElementName = new ItemsChoiceType[1];
 
                         if (newGood.ДопСведТов.НомСредИдентТов == null)
                         {
-                            newGood.ДопСведТов.НомСредИдентТов = new ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов[] { temp };
+                            newGood.ДопСведТов.НомСредИдентТов = new ФайлДокументТаблСчФактСведТовДопСведТовНомСредИдентТов[] { newMark };
                         }
                         else
                         {
                             var markList = newGood.ДопСведТов.НомСредИдентТов.ToList();
-                            markList.Add(temp);
+                            markList.Add(newMark);
                             newGood.ДопСведТов.НомСредИдентТов = markList.ToArray();
                         }
                     }

@@ -137,7 +137,7 @@ namespace CylaRen
                 }
                 // The file name is the document id, so saving the same document again overwrites
                 // the earlier file in the same folder instead of adding a copy.
-                string pathFile = $"{pathPdf}{(int)((CylaRen.Models.ModelsPlatforma.ItemDocumentsPlatforma)currentRow).id}{extention}";
+                string pathFile = $"{pathPdf}{((CylaRen.Models.ModelsPlatforma.ItemDocumentsPlatforma)currentRow).id}{extention}";
                 File.WriteAllBytes(pathFile, methods.documentContentByte);
                 var result = MessageBox.Show("Документ успешно сохранен. Открыть документ?", "TeltaRex ЭДО", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                 if (result != DialogResult.Yes)
@@ -170,9 +170,9 @@ namespace CylaRen
 
                 // The tag on khMain is passed as the document type, both to the fetch and to the
                 // form. GetOneDocument fills documentsJson, which fOpenDoc reads.
-                methods.GetOneDocument(docBelarus.id, ((Control)khMain).Tag.ToString());
+                methods.GetOneDocument(docBelarus.id, khMain.Tag.ToString());
 
-                fOpenDoc fOpenDoc = new fOpenDoc(null, 0, ((Control)khMain).Tag.ToString(), 0, "0", "0", mainForm, methods.documentsJson, null);
+                fOpenDoc fOpenDoc = new fOpenDoc(null, 0, khMain.Tag.ToString(), 0, "0", "0", mainForm, methods.documentsJson, null);
                 // SerializeDoc must succeed before the dialog is shown. On failure the details go
                 // to the log and only a short message is shown to the user.
                 if (!fOpenDoc.SerializeDoc())
@@ -395,7 +395,7 @@ namespace CylaRen
 
             // The document is looked up by OperatorId. A failed fetch and empty content are both
             // reported with the same message.
-            if (!methods.GetEdoLiteContent((row as ItemDocumentsEdoLite).OperatorId) ||
+            if (!methods.GetEdoLiteContent(row.OperatorId) ||
                 string.IsNullOrWhiteSpace(methods.documentContent))
             {
                 AppLogs.MessageLog("Невозможно открыть документ. Подробности в лог-файле.", ELogStatus.Information, true);

@@ -25,7 +25,7 @@ namespace CylaRen
 			if (e.Button == MouseButtons.Left) return;
 			// Editing is limited to provider 1 and to users whose role ID is 1; everyone else gets
 			// no dialog.
-			if (CurrentSettings_v2.EDOProvider != 1) return;
+			if (CurrentSettings_v2.EDOProvider != (int)EDOProviders.Platforma) return;
 			if (CurrentSettings_v2.ActiveUser.RoleID != 1) return;
 
 			var fEDOGuid = new FChangeText(CurrentSettings_v2.EDOGuid, true, "Изменение GUID", "Введите новый GUID ЭДО");
@@ -64,7 +64,7 @@ namespace CylaRen
 					btnCreateDoc.Visible = true;
 					btnEditDoc.Visible = true;
 					btnEditDoc.Text = "Загрузить документы";
-					btnSign.Visible = CurrentSettings_v2.EDOProvider == 1;
+					btnSign.Visible = CurrentSettings_v2.EDOProvider == (int)EDOProviders.Platforma;
 					btnSign.Text = "Подписать и отправить";
 					btnRefreshDocs.Visible = false;
 					break;
@@ -79,7 +79,7 @@ namespace CylaRen
 					btnCreateDoc.Visible = false;
 					btnEditDoc.Visible = false;
 					// Outside the two named tabs, signing is offered only for providers 1 and 5.
-					btnSign.Visible = CurrentSettings_v2.EDOProvider == 1 || CurrentSettings_v2.EDOProvider == 5;
+					btnSign.Visible = CurrentSettings_v2.EDOProvider == (int)EDOProviders.Platforma || CurrentSettings_v2.EDOProvider == (int)EDOProviders.EdoLite;
 					btnSign.Text = "Подписать";
 					btnRefreshDocs.Visible = false;
 					break;

@@ -28,7 +28,7 @@ namespace CylaRen
             {
                 Documents.objectId = CurrentSettings_v2.EDOObject.ID;
                 // Limits the document manager to operations of type 2.
-                Documents.typeOperation = 2;
+                Documents.typeOperation = (int)ECodeOperationType.Sale;
                 if (Documents.ShowDialog(this) != DialogResult.OK)
                     return;
                 
@@ -242,12 +242,12 @@ namespace CylaRen
                 return;
 
             // Uses the row under the cursor.
-            DataGridViewRow gridView = dgvGoods.Rows[e.RowIndex];
+            DataGridViewRow row = dgvGoods.Rows[e.RowIndex];
 
-            if (gridView == null)
+            if (row == null)
                 return;
 
-            ФайлДокументТаблСчФактСведТов goodTmp = gridView.DataBoundItem == null ? null : (gridView.DataBoundItem as ФайлДокументТаблСчФактСведТов);
+            ФайлДокументТаблСчФактСведТов goodTmp = row.DataBoundItem == null ? null : (row.DataBoundItem as ФайлДокументТаблСчФактСведТов);
             if (goodTmp == null)
                 return;
 

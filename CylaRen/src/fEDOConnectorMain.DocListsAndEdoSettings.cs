@@ -35,7 +35,7 @@ namespace CylaRen
             // leave the formal grid's data source unchanged.
             switch ((CurrentSettings_v2.EDOProvider))
             {
-                case 1: // PLATFORMA
+                case (int)EDOProviders.Platforma: // PLATFORMA
                     if (listAllDocumentsPlatforma == null) return;
                     
                     // When the box is checked, documents whose status is ACCEPTED or REJECTED are
@@ -47,7 +47,7 @@ namespace CylaRen
 
                     bsFormalDocs.DataSource = listFormalDocumentsPlatforma;
                     break;
-                case 3:
+                case (int)EDOProviders.Potok:
                     // A document counts as formalized when its docTypeId belongs to a type in
                     // listDocType flagged formalized. When the box is checked, only statuses
                     // listed in listStatusApproved are kept as well.
@@ -58,7 +58,7 @@ namespace CylaRen
 
                     bsFormalDocs.DataSource = listFormalDocumentsPotok;
                     break;
-                case 5: //ЭДО-Лайт
+                case (int)EDOProviders.EdoLite: //ЭДО-Лайт
                     if (listFormalDocumentsEdoLite == null)
                         return;
                     
@@ -75,7 +75,7 @@ namespace CylaRen
             // grid is left as it was.
             switch ((CurrentSettings_v2.EDOProvider))
             {
-                case 1: //PLATFORMA
+                case (int)EDOProviders.Platforma: //PLATFORMA
                     // Same status rule as the formal filter: when checked, ACCEPTED and REJECTED
                     // documents are hidden.
                     if(chbNoViewUnFormal.Checked)
@@ -335,8 +335,7 @@ namespace CylaRen
             // IDs equal the parent.
             if (groupAllocated)
             {
-                int tmp = parentGroup;
-                var iMarkedGroups = TeltaRexData.GoodsGroups.FirstOrDefault(x => x.ParentID == tmp && x.Name == "Маркированный товар");
+                var iMarkedGroups = TeltaRexData.GoodsGroups.FirstOrDefault(x => x.ParentID == parentGroup && x.Name == "Маркированный товар");
                 if (iMarkedGroups == null)
                 {
                     markGroup = DictionaryGroups.CreateGroup(ECodeDataType.Goods, @"Маркированный товар", parentGroup);

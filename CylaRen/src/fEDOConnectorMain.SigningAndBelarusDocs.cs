@@ -230,7 +230,7 @@ namespace CylaRen
             btnRefreshDocs.Visible = isBelarus;
         }
 
-        // BelarusSignedStatusIds stands once, in fEDOConnectorMain.7.cs (the operator's text status ids).
+        // BelarusSignedStatusIds stands once, in fEDOConnectorMain.BelarusSignedStatuses.cs (the operator's text status ids).
 
         private static bool IsBelarusDocSigned(string statusId, string statusName)
         {

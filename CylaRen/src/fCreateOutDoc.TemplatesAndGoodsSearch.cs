@@ -297,13 +297,13 @@ namespace CylaRen
         private void chbShipper_CheckedChanged(object sender, System.EventArgs e)
         {
             // When the shipper is the same as the sender, its separate fields are hidden.
-            bool o = !chbShipper.Checked;
-            cbShipperOrg.Visible = o;
-            kgbShipperAddress.Visible = o;
-            kgbShipperFIO.Visible = o;
-            ktbShipperFullName.Visible = o;
-            tbShipperINN.Visible = o;
-            tbShipperKPP.Visible = o;
+            bool showShipperFields = !chbShipper.Checked;
+            cbShipperOrg.Visible = showShipperFields;
+            kgbShipperAddress.Visible = showShipperFields;
+            kgbShipperFIO.Visible = showShipperFields;
+            ktbShipperFullName.Visible = showShipperFields;
+            tbShipperINN.Visible = showShipperFields;
+            tbShipperKPP.Visible = showShipperFields;
         }
 
         private void CreateFastSearchWithList()

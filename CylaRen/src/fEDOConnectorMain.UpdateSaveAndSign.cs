@@ -193,7 +193,7 @@ namespace CylaRen
             foreach (var com in methods.DocStatus.completed)
             {
                 if (com.idList.Contains(statusEDO.ToString()))
-                    listFormalDocumentsPotok[index].StatusBaseInt = 4;
+                    listFormalDocumentsPotok[index].StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningApproved;
             }
             bsFormalDocs.CurrencyManager.Refresh();
             dgvFormalDocs.Refresh();
@@ -325,7 +325,7 @@ namespace CylaRen
                 }
                 // Statuses 4 and 6 are final, so an already signed or rejected document is
                 // silently skipped.
-                if (rowStatusBaseInt == 6 || rowStatusBaseInt == 4)
+                if (rowStatusBaseInt == (int)EnumsEDO.StatusBaseDoc.SigningDenied || rowStatusBaseInt == (int)EnumsEDO.StatusBaseDoc.SigningApproved)
                     return;
                 // Status 0 means acceptance was not yet confirmed or rejected; this check is
                 // bypassed when isNoPurchase is set.
@@ -336,7 +336,7 @@ namespace CylaRen
                     row is Models.ModelsEdoLite.ItemDocumentsEdoLite ?
                     ((Models.ModelsEdoLite.ItemDocumentsEdoLite)row).StatusBaseInt :
                     ((Models.ModelsPotok.Datum)row).StatusBaseInt;
-                    if (rowStatusBaseIntResult == 0)
+                    if (rowStatusBaseIntResult == (int)EnumsEDO.StatusBaseDoc.None)
                     {
                         AppLogs.MessageLog("Откройте документ и подтвердите или отклоните его принятие. " +
                             "Текущий статус документа не позволяет продолжить подписание", ELogStatus.Warning, true);
@@ -437,7 +437,7 @@ namespace CylaRen
             // signed again.
             if (row.IsClosed)
             {
-                row.StatusBaseInt = row.IsRejected ? 6 : 4;
+                row.StatusBaseInt = row.IsRejected ? (int)EnumsEDO.StatusBaseDoc.SigningDenied : (int)EnumsEDO.StatusBaseDoc.SigningApproved;
                 bsFormalDocs.CurrencyManager.Refresh();
                 AppLogs.MessageLog("Документ уже обработан у оператора. Повторное подписание не требуется", ELogStatus.Warning, true);
                 return;
@@ -451,15 +451,15 @@ namespace CylaRen
                 return;
             }
 
-            if (row.StatusBaseInt == 2 || row.StatusBaseInt == 5)
-                row.StatusBaseInt = 5;
+            if (row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.DocumentDenied || row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.SigningCancelled)
+                row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningCancelled;
             else
-                row.StatusBaseInt = 3;
+                row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningAgreement;
 
             methods.doc = row;
             // On failure the intermediate status 3 or 5 stays on the row.
             if (!methods.SignInDoc()) return;
-            row.StatusBaseInt = row.StatusBaseInt == 5 ? 6 : 4;
+            row.StatusBaseInt = row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.SigningCancelled ? (int)EnumsEDO.StatusBaseDoc.SigningDenied : (int)EnumsEDO.StatusBaseDoc.SigningApproved;
             GetDocEdoLite();
         }
 
@@ -470,14 +470,14 @@ namespace CylaRen
             // unchanged.
             switch (row.StatusBaseInt)
             {
-                case 1:
-                    row.StatusBaseInt = 3; break;
-                case 2:
-                    row.StatusBaseInt = 5; break;
-                case 3:
+                case (int)EnumsEDO.StatusBaseDoc.DocumentAgreement:
+                    row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningAgreement; break;
+                case (int)EnumsEDO.StatusBaseDoc.DocumentDenied:
+                    row.StatusBaseInt = (int)EnumsEDO.StatusBaseDoc.SigningCancelled; break;
+                case (int)EnumsEDO.StatusBaseDoc.SigningAgreement:
                     break;
-                case 4: break;
-                case 5: break;
+                case (int)EnumsEDO.StatusBaseDoc.SigningApproved: break;
+                case (int)EnumsEDO.StatusBaseDoc.SigningCancelled: break;
             }
 
             // The sign result is ignored, so the document is refreshed whether signing worked or
