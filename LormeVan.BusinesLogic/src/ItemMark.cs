@@ -171,10 +171,10 @@ namespace LormeVan.BusinesLogic
 
             // The parsed GTIN is discarded here. Only the type, value and short value are copied
             // from the parsed mark.
-            ItemMark UnitOfMark = MarkProduction.ToMarkType(mark, out long gtin);
-            MarkCodeType = UnitOfMark.MarkCodeType;
-            Value = UnitOfMark.Value;
-            ShortValue = UnitOfMark.ShortValue;
+            ItemMark parsedMark = MarkProduction.ToMarkType(mark, out long gtin);
+            MarkCodeType = parsedMark.MarkCodeType;
+            Value = parsedMark.Value;
+            ShortValue = parsedMark.ShortValue;
         }
     }
 

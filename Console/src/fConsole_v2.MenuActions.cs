@@ -99,10 +99,10 @@ namespace Console
 
         private void btnSettApp_Click(object sender, EventArgs e)
         {
-            var _file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
+            var configFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
                                  @"\TeltaRex\LormeVan\" + ConsoleOptions.AppName;
-            if (!File.Exists(_file)) { return; }
-            LoadSetApp(_file);
+            if (!File.Exists(configFile)) { return; }
+            LoadSetApp(configFile);
         }
 
         private void btnAttachBD_Click(object sender, EventArgs e)
@@ -155,7 +155,6 @@ namespace Console
 
             foreach (var mdfFile in ofdFileName.FileNames)
             {
-                var file = mdfFile;
                 // This is a plain text replace, so every ".mdf" anywhere in the path is rewritten,
                 // not just the extension. For example, D:\Data\Shop.mdf gives D:\Data\Shop_log.ldf
                 // and the database name Shop.
@@ -164,7 +163,7 @@ namespace Console
 
                 // Each selected file appends its own attach script, so choosing several files
                 // builds one combined script in the editor.
-                GetFctb().Text += textQuery.TxtAttachDB(pathName, file, ldfFile).ToString();
+                GetFctb().Text += textQuery.TxtAttachDB(pathName, mdfFile, ldfFile).ToString();
             }
         }
 
@@ -212,7 +211,7 @@ namespace Console
                 // A column named exactly "ID" is left out of the UPDATE and INSERT lists but kept
                 // in the SELECT list. Tag holds the text shown as the column's type inside the
                 // <name, type> placeholders.
-                if ((string) ((TreeNode) n).Name != "ID")
+                if (((TreeNode) n).Name != "ID")
                 {
                     {
                         listupdate.Add(string.Format("[{0}] = <{0}, {1}> ", ((TreeNode) n).Name, ((TreeNode) n).Tag));
@@ -229,7 +228,7 @@ namespace Console
 
             foreach (var n in tvTables.SelectedNode.Nodes["Columns"].Nodes)
             {
-                if ((string) ((TreeNode) n).Name != "ID")
+                if (((TreeNode) n).Name != "ID")
                 {
                     listinsert.Add(string.Format("<{0}, {1}>", ((TreeNode) n).Name, ((TreeNode) n).Tag));
                 }
@@ -317,13 +316,12 @@ namespace Console
         /// </summary>
         private bool TypeNode(TreeNode Tr)
         {
-            bool flag = false;
             if (Tr.Parent.Name == DbTreeNodeViews) return true;
             if (Tr.Parent.Name == DbTreeNodeProcedures || Tr.Parent.Name == DbTreeNodeProceduresLegacy) return true;
             if (Tr.Parent.Name == DbTreeNodeTriggers) return true;
             if (Tr.Parent.Name == DbTreeNodeScalarFunction) return true;
             if (Tr.Parent.Name == DbTreeNodeTableFunction) return true;
-            return flag;
+            return false;
         }
 
         private void tvTables_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -418,7 +416,7 @@ namespace Console
         {
             var fctb = GetFctb();
 
-            string infurmation = !ConsoleOptions.isLanguageBg ? "Изменение имени не требуется" : "Не се изисква промяна на името";
+            string information = !ConsoleOptions.isLanguageBg ? "Изменение имени не требуется" : "Не се изисква промяна на името";
             // This script drops the old server name together with its remote logins and registers
             // SERVERPROPERTY('ServerName') as the local server. It runs only when the two names
             // differ; otherwise it selects the localized notice. The new name normally takes
@@ -430,7 +428,7 @@ namespace Console
                 "set @SQL = 'Sp_DropServer @server = ''' + @oldsvrname + ''', @droplogins =''droplogins'''\n" +
                 "exec(@SQL)\n" +
                 "SET @SQL = 'Sp_Addserver @server =''' + @newsvrname + ''', @local= ''LOCAL'' , @duplicate_ok = ''duplicate_OK'' '\n" +
-                "exec(@SQL)\n" + "end\n" + "else\n" + "Select '" + infurmation + "'";
+                "exec(@SQL)\n" + "end\n" + "else\n" + "Select '" + information + "'";
 
             fctb.Text = sq;
         }
@@ -445,8 +443,8 @@ namespace Console
 
         private void krgbAnalizDB_Click(object sender, EventArgs e)
         {
-            var analizDB = GetFctb();
-            analizDB.Text = autoRepairDB.AnalizDB();
+            var fctb = GetFctb();
+            fctb.Text = autoRepairDB.AnalizDB();
             // The analysis text is placed in the editor first, because RunQuery runs what the
             // editor currently holds.
             RunQuery(true);
@@ -538,7 +536,7 @@ namespace Console
                         .Controls["kryptonWorkspaceCell2"];
 
             var page = kc.Pages["kpGrid"];
-            Control kmessage = (Control)kc.Pages["kpMessage"];
+            Control kmessage = kc.Pages["kpMessage"];
             ((KryptonTextBox)kmessage.Controls["krtbMessage"]).Clear();
             kc.SelectedPage = page;
             ((KryptonTextBox)kmessage.Controls["krtbMessage"]).Clear();

@@ -109,8 +109,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception e)
             {
-                var currentMethod = MethodBase.GetCurrentMethod();
-                var name = currentMethod.Name;
                 return BadRequest(e);
             }
         }
@@ -142,27 +140,27 @@ namespace ZalmeTro.Controllers
         [HttpGet("api/objects")]
         public async Task<ActionResult> GetObjects()
         {
-            var OBJs = await db.Objects.ToListAsync();
+            var objects = await db.Objects.ToListAsync();
 
-            if (OBJs == null)
+            if (objects == null)
             {
                 return NotFound();
             }
 
-            return new ObjectResult(OBJs.OrderBy(x => x.ID));
+            return new ObjectResult(objects.OrderBy(x => x.ID));
         }
 
         [HttpGet("api/user/{password}")]
         public async Task<ActionResult> GetUser(string password)
         {
-            var BDUsers = await db.Users.ToListAsync();
+            var users = await db.Users.ToListAsync();
 
-            if (BDUsers == null)
+            if (users == null)
             {
                 return Problem();
             }
 
-            var user = BDUsers.FirstOrDefault(x => x.PasswordEncrypt == password);
+            var user = users.FirstOrDefault(x => x.PasswordEncrypt == password);
 
             if (user == null)
             {
@@ -195,12 +193,10 @@ namespace ZalmeTro.Controllers
 
             try
             {
-                var ids = await db.GoodsStopList.AsNoTracking()
+                return await db.GoodsStopList.AsNoTracking()
                     .Where(x => x.ObjectID == objectId)
                     .Select(x => x.GoodID)
                     .ToListAsync();
-
-                return ids;
             }
             catch (Exception ex)
             {
@@ -289,10 +285,9 @@ namespace ZalmeTro.Controllers
         {
             try
             {
-                List<TableGroup> list = await db.TablesGroups.AsNoTracking()
+                return await db.TablesGroups.AsNoTracking()
                     .OrderBy(g => g.ParentID).ThenBy(g => g.Name)
                     .ToListAsync();
-                return list;
             }
             catch
             {

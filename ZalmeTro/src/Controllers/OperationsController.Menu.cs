@@ -87,10 +87,9 @@ namespace ZalmeTro.Controllers
         }
 
         // Read price data for all determined goods once (key - goodID -> price)
-        var goodsPrice = await db.Prices.AsNoTracking().Where(x => x.PriceGroupID == pgid && menuGoodsIDs.Contains(x.GoodID)).ToListAsync();
+        var prices = await db.Prices.AsNoTracking().Where(x => x.PriceGroupID == pgid && menuGoodsIDs.Contains(x.GoodID)).ToListAsync();
         // Only rows for the resolved price group are kept, so a good with no price row in that
         // group gets PriceOut 0 further down.
-        var prices = goodsPrice;
 
         // Price, colour and image queries have already run when this check is made, so an empty
         // menu list or group list still costs those reads before the empty result is returned.

@@ -114,7 +114,7 @@ namespace ZalmeTro.Controllers
                 db.OrdersDetails.Remove(order);
                 await db.SaveChangesAsync();
                 
-                var posi = new PrintItem
+                var printItem = new PrintItem
                 {
                     ID = order.ID,
                     GoodID = order.GoodID,
@@ -123,7 +123,7 @@ namespace ZalmeTro.Controllers
                     PriceOut = order.Price,
                     Note = order.Note,
                 };
-                printModel.PrintItems.Add(posi);
+                printModel.PrintItems.Add(printItem);
                 //отправка на печать на пк
                 if (printModel.PrintItems.Any())
                 { 
@@ -149,8 +149,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                MethodBase m = MethodBase.GetCurrentMethod();
-                string name = m.Name;
                 return BadRequest(ex.InnerException);
             }
         }
@@ -202,8 +200,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                MethodBase m = MethodBase.GetCurrentMethod();
-                string name = m.Name;
                 return BadRequest(ex);
             }
         }
@@ -225,8 +221,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                MethodBase m = MethodBase.GetCurrentMethod();
-                string name = m.Name;
                 return BadRequest(ex);
             }
         }
@@ -321,7 +315,7 @@ namespace ZalmeTro.Controllers
                 var orderIds = orders.Select(o => o.ID).ToList();
                 var details = await db.OrdersDetails
                     .AsNoTracking()
-                    .Where(d => orderIds.Contains(d.OrderID) && d.Status != 0)
+                    .Where(d => orderIds.Contains(d.OrderID) && d.Status != ItemCancel)
                     .ToListAsync();
 
                 var goodIds = details.Select(d => d.GoodID).Distinct().ToList();
@@ -341,12 +335,12 @@ namespace ZalmeTro.Controllers
                 {
                     var orderDetails = details.Where(d => d.OrderID == order.ID).ToList();
                     var roots = orderDetails.Where(d => d.ReferenceID == 0).ToList();
-                    var readyCount = roots.Count(d => d.Status == 5);
+                    var readyCount = roots.Count(d => d.Status == ItemReady);
                     if (readyCount == 0)
                     {
                         continue;
                     }
-                    var pendingCount = roots.Count(d => d.Status == 1);
+                    var pendingCount = roots.Count(d => d.Status == ItemNew);
                     tables.TryGetValue(order.TableID, out var tableName);
 
                     var item = new ReadyOrderDto
@@ -363,11 +357,11 @@ namespace ZalmeTro.Controllers
                         Dishes = new List<ReadyDishDto>()
                     };
 
-                    foreach (var dish in roots.Where(d => d.Status == 5).OrderBy(d => d.ID))
+                    foreach (var dish in roots.Where(d => d.Status == ItemReady).OrderBy(d => d.ID))
                     {
                         names.TryGetValue(dish.GoodID, out var dishName);
                         var extras = new List<ReadyDishExtraDto>();
-                        foreach (var ex in orderDetails.Where(x => x.ReferenceID == dish.ID && x.Status != 0).OrderBy(x => x.ID))
+                        foreach (var ex in orderDetails.Where(x => x.ReferenceID == dish.ID && x.Status != ItemCancel).OrderBy(x => x.ID))
                         {
                             names.TryGetValue(ex.GoodID, out var exName);
                             extras.Add(new ReadyDishExtraDto

@@ -100,7 +100,7 @@ namespace Console
             try
             {
                 //форматирование результирующего грида
-                object myObject = e.Value;
+                object cellValue = e.Value;
                 // The config grid is styled by rows instead of by value: a row whose first cell is
                 // blank is drawn as an orange header with a bold font in the second cell.
                 if (((DataGridView)sender).Name == "dgvConfig")
@@ -127,7 +127,7 @@ namespace Console
 
                 // A value equal to DataSourceNullValue (DBNull by default) gets its own style, so
                 // the grid shows the NULL text on an orange background.
-                if (((myObject != null) && myObject.Equals(e.CellStyle.DataSourceNullValue)))
+                if (((cellValue != null) && cellValue.Equals(e.CellStyle.DataSourceNullValue)))
                 {
                     DataGridViewCellStyle cs = new DataGridViewCellStyle();
                     cs.NullValue = "NULL";
@@ -141,11 +141,10 @@ namespace Console
                 }
                 else
                 {
-                    DateTime _;
                     // Any value whose text parses as a date gets the wheat style, including
                     // strings that only look like dates. The Format "G" applies only when the
                     // value is an actual DateTime.
-                    if (myObject != null && DateTime.TryParse(myObject.ToString(), out _))
+                    if (cellValue != null && DateTime.TryParse(cellValue.ToString(), out _))
                     {
                         DataGridViewCellStyle cs = new DataGridViewCellStyle();
                         cs.Format = "G";
@@ -264,7 +263,7 @@ namespace Console
                 // kryptonWorkspace2 breaks this cast chain.
                 KryptonWorkspace kvw1 = (KryptonWorkspace)f.Controls["kryptonWorkspace1"];
                 KryptonWorkspaceCell kvc = (KryptonWorkspaceCell)kvw1.Controls["kryptonWorkspaceCell2"];
-                KryptonPage _pg = kvc.Pages["kpGrid"];
+                KryptonPage pGrid = kvc.Pages["kpGrid"];
 
                 // Message page reference
                 KryptonPage pMessage = kvc.Pages["kpMessage"];
@@ -272,9 +271,9 @@ namespace Console
                 messageBox.Clear();
 
                 // Keep visible grid workspace
-                kvc.SelectedPage = _pg;
-                TableLayoutPanel _tlp = (TableLayoutPanel)kvc.SelectedPage.Controls["tlpGrid"];
-                KryptonWorkspace wsGrid = (KryptonWorkspace)_tlp.Controls["kryptonWorkspace2"];
+                kvc.SelectedPage = pGrid;
+                TableLayoutPanel tlpGrid = (TableLayoutPanel)kvc.SelectedPage.Controls["tlpGrid"];
+                KryptonWorkspace wsGrid = (KryptonWorkspace)tlpGrid.Controls["kryptonWorkspace2"];
                 // The previous result grids are removed before the new run, so a failed or
                 // cancelled query leaves no grids shown.
                 wsGrid.Root.Children.Clear();
@@ -289,7 +288,7 @@ namespace Console
                 // Grid info/stop buttons
                 f.SetSelectedGridRowCount(null);
 
-                var gridUi = EnsureGridButtonSpecs(_pg);
+                var gridUi = EnsureGridButtonSpecs(pGrid);
                 if (gridUi != null)
                 {
                     gridUi.StopSpec.Enabled = ButtonEnabled.True;
@@ -325,8 +324,7 @@ namespace Console
                         // Messages are collected so the text box always shows every message so
                         // far, and each new message switches to the message page.
                         messageBuffer.AppendLine(m);
-                        string txt = messageBuffer.ToString();
-                        messageBox.Text = txt;
+                        messageBox.Text = messageBuffer.ToString();
                         kvc.SelectedPage = pMessage;
                     });
 
@@ -496,12 +494,12 @@ namespace Console
                 // The wrapped query is saved, including any STATISTICS prefix, not originalQuery.
                 File.WriteAllText(fileName, query);
 
-                KryptonRibbonRecentDoc krrd = new KryptonRibbonRecentDoc();
-                krrd.Text = Path.GetFileName(fileName);
-                krrd.Tag = fileName;
-                krrd.Click += Krrd_Click;
+                KryptonRibbonRecentDoc recentDoc = new KryptonRibbonRecentDoc();
+                recentDoc.Text = Path.GetFileName(fileName);
+                recentDoc.Tag = fileName;
+                recentDoc.Click += Krrd_Click;
                 // The newest file goes first and the list is trimmed to 10 entries.
-                krbMain.RibbonFileAppButton.AppButtonRecentDocs.Insert(0, krrd);
+                krbMain.RibbonFileAppButton.AppButtonRecentDocs.Insert(0, recentDoc);
                 if (krbMain.RibbonFileAppButton.AppButtonRecentDocs.Count > 10)
                     krbMain.RibbonFileAppButton.AppButtonRecentDocs.RemoveAt(10);
 
@@ -565,8 +563,8 @@ namespace Console
                         var activeFq = kwMain.ActivePage.Controls[0] as fQuery;
                         if (activeFq != null)
                         {
-                            var kwc3 = (KryptonWorkspaceCell)((KryptonWorkspace)activeFq.Controls["kryptonWorkspace1"]).Controls["kryptonWorkspaceCell2"];
-                            var activeGrid = kwc3?.Pages["kpGrid"];
+                            var resultCell = (KryptonWorkspaceCell)((KryptonWorkspace)activeFq.Controls["kryptonWorkspace1"]).Controls["kryptonWorkspaceCell2"];
+                            var activeGrid = resultCell?.Pages["kpGrid"];
                             if (activeGrid != null)
                             {
                                 var ui = activeGrid.Tag as QueryGridUiTag;

@@ -37,7 +37,7 @@ namespace ZalmeTro.Controllers
             return Ok();
         }
 
-        // ClaimOrderRequest — в OperationsController.4.cs
+        // ClaimOrderRequest — в OperationsController.Orders.cs
 
         public sealed class CancelReservationRequest
         {
@@ -105,20 +105,20 @@ namespace ZalmeTro.Controllers
             await createOrderLock.WaitAsync();
             try
             {
-                var exr = db.Orders.AsNoTracking().Where(x => x.ObjectID == order.ObjectID);
-                if (exr == null || !exr.Any())
+                var objectOrders = db.Orders.AsNoTracking().Where(x => x.ObjectID == order.ObjectID);
+                if (objectOrders == null || !objectOrders.Any())
                 {
                     order.DocNumber = 1;
                     order.SecondNumber = 1;
                 }
                 else
                 {
-                    order.DocNumber = exr.Max(x => x.DocNumber) + 1;
-                    int maxSec = exr.OrderByDescending(order => order.CreatedDateTime).FirstOrDefault().SecondNumber;
-                    if (maxSec >= 99)
+                    order.DocNumber = objectOrders.Max(x => x.DocNumber) + 1;
+                    int lastSecondNumber = objectOrders.OrderByDescending(order => order.CreatedDateTime).FirstOrDefault().SecondNumber;
+                    if (lastSecondNumber >= 99)
                         order.SecondNumber = 1;
                     else
-                        order.SecondNumber = maxSec + 1;
+                        order.SecondNumber = lastSecondNumber + 1;
                 }
                 db.Orders.Add(order);
                 await db.SaveChangesAsync();
@@ -126,8 +126,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                System.Reflection.MethodBase site = System.Reflection.MethodBase.GetCurrentMethod();
-                String name = site.Name;
                 string pathDB = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MiDays\LormeVan\Services\MultiService\";
                 if (!Directory.Exists(pathDB))
                 {
@@ -171,8 +169,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                System.Reflection.MethodBase site = System.Reflection.MethodBase.GetCurrentMethod();
-                String name = site.Name;
                 return BadRequest(ex.Message + " " + ex.InnerException?.ToString());
             }
         }

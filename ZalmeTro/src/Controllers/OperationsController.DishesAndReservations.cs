@@ -36,16 +36,16 @@ namespace ZalmeTro.Controllers
                 foreach (int id in request.DetailIds.Distinct())
                 {
                     OrdersDetails line = allLines.FirstOrDefault(x => x.ID == id && x.ReferenceID == 0);
-                    if (line == null || line.Status != 5)
+                    if (line == null || line.Status != ItemReady)
                         continue;
 
-                    line.Status = 6;
+                    line.Status = ItemIssued;
                     issued++;
 
                     foreach (OrdersDetails addon in allLines.Where(x => x.ReferenceID == line.ID))
                     {
-                        if (addon.Status != 0 && addon.Status != 6)
-                            addon.Status = 6;
+                        if (addon.Status != ItemCancel && addon.Status != ItemIssued)
+                            addon.Status = ItemIssued;
                     }
                 }
 
@@ -118,10 +118,9 @@ namespace ZalmeTro.Controllers
             try
             {
                 System.DateTime toExclusive = toDate.AddDays(1);
-                string prefix = ReservationNamePrefix;
 
                 List<Scheduler> schedules = await db.Scheduler.AsNoTracking()
-                    .Where(s => s.ObjectID == objectId && s.TypeID == 6
+                    .Where(s => s.ObjectID == objectId && s.TypeID == SchedulerReservationTypeId
                         && s.StartDate >= fromDate && s.StartDate < toExclusive)
                     .OrderBy(s => s.StartDate)
                     .ToListAsync();
@@ -146,7 +145,7 @@ namespace ZalmeTro.Controllers
                         s.PartnerID,
                         partner?.DisplayName,
                         s.Name,
-                        prefix);
+                        ReservationNamePrefix);
 
                     rows.Add(new ReservationListItem
                     {
@@ -201,7 +200,7 @@ namespace ZalmeTro.Controllers
 
                 if (search.Length == 0)
                 {
-                    var rows = await db.PartnerLookups.AsNoTracking()
+                    return await db.PartnerLookups.AsNoTracking()
                         .OrderBy(p => p.DisplayName)
                         .Take(take)
                         .Select(p => new PartnerListItem
@@ -212,7 +211,6 @@ namespace ZalmeTro.Controllers
                             Code = p.Code ?? string.Empty
                         })
                         .ToListAsync();
-                    return rows;
                 }
 
                 if (TryGetCardDigitsQuery(search, out string cardDigits))
@@ -288,8 +286,7 @@ namespace ZalmeTro.Controllers
                     return ordered;
                 }
 
-                var textRows = await TextPartnerSearchAsync(search, take);
-                return textRows;
+                return await TextPartnerSearchAsync(search, take);
             }
             catch (System.Exception ex)
             {

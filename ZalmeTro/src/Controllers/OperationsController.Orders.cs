@@ -55,8 +55,6 @@ namespace ZalmeTro.Controllers
         {
             try
             {
-                var oldorder = db.Orders.AsNoTracking().Where(x => x.ID == order.ID);
-
                 db.Orders.Update(order);
                 await db.SaveChangesAsync();
 
@@ -64,8 +62,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                var methodInfo = MethodBase.GetCurrentMethod();
-                var methodName = methodInfo.Name;
                 return BadRequest(ex);
             }
         }
@@ -141,9 +137,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                var methodInfo = MethodBase.GetCurrentMethod();
-                var methodName = methodInfo.Name;
-
                 return BadRequest(ex.InnerException);
             }
         }
@@ -229,8 +222,8 @@ namespace ZalmeTro.Controllers
                             item.Mark = orderdetails.Mark is not null ? orderdetails.Mark : item.Mark;
                             item.AttributeID = orderdetails.AttributeID;
                             item.ReferenceID = orderdetails.ReferenceID;
-                            item.Status = (quantityIncreased && (orderdetails.Status == 5 || orderdetails.Status == 6))
-                                ? 1
+                            item.Status = (quantityIncreased && (orderdetails.Status == ItemReady || orderdetails.Status == ItemIssued))
+                                ? ItemNew
                                 : orderdetails.Status;
 
                             if (quantityIncreased)
@@ -242,7 +235,7 @@ namespace ZalmeTro.Controllers
                     }
 
                     item.ID = 0;       // Строка добавляется как новая, ключ назначит база
-                    item.Status = 1;   // 1 статус по умолчанию
+                    item.Status = ItemNew;   // 1 статус по умолчанию
                     item.CreatedDateTime = DateTime.Now;
 
 
@@ -259,7 +252,7 @@ namespace ZalmeTro.Controllers
                     {
                         foreach (var mod in item.Modificators)
                         {
-                            mod.Status = 1;
+                            mod.Status = ItemNew;
                             mod.ReferenceID = item.ID;
                             mod.CreatedDateTime = DateTime.Now;
                             db.OrdersDetails.Add(mod);
@@ -320,9 +313,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                var methodInfo = MethodBase.GetCurrentMethod();
-                var methodName = methodInfo.Name;
-
                 return BadRequest(ex.Message);
             }
         }
@@ -408,8 +398,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                var methodInfo = MethodBase.GetCurrentMethod();
-                var methodName = methodInfo.Name;
                 return BadRequest(ex.Message);
             }
         }

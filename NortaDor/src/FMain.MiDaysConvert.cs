@@ -400,7 +400,7 @@ ORDER BY depth;";
                     DataTable queryDataTable = new DataTable();
                     DataSet inData = new DataSet();
 
-                    string SetColumnType1 = string.Empty;
+                    string tableName = string.Empty;
                     if (modelOut.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
                         // Builds a SELECT list per table replacing NULLs with type defaults: 0 for
@@ -470,7 +470,7 @@ ORDER BY depth;";
                         }
 
                         queryDataTable = inData.Tables[0];
-                        SetColumnType1 = dr["name"].ToString();
+                        tableName = dr["name"].ToString();
                     }
                     else
                     {
@@ -507,21 +507,21 @@ SELECT @TextProduct = @TextProduct
                             da.Fill(inData, "Tables");
                         }
                         queryDataTable = inData.Tables[0];
-                        SetColumnType1 = dr["name"].ToString();
+                        tableName = dr["name"].ToString();
                     }
 
-                    ProgressStep($"Перенос таблицы «{SetColumnType1}»");
+                    ProgressStep($"Перенос таблицы «{tableName}»");
                     if (modelIn.DatabaseType == (int)EDatabaseType.PostgreSQL)
                     {
-                        AppLogs.MessageLog(SetColumnType1, ELogStatus.Information, false);
+                        AppLogs.MessageLog(tableName, ELogStatus.Information, false);
                         // The last argument is false here and true for stock operations, which are
                         // inserted without their identity values.
-                        BulkInsertPostgres(queryDataTable, SetColumnType1, modelIn.ConnectionString, false);
+                        BulkInsertPostgres(queryDataTable, tableName, modelIn.ConnectionString, false);
                     }
                     else
                     {
-                        AppLogs.MessageLog(SetColumnType1, ELogStatus.Information, false);
-                        BulkIns(queryDataTable, SetColumnType1, modelIn.ConnectionString);
+                        AppLogs.MessageLog(tableName, ELogStatus.Information, false);
+                        BulkIns(queryDataTable, tableName, modelIn.ConnectionString);
                     }
                 }
 
@@ -575,11 +575,11 @@ SELECT @TextProduct = @TextProduct
                                             "left join vatsgroups vg on vg.id = (select vatgroupid from goods where id = s.goodid)  " +
                                             $"where objectid = {objectId} and cast(quantity as decimal(18,3))>0";
 
-                        DataTable dtStoreOut1 = outIsPostgres
+                        DataTable dtObjectStock = outIsPostgres
                             ? QueryAllPostgres(storeQuery, modelOut.ConnectionString)
                             : QueryAll(storeQuery, modelOut.ConnectionString);
 
-                        foreach (DataRow item in dtStoreOut1.Rows)
+                        foreach (DataRow item in dtObjectStock.Rows)
                         {
                             storeGoodsInserted++;
                             decimal priceIn = Convert.ToDecimal(item["PriceIn"]);

@@ -62,7 +62,7 @@ namespace ZalmeTro.Controllers
                 EmployeeID = 0,
                 TableID = body.TableId,
                 DocNumber = 0,
-                TypeID = 6,
+                TypeID = SchedulerReservationTypeId,
                 Status = 2,
                 Guests = body.Guests
             };
@@ -95,7 +95,7 @@ namespace ZalmeTro.Controllers
                 return BadRequest("Некорректный id.");
 
             var row = await db.Scheduler.FirstOrDefaultAsync(s =>
-                s.ID == body.Id && s.ObjectID == body.ObjectId && s.TypeID == 6);
+                s.ID == body.Id && s.ObjectID == body.ObjectId && s.TypeID == SchedulerReservationTypeId);
             if (row == null)
                 return NotFound("Бронь не найдена.");
 
@@ -116,7 +116,7 @@ namespace ZalmeTro.Controllers
                 return BadRequest("Некорректный id.");
 
             var row = await db.Scheduler.FirstOrDefaultAsync(s =>
-                s.ID == body.Id && s.ObjectID == body.ObjectId && s.TypeID == 6);
+                s.ID == body.Id && s.ObjectID == body.ObjectId && s.TypeID == SchedulerReservationTypeId);
             if (row == null)
                 return NotFound("Бронь не найдена.");
 
@@ -159,7 +159,7 @@ namespace ZalmeTro.Controllers
                 return BadRequest("При отсутствии партнёра заполните текст для поля имени (guestLabel).");
 
             var existing = await db.Scheduler.FirstOrDefaultAsync(s =>
-                s.ID == body.Id && s.ObjectID == body.ObjectId && s.TypeID == 6);
+                s.ID == body.Id && s.ObjectID == body.ObjectId && s.TypeID == SchedulerReservationTypeId);
             if (existing == null)
                 return NotFound("Бронь не найдена.");
 
@@ -226,8 +226,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                System.Reflection.MethodBase site = System.Reflection.MethodBase.GetCurrentMethod();
-                var meth_name = site.Name;
                 return BadRequest(ex.Message);
             }
         }
@@ -248,8 +246,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                System.Reflection.MethodBase site = System.Reflection.MethodBase.GetCurrentMethod();
-                var meth_name = site.Name;
                 return BadRequest(ex.Message);
             }
         }
@@ -265,8 +261,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                System.Reflection.MethodBase site = System.Reflection.MethodBase.GetCurrentMethod();
-                var meth_name = site.Name;
                 return BadRequest(ex.Message);
             }
         }
@@ -287,8 +281,6 @@ namespace ZalmeTro.Controllers
             }
             catch (Exception ex)
             {
-                System.Reflection.MethodBase site = System.Reflection.MethodBase.GetCurrentMethod();
-                var meth_name = site.Name;
                 return BadRequest(ex.Message + " " + ex.InnerException);
             }
         }

@@ -146,9 +146,9 @@ namespace ZalmeTro.Controllers
                     {
                         table.OrderID = ord.ID;
                         table.isOrder = true;
-                        var use = users.FirstOrDefault(x => x.ID == ord.UserID);
-                        table.UserName = use == null ? string.Empty : use.DisplayName;
-                        table.UserID = use == null ? 0 : use.ID;
+                        var user = users.FirstOrDefault(x => x.ID == ord.UserID);
+                        table.UserName = user == null ? string.Empty : user.DisplayName;
+                        table.UserID = user == null ? 0 : user.ID;
                         if (ord.Status == 6)
                         { // пречек
                             table.OrdStatus = OrderStatus.Precheque;
@@ -184,9 +184,9 @@ namespace ZalmeTro.Controllers
         public async Task<ActionResult<OrdersDetails>> GetOrdersDetails([FromQueryAttribute] int orderID)
         {
             var ordersDetails = db.OrdersDetails.AsNoTracking().Where(x => x.OrderID == orderID).ToList();
-            var maijns = ordersDetails.Where(x => x.ReferenceID == 0);
+            var mainLines = ordersDetails.Where(x => x.ReferenceID == 0);
 
-            foreach (var item in maijns)
+            foreach (var item in mainLines)
             {
                 var modif = ordersDetails.Where(x => x.ReferenceID == item.ID);
                 if (modif != null)
@@ -194,14 +194,13 @@ namespace ZalmeTro.Controllers
                         item.Modificators = modif.ToList();
             }
 
-            return new ObjectResult(maijns);
+            return new ObjectResult(mainLines);
         }
 
         [HttpGet("api/restaurant/order")]
         public async Task<ActionResult<Orders>> GetOrder([FromQueryAttribute] int orderID)
         {
-            var ordersDetails = await db.Orders.AsNoTracking().FirstOrDefaultAsync(x => x.ID == orderID);
-            return new ObjectResult(ordersDetails);
+            return new ObjectResult(await db.Orders.AsNoTracking().FirstOrDefaultAsync(x => x.ID == orderID));
         }
     }
 }

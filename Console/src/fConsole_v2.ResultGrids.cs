@@ -164,7 +164,7 @@ namespace Console
 
         private ContextMenuStrip BuildGridContextMenu(DataGridView dgv)
         {
-            var menu = new ContextMenuStrip
+            return new ContextMenuStrip
             {
                 Items =
                 {
@@ -185,7 +185,6 @@ namespace Console
                     { "Экспорт Excel (.xls)…", null, (_, _) => ExportGrid(dgv, GridCopyFormat.ExcelXlsHtml) }
                 }
             };
-            return menu;
         }
 
         private static KryptonPage? TryGetGridPage(DataGridView dgv)
@@ -331,8 +330,8 @@ namespace Console
                 var view = new DataView(st?.OriginalTable ?? current);
                 var safe = EscapeRowFilterLikeValue(input);
                 // Very simple "contains in any column" filter. Only string-based.
-                var tmp = view.Table!.Columns.Cast<DataColumn>().Select(c => $"CONVERT([{c.ColumnName}], 'System.String') LIKE '%{safe}%'");
-                view.RowFilter = string.Join(" OR ", tmp);
+                var conditions = view.Table!.Columns.Cast<DataColumn>().Select(c => $"CONVERT([{c.ColumnName}], 'System.String') LIKE '%{safe}%'");
+                view.RowFilter = string.Join(" OR ", conditions);
                 // DataView is suitable for binding and also supports ToTable for materialization.
                 dgv.DataSource = view.ToTable();
 

@@ -90,7 +90,7 @@ namespace NortaDor
                 var dtUsers = IsTargetPostgres
                     ? QueryAllPostgres("Select ID, Password From Users Where ID <> 1", modelIn.ConnectionString)
                     : QueryAll("Select ID, Password From Users Where ID <> 1", modelIn.ConnectionString);
-                int i1 = 1;
+                int userNumber = 1;
                 if (IsTargetPostgres)
                 {
                     using (var connectIn = new NpgsqlConnection(modelIn.ConnectionString))
@@ -98,7 +98,7 @@ namespace NortaDor
                         connectIn.Open();
                         foreach (DataRow dataRow in dtUsers.Rows)
                         {
-                            string passFrom = $"{i1}{i1}{i1}{i1}";
+                            string passFrom = $"{userNumber}{userNumber}{userNumber}{userNumber}";
                             int id = (int)dataRow["ID"];
                             string pass = string.IsNullOrWhiteSpace(dataRow["Password"].ToString()) ?
                                 passFrom : dataRow["Password"].ToString();
@@ -110,7 +110,7 @@ namespace NortaDor
                                 cmd.Parameters.AddWithValue("id", id);
                                 cmd.CommandTimeout = 0;
                                 cmd.ExecuteNonQuery();
-                                i1 += 1;
+                                userNumber += 1;
                             }
                         }
                     }
@@ -122,7 +122,7 @@ namespace NortaDor
                         connectIn.Open();
                         foreach (DataRow dataRow in dtUsers.Rows)
                         {
-                            string passFrom = $"{i1}{i1}{i1}{i1}";
+                            string passFrom = $"{userNumber}{userNumber}{userNumber}{userNumber}";
                             int id = (int)dataRow["ID"];
                             string pass = string.IsNullOrWhiteSpace(dataRow["Password"].ToString()) ?
                                 passFrom : dataRow["Password"].ToString();
@@ -134,7 +134,7 @@ namespace NortaDor
                                 cmd.Parameters.AddWithValue("@id", id);
                                 cmd.CommandTimeout = 0;
                                 cmd.ExecuteNonQuery();
-                                i1 += 1;
+                                userNumber += 1;
                             }
                         }
                     }
@@ -453,7 +453,7 @@ INNER JOIN Objects ob ON p.ObjectID = ob.ID;");
         {
             try
             {
-                if (databaseType == 2)
+                if (databaseType == (int)EDatabaseType.PostgreSQL)
                 {
                     using (var nconn = new Npgsql.NpgsqlConnection(connection))
                     {
