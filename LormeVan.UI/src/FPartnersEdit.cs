@@ -447,7 +447,7 @@ namespace LormeVan.UI
                     // When editing, the default-client box can be ticked only if the partner is
                     // not already default and its TypeID is 1. Once ticked and saved, it cannot be
                     // unticked from this form.
-                    chbDefaultClient.Enabled = !partner.IsDefaultClient && partner.TypeID == 1;
+                    chbDefaultClient.Enabled = !partner.IsDefaultClient && partner.TypeID == (int)EPartnerType.Client;
                     break;
                 }
                 default:

@@ -31,7 +31,7 @@ namespace LormeVan.UI
 
 				// The key must match the one built in Deserializing. TypeChange 5 gets its own key
 				// with a "_" suffix, so its layout is stored apart from the plain dictionary's.
-				text = (TypeChange != 5 ? string.Concat(Name, (ECodeDataType)TypeData) : string.Concat(Name, (ECodeDataType)TypeData, "_", (TypesChanges)5));
+				text = (TypeChange != (int)TypesChanges.multiply ? string.Concat(Name, (ECodeDataType)TypeData) : string.Concat(Name, (ECodeDataType)TypeData, "_", TypesChanges.multiply));
 				if (!Serializing_v2.Load(text, out serData))
 				{
 					// This runs only when nothing is stored yet. Otherwise the loaded data is
@@ -94,7 +94,7 @@ namespace LormeVan.UI
 						Name = dataGridViewColumn.Name,
 						Checked = dataGridViewColumn.Visible,
 						DisplayIndex = dataGridViewColumn.DisplayIndex,
-						Width = new int?(dataGridViewColumn.Width)
+						Width = dataGridViewColumn.Width
 					});
 				}
 				// Auto width is inferred from the scroll bars. Deserializing sets Both when auto
@@ -108,7 +108,7 @@ namespace LormeVan.UI
 					}
 					GetChildTreeView(node, nums);
 				}
-				if (TypeChange == 5)
+				if (TypeChange == (int)TypesChanges.multiply)
 				{
 					// A minimized window is stored as Normal, so the form never reopens minimized.
 					serData.FormDictionary.WindowMode = (int)((WindowState == FormWindowState.Minimized ? FormWindowState.Normal : WindowState));
@@ -155,7 +155,7 @@ namespace LormeVan.UI
 			{
 				string str;
 				// Must produce the same key as Serializing, or saved layouts are never found.
-				str = (TypeChange != 5 ? string.Concat(Name, (ECodeDataType)TypeData) : string.Concat(Name, (ECodeDataType)TypeData, "_", (TypesChanges)5));
+				str = (TypeChange != (int)TypesChanges.multiply ? string.Concat(Name, (ECodeDataType)TypeData) : string.Concat(Name, (ECodeDataType)TypeData, "_", TypesChanges.multiply));
 				if (!Serializing_v2.Load(str, out serData))
 				{
 					serData = new SerializationData()
@@ -178,11 +178,9 @@ namespace LormeVan.UI
 					// With Panel1 fixed, the groups panel keeps its width when the form is
 					// resized.
 					this.kscMain.FixedPanel = FixedPanel.Panel1;
-					KryptonSplitContainer kryptonSplitContainer = this.kscMain;
-					int num = serData.FormDictionary.GroupsPanelWidht;
-					int num1 = num;
-					this.dictionaryGroupsWidth = num;
-					kryptonSplitContainer.SplitterDistance = num1;
+					int groupsPanelWidth = serData.FormDictionary.GroupsPanelWidht;
+					this.dictionaryGroupsWidth = groupsPanelWidth;
+					this.kscMain.SplitterDistance = groupsPanelWidth;
 				}
 				if (serData.FormDictionary.IsDataPanel)
 				{
@@ -243,7 +241,7 @@ namespace LormeVan.UI
 						continue;
 					}
 					// TypeGoodFPID is shown only when Country is 0; otherwise it is always hidden.
-					if (dictMenu1.Name != "TypeGoodFPID" || CurrentSettings_v2.Country == 0)
+					if (dictMenu1.Name != "TypeGoodFPID" || CurrentSettings_v2.Country == (int)COUNTRY.Россия)
 					{
 						string str1 = dictMenu1.Name;
 						if (str1 != "PriceIn")
@@ -279,9 +277,8 @@ namespace LormeVan.UI
 						}
 						if (!serData.FormDictionary.IsAutoWidthColumn)
 						{
-							DataGridViewColumn item = this.dgwDictionary.Columns["DisplayName"];
 							((ToolStripMenuItem)this.cmsVisibleColumnDataGridView.Items["colChangeWidth"]).Checked = false;
-							item.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+							this.dgwDictionary.Columns["DisplayName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 							this.dgwDictionary.ScrollBars = ScrollBars.Both;
 							// The current width is kept unless the stored width is positive.
 							this.dgwDictionary.Columns[dictMenu1.Name].Width = (dictMenu1.Width.HasValue && dictMenu1.Width.Value > 0 ? dictMenu1.Width.Value : this.dgwDictionary.Columns[dictMenu1.Name].Width);
@@ -322,10 +319,10 @@ namespace LormeVan.UI
 						GetChildTreeView(node1, num, 0);
 					}
 				}
-				if (TypeChange == 5)
+				if (TypeChange == (int)TypesChanges.multiply)
 				{
 					// A stored value of 1 (Minimized) opens as Normal.
-					WindowState = (serData.FormDictionary.WindowMode == 1 ? FormWindowState.Normal : (FormWindowState)serData.FormDictionary.WindowMode);
+					WindowState = (serData.FormDictionary.WindowMode == (int)FormWindowState.Minimized ? FormWindowState.Normal : (FormWindowState)serData.FormDictionary.WindowMode);
 					if (WindowState == FormWindowState.Normal)
 					{
 						// Enforces a minimum of 700 x 400, e.g. a stored 500 x 300 opens at 700 x
@@ -555,7 +552,7 @@ namespace LormeVan.UI
 			}
 			else
 			{
-				PriceGroupID = 2;
+				PriceGroupID = (int)GroupPrice.BASIC;
 			}
 			tsslPriceGroup.Text = "ЦГ: " + PriceGroup.GetName(PriceGroupID);
 			// Quantities and goods are reloaded for the new object and price group before

@@ -29,9 +29,9 @@ namespace LormeVan.UI
 
             using (FDictionary frmDictionary = new FDictionary(filter, specialFilter, true))
             {
-                frmDictionary.TypeData = 2;
+                frmDictionary.TypeData = (int)ECodeDataType.Goods;
                 frmDictionary.PriceGroupID = opData.PriceGroupID;
-                frmDictionary.TypeChange = 5;
+                frmDictionary.TypeChange = (int)TypesChanges.multiply;
                 frmDictionary.ObjectID = opData.Object.ID;
                 frmDictionary.TypeOperation = opData.TypeOperation;
                 //позиционировали на товаре
@@ -310,8 +310,8 @@ namespace LormeVan.UI
                 {
                     // Worked out again for every row, because each pasted row may use up the blank
                     // row.
-                    bool isSameGoodAttribute = methodsOperations.FindEmptyRow(bsCurrentOperation) == false;
-                    AddUpdateRowbsCurrentOperation_v2(bsCurrentOperation, sourceRow, sourceRow.Quantity, 0, isSameGoodAttribute);
+                    bool isAddRow = methodsOperations.FindEmptyRow(bsCurrentOperation) == false;
+                    AddUpdateRowbsCurrentOperation_v2(bsCurrentOperation, sourceRow, sourceRow.Quantity, 0, isAddRow);
                     CalcTotalRow(bsCurrentOperation);
                 }
             }
@@ -434,7 +434,7 @@ namespace LormeVan.UI
                             {
                                 FCheckPrice fCheckPrice = new FCheckPrice(ETypeEnterValue.Quantity, false, "", null, 0, 0);
                                 fCheckPrice.ShowDialog();
-                                ((Operation)bs.Current).Quantity += fCheckPrice.NewValue - (decimal)CurrentSettings_v2.DefaultQuantity;
+                                ((Operation)bs.Current).Quantity += fCheckPrice.NewValue - CurrentSettings_v2.DefaultQuantity;
                             }
                             bs.Position = emptyIndex;
                             dgv.CurrentCell = dgv["DisplayName", emptyIndex];
@@ -512,12 +512,12 @@ namespace LormeVan.UI
                            select a;
 
             // Оставляем только партии с положительным остатком с учётом расхода в операции
-            DataTable A = new DataTable();
-            A.Columns.Add("AttributeID", typeof(int));
-            A.Columns.Add("AttributeDate", typeof(DateTime));
-            A.Columns.Add("Value");
-            A.Columns.Add("PriceIn", typeof(decimal));
-            A.Columns.Add("PriceOut", typeof(decimal));
+            DataTable batches = new DataTable();
+            batches.Columns.Add("AttributeID", typeof(int));
+            batches.Columns.Add("AttributeDate", typeof(DateTime));
+            batches.Columns.Add("Value");
+            batches.Columns.Add("PriceIn", typeof(decimal));
+            batches.Columns.Add("PriceOut", typeof(decimal));
 
             foreach (var attribute in attributes)
             {
@@ -547,7 +547,7 @@ namespace LormeVan.UI
                         if (quantity <= 0)
                             continue;
 
-                        A.Rows.Add(
+                        batches.Rows.Add(
                             attribute.ID,
                             dateTime,
                             attribute.Value,
@@ -557,14 +557,14 @@ namespace LormeVan.UI
                     }
                 }
             }
-            if (A.Rows.Count == 0) 
+            if (batches.Rows.Count == 0) 
                 return false;
 
             // An ascending date sort puts the oldest batch first, so First() takes the oldest
             // stock. The count check above keeps First() from throwing on an empty table.
-            A.DefaultView.Sort = "AttributeDate";
-            A = A.DefaultView.ToTable();
-            DataRow row = A.AsEnumerable().First();
+            batches.DefaultView.Sort = "AttributeDate";
+            batches = batches.DefaultView.ToTable();
+            DataRow row = batches.AsEnumerable().First();
             if (row == null) 
                 return false;
 

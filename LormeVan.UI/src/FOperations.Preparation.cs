@@ -145,7 +145,7 @@ namespace LormeVan.UI
                     kgbDocInNote.Visible = true;
                     tsmiCreateAttribute.Visible = true;
                     // Attribute selection is shown only when WorkMethod is 1.
-                    bshgSelectAttribute.Visible = CurrentSettings_v2.WorkMethod == 1;
+                    bshgSelectAttribute.Visible = CurrentSettings_v2.WorkMethod == (int)WorkMethod.Партионный;
                     break;
                 case ECodeOperationType.InventoryShipment:
                 case ECodeOperationType.Sale:
@@ -529,7 +529,7 @@ namespace LormeVan.UI
                         column.DisplayIndex = 21;
                         column.HeaderText = Lang.ЦПП;
                         // Only when Country is 1; otherwise the column is hidden and unlisted.
-                        if (CurrentSettings_v2.Country != 1)
+                        if (CurrentSettings_v2.Country != (int)COUNTRY.Беларусь)
                         {
                             column.Visible = false;
                             continue;
@@ -647,7 +647,7 @@ namespace LormeVan.UI
                         column.DisplayIndex = 33;
                         // && binds tighter than ||, so the column is dropped when ShippedWork is
                         // 0, or when the operation is neither Expense nor Commission.
-                        if (CurrentSettings_v2.ShippedWork == 0 || opData.OperType != ECodeOperationType.Expense && opData.OperType != ECodeOperationType.Commission)
+                        if (CurrentSettings_v2.ShippedWork == (int)ShippedWorkEnum.NotConfigured || opData.OperType != ECodeOperationType.Expense && opData.OperType != ECodeOperationType.Commission)
                         {
                             column.Visible = false;
                             continue;

@@ -33,7 +33,7 @@ namespace LormeVan.UI
             printData.Clear();
             // Stock quantities are loaded once, before the loop, for CalcPriceIn under price-in
             // method 1. With any other method null is passed.
-            allStore = CurrentSettings_v2.PriceInMethod == 1 ? GoodStore.GetQuantities(0) : null; // для приходных операций метода цены
+            allStore = CurrentSettings_v2.PriceInMethod == (int)EOptionPriceInMethod.AveragePriceIn ? GoodStore.GetQuantities(0) : null; // для приходных операций метода цены
             OperationHelper helper = new OperationHelper(dtOperations).WithParentDoc(opData.BaseOperType, opData.Object.DocPrefix, opData.BaseDocNumber).Init(opData.OperType, opData, opData.CurrentDoc, EDocStatusType.NotDefined);
             foreach (Operation op in this.bsOpWithRules)
             {
@@ -65,11 +65,11 @@ namespace LormeVan.UI
                                      // Type 2 prices are kept per attribute. Types 1 and 5 are
                                      // priced without an attribute and then have their recipe
                                      // prices recalculated.
-                                     if (op.Good.TypeID == 2)
+                                     if (op.Good.TypeID == (int)EGoodType.GoodWithAttributes)
                                     {
                                         Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", op.Attribute.ID);
                                     }
-                                    else if (op.Good.TypeID == 1 || op.Good.TypeID == 5)
+                                    else if (op.Good.TypeID == (int)EGoodType.GoodBase || op.Good.TypeID == (int)EGoodType.Set)
                                     {
                                         Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", 0);
                                         Price_v3.ChangePriceRecipe(op, allStore);
@@ -85,7 +85,7 @@ namespace LormeVan.UI
                                     // priceIn is reused here to hold the converted sale price.
                                     priceIn = opData.Currency.ID == 1 ? op.PriceOut : op.PriceOut * opData.Currency.Value;
                                     if (priceIn != op.PriceOutNotEdit)
-                                        if (op.Good.TypeID == 2)
+                                        if (op.Good.TypeID == (int)EGoodType.GoodWithAttributes)
                                             Price_v3.ChangePrice(op.Good.ID, priceIn, opData.PriceGroupID, -1, "", op.Attribute.ID);
                                         else
                                             Price_v3.ChangePrice(op.Good.ID, priceIn, opData.PriceGroupID, -1, "", 0);
@@ -114,23 +114,23 @@ namespace LormeVan.UI
                                 {
                                     priceIn = opData.Currency.ID == 1 ? Price_v3.CalcPriceIn(op,allStore) : Price_v3.CalcPriceIn(op,allStore) * opData.Currency.Value;
                                     Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", 0);
-                                            if (op.Good.TypeID == 2)
+                                            if (op.Good.TypeID == (int)EGoodType.GoodWithAttributes)
                                             {
                                                 Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", op.Attribute.ID);
                                             }
-                                            else if (op.Good.TypeID == 1 || op.Good.TypeID == 5)
+                                            else if (op.Good.TypeID == (int)EGoodType.GoodBase || op.Good.TypeID == (int)EGoodType.Set)
                                             {
                                                 Price_v3.ChangePriceRecipe(op, allStore);
                                             }                                        
                                 }
                                 if (opData.PriceGroupID != 1 && op.PriceOut != op.PriceOutNotEdit)
-                                    if (op.Good.TypeID == 2)
+                                    if (op.Good.TypeID == (int)EGoodType.GoodWithAttributes)
                                         Price_v3.ChangePrice(op.Good.ID, op.PriceOut, opData.PriceGroupID, -1, "", op.Attribute.ID);
                                     else
                                         Price_v3.ChangePrice(op.Good.ID, op.PriceOut, opData.PriceGroupID, -1, "", 0);
                             }
                             // если одна и таже позиция (модификация) добавляется в документ не вычислениями, а добавлением к существующей записи
-                            bsDTPrint.Filter = string.Format("GoodID = {0} AND AttributeID = {1} AND Sign = 1", op.Good?.ID, (object)op.AttributeID);
+                            bsDTPrint.Filter = string.Format("GoodID = {0} AND AttributeID = {1} AND Sign = 1", op.Good?.ID, op.AttributeID);
                             // The first occurrence of a good and attribute adds a pair of rows:
                             // RealQuantity with the true flag (print sign from SignDoc(…, 0, …))
                             // and Quantity with the false flag (sign from SignDoc(…, 2, …)). A
@@ -173,7 +173,7 @@ namespace LormeVan.UI
                         Operation printOP4 = Serializing_v2.GetDeepClone(op);
                         // The destination row is printed with operation type 8 instead of the
                         // document's own type.
-                        printOP4.Sign = GetSign.SignDoc(8, 2, op.TypeID);
+                        printOP4.Sign = GetSign.SignDoc((int)ECodeOperationType.TransferIn, 2, op.TypeID);
                         printData.Operations.Add(printOP4);
                         break;
                     case ECodeOperationType.PriceChange: // Корректировка цены прихода
@@ -181,7 +181,7 @@ namespace LormeVan.UI
                         {
                             priceIn = opData.Currency.ID == 1 ? Price_v3.CalcPriceIn(op,allStore) : Price_v3.CalcPriceIn(op,allStore) * opData.Currency.Value;
                             Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", 0);
-                            if (op.Good.TypeID == 2)
+                            if (op.Good.TypeID == (int)EGoodType.GoodWithAttributes)
                                 Price_v3.ChangePrice(op.Good.ID, priceIn, 1, -1, "", op.Attribute.ID);
                             helper.AddRowPriceChange(op, 1, null, null, op.RealQuantity, this.Text + ", " + "ЦГ: 1");
                             Operation printOP5 = Serializing_v2.GetDeepClone(op);
@@ -199,7 +199,7 @@ namespace LormeVan.UI
                             priceIn = opData.Currency.ID == 1 ? op.PriceOut : op.PriceOut * opData.Currency.Value;
                             if (priceIn != op.PriceOutNotEdit)
                             {
-                                if (op.Good.TypeID == 2)
+                                if (op.Good.TypeID == (int)EGoodType.GoodWithAttributes)
                                     Price_v3.ChangePrice(op.Good.ID, priceIn, opData.PriceGroupID, -1, "", op.Attribute.ID);
                                 else
                                     Price_v3.ChangePrice(op.Good.ID, priceIn, opData.PriceGroupID, -1, "", 0);
@@ -391,8 +391,8 @@ namespace LormeVan.UI
                 
 
                 // Goods of types 3 and 6 get no rows. The op is built before this check.
-                if (good.TypeID == 3 || good.TypeID == 6) continue;
-                if (good.TypeID == 2)
+                if (good.TypeID == (int)EGoodType.Service || good.TypeID == (int)EGoodType.Subscription) continue;
+                if (good.TypeID == (int)EGoodType.GoodWithAttributes)
                 {
                     #region
                     // One op object serves all visible attributes. AttributeID and RealQuantity

@@ -229,7 +229,7 @@ namespace LormeVan.UI
 
             // Only a left double click in multi-select mode picks records. Every other double
             // click opens the editor with the clicked column's bound property name.
-            if (e.Button == MouseButtons.Left && TypeChange == 5)
+            if (e.Button == MouseButtons.Left && TypeChange == (int)TypesChanges.multiply)
             {
                 SelectedRecords();
                 return;
@@ -246,7 +246,7 @@ namespace LormeVan.UI
             if (dgwDictionary.CurrentRow == null)
                 return;
 
-            if (TypeChange != 5)
+            if (TypeChange != (int)TypesChanges.multiply)
             {
                 return;
             }
@@ -393,9 +393,9 @@ namespace LormeVan.UI
         {
             // The new root node has no Tag. The group is stored when label editing ends, in
             // AfterLabelEdit.
-            int f = tvDictionary.Nodes.Add(Resources.Lang.НоваяГруппа).Index;
-            tvDictionary.Nodes[f].BeginEdit();
-            tvDictionary.SelectedNode = tvDictionary.Nodes[f];
+            int newNodeIndex = tvDictionary.Nodes.Add(Resources.Lang.НоваяГруппа).Index;
+            tvDictionary.Nodes[newNodeIndex].BeginEdit();
+            tvDictionary.SelectedNode = tvDictionary.Nodes[newNodeIndex];
         }
 
         /// <summary>
@@ -461,9 +461,9 @@ namespace LormeVan.UI
 
         private void tsmiCreateSubGroup_Click(object sender, EventArgs e)
         {
-            int f = tvDictionary.SelectedNode.Nodes.Add(Resources.Lang.НоваяГруппа).Index;
+            int newNodeIndex = tvDictionary.SelectedNode.Nodes.Add(Resources.Lang.НоваяГруппа).Index;
             tvDictionary.SelectedNode.Expand();
-            tvDictionary.SelectedNode = tvDictionary.SelectedNode.Nodes[f];
+            tvDictionary.SelectedNode = tvDictionary.SelectedNode.Nodes[newNodeIndex];
             tvDictionary.SelectedNode.BeginEdit();
         }
 

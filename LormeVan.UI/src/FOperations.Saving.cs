@@ -37,7 +37,7 @@ namespace LormeVan.UI
                 // Only the first PayType 3 entry counts here. A zero amount on it ends the search.
                 // This way the card amount leaves the remaining sum before the other types are
                 // matched against it.
-                if (payment.PayType != 3) continue;
+                if (payment.PayType != (int)ECodeTypePay.CreditCard) continue;
                 if (itemSum == 0) break;
                 if (!Payments.AddPayment(opData, docNumber, itemSum, payment.PayType, payment.Note,"")) return false;
                 sum -= itemSum;
@@ -51,7 +51,7 @@ namespace LormeVan.UI
             foreach (var payment in opData.Payments)
             {
                 itemSum = payment.SumDefault;
-                if (payment.PayType == 3) continue;
+                if (payment.PayType == (int)ECodeTypePay.CreditCard) continue;
                 if (itemSum == 0) continue;
 
                 // The amount closes the remaining sum exactly, so the remaining sum is written.
@@ -59,11 +59,11 @@ namespace LormeVan.UI
                 // or prepayment entry.
                 if (sum - itemSum == 0)
                 {
-                    if (payment.PayType == 7 || payment.PayType == 8)
+                    if (payment.PayType == (int)ECodeTypePay.Avans || payment.PayType == (int)ECodeTypePay.Credit)
                     {
                         if (!Payments.AddPayment(opData, docNumber, sum, payment.PayType, 0, payment.Note)) return false;
                     }
-                    else if (payment.PayType == 4)
+                    else if (payment.PayType == (int)ECodeTypePay.Prepay)
                     {
                         if (!Payments.AddPayment(opData, docNumber, sum, payment.PayType, payment.Note)) return false;
                         // Paying by PayType 4 uses up the prepayment. The prepayment record gets
@@ -82,7 +82,7 @@ namespace LormeVan.UI
                     else
                     {
                         if (!Payments.AddPayment(opData, docNumber, sum, payment.PayType, payment.Note)) return false;
-                        if (payment.PayType != 3)
+                        if (payment.PayType != (int)ECodeTypePay.CreditCard)
                             new CashBook()
                             {
                                 CashType = opData.TypeOperation,
@@ -97,13 +97,13 @@ namespace LormeVan.UI
                 }
                 else if (sum - itemSum < 0)
                 {
-                    if (payment.PayType == 7 || payment.PayType == 8)
+                    if (payment.PayType == (int)ECodeTypePay.Avans || payment.PayType == (int)ECodeTypePay.Credit)
                     {
                         // The amount exceeds what is left, so RestSum is subtracted from it. sum
                         // is not decreased in this branch.
                         if (!Payments.AddPayment(opData, docNumber, itemSum - opData.RestSum, payment.PayType, 0, payment.Note)) return false;
                     }
-                    else if (payment.PayType == 4)
+                    else if (payment.PayType == (int)ECodeTypePay.Prepay)
                     {
                         if (!Payments.AddPayment(opData, docNumber, itemSum - opData.RestSum, payment.PayType, payment.Note)) return false;
                         new Prepayment()
@@ -135,13 +135,13 @@ namespace LormeVan.UI
                 {
                     // The amount covers only part of the remainder. It is written in full, and sum
                     // is reduced so later entries are matched against the rest.
-                    if (payment.PayType == 7 || payment.PayType == 8)
+                    if (payment.PayType == (int)ECodeTypePay.Avans || payment.PayType == (int)ECodeTypePay.Credit)
                     {
                         if (!Payments.AddPayment(opData, docNumber, itemSum, payment.PayType, 0, payment.Note))
                             return false;
                         sum -= itemSum;
                     }
-                    else if (payment.PayType == 4)
+                    else if (payment.PayType == (int)ECodeTypePay.Prepay)
                     {
                         if (!Payments.AddPayment(opData, docNumber, itemSum, payment.PayType, payment.Note))
                             return false;
@@ -187,11 +187,11 @@ namespace LormeVan.UI
             {
                 if (payment.PaySum == 0) continue;
 
-                if (payment.PayType == 7 || payment.PayType == 8)
+                if (payment.PayType == (int)ECodeTypePay.Avans || payment.PayType == (int)ECodeTypePay.Credit)
                 {
                     if (!Payments.AddPayment(opData, docNumber, payment.PaySum, payment.PayType, 0, payment.Note)) return false;
                 }
-                else if (payment.PayType == 4)
+                else if (payment.PayType == (int)ECodeTypePay.Prepay)
                 {
                     if (!Payments.AddPayment(opData, docNumber, payment.PaySum, payment.PayType, payment.Note)) return false;
                     new Prepayment()
@@ -212,7 +212,7 @@ namespace LormeVan.UI
                 paySum += payment.PaySum;
                 // Only PayType 1 gets a cash-book record here. It is dated with PayDate and added
                 // with document: true.
-                if (payment.PayType == 1)
+                if (payment.PayType == (int)ECodeTypePay.Cash)
                     new CashBook()
                     {
                         CashType = opData.TypeOperation,
@@ -286,7 +286,7 @@ namespace LormeVan.UI
                 }
 
                 // Если операция из черновика, то удалить его
-                if (opData.CurrentDoc != 0 && DocStatus == 2)
+                if (opData.CurrentDoc != 0 && DocStatus == (int)EDocStatusType.Draft)
                     if (!Operations.DeleteDrafts(opData)) return false;
 
                 Operations.InsertUpdateFile(opData, maxDocNumber);
@@ -392,7 +392,7 @@ namespace LormeVan.UI
             // Applies only to SaleForm when ShippedWork is non-zero. With no items, Any is false,
             // so IsShipped is true.
             if (opData.OperType != ECodeOperationType.SaleForm) return;
-            if (CurrentSettings_v2.ShippedWork == 0) return;
+            if (CurrentSettings_v2.ShippedWork == (int)ShippedWorkEnum.NotConfigured) return;
 
             // проверить все товары, отгружены ли они, если хотя бы один не отгружен то - ложь
             opData.IsShipped = !bsCurrentOperation.List.OfType<Operation>().ToList().Any(s => !s.IsShipped);
@@ -512,7 +512,7 @@ namespace LormeVan.UI
 
             // Если документ создан на другом устройстве и настройки запрещают сохранять такие документы, то запрет сохранения
             if (!string.IsNullOrWhiteSpace(machineName) && machineName != Environment.MachineName 
-                                                        && DocStatus == 2
+                                                        && DocStatus == (int)EDocStatusType.Draft
                                                         && !Configuration_v2.GetBool("SaveDraftDocument", true))
             {
                 // Blocks only when the draft (DocStatus 2) came from another machine and
@@ -586,7 +586,7 @@ namespace LormeVan.UI
 
             // Если документ создан на другом устройстве и настройки запрещают сохранять такие документы, то запрет сохранения
             if (!string.IsNullOrWhiteSpace(machineName) && machineName != Environment.MachineName
-                                                        && DocStatus == 2
+                                                        && DocStatus == (int)EDocStatusType.Draft
                                                         && !Configuration_v2.GetBool("SaveDraftDocument", true))
                 {
                 MessageExtra.ShowWarning(this,

@@ -37,7 +37,7 @@ namespace LormeVan.UI
                     case ECodeDataType.Users:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
                                
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.Users;
                         }
@@ -57,7 +57,7 @@ namespace LormeVan.UI
 
                     case ECodeDataType.Objects:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.Objects;
                         }
@@ -73,7 +73,7 @@ namespace LormeVan.UI
 
                     case ECodeDataType.Organizations:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.Organizations;
                         }
@@ -98,7 +98,7 @@ namespace LormeVan.UI
                             Text = Lang.Универсальный,
                             Checked = true,
                             CheckOnClick = true,
-                            Tag = new ItemType(0, "tsmiPartnersUniversal"),
+                            Tag = new ItemType((int)EPartnerType.Universal, "tsmiPartnersUniversal"),
                         });
 
                         items.Items.Add(new KryptonContextMenuItem
@@ -106,7 +106,7 @@ namespace LormeVan.UI
                             Text = Lang.Клиент,
                             Checked = true,
                             CheckOnClick = true,
-                            Tag = new ItemType(1, "tsmiPartnersClient"),
+                            Tag = new ItemType((int)EPartnerType.Client, "tsmiPartnersClient"),
                         });
 
                         items.Items.Add(new KryptonContextMenuItem
@@ -114,14 +114,14 @@ namespace LormeVan.UI
                             Text = Lang.Поставщик,
                             Checked = true,
                             CheckOnClick = true,
-                            Tag = new ItemType(2, "tsmiPartnersSupplier"),
+                            Tag = new ItemType((int)EPartnerType.Supplier, "tsmiPartnersSupplier"),
                         });
                         items.Items.Add(new KryptonContextMenuItem
                         {
                             Text = Lang.Производитель,
                             Checked = true,
                             CheckOnClick = true,
-                            Tag = new ItemType(3, "tsmiPartnersProducer"),
+                            Tag = new ItemType((int)EPartnerType.Producer, "tsmiPartnersProducer"),
                         });
 
                         kcmiTypes.Items.Add(items);
@@ -140,7 +140,7 @@ namespace LormeVan.UI
 
                         LockElementMenu((ECodeDataType)TypeData);
 
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.Partners;
                         }
@@ -214,7 +214,7 @@ namespace LormeVan.UI
 
                         // The store cannot be changed when it is fixed by the user or when cached
                         // data is being reused.
-                        if (CurrentSettings_v2.ActiveUser.ObjectID != 0 || TypeChange == 5)
+                        if (CurrentSettings_v2.ActiveUser.ObjectID != 0 || TypeChange == (int)TypesChanges.multiply)
                         {
                             kgbQuantity.Enabled = false;
                         }
@@ -227,7 +227,7 @@ namespace LormeVan.UI
                             PriceGroupID = settingPriceGroupID;
                         }
                         PriceGroupID = PriceGroupID == 0 ? (int)GroupPrice.BASIC : PriceGroupID;
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.Goods;
 
@@ -279,7 +279,7 @@ namespace LormeVan.UI
 
                     case ECodeDataType.Tables:
                         DictionaryGroups.FillTreeView(tvDictionary, DictionaryGroups.GetGroupsList((ECodeDataType)TypeData, 0));
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.Tables;
                         }
@@ -299,7 +299,7 @@ namespace LormeVan.UI
                     case ECodeDataType.Equipment:
                         LockElementMenu((ECodeDataType)TypeData);
                         Partner_v3.GetAll();
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.Equipment;
                         }
@@ -329,7 +329,7 @@ namespace LormeVan.UI
                         GoodStore.GetQuantities_v2(0);
                         TeltaRexData.LoadGoods((int)GroupPrice.BASIC, null);
 
-                        if (TypeChange == 5)
+                        if (TypeChange == (int)TypesChanges.multiply)
                         {
                             bsDictionary.DataSource = TeltaRexData.BeerTaps;
                         }

@@ -500,7 +500,7 @@ namespace LormeVan.UI
 
             this.IsDocСopy = false;
 
-            this.DocStatus = 0;
+            this.DocStatus = (int)EDocStatusType.New;
 
             this.machineName = string.Empty;
 

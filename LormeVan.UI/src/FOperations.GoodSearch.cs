@@ -31,7 +31,7 @@ namespace LormeVan.UI
             if (!dgvOperation.Columns["PriceFirstSupplier"].Visible)
                 return;
 
-            switch ((ECodeOperationType)opData.OperType)
+            switch (opData.OperType)
             {
                 case ECodeOperationType.Purchase:
                     op.PriceFirstSupplier = BusinesLogic.Operations.GetPriceFirstSupplier(opData, op);
@@ -238,12 +238,11 @@ namespace LormeVan.UI
                 return false;
 
             // This must follow Add, which supplies the ID the barcode row points to.
-            var b = new GoodBarcode()
+            TeltaRexData.Barcodes.Add(new GoodBarcode()
             {
                 GoodID = good.ID,
                 Barcode = good.Barcode
-            };
-            TeltaRexData.Barcodes.Add(b);
+            });
 
             return true;
         }
@@ -296,7 +295,7 @@ namespace LormeVan.UI
                 case EGoodType.Service:
                 case EGoodType.Кросс:
                 case EGoodType.Шаблон_1:
-                    switch ((ECodeOperationType) opData.OperType)
+                    switch (opData.OperType)
                     {
                         case ECodeOperationType.Purchase:
                         case ECodeOperationType.Transfer:

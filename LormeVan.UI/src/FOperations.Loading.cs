@@ -505,7 +505,7 @@ namespace LormeVan.UI
 
             var current = (Operation)bsCurrent.Current;
 
-            if (CurrentSettings_v2.ShippedWork != 0)
+            if (CurrentSettings_v2.ShippedWork != (int)ShippedWorkEnum.NotConfigured)
             {
                 current.IsShipped = opItem.IsShipped;
             }

@@ -129,19 +129,19 @@ namespace LormeVan.UI
                 // Rows whose good ID is 0 are not copied, so empty rows vanish from the result.
                 if (opRow.Good?.ID == 0) continue;
 
-                var atr = tempBSOperation.List.OfType<Operation>().ToList().Find(f => (f.Good?.ID == opRow.Good?.ID) && f.AttributeID == opRow.AttributeID);
+                var existingRow = tempBSOperation.List.OfType<Operation>().ToList().Find(f => (f.Good?.ID == opRow.Good?.ID) && f.AttributeID == opRow.AttributeID);
 
-                if (atr == null)
+                if (existingRow == null)
                     tempBSOperation.Add(opRow.Clone());
                 else
                 {
-                    int index = tempBSOperation.IndexOf(atr);
+                    int index = tempBSOperation.IndexOf(existingRow);
                     // The quantity is added through Current, so the position has to point at the
                     // matched row first.
                     tempBSOperation.Position = index;
                     ((Operation)tempBSOperation.Current).Quantity += opRow.Quantity;
                     // The merged row's totals must be recomputed after its quantity changes.
-                    CalcTotalRow(tempBSOperation, atr);
+                    CalcTotalRow(tempBSOperation, existingRow);
                 }
             }
 
@@ -149,9 +149,9 @@ namespace LormeVan.UI
             // objects themselves.
             bsCurrentOperation.Clear();
 
-            foreach (Operation atr in tempBSOperation)
+            foreach (Operation mergedRow in tempBSOperation)
             {
-                bsCurrentOperation.Add(atr.Clone());
+                bsCurrentOperation.Add(mergedRow.Clone());
             }
 
             tsslStatus.Text = string.Empty;
@@ -267,7 +267,7 @@ namespace LormeVan.UI
 
             // Unless the good's TypeID is already 2, a good that has already taken part in
             // operations cannot get an attribute here.
-            if (curOp.Good.TypeID != 2 && curOp.Good.IsExistOperations(0))
+            if (curOp.Good.TypeID != (int)EGoodType.GoodWithAttributes && curOp.Good.IsExistOperations(0))
             {
                 AppLogs.MessageLog(Lang.ТоварРанееУчаствовалВОперацияхНеВозможноИзменитьТипТовара, ELogStatus.Critical, true);
                 return;
@@ -451,7 +451,7 @@ namespace LormeVan.UI
         {
             // Runs only once, on the first layout of a document with status 2. It makes sure an
             // empty row exists and puts the cursor on its name cell.
-            if (isFirstStart && DocStatus == 2)
+            if (isFirstStart && DocStatus == (int)EDocStatusType.Draft)
             {
                 if (!methodsOperations.FindEmptyRow(bsCurrentOperation))
                 {
@@ -569,8 +569,8 @@ namespace LormeVan.UI
         {
             FDictionary form = new FDictionary("", "", false)
             {
-                TypeData = 5,
-                TypeChange = 5
+                TypeData = (int)ECodeDataType.Organizations,
+                TypeChange = (int)TypesChanges.multiply
             };
 
             if (form.ShowDialog(this) != DialogResult.OK) return;

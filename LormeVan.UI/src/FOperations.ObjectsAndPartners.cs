@@ -108,7 +108,7 @@ namespace LormeVan.UI
                     case ECodeTypePay.Услуга:
                         continue;
                 }
-                opData.Payments.Add(new Payment_v2((int)npt.ID));
+                opData.Payments.Add(new Payment_v2(npt.ID));
             }
 
             // dtOperations is passed by ref and filled by the call.
@@ -149,7 +149,7 @@ namespace LormeVan.UI
                     ktbTransferObject.Text = opData.ObjectTransfer.DisplayName;
                     // Remote stock is reloaded for the new target, and the remote quantity column
                     // is renamed to show the target's name.
-                    opData.remoteStore = GoodStore.GetQuantities((opData.ObjectTransfer as Object_v3).ID);
+                    opData.remoteStore = GoodStore.GetQuantities(opData.ObjectTransfer.ID);
                     if (dgvOperation.Columns.Contains("RealRemoteQuantity"))
                         dgvOperation.Columns["RealRemoteQuantity"].HeaderText = ktbTransferObject.Text;
                 }
@@ -516,7 +516,7 @@ namespace LormeVan.UI
             // Remote stock is reloaded whenever a transfer object exists, including when only the
             // source object was entered.
             if (opData.ObjectTransfer != null)
-                opData.remoteStore = GoodStore.GetQuantities((opData.ObjectTransfer as Object_v3).ID);
+                opData.remoteStore = GoodStore.GetQuantities(opData.ObjectTransfer.ID);
 
             if ((sender as KryptonTextBox).Name == "ktbObject")
                 opData.Object.DisplayName = textObject;

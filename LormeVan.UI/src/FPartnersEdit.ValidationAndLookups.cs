@@ -28,7 +28,7 @@ namespace LormeVan.UI
         {
             try
             {
-                if (CurrentSettings_v2.Country == 0)
+                if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
                 {
                     // Asks for up to 5 suggestions and uses only the first. An empty suggestion
                     // list throws here, and the catch below logs it, so no field is changed.
@@ -91,7 +91,7 @@ namespace LormeVan.UI
         void OnlyNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Digit filtering applies only when Country is 0. Other countries accept any key.
-            if (CurrentSettings_v2.Country != 0)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                 return;
 
             // 22, 3 and 24 are the control codes for Ctrl+V, Ctrl+C and Ctrl+X, so clipboard
@@ -411,7 +411,7 @@ namespace LormeVan.UI
             {
                 // Bank code length depends on Country: 9 for 0 and 8 for 2. Any other country gets
                 // no check and keeps its current colour.
-                if (CurrentSettings_v2.Country == 0)
+                if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
                 {
                     if (c.Text.Length == 9)
                     {
@@ -426,7 +426,7 @@ namespace LormeVan.UI
                         return;
                     }
                 }
-                else if (CurrentSettings_v2.Country == 2)
+                else if (CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
                 {
                     if (c.Text.Length == 8)
                     {
@@ -597,7 +597,7 @@ namespace LormeVan.UI
                     result = false;
                 }
 
-                if (CurrentSettings_v2.Country == 0)
+                if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
                 {
                     if (!string.IsNullOrWhiteSpace(tbBankCode.Text) && tbBankCode.Text.Length != 9)
                     {
@@ -609,7 +609,7 @@ namespace LormeVan.UI
                         result = false;
                     }
                 }
-                else if (CurrentSettings_v2.Country == 2)
+                else if (CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
                 {
                     if (!string.IsNullOrWhiteSpace(tbBankCode.Text) && tbBankCode.Text.Length != 8)
                     {
@@ -758,8 +758,8 @@ namespace LormeVan.UI
             this.Text = $"{Text} | Баланс: {customer.Balance}";
 
             // The type is set both in the combo box and on the record, so the two agree.
-            kcbType.SelectedValue = 1;
-            partner.TypeID = 1;
+            kcbType.SelectedValue = (int)EPartnerType.Client;
+            partner.TypeID = (int)EPartnerType.Client;
 
             return true;
         }

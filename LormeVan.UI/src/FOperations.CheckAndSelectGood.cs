@@ -293,7 +293,7 @@ namespace LormeVan.UI
                 docType = fso.OperType;
             }
 
-            f = new FOperations(docType, null, mainForm) { DocStatus = 0, IsDocСopy = true };
+            f = new FOperations(docType, null, mainForm) { DocStatus = (int)EDocStatusType.New, IsDocСopy = true };
             f.Text = Translate_v2.Get(((ECodeOperationType)docType).ToString());
 
             f.opData.BaseOperType = (int)opData.backup.OperType;
@@ -464,8 +464,7 @@ namespace LormeVan.UI
                 List<GoodAnalog> analogs = TeltaRexData.Analogs.Where(a => a.GoodID == item.Good.ID).ToList();
                 if (analogs != null && analogs.Count > 0)
                 {
-                    string where = "";
-                    where = string.Format("ID = {0}", item.Good.ID);
+                    string where = string.Format("ID = {0}", item.Good.ID);
 
                     foreach (GoodAnalog analog in analogs)
                     {
@@ -594,7 +593,7 @@ namespace LormeVan.UI
                 op.Barcode = string.IsNullOrWhiteSpace(item.Good.BarcodeWeight) ? item.Good.Barcode : item.Good.BarcodeWeight;
             }
 
-            decimal q = (decimal)CurrentSettings_v2.DefaultQuantity;
+            decimal q = CurrentSettings_v2.DefaultQuantity;
             // An item quantity of zero that was not typed by hand is replaced by the default
             // quantity setting.
             q = item.Quantity == 0 && !item.IsManualQuantity ? q : item.Quantity;
@@ -616,14 +615,13 @@ namespace LormeVan.UI
             // The organization's VAT group overrides the good's outgoing VAT.
             if (opData.Organization.VatGroupID != 0)
             {
-                VAT v = BusinesLogic.VAT.Get(opData.Organization.VatGroupID);
-                op.VatOutGroup = v;
+                op.VatOutGroup = BusinesLogic.VAT.Get(opData.Organization.VatGroupID);
             }
 
             if (isShippedChange)
             {
                 //Если включена настройка отмети недоставленный товар и это операция реализация
-                if (CurrentSettings_v2.ShippedWork != 0 && opData.OperType == Sale)
+                if (CurrentSettings_v2.ShippedWork != (int)ShippedWorkEnum.NotConfigured && opData.OperType == Sale)
                 {
                     // With the configuration switch off, newly added goods in a sale are marked as
                     // not shipped.

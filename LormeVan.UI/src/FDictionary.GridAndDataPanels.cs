@@ -22,7 +22,7 @@ namespace LormeVan.UI
         {
             // For TypeData 17 and 18 nothing is set up: no headers, no visibility menu, no border
             // styling.
-            if (TypeData == 17 || TypeData == 18) return;
+            if (TypeData == (int)ECodeDataType.Equipment || TypeData == (int)ECodeDataType.BeerTaps) return;
             foreach (DataGridViewColumn column in dgwDictionary.Columns)
             {
                 // Every header is first translated by column name. The cases below may overwrite
@@ -226,7 +226,7 @@ namespace LormeVan.UI
             dgwDictionary.AdvancedCellBorderStyle.Right = DataGridViewAdvancedCellBorderStyle.Single;
             // The price, quantity and property grids are only shown for TypeData 2, so they are
             // styled only then.
-            if (TypeData == 2)
+            if (TypeData == (int)ECodeDataType.Goods)
             {
                 dgwPrices.AdvancedColumnHeadersBorderStyle.Bottom = DataGridViewAdvancedCellBorderStyle.None;
                 dgwPrices.AdvancedCellBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.None;
@@ -250,7 +250,7 @@ namespace LormeVan.UI
 
         private void GetGoodImage()
         {
-            if (TypeData != 2)
+            if (TypeData != (int)ECodeDataType.Goods)
             {
                 khgImage.Visible = false;
                 return;
@@ -314,7 +314,7 @@ namespace LormeVan.UI
 
         private void LoadProperties()
         {
-            if (TypeData != 2)
+            if (TypeData != (int)ECodeDataType.Goods)
             {
                 khgDataInfo.Visible = false;
                 tlpMain.ColumnStyles[1].Width = 0;
@@ -343,7 +343,7 @@ namespace LormeVan.UI
 
         private void LoadPrices()
         {
-            if (TypeData != 2)
+            if (TypeData != (int)ECodeDataType.Goods)
             {
                 kgbPrices.Visible = false;
                 return;
@@ -381,7 +381,7 @@ namespace LormeVan.UI
             {
                 // HideRealQuantity hides this panel as well as the Quantity column in the main
                 // grid. Row 0 is collapsed to zero height.
-                if (TypeData != 2 || Configuration_v2.GetBool("HideRealQuantity"))
+                if (TypeData != (int)ECodeDataType.Goods || Configuration_v2.GetBool("HideRealQuantity"))
                 {
                     kgbQuantity.Visible = false;
                     chbHideNotQuantity.Visible = false;
@@ -403,7 +403,7 @@ namespace LormeVan.UI
                 kpAttributes.Visible = false;
                 knQuantity.NavigatorMode = (NavigatorMode)18;
 
-                if (good.TypeID == 2)
+                if (good.TypeID == (int)EGoodType.GoodWithAttributes)
                 {
                     // For TypeID 2, stock is read for the store picked in kcbObject, with
                     // attributes, lowest quantity first. A null SelectedValue throws here and ends

@@ -13,9 +13,9 @@ namespace LormeVan.UI
         /// <summary>
         /// Matches by ID; opData and its ObjectTransfer must be non-null.
         /// </summary>
-        private bool pr(BusinesLogic.Organization_v3 o)
+        private bool IsTransferObjectOrganization(BusinesLogic.Organization_v3 organization)
         {
-            return o.ID == opData.ObjectTransfer.OrganizationID;
+            return organization.ID == opData.ObjectTransfer.OrganizationID;
         }
     }
 }

@@ -20,9 +20,9 @@ namespace LormeVan.UI
         {
             // Returns true when the text changed during the 500 ms pause, so a newer keystroke
             // supersedes this one.
-            string a = (sender as KryptonTextBox).Text;
+            string textBefore = (sender as KryptonTextBox).Text;
             await Task.Delay(500);
-            return (a != (sender as KryptonTextBox).Text);
+            return (textBefore != (sender as KryptonTextBox).Text);
         }
 
         #endregion

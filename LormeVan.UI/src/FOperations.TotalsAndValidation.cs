@@ -105,7 +105,7 @@ namespace LormeVan.UI
                 // places. For example, Quantity 10 and RealQuantity 7.4996 rounds to 7.500 and
                 // adds 2.5. Quantity 5 against 7.5 subtracts 2.5, so surpluses and shortages can
                 // cancel out to zero.
-                if (opData.TypeOperation == 4)
+                if (opData.TypeOperation == (int)ECodeOperationType.Inventory)
                 {
                     if (operation.Quantity > Math.Round(operation.RealQuantity, 3))
                     {
@@ -169,7 +169,7 @@ namespace LormeVan.UI
             // branch.
             if (totalQuantity != 0)
             {
-                if (DocStatus == 0 || DocStatus == 2)
+                if (DocStatus == (int)EDocStatusType.New || DocStatus == (int)EDocStatusType.Draft)
                 {
                     ChangeStatusMenu(string.Empty, true);
                 }
@@ -181,7 +181,7 @@ namespace LormeVan.UI
                     case ECodeOperationType.Inventory:
                     case ECodeOperationType.InventoryPrice:
                     {
-                        if (DocStatus == 0 || DocStatus == 2)
+                        if (DocStatus == (int)EDocStatusType.New || DocStatus == (int)EDocStatusType.Draft)
                         {
                             // An inventory whose total is zero is still postable when it has more
                             // than one line. A single line with Good ID 0 disables posting and
@@ -214,7 +214,7 @@ namespace LormeVan.UI
                     {
                         // Status 1 leaves the menu as it is, so a zero-quantity document in that
                         // status is not switched off here.
-                        if (DocStatus == 1)
+                        if (DocStatus == (int)EDocStatusType.NotDefined)
                             break;
                         ChangeStatusMenu(Lang.НетДанныхВОперацииИлиКоличестваНулевыеНеВозможноПровестиДокумент, false);
                         break;

@@ -434,7 +434,7 @@ namespace LormeVan.UI
             // rebinds the grid to bsCurrentOperation.
             foreach (Operation op in bsCurrentOperation)
             {
-                bsOpWithRules.Add((Operation)op.Clone());
+                bsOpWithRules.Add(op.Clone());
             }
             bsOpWithRules.EndEdit();
 
@@ -595,7 +595,6 @@ namespace LormeVan.UI
 
         private void BsCurrentOperation_CurrentItemChanged(object sender, EventArgs e)
         {
-            var current = (Operation)bsCurrentOperation.Current;
         }
 
         private void BsCurrentOperation_PositionChanged(object sender, EventArgs e)
@@ -605,8 +604,7 @@ namespace LormeVan.UI
             {
                 return;
             }
-            Operation current = (Operation)bsCurrentOperation.Current;
-            FillComponents(current);
+            FillComponents((Operation)bsCurrentOperation.Current);
 
         }
 
@@ -743,7 +741,7 @@ namespace LormeVan.UI
             {
                 // For document statuses other than 0 and 2 an attached file can only be opened,
                 // never replaced.
-                if (DocStatus != 0 && DocStatus != 2)
+                if (DocStatus != (int)EDocStatusType.New && DocStatus != (int)EDocStatusType.Draft)
                 {
                     if (!new FileInfo(opData.FilePath).Exists)
                     {
@@ -784,7 +782,7 @@ namespace LormeVan.UI
 
             // The new path is stored in the database at once only for statuses other than 0 and 2;
             // otherwise it is kept in opData alone.
-            if (DocStatus != 0 && DocStatus != 2)
+            if (DocStatus != (int)EDocStatusType.New && DocStatus != (int)EDocStatusType.Draft)
             {
                 Operations.InsertUpdateFile(opData, opData.CurrentDoc);
             }

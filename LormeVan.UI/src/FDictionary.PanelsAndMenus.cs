@@ -217,11 +217,11 @@ namespace LormeVan.UI
             if (!(bs[e.RowIndex] is Good_v3))
                 return;
 
-            Good_v3 mStockForWeighting = (Good_v3)bs[e.RowIndex];
+            Good_v3 good = (Good_v3)bs[e.RowIndex];
             Color foreColor = Color.Black;
             FontStyle fontStyle = FontStyle.Regular;
 
-            switch (mStockForWeighting.Status)
+            switch (good.Status)
             {
                 case (int)EDictionaryStatus.Hidden:
                     foreColor = Color.Silver;
@@ -238,11 +238,11 @@ namespace LormeVan.UI
             // underlined. An article becomes green bold whatever its status.
             if (TypeData == (int)ECodeDataType.Goods)
             {
-                if (mStockForWeighting.TypeID == (int)EGoodType.Service)
+                if (good.TypeID == (int)EGoodType.Service)
                 {
                     fontStyle = fontStyle == FontStyle.Bold ? (FontStyle.Underline | FontStyle.Bold) : FontStyle.Underline;
                 }
-                else if (mStockForWeighting.TypeID == (int)EGoodType.GoodBase)
+                else if (good.TypeID == (int)EGoodType.GoodBase)
                 {
                     foreColor = Color.ForestGreen;
                     fontStyle = FontStyle.Bold;
