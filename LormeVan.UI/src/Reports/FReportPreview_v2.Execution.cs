@@ -67,12 +67,12 @@ namespace LormeVan.UI.Reports
             // This later Style assignment is the one that takes effect.
             bsa.Style = Krypton.Toolkit.PaletteButtonStyle.NavigatorStack;
             tbFilterValue.ButtonSpecs.Add(bsa);
-            TableLayoutPanel tablle;
+            TableLayoutPanel tlp;
             // Favourite filters go to their own table and all others to tlpFilters.
-            if (FilterFavorit.Any(x => x == filter.Name)) tablle = tlpFiltersFavorit;
-            else tablle = tlpFilters;
+            if (FilterFavorit.Any(x => x == filter.Name)) tlp = tlpFiltersFavorit;
+            else tlp = tlpFilters;
 
-            tablle.Controls.Add(tbFilterValue, 1, row);
+            tlp.Controls.Add(tbFilterValue, 1, row);
             // The bsVariables row ties the editor's Name to the filter's Index. EndEdit commits
             // it.
             bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());

@@ -288,23 +288,23 @@ namespace LormeVan.UI
 
         private void btnHelpMSSQL_Click(object sender, EventArgs e)
         {
-            var fakeConnect = new FAssistent(LormeVan.Resources.Lang.ВозможностиMSSQLServer2014Express, this.Name, true);
+            var helpDialog = new FAssistent(LormeVan.Resources.Lang.ВозможностиMSSQLServer2014Express, this.Name, true);
 
-            fakeConnect.ShowDialog(this);
+            helpDialog.ShowDialog(this);
         }
 
         private void btnHelpLocalDB_Click(object sender, EventArgs e)
         {
-            var fakeConnect = new FAssistent(LormeVan.Resources.Lang.ВозможностиMSSQLLocalDB2014, this.Name, true);
+            var helpDialog = new FAssistent(LormeVan.Resources.Lang.ВозможностиMSSQLLocalDB2014, this.Name, true);
 
-            fakeConnect.ShowDialog(this);
+            helpDialog.ShowDialog(this);
         }
 
         private void btnHelpBackup_Click(object sender, EventArgs e)
         {
-            var fakeConnect = new FAssistent(LormeVan.Resources.Lang.ВозможностиУтилитыSQLBackupAndFTP, this.Name, true);
+            var helpDialog = new FAssistent(LormeVan.Resources.Lang.ВозможностиУтилитыSQLBackupAndFTP, this.Name, true);
 
-            fakeConnect.ShowDialog(this);
+            helpDialog.ShowDialog(this);
         }
 
         private void btnDownloadLocalDB_Click(object sender, EventArgs e)

@@ -127,16 +127,16 @@ namespace LormeVan.UI.Reports
 
             // The operators, the parameter and the quotes are stripped to leave the lowercased
             // column: " and Name = @p" becomes " name" once "and" is removed below.
-            var _original = Regex.Replace(original.ToLower().Replace(wordToFind.ToLower(), string.Empty).Replace("=", string.Empty), @"\b(like|in)\b", string.Empty).TrimStart(' ').TrimEnd(' ').Replace("'", string.Empty);
+            var column = Regex.Replace(original.ToLower().Replace(wordToFind.ToLower(), string.Empty).Replace("=", string.Empty), @"\b(like|in)\b", string.Empty).TrimStart(' ').TrimEnd(' ').Replace("'", string.Empty);
             if (!string.IsNullOrWhiteSpace(strand))
             {
-                _original = Regex.Replace(_original, "^" + strand, string.Empty);
+                column = Regex.Replace(column, "^" + strand, string.Empty);
             }
 
             foreach (var word in replacement.Split(','))
             {
                 // Doubling single quotes keeps each comma-separated value inside its SQL literal.
-                replaces.Add(_original + $" like '%{word.Replace("'", "''")}%'");
+                replaces.Add(column + $" like '%{word.Replace("'", "''")}%'");
             }
 
 

@@ -301,8 +301,8 @@ namespace LormeVan.UI
             }
             using FDictionary fm = new("", "", false)
             {
-                TypeData = 3,
-                TypeChange = 5,
+                TypeData = (int)ECodeDataType.Partners,
+                TypeChange = (int)TypesChanges.multiply,
                 selectedRecordId = good.Property.PartnerId
             };
             if (fm.ShowDialog(this) != DialogResult.OK || fm.selectedItems == null || !fm.selectedItems.Any())

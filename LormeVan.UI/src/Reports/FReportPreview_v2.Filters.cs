@@ -100,7 +100,7 @@ namespace LormeVan.UI.Reports
 
         private void AddFilterToTlp(TemplateFilters filter, TableLayoutPanel tlp, int index,ref int row)
         {
-            var boolFl = false;
+            var hasLookupQuery = false;
             int additionalRow = 1;
 
             // Checkboxes get no separate label.
@@ -108,12 +108,12 @@ namespace LormeVan.UI.Reports
                 CreateLabel(filter, row, "");
 
             // True when the filter has a lookup query for either database.
-            boolFl = !string.IsNullOrWhiteSpace(filter.Select) || !string.IsNullOrWhiteSpace(filter.SelectPostgres);
+            hasLookupQuery = !string.IsNullOrWhiteSpace(filter.Select) || !string.IsNullOrWhiteSpace(filter.SelectPostgres);
 
             switch ((EFilterType)filter.Type)
             {
                 case EFilterType.TextBoxType:
-                    CreateTextBoxButton(filter, row, index, false, boolFl);
+                    CreateTextBoxButton(filter, row, index, false, hasLookupQuery);
                     break;
                 case EFilterType.TextBoxNumericType:
                     CreateTextBoxNumeric(filter, row, index);
@@ -160,7 +160,7 @@ namespace LormeVan.UI.Reports
                 case EFilterType.UsersGroupsType:
                 case EFilterType.PartnerTypeOne:
                 case EFilterType.PartnersGroupsType:
-                    CreateTextBoxButton(filter, row, index, true, boolFl);
+                    CreateTextBoxButton(filter, row, index, true, hasLookupQuery);
                     break;
                 case EFilterType.OrganizationType:
                 case EFilterType.ObjectType:
@@ -169,7 +169,7 @@ namespace LormeVan.UI.Reports
                 case EFilterType.GoodType:
                 case EFilterType.UserType:
                 case EFilterType.PartnerType:
-                    CreateTextBoxButton(filter, row, index, true, boolFl);
+                    CreateTextBoxButton(filter, row, index, true, hasLookupQuery);
                     break;
                 case EFilterType.ComboBoxTypePriceGroup:
                 case EFilterType.ComboBoxTypeOperType:

@@ -265,7 +265,7 @@ namespace LormeVan.UI
 					}
 				}
 
-				if (CurrentSettings_v2.Country == 2)
+				if (CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
 				{
                     if (itemFind.IsMarked)
 						kcbMarkProductionType.SelectedValue = "3";	//	Маркировка средствами идентификации (ИС МДЛП)
@@ -416,19 +416,19 @@ namespace LormeVan.UI
 
 			// For Country 0 the tax category is reset from the type every time a type is
 			// committed, replacing any manual choice.
-			if (CurrentSettings_v2.Country == 0)
+			if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
 			{
 				switch ((EGoodType) kcbType.SelectedValue)
 				{
 					case EGoodType.Service:
 					case EGoodType.Rate:
-						kcbTypesGoodsFP.SelectedValue = 4;
+						kcbTypesGoodsFP.SelectedValue = (int)EFiscalPrintTypeID.Service;
 						break;
 					case EGoodType.Certificate:
-						kcbTypesGoodsFP.SelectedValue = 10;
+						kcbTypesGoodsFP.SelectedValue = (int)EFiscalPrintTypeID.Payment;
 						break;
 					default:
-						kcbTypesGoodsFP.SelectedValue = 1;
+						kcbTypesGoodsFP.SelectedValue = (int)EFiscalPrintTypeID.Good;
 						break;
 				}
 			}

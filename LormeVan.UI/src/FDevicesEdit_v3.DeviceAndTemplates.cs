@@ -58,7 +58,7 @@ namespace LormeVan.UI
             };
             // IPPort holds address and port as one string; it is split here so Connection gets
             // them as separate fields.
-            DeviceMapper_v3.ParseIpPort(connectionUi.IPPort, out var ip, out var _port);
+            DeviceMapper_v3.ParseIpPort(connectionUi.IPPort, out var ip, out var port);
             if (current.Connection == null)
             {
                 current.Connection = new ConnectionSettings();
@@ -68,7 +68,7 @@ namespace LormeVan.UI
             current.Connection.COM = string.IsNullOrWhiteSpace(connectionUi.COM) ? null : connectionUi.COM;
             current.Connection.BaudRate = connectionUi.BaudRate;
             current.Connection.IP = string.IsNullOrWhiteSpace(ip) ? null : ip;
-            current.Connection.Port = _port;
+            current.Connection.Port = port;
             current.Connection.Login = connectionUi.Login;
             current.Connection.Password = connectionUi.Password;
             current.Connection.TimeOut = connectionUi.TimeOut;
@@ -166,7 +166,7 @@ namespace LormeVan.UI
             var fiscalInfoText = string.Format(Lang.МодельПрошивкаФФДККТ, fiscalInfo?.ModelName, fiscalInfo?.VersionFirmware, fiscalInfo?.VersionFfd);
             // The storage validity and unsent-document lines are added only when
             // CurrentSettings_v2.Country is 0.
-            if (CurrentSettings_v2.Country == 0)
+            if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
             {
                 fiscalInfoText += fiscalInfo.IsInfoValidityFn
                     ? $"Срок действия ФН: {fiscalInfo.ValidityDaysFn}"
@@ -338,7 +338,7 @@ namespace LormeVan.UI
             var dialogOrganizations = new FDictionary(string.Empty, string.Empty, false)
             {
                 TypeData = (int)ECodeDataType.Organizations,
-                TypeChange = (int)ECodeDataType.Organizations
+                TypeChange = (int)TypesChanges.multiply
             };
             if (dialogOrganizations.ShowDialog(this) != DialogResult.OK)
                 return;

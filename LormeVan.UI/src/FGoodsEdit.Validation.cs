@@ -131,7 +131,7 @@ namespace LormeVan.UI
 
             // Type 4 is a recipe. A new recipe needs at least one ingredient, and a single row
             // with ComponentID 0 is an empty placeholder that counts as no ingredients.
-            if (good.TypeID == 4)//Рецепт
+            if (good.TypeID == (int)EGoodType.Recipe)//Рецепт
             {
                 if (good.ID == 0) //Нельзя создавать без записей в рецепте
                 {
@@ -166,7 +166,7 @@ namespace LormeVan.UI
                     }
                 }
             }
-            else if (good.TypeID == 2)//С характеристиками
+            else if (good.TypeID == (int)EGoodType.GoodWithAttributes)//С характеристиками
             {
                 if (good.ID == 0) //Нельзя создавать без записей в характеристиках
                 {
@@ -220,11 +220,11 @@ namespace LormeVan.UI
             if (good.Properties == null)
                 return;
 
-            var exists = good.Properties.Any(p => p.TypeID == 27); //Горячая клавиша
+            var exists = good.Properties.Any(p => p.TypeID == (int)EPropertyType.HotKey); //Горячая клавиша
             if (exists)
                 return;
 
-            var type = TeltaRexData.PropertyTypes?.FirstOrDefault(t => t.ID == 27);
+            var type = TeltaRexData.PropertyTypes?.FirstOrDefault(t => t.ID == (int)EPropertyType.HotKey);
             if (type == null)
                 return;
 

@@ -337,7 +337,7 @@ namespace LormeVan.UI.Reports
                 data = DataExport.ToCsv(((DataTable)bsReport.DataSource), false);
                 if (data != null)
                 {
-                    File.WriteAllText(sfdExport.FileName, data.ToString(), Encoding.UTF8);
+                    File.WriteAllText(sfdExport.FileName, data, Encoding.UTF8);
                 }
 
                 AppLogs.MessageLog("Отчет успешно экспортирован.", ELogStatus.Warning, true);
@@ -478,14 +478,14 @@ namespace LormeVan.UI.Reports
                 return;
             }
 
-            TeltaRexData.LoadGoods(2);
+            TeltaRexData.LoadGoods((int)GroupPrice.BASIC);
 
             Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == goodId);
 
             if (attributeId > 0)
             {
                 GoodAttribute_v3 attribute = TeltaRexData.Attributes.FirstOrDefault(a => a.ID == attributeId && a.GoodID == goodId);
-                attribute.PriceOut = attribute.Prices.FirstOrDefault(x => x.PriceGroupID == 2).Price;
+                attribute.PriceOut = attribute.Prices.FirstOrDefault(x => x.PriceGroupID == (int)GroupPrice.BASIC).Price;
                 // The list is replaced so the tag holds only the selected attribute, priced from
                 // price group 2.
                 good.Attributes = new List<GoodAttribute_v3>();
@@ -521,7 +521,7 @@ namespace LormeVan.UI.Reports
             }
 
 
-            TeltaRexData.LoadGoods(2);
+            TeltaRexData.LoadGoods((int)GroupPrice.BASIC);
 
             Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == goodId);
 

@@ -197,7 +197,7 @@ namespace LormeVan.UI
 						break;
 					case "Attributes":
 						// Other product types keep the current page.
-						if (good.TypeID == 2)
+						if (good.TypeID == (int)EGoodType.GoodWithAttributes)
 							knMain.SelectedPage = kpAttributes;
 						break;
 					case "Quantity":

@@ -186,14 +186,14 @@ namespace LormeVan.UI
             // Current is null when the binding source is empty or has no position.
             if (bsAttributes.Current == null)
                 return;
-            GoodAttribute_v3 _currentAttribute = (GoodAttribute_v3)bsAttributes.Current;
+            GoodAttribute_v3 currentAttribute = (GoodAttribute_v3)bsAttributes.Current;
             Bitmap temp;
 
             // Image bytes already held on the attribute take precedence over fetching by ID. A
             // null array and a zero-length array are treated the same.
-            if (_currentAttribute.ImageData != null && _currentAttribute.ImageData.Length > 0)
+            if (currentAttribute.ImageData != null && currentAttribute.ImageData.Length > 0)
             {
-                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(_currentAttribute.ImageData))
+                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(currentAttribute.ImageData))
                 {
                     // The old bitmap is released before the new one replaces it, so switching rows
                     // does not pile up undisposed images.
@@ -209,7 +209,7 @@ namespace LormeVan.UI
                 // An attribute with no ID or no owning good has not been stored yet, so there is
                 // nothing to fetch. The box is cleared so the previous row's picture does not stay
                 // on screen.
-                if (_currentAttribute.GoodID == 0 || _currentAttribute.ID == 0)
+                if (currentAttribute.GoodID == 0 || currentAttribute.ID == 0)
                 {
                     ClearPictureBoxImage(pbImageAttribute);
                     return;
@@ -218,7 +218,7 @@ namespace LormeVan.UI
 
                 // Attribute images are fetched by the attribute's ID, while the product's own
                 // image uses 0 (see PreparingImage).
-                temp = good.GetImage(_currentAttribute.ID);
+                temp = good.GetImage(currentAttribute.ID);
                 ClearPictureBoxImage(pbImageAttribute);
                 pbImageAttribute.Image = temp;
             }
@@ -300,7 +300,7 @@ namespace LormeVan.UI
             // next code.
             kgbCode.Values.Description = "М:" + MaxCode;
             // The not-printed option is visible only to users whose RoleID is 1.
-            chbGoodNotPrint.Visible = CurrentSettings_v2.ActiveUser.RoleID == 1;
+            chbGoodNotPrint.Visible = CurrentSettings_v2.ActiveUser.RoleID == (int)ERoleName.Поддержка;
             /*Страница с информацией об алкоголе*/
             if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
                 kpAlcoholInfo.Visible = (good.Property.GoodSubType == EGoodSubType.Alсohol

@@ -61,8 +61,8 @@ namespace LormeVan.UI.Reports
                         Organization_v3.GetOrganizations();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 5;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Organizations;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog(this) != DialogResult.OK) return;
                             // The row is looked up again after the modal dialog closes, so the
                             // choice is written to this filter's row even if the binding source's
@@ -91,8 +91,8 @@ namespace LormeVan.UI.Reports
                         Organization_v3.GetOrganizations();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 5;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Organizations;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog(this) != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -109,8 +109,8 @@ namespace LormeVan.UI.Reports
                         Object_v3.GetObjects();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 4;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Objects;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog(this) != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -129,8 +129,8 @@ namespace LormeVan.UI.Reports
                         Object_v3.GetObjects();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 4;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Objects;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog(this) != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -166,8 +166,8 @@ namespace LormeVan.UI.Reports
                         User_v3.GetUsers();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 1;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Users;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog(this) != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -186,8 +186,8 @@ namespace LormeVan.UI.Reports
                         User_v3.GetUsers();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 1;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Users;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog(this) != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -220,8 +220,8 @@ namespace LormeVan.UI.Reports
                         Partner_v3.GetAll();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 3;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Partners;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog() != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -240,8 +240,8 @@ namespace LormeVan.UI.Reports
                         Partner_v3.GetAll();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 3;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Partners;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog() != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -274,8 +274,8 @@ namespace LormeVan.UI.Reports
                         Table.GetTables_v2();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 9;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Tables;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog() != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -294,8 +294,8 @@ namespace LormeVan.UI.Reports
                         Table.GetTables_v2();
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 9;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Tables;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog() != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -325,11 +325,11 @@ namespace LormeVan.UI.Reports
                     }
                 case EFilterType.GoodType:
                     {
-                        TeltaRexData.LoadGoods(2);
+                        TeltaRexData.LoadGoods((int)GroupPrice.BASIC);
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 2;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Goods;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog() != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -345,11 +345,11 @@ namespace LormeVan.UI.Reports
                     }
                 case EFilterType.GoodTypeOne:
                     {
-                        TeltaRexData.LoadGoods(2);
+                        TeltaRexData.LoadGoods((int)GroupPrice.BASIC);
                         using (var fdict = new FDictionary("", ""))
                         {
-                            fdict.TypeData = 2;
-                            fdict.TypeChange = 5;
+                            fdict.TypeData = (int)ECodeDataType.Goods;
+                            fdict.TypeChange = (int)TypesChanges.multiply;
                             if (fdict.ShowDialog() != DialogResult.OK) return;
                             Position = bsVariables.Find("Name", sName);
                             if (Position == -1) return;
@@ -381,7 +381,7 @@ namespace LormeVan.UI.Reports
                 // constructor without a data type.
                 case EFilterType.GoodTags:
                     {
-                        TeltaRexData.LoadGoods(2);
+                        TeltaRexData.LoadGoods((int)GroupPrice.BASIC);
                         Position = bsVariables.Find("Name", sName);
                         if (Position == -1) return;
                         bsVariables.Position = Position;
@@ -460,7 +460,6 @@ namespace LormeVan.UI.Reports
             // With the default Index -1 no bsVariables row is added, so the checkbox has no stored
             // value or lookup.
             if (Index == -1) return;
-            var name = chbFilterName.Name;
             bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             ((DataRowView)bsVariables.Current)["Index"] = Index;
@@ -487,8 +486,6 @@ namespace LormeVan.UI.Reports
             tlp.Controls.Add(tbFilterValue, 1, row);
 
             bsVariables.Position = bsVariables.IndexOf(bsVariables.AddNew());
-            var t = bsVariables.Current.GetType();
-            var fullName = t.FullName;
             ((DataRowView)bsVariables.Current)["Name"] = filter.Name;
             Console.WriteLine(bsVariables.Current.GetType().FullName);
             ((DataRowView)bsVariables.Current)["Index"] = Index;

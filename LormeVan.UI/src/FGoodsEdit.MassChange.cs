@@ -336,7 +336,7 @@ namespace LormeVan.UI
 
             cmsAdvanced.Tag = cmsAdvanced.SourceControl.Name;
             if (cmsAdvanced.SourceControl is Button &&
-                (cmsAdvanced.SourceControl as Button) == btnPreviewGoodButton)
+                cmsAdvanced.SourceControl == btnPreviewGoodButton)
             {
                 tsmiApplyForGroups.Visible = true;
                 tsmiApplyForAllGoods.Visible = true;
@@ -360,12 +360,12 @@ namespace LormeVan.UI
 
             #region Изображения
             else if (cmsAdvanced.SourceControl is Krypton.Toolkit.KryptonButton &&
-                (cmsAdvanced.SourceControl as Krypton.Toolkit.KryptonButton) == kbPhoto)
+                cmsAdvanced.SourceControl == kbPhoto)
             {
                 tsmiCompressImage.Visible = true;
             }
             else if (cmsAdvanced.SourceControl is PictureBox &&
-                (cmsAdvanced.SourceControl as PictureBox) == pbImage)
+                cmsAdvanced.SourceControl == pbImage)
             {
                 tsmiPasteImageBuffer.Visible = true;
                 tsmiRemoveImage.Visible = true;
@@ -469,7 +469,7 @@ namespace LormeVan.UI
 
             // A single quote is doubled so it stays inside the filter's string literal. For
             // example, O'Neil becomes O''Neil.
-            string searchValues = ktbSearch.Text.Replace("'", "''").ToString();
+            string searchValues = ktbSearch.Text.Replace("'", "''");
 
             foreach (DataGridViewColumn col in this.dgvAttributes.Columns)
             {
@@ -854,7 +854,7 @@ namespace LormeVan.UI
 
             using (FDictionary dicEdit = new FDictionary(string.Empty, string.Empty, false)
             {
-                TypeData = 2,
+                TypeData = (int)ECodeDataType.Goods,
                 TypeChange = (int)TypesChanges.multiply,
                 selectedRecordId = model == null ? 0 : model.AnalogID
             })

@@ -145,7 +145,7 @@ namespace LormeVan.UI.Reports
                             valueFilter = codeValue == 0 ? string.Empty : ((ComboBox)ctrl).SelectedValue.ToString();
                             break;
                         case EFilterType.ComboBoxTypeQuery:
-                            valueFilter = ((ComboBox)ctrl).Text.ToString();
+                            valueFilter = ((ComboBox)ctrl).Text;
                             break;
                         case EFilterType.TextBoxType:
                         case EFilterType.TextBoxNumericType:
@@ -153,15 +153,14 @@ namespace LormeVan.UI.Reports
                             break;
                         case EFilterType.TextBoxNumericEqualityType:
                             valueFilter = ((KryptonTextBox)ctrl).Text;
-                            string prefix = ((ButtonSpec)((KryptonTextBox)ctrl).ButtonSpecs[0]).Tag.ToString();
+                            string prefix = ((KryptonTextBox)ctrl).ButtonSpecs[0].Tag.ToString();
                             if (valueFilter != string.Empty)
                             {
                                 valueFilter = string.Format("{0} {1}", prefix, valueFilter.Replace(",", "."));
                             }
                             break;
                         case EFilterType.NumericType:
-                            decimal val = ((NumericUpDown)ctrl).Value;
-                            valueFilter = val.ToString();
+                            valueFilter = ((NumericUpDown)ctrl).Value.ToString();
                             break;
                         case EFilterType.StartDateType:
                             valueFilter = ((DateTimePicker)ctrl).Checked ? ((DateTimePicker)ctrl).Value.ToString("yyyy-MM-ddT00:00:00") : string.Empty;
@@ -446,7 +445,7 @@ namespace LormeVan.UI.Reports
                 }
                 roleId = fAuthorization.AccessRoleID;
             }
-            if (roleId != 1)
+            if (roleId != (int)ERoleName.Поддержка)
             {
                 AppLogs.MessageLog("Не достаточно прав для запуска #$%^&", ELogStatus.Critical, true);
                 return false;

@@ -58,7 +58,7 @@ namespace LormeVan.UI.Reports
             if (!dgvReport.Columns.Contains("GoodID")) return;
 
             if (!Configuration_v2.GetBool("tsmiGoods")) { AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Warning); return; }
-            TeltaRexData.LoadGoods(2);
+            TeltaRexData.LoadGoods((int)GroupPrice.BASIC);
             // Unlike OpenUser, this method has no try block, so a conversion failure on GoodID
             // reaches the caller.
             Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == Convert.ToInt32((bsReport.Current as DataRowView)["GoodID"]));
@@ -325,13 +325,13 @@ namespace LormeVan.UI.Reports
 
             Partner_v3 partner = new Partner_v3();
             // For these four types no partner is chosen and an empty Partner_v3 is assigned.
-            if (operType != 4 && operType != 5 && operType != 24 && operType != 101)
+            if (operType != (int)ECodeOperationType.Inventory && operType != (int)ECodeOperationType.Production && operType != (int)ECodeOperationType.Cutting && operType != (int)ECodeOperationType.PriceChange)
             {
                 // Partner ID 1 stays in place if the dictionary is not confirmed.
                 Partner_v3.GetAll(); partner = new Partner_v3 { ID = 1 };
                 using (FDictionary fd = new FDictionary("", "", false))
                 {
-                    fd.TypeData = 3;
+                    fd.TypeData = (int)ECodeDataType.Partners;
                     fd.TypeChange = (int)TypesChanges.multiply;
                     if (fd.ShowDialog() == DialogResult.OK)
                         partner = (Partner_v3)fd.selectedItems.FirstOrDefault();
@@ -383,7 +383,7 @@ namespace LormeVan.UI.Reports
             if (!dgvReport.Columns.Contains("AttributeID")) return;
 
             if (!Configuration_v2.GetBool("tsmiGoods")) { AppLogs.MessageLog(Lang.УВашегоПользователяНедостаточноПравДляЭтойОперации, ELogStatus.Warning); return; }
-            TeltaRexData.LoadGoods(2);
+            TeltaRexData.LoadGoods((int)GroupPrice.BASIC);
             Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == Convert.ToInt32((bsReport.Current as DataRowView)["GoodID"]));
             if (good == null) return;
 

@@ -29,8 +29,8 @@ namespace LormeVan.UI
             var modifier = (GoodModifier)bsModifiers.Current;
             using (FDictionary fm = new FDictionary(string.Empty, string.Empty))
             {
-                fm.TypeData = 2;//Товары
-                fm.TypeChange = 5;//Выбор записи для добавления
+                fm.TypeData = (int)ECodeDataType.Goods;//Товары
+                fm.TypeChange = (int)TypesChanges.multiply;//Выбор записи для добавления
                 // Preselects the current row's good in the dictionary, or nothing when there is no
                 // row.
                 fm.selectedRecordId = modifier == null ? 0 : modifier.ModifierID;
@@ -152,8 +152,8 @@ namespace LormeVan.UI
             Recipe recipe = (Recipe)bsRecipe.Current;
             using (FDictionary fm = new FDictionary(string.Empty, string.Empty))
             {
-                fm.TypeData = 2;//Товары
-                fm.TypeChange = 5;//Выбор записи для добавления
+                fm.TypeData = (int)ECodeDataType.Goods;//Товары
+                fm.TypeChange = (int)TypesChanges.multiply;//Выбор записи для добавления
                 fm.selectedRecordId = recipe == null ? 0 : recipe.ComponentID;
                 if (fm.ShowDialog(this) != DialogResult.OK)
                 {
@@ -169,7 +169,7 @@ namespace LormeVan.UI
                 if (fm.selectedItems.Count == 1)
                 {
                     selectedRecipe = (Good_v3)fm.selectedItems[0];
-                    if (selectedRecipe.TypeID == 4)// тип товара рецепт
+                    if (selectedRecipe.TypeID == (int)EGoodType.Recipe)// тип товара рецепт
                     {
                         MessageOpenForRecipe();
                         // This returns false even when the task dialog added rows, so the Enter
@@ -231,7 +231,7 @@ namespace LormeVan.UI
                 AppLogs.MessageLog(Lang.ИнгредиентомНеМожетСлужитьТекущийРецепт, ELogStatus.Critical, isMessage);
                 return;
             }
-            if (component.TypeID != 1 && component.TypeID != 4)
+            if (component.TypeID != (int)EGoodType.GoodBase && component.TypeID != (int)EGoodType.Recipe)
             {
                 AppLogs.MessageLog(Lang.ВРецептеМожетУчаствоватьТолькоСтандартныйТовар, ELogStatus.Critical, isMessage);
                 return;
@@ -522,11 +522,11 @@ namespace LormeVan.UI
                 {
                     return;
                 }
-                Good_v3 good1 = Serializing_v2.GetDeepClone(good);
-                good1.Attributes.Clear();
-                good1.Attributes.Add(goodAttribute);
+                Good_v3 goodClone = Serializing_v2.GetDeepClone(good);
+                goodClone.Attributes.Clear();
+                goodClone.Attributes.Add(goodAttribute);
 
-                pData.Goods.Add(good1);
+                pData.Goods.Add(goodClone);
                 Reporting.PrintCurrentLabel(pData, CurrentSettings_v2.AttributeLabelDefault, kcmiPreview.Checked == false, goodAttribute.ID);
                 return;
             }
@@ -551,11 +551,11 @@ namespace LormeVan.UI
                 {
                     return;
                 }
-                Good_v3 good1 = Serializing_v2.GetDeepClone(good);
-                good1.Attributes.Clear();
-                good1.Attributes.Add(goodAttribute);
+                Good_v3 goodClone = Serializing_v2.GetDeepClone(good);
+                goodClone.Attributes.Clear();
+                goodClone.Attributes.Add(goodAttribute);
 
-                pData.Goods.Add(good1);
+                pData.Goods.Add(goodClone);
                 Reporting.PrintCurrentLabel(pData, CurrentSettings_v2.AttributePriceTagDefault, kcmiPreview.Checked == false, goodAttribute.ID);
                 return;
             }

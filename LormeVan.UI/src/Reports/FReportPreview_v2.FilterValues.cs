@@ -128,12 +128,11 @@ namespace LormeVan.UI.Reports
             BindingSource bs = new BindingSource();
             // The year list holds the current year and the two before it, newest first. Its items
             // are plain ints, which the handlers cast SelectedItem back to.
-            var Year = new { Year = DateTime.Now.Year };
-            List<int> logStatus = new List<int>();
-            logStatus.Add(Year.Year);
-            Year = new { Year = DateTime.Now.Year - 1 }; logStatus.Add(Year.Year);
-            Year = new { Year = DateTime.Now.Year - 2 }; logStatus.Add(Year.Year);
-            bs.DataSource = logStatus;
+            List<int> years = new List<int>();
+            years.Add(DateTime.Now.Year);
+            years.Add(DateTime.Now.Year - 1);
+            years.Add(DateTime.Now.Year - 2);
+            bs.DataSource = years;
             
             cbFilterValue.DataSource = bs;
             cbFilterValue.Margin = new Padding(0);
@@ -243,7 +242,7 @@ namespace LormeVan.UI.Reports
         /// </summary>
         private void Btn_Click(object sender, EventArgs e)
         {
-            int kw = (int)((Button)sender).Tag;
+            int quarter = (int)((Button)sender).Tag;
             int year = DateTime.Now.Year;
             TableLayoutPanel tlp = (TableLayoutPanel)((Button)sender).Parent;
             foreach (Control c in tlp.Controls)
@@ -275,7 +274,7 @@ namespace LormeVan.UI.Reports
             }
             // Each quarter runs from its first day at 00:00:00 to its last day at 23:59:59. For
             // example, quarter 2 of 2024 is 1 Apr 00:00:00 to 30 Jun 23:59:59.
-            switch (kw)
+            switch (quarter)
             {
                 case 1:
                     Start.Value = new DateTime(year,1,1,0,0,0);
@@ -461,17 +460,17 @@ namespace LormeVan.UI.Reports
             // an extra "all" entry with ID 0 at the top. Values bind to "ID", not "Value".
             switch (filter.Type)
             {
-                case 11:
+                case (int)EFilterType.ComboBoxTypePriceGroup:
                     PriceGroup.GetAll();
                     bs.DataSource = TeltaRexData.PriceGroups.Where(p => p.Status != 0).ToList();
                     break;
-                case 12:
-                    int[] notOperTypes = new int[] { 101, 4, 77, 88, 102, 103, 104 };
+                case (int)EFilterType.ComboBoxTypeOperType:
+                    int[] notOperTypes = new int[] { (int)ECodeOperationType.PriceChange, (int)ECodeOperationType.Inventory, (int)ECodeOperationType.EgaisTransfer, (int)ECodeOperationType.EgaisTransferIn, (int)ECodeOperationType.PKO, (int)ECodeOperationType.RKO, (int)ECodeOperationType.KUDIR };
                     List<ItemSimple> itsTypeOperCBSource = OperationType.All.Where(o => !notOperTypes.Any(n => n == o.ID)).ToList();
                     itsTypeOperCBSource.Insert(0, new ItemSimple(0, Lang.Все));
                     bs.DataSource = itsTypeOperCBSource;
                     break;
-                case 13:
+                case (int)EFilterType.ComboBoxTypePayType:
                     PaymentsTypes.GetAll(false);
                     List<PaymentsTypes> lptCBSource = new List<PaymentsTypes>();
                     lptCBSource.AddRange(PaymentsTypes.AllTypes);
