@@ -37,8 +37,7 @@ namespace Console
             var take = lines.TakeWhile(l => !Regex.IsMatch(l ?? string.Empty, @"^\s*go\s*$", RegexOptions.IgnoreCase)).ToArray();
             // Lines are rejoined with CRLF whatever the input used, and the result is trimmed; a
             // query that starts with GO comes back empty.
-            string q = string.Join("\r\n", take).Trim();
-            return q;
+            return string.Join("\r\n", take).Trim();
         }
 
         /// <summary>

@@ -314,8 +314,7 @@ namespace Console
         public async Task<BindingSource> ExecuteBindingSourceAsync(string query, CancellationToken cancellationToken, bool isStatusText = false)
         {
             DataSet set = await ExecuteDataSetAsync(query, cancellationToken);
-            var sourse = new BindingSource { DataSource = set };
-            return sourse;
+            return new BindingSource { DataSource = set };
         }
 
         public string ExecuteScalarString(string query)

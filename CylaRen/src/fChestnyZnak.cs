@@ -453,7 +453,7 @@ namespace CylaRen
 
             // Marks change to ConnectTap only for tap documents, and only after the document
             // status was saved. A failed send returns earlier and leaves the marks as they were.
-            if (doc.OperType == 1000)
+            if (doc.OperType == (int)ECodeOperationType.BeerTapOnDocChZ)
             {
                 foreach (WriteBeer item in list)
                 {

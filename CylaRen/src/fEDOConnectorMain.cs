@@ -365,7 +365,7 @@ namespace CylaRen
 
             // Provider 0 only needs GetMethods to succeed and skips the certificate date check,
             // the bridge save and the document loading used by the other providers.
-            if (CurrentSettings_v2.EDOProvider == 0)
+            if (CurrentSettings_v2.EDOProvider == (int)EDOProviders.None)
             {
                 if (!methods.GetMethods())
                 {

@@ -95,7 +95,7 @@ namespace CyviMex
 			IBindingList items = (IBindingList)dgvOrder.DataSource;
 			Operation position = (Operation)items[dgvOrder.CurrentRow.Index];
 			// Only goods with TypeID 4 open a recipe; other positions are ignored silently.
-			if (position.Good.TypeID != 4) return;
+			if (position.Good.TypeID != (int)EGoodType.Recipe) return;
 			fViewRecipe fViewRecipe = new fViewRecipe(position);
 			fViewRecipe.ShowDialog(this);
 		}
@@ -131,7 +131,7 @@ namespace CyviMex
 				// Statuses 5 and 6 are both drawn as finished: struck through and gray. Any other
 				// status resets the cell to the regular black font, which matters because
 				// DataGridView reuses cell styles across repaints.
-				if (cook.Status == 5 || cook.Status == 6)
+				if (cook.Status == (int)EOrderItemStatus.Close || cook.Status == (int)EOrderItemStatus.Issued)
 				{
 					dgvOrder.Rows[e.RowIndex].Cells["DisplayName"].Style.Font = fontStrikeout;
 					dgvOrder.Rows[e.RowIndex].Cells["Quantity"].Style.Font = fontStrikeout;
@@ -165,7 +165,7 @@ namespace CyviMex
 			OrderDetails cook = ord.CookDetails?.FirstOrDefault(x => x.ID == row.ID);
 			if (cook == null)
 				return;
-			cook.Status = 5;
+			cook.Status = (int)EOrderItemStatus.Close;
 			cook.UpdateStatus();
 
 			// The display number falls back to DocNumber when SecondNumber is 0, and the object ID
@@ -179,11 +179,9 @@ namespace CyviMex
 			// The order is closed only when every top-level detail (ReferenceID 0) is in status 5
 			// or 6; details with a non-zero ReferenceID never block closing. Marking the last open
 			// dish therefore also sets the order to status 8 and closes the window.
-			if (ord.CookDetails.Any(x => x.Status != 5 && x.Status != 6 && x.ReferenceID == 0))
+			if (ord.CookDetails.Any(x => x.Status != (int)EOrderItemStatus.Close && x.Status != (int)EOrderItemStatus.Issued && x.ReferenceID == 0))
 				return;
-			bool out_bool;
-			out_bool = ord.UpdateStatusOrder(8);
-			if (out_bool)
+			if (ord.UpdateStatusOrder((int)EOrderStatus.PreparingEnd))
 				Close();
 		}
 
@@ -194,7 +192,7 @@ namespace CyviMex
 			{
 				foreach (OrderDetails cook in ord.CookDetails)
 				{
-					cook.Status = 5;
+					cook.Status = (int)EOrderItemStatus.Close;
 					cook.UpdateStatus();
 					// Every detail is set to status 5, but only top-level ones with a non-blank
 					// name are listed in the notification, trimmed.
@@ -213,7 +211,7 @@ namespace CyviMex
 
 		private void UpdateOrderStatus()
 		{
-			if (!ord.UpdateStatusOrder(8))
+			if (!ord.UpdateStatusOrder((int)EOrderStatus.PreparingEnd))
 				return;
 			Close();
 		}

@@ -414,7 +414,7 @@ namespace LormeVan.BusinesLogic
                             sb.AppendFormat(" AND (doc.opertype = {0} OR doc.opertype = {1})", (int)ECodeOperationType.Transfer, (int)ECodeOperationType.TransferIn);
                         }
                     }
-                    else if ((int)operType == 101)
+                    else if (operType == (int)ECodeOperationType.PriceChange)
                     {
                         if (objectId != 0)
                         {
@@ -525,7 +525,7 @@ namespace LormeVan.BusinesLogic
                             sb.AppendFormat(" AND (Doc.[OperType] = {0} OR Doc.[OperType] = {1})", (int)ECodeOperationType.Transfer, (int)ECodeOperationType.TransferIn);
                         }
                     }
-                    else if ((int)operType == 101)
+                    else if (operType == (int)ECodeOperationType.PriceChange)
                     {
                         if (objectId != 0)
                         {

@@ -148,7 +148,7 @@ namespace LormeVan.BusinesLogic
                     Int32.TryParse(barcode.Substring(29, 6), out intMRC);
                     // The division is decimal division, so the fraction is kept: 123456 / 1000
                     // gives 123.456.
-                    return (decimal)(intMRC / 1000m);
+                    return intMRC / 1000m;
                 case EMarkCodeType.Mark:
                     // Characters 21 to 24 of a type Mark code hold the price as four base-80
                     // digits, with the most significant digit first.
@@ -174,7 +174,7 @@ namespace LormeVan.BusinesLogic
                     return Convert.ToDecimal(dbl);
                 case EMarkCodeType.MarkBox: // в блоке
                     Int32.TryParse(barcode.Substring(30, 6), out intMRC);
-                    return (decimal)(intMRC / 1000m);
+                    return intMRC / 1000m;
             }
             return intMRC;
         }

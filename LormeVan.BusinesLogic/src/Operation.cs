@@ -37,7 +37,7 @@ namespace LormeVan.BusinesLogic
         /// <summary>
         /// A new line starts as shipped unless the ShippedWork setting equals 2.
         /// </summary>
-        private bool isShipped = !(CurrentSettings_v2.ShippedWork == 2);
+        private bool isShipped = !(CurrentSettings_v2.ShippedWork == (int)ShippedWorkEnum.EnabledNeverShipped);
         private VAT vatInGroup = new VAT();
         private VAT vatOutGroup = new VAT();
 

@@ -608,7 +608,7 @@ namespace LormeVan.BusinesLogic
 			this.ChangeProperties();
 
 			// Only partners with TypeID 1 are recorded as the default client setting.
-			if (this.IsDefaultClient && TypeID == 1)
+			if (this.IsDefaultClient && TypeID == (int)EPartnerType.Client)
 			{
 				Configuration_v2.AddUpdate(CurrentSettingNames_v2.DefaultClient, ID.ToString(), 0, false);
 			}
@@ -727,7 +727,7 @@ namespace LormeVan.BusinesLogic
 			this.ChangeContacts();
 			this.ChangeProperties();
 
-			if (this.IsDefaultClient && TypeID == 1)
+			if (this.IsDefaultClient && TypeID == (int)EPartnerType.Client)
 			{
 				Configuration_v2.AddUpdate(CurrentSettingNames_v2.DefaultClient, ID.ToString(), 0, false);
 			}

@@ -61,7 +61,7 @@ namespace LormeVan.BusinesLogic
             {
                 // Multi-card status only applies to pay type 3; for any other type the stored flag
                 // is ignored and reads as false.
-                if(PayType != 3) return false;
+                if(PayType != (int)ECodeTypePay.CreditCard) return false;
                 return isMultiCardPay;
             }
             set

@@ -261,10 +261,10 @@ namespace LormeVan.BusinesLogic
                 }
                 var sb = new System.Text.StringBuilder();
                 var sbMax = new System.Text.StringBuilder();
-                string str1 = string.Empty;
-                string str2 = string.Empty;
-                string str3 = string.Empty;
-                string str4 = string.Empty;
+                string centerInfo = string.Empty;
+                string bottomInfo = string.Empty;
+                string bottomInfo2 = string.Empty;
+                string bottomInfo3 = string.Empty;
                 int num = 0;
                 // Telegram gets single-asterisk bold and one fenced block per report; the other
                 // message uses double asterisks and inline code for each value.
@@ -279,37 +279,37 @@ namespace LormeVan.BusinesLogic
                     {
                         // Object 0 and 2 decimal places are passed as fixed parameters for the
                         // summary.
-                        quickReport.GetData(0, 2, out str1, out str2, out str3, out str4, out num);
+                        quickReport.GetData(0, 2, out centerInfo, out bottomInfo, out bottomInfo2, out bottomInfo3, out num);
                         sbMax.AppendLine($"✅ **{quickReport.DisplayName}**");
-                        if (!string.IsNullOrWhiteSpace(str1))
+                        if (!string.IsNullOrWhiteSpace(centerInfo))
                         {
-                            AppendIndented(sbMax, "`" + str1 + "`");
+                            AppendIndented(sbMax, "`" + centerInfo + "`");
                         }
 
-                        if (!string.IsNullOrWhiteSpace(str2))
+                        if (!string.IsNullOrWhiteSpace(bottomInfo))
                         {
-                            AppendIndented(sbMax, "`" + str2 + "`");
+                            AppendIndented(sbMax, "`" + bottomInfo + "`");
                         }
 
-                        if (!string.IsNullOrWhiteSpace(str3))
+                        if (!string.IsNullOrWhiteSpace(bottomInfo2))
                         {
-                            AppendIndented(sbMax, "`" + str3 + "`");
+                            AppendIndented(sbMax, "`" + bottomInfo2 + "`");
                         }
 
-                        if (!string.IsNullOrWhiteSpace(str4))
+                        if (!string.IsNullOrWhiteSpace(bottomInfo3))
                         {
-                            AppendIndented(sbMax, "`" + str4 + "`");
+                            AppendIndented(sbMax, "`" + bottomInfo3 + "`");
                         }
 
                         sb.AppendLine($"✅ *{quickReport.DisplayName}*");
                         sb.AppendLine("```");
-                        AppendIndented(sb, str1);
-                        AppendIndented(sb, str2);
-                        AppendIndented(sb, str3);
+                        AppendIndented(sb, centerInfo);
+                        AppendIndented(sb, bottomInfo);
+                        AppendIndented(sb, bottomInfo2);
                         // The closing fence is joined to the last value so the block always
                         // closes; when that value is empty, the fence still gets a line of its
                         // own.
-                        AppendIndented(sb, str4 + "```");
+                        AppendIndented(sb, bottomInfo3 + "```");
                         sbMax.AppendLine();
                         sb.AppendLine();
                     }

@@ -264,7 +264,7 @@ namespace LormeVan.BusinesLogic
                     Quantity = op.Quantity;
                     return;
                 case EGoodSubType.Alсohol:
-                    if (op.Good.TypeID == 4)
+                    if (op.Good.TypeID == (int)EGoodType.Recipe)
                     {
                         Quantity = op.Quantity;
                         return;

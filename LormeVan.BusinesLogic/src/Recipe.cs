@@ -68,7 +68,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public bool IsNested
         {
-            get => TypeID == 4;
+            get => TypeID == (int)EGoodType.Recipe;
         }
 
         /// <summary>

@@ -225,11 +225,11 @@ namespace LormeVan.BusinesLogic
 
                 if (INN.Length == 10 && !IsIndividual)
                 {
-                    var temp = 0;
+                    var checkDigit = 0;
                     // Weighted sum of the first nine digits, then mod 11 and mod 10. A remainder
                     // of 10 therefore gives a check digit of 0.
-                    temp = ((2 * int.Parse(INN.Substring(0, 1)) + 4 * int.Parse(INN.Substring(1, 1)) + 10 * int.Parse(INN.Substring(2, 1)) + 3 * int.Parse(INN.Substring(3, 1)) + 5 * int.Parse(INN.Substring(4, 1)) + 9 * int.Parse(INN.Substring(5, 1)) + 4 * int.Parse(INN.Substring(6, 1)) + 6 * int.Parse(INN.Substring(7, 1)) + 8 * int.Parse(INN.Substring(8, 1))) % 11) % 10;
-                    if (int.Parse(INN.Substring(9, 1)) != temp)
+                    checkDigit = ((2 * int.Parse(INN.Substring(0, 1)) + 4 * int.Parse(INN.Substring(1, 1)) + 10 * int.Parse(INN.Substring(2, 1)) + 3 * int.Parse(INN.Substring(3, 1)) + 5 * int.Parse(INN.Substring(4, 1)) + 9 * int.Parse(INN.Substring(5, 1)) + 4 * int.Parse(INN.Substring(6, 1)) + 6 * int.Parse(INN.Substring(7, 1)) + 8 * int.Parse(INN.Substring(8, 1))) % 11) % 10;
+                    if (int.Parse(INN.Substring(9, 1)) != checkDigit)
                     {
                         ReturnMessage = "Не корректный ИНН. Проверка контрольного числа не пройдена.";
                         return false;
@@ -239,13 +239,13 @@ namespace LormeVan.BusinesLogic
                 }
                 else
                 {
-                    var temp1 = 0;
-                    var temp2 = 0;
-                    temp1 = ((7 * int.Parse(INN.Substring(0, 1)) + 2 * int.Parse(INN.Substring(1, 1)) + 4 * int.Parse(INN.Substring(2, 1)) + 10 * int.Parse(INN.Substring(3, 1)) + 3 * int.Parse(INN.Substring(4, 1)) + 5 * int.Parse(INN.Substring(5, 1)) + 9 * int.Parse(INN.Substring(6, 1)) + 4 * int.Parse(INN.Substring(7, 1)) + 6 * int.Parse(INN.Substring(8, 1)) + 8 * int.Parse(INN.Substring(9, 1))) % 11) % 10;
+                    var firstCheckDigit = 0;
+                    var secondCheckDigit = 0;
+                    firstCheckDigit = ((7 * int.Parse(INN.Substring(0, 1)) + 2 * int.Parse(INN.Substring(1, 1)) + 4 * int.Parse(INN.Substring(2, 1)) + 10 * int.Parse(INN.Substring(3, 1)) + 3 * int.Parse(INN.Substring(4, 1)) + 5 * int.Parse(INN.Substring(5, 1)) + 9 * int.Parse(INN.Substring(6, 1)) + 4 * int.Parse(INN.Substring(7, 1)) + 6 * int.Parse(INN.Substring(8, 1)) + 8 * int.Parse(INN.Substring(9, 1))) % 11) % 10;
                     // The second check digit also covers the 11th digit, which is the first check
                     // digit, so both must be checked in order.
-                    temp2 = ((3 * int.Parse(INN.Substring(0, 1)) + 7 * int.Parse(INN.Substring(1, 1)) + 2 * int.Parse(INN.Substring(2, 1)) + 4 * int.Parse(INN.Substring(3, 1)) + 10 * int.Parse(INN.Substring(4, 1)) + 3 * int.Parse(INN.Substring(5, 1)) + 5 * int.Parse(INN.Substring(6, 1)) + 9 * int.Parse(INN.Substring(7, 1)) + 4 * int.Parse(INN.Substring(8, 1)) + 6 * int.Parse(INN.Substring(9, 1)) + 8 * int.Parse(INN.Substring(10, 1))) % 11) % 10;
-                    if (int.Parse(INN.Substring(10, 1)) != temp1 || int.Parse(INN.Substring(11, 1)) != temp2)
+                    secondCheckDigit = ((3 * int.Parse(INN.Substring(0, 1)) + 7 * int.Parse(INN.Substring(1, 1)) + 2 * int.Parse(INN.Substring(2, 1)) + 4 * int.Parse(INN.Substring(3, 1)) + 10 * int.Parse(INN.Substring(4, 1)) + 3 * int.Parse(INN.Substring(5, 1)) + 5 * int.Parse(INN.Substring(6, 1)) + 9 * int.Parse(INN.Substring(7, 1)) + 4 * int.Parse(INN.Substring(8, 1)) + 6 * int.Parse(INN.Substring(9, 1)) + 8 * int.Parse(INN.Substring(10, 1))) % 11) % 10;
+                    if (int.Parse(INN.Substring(10, 1)) != firstCheckDigit || int.Parse(INN.Substring(11, 1)) != secondCheckDigit)
                     {
                         ReturnMessage = "Не корректный ИНН. Проверка контрольного числа не пройдена.";
                         return false;

@@ -1158,7 +1158,7 @@ namespace LormeVan.Modules.FrontOffice
                 {
                     bool isIdle = false;
 
-                    if (CurrentSettings_v2.FrontMode == 3)
+                    if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Restaurant)
                     {
                         var now = DateTime.UtcNow;
                         // The boot moment is estimated by subtracting Environment.TickCount
@@ -1399,7 +1399,7 @@ namespace LormeVan.Modules.FrontOffice
                     // no current line, or a line whose Good has ID 0, the screen counts as idle.
                     int step = currentOperation == null || currentOperation.Good?.ID == 0 ? 1 : 2;
 
-                    if (CurrentSettings_v2.FrontMode == 3)
+                    if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Restaurant)
                     {
                         // This is the same last-input calculation as in Marketing. In FrontMode 3,
                         // the one-minute idle test replaces the step chosen from the current sale

@@ -146,7 +146,7 @@ namespace LormeVan.Modules.FrontOffice
 						break;
 
 					default:
-						if (CurrentSettings_v2.FrontMode == 1)
+						if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Shop)
 							Serializing_v2.Save(Name, sData, false);
 						else
 							Serializing_v2.SaveCommon(Name, sData);
@@ -195,7 +195,7 @@ namespace LormeVan.Modules.FrontOffice
 						break;
 
 					default:
-						if (CurrentSettings_v2.FrontMode == 1)
+						if (CurrentSettings_v2.FrontMode == (int)EFrontMode.Shop)
 						{
 							if (!Serializing_v2.Load(Name, out sData))
 								return;

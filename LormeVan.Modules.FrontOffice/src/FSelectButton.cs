@@ -451,7 +451,7 @@
                 tlpMain.RowStyles[1].Height = 0;
 
                 // Only active partners with type 0 or 1 are offered as clients.
-                var data = TeltaRexData.Partners.Where(u => u.Status == 1 && (u.TypeID == 0 || u.TypeID == 1)).ToList<IDictionary_v2>();
+                var data = TeltaRexData.Partners.Where(u => u.Status == (int)EDictionaryStatus.Available && (u.TypeID == (int)EPartnerType.Universal || u.TypeID == (int)EPartnerType.Client)).ToList<IDictionary_v2>();
                 CreateButtons(data);
             }
 

@@ -61,7 +61,7 @@ namespace LormeVan.UI
                 foreach (GoodStore store in opData.store.Where(s => s.Quantity < 0))
                 {
                     // Goods not loaded or of another type are skipped without notice.
-                    Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == store.GoodID && g.TypeID == 4);
+                    Good_v3 good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == store.GoodID && g.TypeID == (int)EGoodType.Recipe);
                     if (good != null)
                     {
                         good.FillComponents();

@@ -187,7 +187,7 @@ namespace CylaRen.Methods
 
             // The clarification branch depends only on StatusBaseInt; OperatorStatus does not
             // affect it. When it is taken, the version and function checks below are skipped.
-            bool clarification = row.StatusBaseInt == 2 || row.StatusBaseInt == 5;
+            bool clarification = row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.DocumentDenied || row.StatusBaseInt == (int)EnumsEDO.StatusBaseDoc.SigningCancelled;
             EdoLiteSellerFile seller;
             if (!LoadSellerPackage(row, out seller)) return false;
 

@@ -111,7 +111,7 @@ namespace CylaRen.Methods
 
         public bool GetDocumentsType()
         {
-            if (CurrentSettings_v2.EDOProvider == 3)
+            if (CurrentSettings_v2.EDOProvider == (int)EDOProviders.Potok)
             {
                 Methods.GetDocumentsType();
                 if (string.IsNullOrWhiteSpace(Methods.documentsJson)) return false;
@@ -127,7 +127,7 @@ namespace CylaRen.Methods
 
         public bool GetDocumentsStatus()
         {
-            if (CurrentSettings_v2.EDOProvider == 3)
+            if (CurrentSettings_v2.EDOProvider == (int)EDOProviders.Potok)
             {
                 Methods.GetDocumentsStatus();
 

@@ -292,7 +292,7 @@ namespace LormeVan.BusinesLogic.API
             try
             {
                 // PayType 5 counts as bonus payment. Only the first such payment is counted.
-                decimal paidBonuses = opData.Payments.Any(p => p.PayType == 5) ? opData.Payments.FirstOrDefault(p => p.PayType == 5).SumDefault : 0;
+                decimal paidBonuses = opData.Payments.Any(p => p.PayType == (int)ECodeTypePay.Bonus) ? opData.Payments.FirstOrDefault(p => p.PayType == (int)ECodeTypePay.Bonus).SumDefault : 0;
                 LormeVan.BusinesLogic.API.MB.Check c = new LormeVan.BusinesLogic.API.MB.Check
                 {
                     Code = opData.CurrentDoc.ToString(),
@@ -384,7 +384,7 @@ namespace LormeVan.BusinesLogic.API
         {
             try
             {
-                decimal paidBonuses = opData.Payments.Any(p => p.PayType == 5) ? opData.Payments.FirstOrDefault(p => p.PayType == 5).SumDefault : 0;
+                decimal paidBonuses = opData.Payments.Any(p => p.PayType == (int)ECodeTypePay.Bonus) ? opData.Payments.FirstOrDefault(p => p.PayType == (int)ECodeTypePay.Bonus).SumDefault : 0;
                 LormeVan.BusinesLogic.API.MB.Check c = new LormeVan.BusinesLogic.API.MB.Check
                 {
                     Code = opData.CurrentDoc.ToString(),

@@ -48,7 +48,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 		{
 			try
 			{
-				if (CurrentSettings_v2.FrontMode != 1)
+				if (CurrentSettings_v2.FrontMode != (int)EFrontMode.Shop)
 				{
 					return;
 				}
@@ -144,7 +144,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 			try
 			{
 				Current = null;
-				if (CurrentSettings_v2.FrontMode != 1)
+				if (CurrentSettings_v2.FrontMode != (int)EFrontMode.Shop)
 				{
 					return;
 				}
@@ -183,7 +183,7 @@ namespace LormeVan.Modules.FrontOffice.Models
 		{
 			try
 			{
-				if (CurrentSettings_v2.FrontMode != 1)
+				if (CurrentSettings_v2.FrontMode != (int)EFrontMode.Shop)
 				{
 					return false;
 				}

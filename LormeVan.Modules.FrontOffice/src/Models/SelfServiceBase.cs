@@ -651,7 +651,7 @@ namespace LormeVan.Modules.FrontOffice.Models
                 if (!op.Marks.Any())
                     op.Marks.Add(item.Mark);
             }
-            else if (op.Good.Property.GoodSubType == EGoodSubType.TobaccoLine && op.Good.TypeID == 4)
+            else if (op.Good.Property.GoodSubType == EGoodSubType.TobaccoLine && op.Good.TypeID == (int)EGoodType.Recipe)
             {
                 if (!op.Marks.Any())
                     op.Marks.Add(item.Mark);

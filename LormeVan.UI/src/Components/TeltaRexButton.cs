@@ -206,7 +206,7 @@ namespace LormeVan.UI.Components
             }
 
             // When FrontMode is 1 the stop list is ignored.
-            if (CurrentSettings_v2.FrontMode != 1)
+            if (CurrentSettings_v2.FrontMode != (int)EFrontMode.Shop)
             {
                 if (this.opData.stopList.FirstOrDefault(f => f.GoodID == good.ID) != null)
                 {

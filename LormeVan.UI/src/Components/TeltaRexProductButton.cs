@@ -208,7 +208,7 @@ namespace LormeVan.UI.Components
             }
 
             // The stop list is not checked when FrontMode is 1.
-            if (CurrentSettings_v2.FrontMode != 1)
+            if (CurrentSettings_v2.FrontMode != (int)EFrontMode.Shop)
                 if (opData.stopList.FirstOrDefault(f => f.GoodID == good.ID) != null)
                 {
                     this.Visible = false;

@@ -127,7 +127,7 @@ namespace LormeVan.UI.Dictionaries.DevicesEdit
         {
             // When no matching record exists, a placeholder is used so the preview still has a
             // partner, organization and object.
-            var partner = TeltaRexData.Partners.FirstOrDefault(p => p.Status != (int)EDictionaryStatus.Hidden && p.TypeID == 1) ?? new Partner_v3 { Code = "111", DisplayName = "Покупатель", PrintName = "Покупатель" };
+            var partner = TeltaRexData.Partners.FirstOrDefault(p => p.Status != (int)EDictionaryStatus.Hidden && p.TypeID == (int)EPartnerType.Client) ?? new Partner_v3 { Code = "111", DisplayName = "Покупатель", PrintName = "Покупатель" };
             var organizations = TeltaRexData.Organizations.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ?? new Organization_v3 { Code = "222", DisplayName = "TeltaRex", PrintName = "TeltaRex" };
             var objekt = TeltaRexData.Objects.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ?? new Object_v3 { Code = "333", DisplayName = "Магазин", PrintName = "Магазин" };
 
