@@ -82,7 +82,7 @@ namespace CylaRen
             }
 
             // Нет GTIN и страна по умолчанию — прослеживаемость не нужна
-            if (string.IsNullOrEmpty(GTIN) && CurrentSettings_v2.Country == 0)
+            if (string.IsNullOrEmpty(GTIN) && CurrentSettings_v2.Country == (int)COUNTRY.Россия)
             {
                 edoset.TypeMark = 0;
                 return;
@@ -193,8 +193,8 @@ namespace CylaRen
                     {
                         using (FDictionary f = new FDictionary(barcode, "", false))
                         {
-                            f.TypeData = 2;
-                            f.TypeChange = 5;
+                            f.TypeData = (int)ECodeDataType.Goods;
+                            f.TypeChange = (int)TypesChanges.multiply;
                             f.ObjectID = CurrentSettings_v2.EDOObject.ID;
                             if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
@@ -656,7 +656,7 @@ namespace CylaRen
 
             // Marking type and property 13 are stored only when a GTIN exists or the country is
             // not 0, matching the rule in ResolveAutoTypeMark.
-            if (!string.IsNullOrWhiteSpace(GTIN) || CurrentSettings_v2.Country != 0)
+            if (!string.IsNullOrWhiteSpace(GTIN) || CurrentSettings_v2.Country != (int)COUNTRY.Россия)
             {
                 p.TypeID = 10;
                 // Type 0 is stored as an empty value rather than "0".

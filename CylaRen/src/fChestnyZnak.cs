@@ -54,7 +54,7 @@ namespace CylaRen
                 {
                     // Without a user-bound object, the first object whose Status is not 0 is
                     // taken.
-                    curObject = TeltaRexData.Objects.FirstOrDefault(x => x.Status != 0);
+                    curObject = TeltaRexData.Objects.FirstOrDefault(x => x.Status != (int)EDictionaryStatus.Hidden);
                 }
             }
 
@@ -91,9 +91,9 @@ namespace CylaRen
 
                 // Report documents (1007 expiration, 1008 code balance) can be deleted in any
                 // status. Other documents only while Status is 0.
-                bool isReport = doc.OperType == 1007 || doc.OperType == 1008;
+                bool isReport = doc.OperType == (int)ECodeOperationType.ExpirationSnapshot || doc.OperType == (int)ECodeOperationType.IntroducedBalance;
 
-                if (!isReport && doc.Status != 0)
+                if (!isReport && doc.Status != (int)EnumStatusChZ.New)
                 {
                     AppLogs.MessageLog("Статус документа не позволяет его удалить", ELogStatus.Critical, true);
                     return;
@@ -120,7 +120,7 @@ namespace CylaRen
                 if (isReport)
                 {
                     string userName = CurrentSettings_v2.ActiveUser == null ? string.Empty : CurrentSettings_v2.ActiveUser.DisplayName;
-                    string reportLabel = doc.OperType == 1008 ? "остатка кодов" : "сроков годности";
+                    string reportLabel = doc.OperType == (int)ECodeOperationType.IntroducedBalance ? "остатка кодов" : "сроков годности";
                     ApplicationLog.Add($"Пользователь {userName} удалил документ {reportLabel} № [" + doc.DocNumber + "]");
                 }
                 else
@@ -188,8 +188,8 @@ namespace CylaRen
         {
             using (FDictionary fDictionary = new FDictionary("", "", false))
             {
-                fDictionary.TypeData = 5;
-                fDictionary.TypeChange = 5;
+                fDictionary.TypeData = (int)ECodeDataType.Organizations;
+                fDictionary.TypeChange = (int)TypesChanges.multiply;
 
                 if (fDictionary.ShowDialog(this) == DialogResult.OK)
                 {
@@ -211,8 +211,8 @@ namespace CylaRen
         {
             using (FDictionary fDictionary = new FDictionary("", "", false))
             {
-                fDictionary.TypeData = 4;
-                fDictionary.TypeChange = 5;
+                fDictionary.TypeData = (int)ECodeDataType.Objects;
+                fDictionary.TypeChange = (int)TypesChanges.multiply;
 
                 if (fDictionary.ShowDialog(this) == DialogResult.OK)
                 {
@@ -376,7 +376,7 @@ namespace CylaRen
 
             // A status-1 document asks twice before a resend, and only the second Yes continues
             // and is logged.
-            if (doc.Status == 1)
+            if (doc.Status == (int)EnumStatusChZ.Accepted)
             {
                 DialogResult asking = MessageBox.Show("Вы уверены, что хотите отправить документ повторно?", "Повторная отправка!", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -619,7 +619,7 @@ namespace CylaRen
             // reached status on record.
             DocumentChZ doc = new DocumentChZ
             {
-                OperType = 1004,
+                OperType = (int)ECodeOperationType.QueryViolation,
                 ObjectID = curObject.ID,
                 DateWithStatus = $"{DateTime.Now}_{0}_{DateTime.Now}",
                 Response = Serializing_v2.ToSerializeJson(violation, Newtonsoft.Json.Formatting.Indented)
@@ -990,7 +990,7 @@ namespace CylaRen
 
             doc = new DocumentChZ
             {
-                OperType = 1007,
+                OperType = (int)ECodeOperationType.ExpirationSnapshot,
                 ObjectID = curObject.ID,
                 DateWithStatus = $"{DateTime.Now}_{5}_{DateTime.Now}",
                 FileData = snapshot.ToFileData(),
@@ -1012,7 +1012,7 @@ namespace CylaRen
         {
             doc = new DocumentChZ
             {
-                OperType = 1008,
+                OperType = (int)ECodeOperationType.IntroducedBalance,
                 ObjectID = curObject.ID,
                 DateWithStatus = $"{DateTime.Now}_{5}_{DateTime.Now}",
                 FileData = snapshot.ToFileData(),

@@ -140,7 +140,7 @@ namespace CylaRen
 			partner = null;
 			FDictionary fDictionary = new FDictionary("", "", false)
 			{
-				TypeData = 3,
+				TypeData = (int)ECodeDataType.Partners,
 				TypeChange = 5
 			};
 			if (fDictionary.ShowDialog(this) != DialogResult.OK || fDictionary.selectedItems == null || fDictionary.selectedItems.Count == 0)

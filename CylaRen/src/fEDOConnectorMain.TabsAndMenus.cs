@@ -26,7 +26,7 @@ namespace CylaRen
 			// Editing is limited to provider 1 and to users whose role ID is 1; everyone else gets
 			// no dialog.
 			if (CurrentSettings_v2.EDOProvider != (int)EDOProviders.Platforma) return;
-			if (CurrentSettings_v2.ActiveUser.RoleID != 1) return;
+			if (CurrentSettings_v2.ActiveUser.RoleID != (int)ERoleName.Поддержка) return;
 
 			var fEDOGuid = new FChangeText(CurrentSettings_v2.EDOGuid, true, "Изменение GUID", "Введите новый GUID ЭДО");
 			if (fEDOGuid.ShowDialog() != DialogResult.OK) return;

@@ -393,7 +393,7 @@ namespace CylaRen
                     {
                         // Inside case 1/3/5 the provider can never be 0, so this condition always
                         // holds.
-                        if (CurrentSettings_v2.EDOProvider != 0) // для контура здесь не обязательно запоминать выбор кнца
+                        if (CurrentSettings_v2.EDOProvider != (int)EDOProviders.None) // для контура здесь не обязательно запоминать выбор кнца
                         {
                             device1.Sert = CurrentSettings_v2.EDOCertificate;
                             // The certificate is written back to the device before GetMethods is

@@ -197,7 +197,7 @@ namespace CylaRen
             lblJoinDoc.Visible = false;
 
             //Подкорректируем интерфейс формы для Беларуссии
-            if (CurrentSettings_v2.Country == 1)
+            if (CurrentSettings_v2.Country == (int)COUNTRY.Беларусь)
             {
                 tsmiBeer.Visible = false;
                 tsmiDraftBeer.Visible = false;
@@ -1417,7 +1417,7 @@ namespace CylaRen
                 Object = TeltaRexData.Objects.FirstOrDefault(x => x.ID == CurrentSettings_v2.EDOObject.ID),
                 //Устанавливаем внутренний (пользовательский) номер для документа
                 DocInNote = DocNumber,               
-                TypeOperation = 1,
+                TypeOperation = (int)ECodeOperationType.Purchase,
                 CurrentDocDate = DateTime.Now,
                 Organization = TeltaRexData.Organizations.FirstOrDefault(o => o.ID == CurrentSettings_v2.EDOObject.OrganizationID)
             };
@@ -1640,7 +1640,7 @@ namespace CylaRen
                 return;
             }
 
-            Good_v3 fgood = TeltaRexData.Goods.FirstOrDefault(x => x.DisplayName == Dr.DisplayName && x.Status != 0);
+            Good_v3 fgood = TeltaRexData.Goods.FirstOrDefault(x => x.DisplayName == Dr.DisplayName && x.Status != (int)EDictionaryStatus.Hidden);
             if (fgood == null)
             {
                 fgood = TeltaRexData.Goods.FirstOrDefault(x => x.DisplayName == Dr.DisplayName);
@@ -1682,8 +1682,8 @@ namespace CylaRen
                 }
                 using (FDictionary fDictionary = new FDictionary("", "", false))
                 {
-                    fDictionary.TypeData = 2;
-                    fDictionary.TypeChange = 5;
+                    fDictionary.TypeData = (int)ECodeDataType.Goods;
+                    fDictionary.TypeChange = (int)TypesChanges.multiply;
                     fDictionary.ObjectID = CurrentSettings_v2.EDOObject.ID;
                     if (fDictionary.ShowDialog() != DialogResult.OK) return;
                     Good_v3 select_item = (Good_v3)fDictionary.selectedItems[0];

@@ -210,8 +210,8 @@ namespace IxvaTo
             LormeVan.BusinesLogic.User_v3.GetUsers();
             using (FDictionary fs = new FDictionary("", "", false)) {
 
-                fs.TypeData   = 1;
-                fs.TypeChange = 5;
+                fs.TypeData   = (int)ECodeDataType.Users;
+                fs.TypeChange = (int)TypesChanges.multiply;
 
                 if (fs.ShowDialog(this) == DialogResult.OK)
                 {

@@ -398,7 +398,7 @@ namespace LormeVan.BusinesLogic
         {
             get 
             {
-                if (Country != 0)
+                if (Country != (int)COUNTRY.Россия)
                     return false;
                 return checkFP; 
             }
@@ -1046,7 +1046,7 @@ namespace LormeVan.BusinesLogic
         {
             get 
             {
-                if (Country != 0)
+                if (Country != (int)COUNTRY.Россия)
                     return 0;
                 return typeCheckMarkChZ;
             }

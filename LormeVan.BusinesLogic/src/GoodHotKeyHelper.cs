@@ -65,7 +65,7 @@ namespace LormeVan.BusinesLogic
             // Property type 27 holds a product's shortcut. Entries with GoodID 0 or less are
             // ignored, and excludeGoodId lets a product keep its own shortcut while being edited.
             var conflictProperty = TeltaRexData.GoodProperties
-                ?.FirstOrDefault(p => p.TypeID == 27
+                ?.FirstOrDefault(p => p.TypeID == (int)EPropertyType.HotKey
                                    && p.GoodID > 0
                                    && p.GoodID != excludeGoodId
                                    && !string.IsNullOrWhiteSpace(p.Value)
@@ -91,7 +91,7 @@ namespace LormeVan.BusinesLogic
         {
             if (IsEmpty(hotKey)) return null;
             var property = TeltaRexData.GoodProperties
-                ?.FirstOrDefault(p => p.TypeID == 27
+                ?.FirstOrDefault(p => p.TypeID == (int)EPropertyType.HotKey
                                    && p.GoodID > 0
                                    && !string.IsNullOrWhiteSpace(p.Value)
                                    && p.Value.Equals(hotKey, StringComparison.OrdinalIgnoreCase));

@@ -429,7 +429,7 @@ namespace LormeVan.BusinesLogic
                 prices = new List<Price_v3>();
                 // Only active price groups (Status not 0) produce entries, so prices in disabled
                 // groups are neither shown nor saved.
-                foreach (var priceGroup in TeltaRexData.PriceGroups.Where(pg => pg.Status != 0).ToList())
+                foreach (var priceGroup in TeltaRexData.PriceGroups.Where(pg => pg.Status != (byte)EStatus.Removed).ToList())
                 {
                     if (ID == 0)
                     {
@@ -849,7 +849,7 @@ namespace LormeVan.BusinesLogic
                     if (!decimal.TryParse(textSearch.Substring(1), out decimal priceTemp))
                         return false;
 
-                    item.Good = TeltaRexData.Goods.FirstOrDefault(g => g.Code == "1" && g.Status != 0);
+                    item.Good = TeltaRexData.Goods.FirstOrDefault(g => g.Code == "1" && g.Status != (int)EDictionaryStatus.Hidden);
 
                     if (item.Good == null)
                     {
@@ -877,7 +877,7 @@ namespace LormeVan.BusinesLogic
                     // Matches by the first seven characters (prefix plus item code); a main
                     // barcode for weighed goods carries a "w" placeholder right after them.
                     item.Good = TeltaRexData.Goods.FirstOrDefault(
-                        g => g.Status != 0 &&
+                        g => g.Status != (int)EDictionaryStatus.Hidden &&
                         (g.Barcode.Contains(textSearch.Substring(0, 7) + "w")
                         || g.BarcodeWeight.Contains(textSearch.Substring(0, 7))));
 
@@ -906,7 +906,7 @@ namespace LormeVan.BusinesLogic
                     switch (term)
                     {
                         case "Code":
-                            goods = TeltaRexData.Goods.Where(g => g.Status != 0 && g.Code.ToUpper() == textSearch.ToUpper()).ToList();
+                            goods = TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden && g.Code.ToUpper() == textSearch.ToUpper()).ToList();
                             if (goods == null || !goods.Any())
                                 continue;
 
@@ -921,7 +921,7 @@ namespace LormeVan.BusinesLogic
                             item.Good = goods.FirstOrDefault();
                             return true;
                         case "Article":
-                            goods = TeltaRexData.Goods.Where(g => g.Status != 0 && g.Article.ToUpper() == textSearch.ToUpper()).ToList();
+                            goods = TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden && g.Article.ToUpper() == textSearch.ToUpper()).ToList();
                             if (goods == null || !goods.Any())
                                 continue;
 
@@ -935,7 +935,7 @@ namespace LormeVan.BusinesLogic
                             return true;
                         case "Barcode":
                             {
-                                goods = TeltaRexData.Goods.Where(g => g.Status != 0 && g.Barcode == textSearch).ToList();
+                                goods = TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden && g.Barcode == textSearch).ToList();
                                 int tempAttributeId = 0;
 
                                 // When no good carries this barcode directly, the additional
@@ -944,7 +944,7 @@ namespace LormeVan.BusinesLogic
                                 if (goods == null || !goods.Any())
                                 {
                                     var barcodes = TeltaRexData.Barcodes.Where(b => b.Barcode.ToUpper() == textSearch.ToUpper()
-                                        && TeltaRexData.Goods.Any(g => g.Status != 0 && g.ID == b.GoodID)).ToList(); ;
+                                        && TeltaRexData.Goods.Any(g => g.Status != (int)EDictionaryStatus.Hidden && g.ID == b.GoodID)).ToList(); ;
 
                                     if (barcodes == null || !barcodes.Any())
                                         continue;
@@ -977,7 +977,7 @@ namespace LormeVan.BusinesLogic
                                 var tempForStatus = goods.FirstOrDefault();
                                 // Reached when Get returned a hidden good from the cache or list;
                                 // the search is refused rather than picking a hidden good.
-                                if (tempForStatus.Status == 0)
+                                if (tempForStatus.Status == (int)EDictionaryStatus.Hidden)
                                 {
                                     AppLogs.MessageLog($"Найденный товар [{tempForStatus.DisplayName}] " +
                                         $"имеет статус скрытый. Выбор невозможен.", ELogStatus.Information,
@@ -1002,7 +1002,7 @@ namespace LormeVan.BusinesLogic
                                 return true;
                             }
                         default:
-                            goods = TeltaRexData.Goods.Where(g => g.Status != 0 && g.DisplayName.ToUpper() == textSearch.ToUpper()).ToList();
+                            goods = TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden && g.DisplayName.ToUpper() == textSearch.ToUpper()).ToList();
                             if (goods == null || !goods.Any())
                                 continue;
 
@@ -1021,7 +1021,7 @@ namespace LormeVan.BusinesLogic
                 // above.
                 if (CurrentSettings_v2.SearchByProperties)
                 {
-                    var goodProperties = TeltaRexData.GoodProperties.Where(b => b.Value.ToUpper().Contains(textSearch.ToUpper()) && TeltaRexData.Goods.Any(g => g.Status != 0 && g.ID == b.GoodID)).ToList();
+                    var goodProperties = TeltaRexData.GoodProperties.Where(b => b.Value.ToUpper().Contains(textSearch.ToUpper()) && TeltaRexData.Goods.Any(g => g.Status != (int)EDictionaryStatus.Hidden && g.ID == b.GoodID)).ToList();
 
                     if (goodProperties == null || !goodProperties.Any())
                     {
@@ -1104,7 +1104,7 @@ namespace LormeVan.BusinesLogic
                 case EMarkCodeType.Common:
                 case EMarkCodeType.MarkShoes:
                 case EMarkCodeType.MarkShoesFull:
-                    item.Good = TeltaRexData.Goods.FirstOrDefault(x => x.Barcode == GTIN.ToString() && x.Status != 0);
+                    item.Good = TeltaRexData.Goods.FirstOrDefault(x => x.Barcode == GTIN.ToString() && x.Status != (int)EDictionaryStatus.Hidden);
                     if (item.Good == null)
                     {
                         // Falls back to the extra barcode list, limited to barcodes not tied to a
@@ -1112,7 +1112,7 @@ namespace LormeVan.BusinesLogic
                         var barcode = TeltaRexData.Barcodes.FirstOrDefault(b => b.AttributeID == 0 && b.Barcode.Contains(GTIN.ToString()));
 
                         if (barcode != null)
-                            item.Good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == barcode.GoodID && g.Status != 0);
+                            item.Good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == barcode.GoodID && g.Status != (int)EDictionaryStatus.Hidden);
                     }
                     break;
                 case EMarkCodeType.Excise:

@@ -175,7 +175,7 @@ namespace LormeVan.BusinesLogic
             get
             {
                 // Any Status other than 1 is shown as disabled, including values above 1.
-                if (this.Status == 1)
+                if (this.Status == (int)ELoyaltyRuleStatus.Active)
                 {
                     return Lang.Включено;
                 }

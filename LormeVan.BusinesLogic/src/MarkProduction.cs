@@ -585,7 +585,7 @@ namespace LormeVan.BusinesLogic
 
                 #endregion
                 // A code no pattern matched is treated as UKZ when the country setting equals 1.
-                if(CurrentSettings_v2.Country == 1)
+                if(CurrentSettings_v2.Country == (int)COUNTRY.Беларусь)
                 {
                     itemMark.MarkCodeType = EMarkCodeType.UKZ;
                     return itemMark;

@@ -72,7 +72,7 @@ namespace LormeVan.BusinesLogic
          if (bsOperation.Count == 0)
             return null;
 
-         if (item.Good.TypeID == 7 || item.Good.TypeID == 8) //сертификаты и подарочные карты
+         if (item.Good.TypeID == (int)EGoodType.Rate || item.Good.TypeID == (int)EGoodType.Certificate) //сертификаты и подарочные карты
             return null;
 
          // A search that starts with "=" adds a new line on purpose and is never merged.
@@ -157,7 +157,7 @@ namespace LormeVan.BusinesLogic
          if (bsOperation.Count == 0)
             return;
 
-         if (item.Good.TypeID == 7 || item.Good.TypeID == 8) //сертификаты и подарочные карты
+         if (item.Good.TypeID == (int)EGoodType.Rate || item.Good.TypeID == (int)EGoodType.Certificate) //сертификаты и подарочные карты
             return;
 
          if (searchText.Length > 0 && searchText.Substring(0, 1).Contains("="))

@@ -138,7 +138,7 @@ namespace LormeVan.BusinesLogic
                 {
                     Object = document.Object,
                     CurrentDoc = Operations.MaxDocNumber(objId, 101),
-                    TypeOperation = 101,
+                    TypeOperation = (int)ECodeOperationType.PriceChange,
                     CurrentDocDate = DateTime.Now,
                 };
                 var ops = new MethodsOperations();

@@ -634,7 +634,7 @@ namespace LormeVan.BusinesLogic
                 // The running game line is the first position whose good has TypeID 7 and whose
                 // Status is 1. Without such a line nothing can be billed, so the method returns
                 // false.
-                var currentOp = Positions.FirstOrDefault(p => p.Good.TypeID == 7 && p.Status == 1);
+                var currentOp = Positions.FirstOrDefault(p => p.Good.TypeID == (int)EGoodType.Rate && p.Status == 1);
                 if (currentOp == null)
                     return false;
                 // A good billed by prepayment is not split across tariffs here.
@@ -725,7 +725,7 @@ namespace LormeVan.BusinesLogic
             {
                 if (CurrentSettings_v2.AtGameRateMode && oldStatus != (int) EOrderStatus.UsedPrepaidPlay)
                     return true;
-                var currentOp = Positions.FirstOrDefault(p => p.Good.TypeID == 7 && p.Status == 1);
+                var currentOp = Positions.FirstOrDefault(p => p.Good.TypeID == (int)EGoodType.Rate && p.Status == 1);
                 if (currentOp == null)
                     return false;
                 var toDateTime = DateTime.Now;

@@ -80,7 +80,7 @@ namespace LormeVan.BusinesLogic
         /// </summary>
         public static decimal CalcPriceIn(int goodId, int attributeId, decimal oldPrice, decimal newPrice, decimal quantity, List<GoodStore> store)
         {
-            if (CurrentSettings_v2.PriceInMethod == 0 || store == null)
+            if (CurrentSettings_v2.PriceInMethod == (int)EOptionPriceInMethod.LastPriceIn || store == null)
             {
                 return newPrice;
             }

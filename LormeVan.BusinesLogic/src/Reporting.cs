@@ -543,8 +543,8 @@ namespace LormeVan.BusinesLogic
                 PrintData printData = new PrintData();
                 // Only the active organization with the given ID is included. No match leaves the
                 // Organizations data source empty.
-                printData.Organizations.AddRange(TeltaRexData.Organizations.Where(o => o.Status == 1 && o.ID == orgID));
-                printData.Users.AddRange(TeltaRexData.Users.Where(o => o.Status == 1));
+                printData.Organizations.AddRange(TeltaRexData.Organizations.Where(o => o.Status == (int)EDictionaryStatus.Available && o.ID == orgID));
+                printData.Users.AddRange(TeltaRexData.Users.Where(o => o.Status == (int)EDictionaryStatus.Available));
                 printData.Goods.Add(good);
                 using (Report rpt = new Report())
                 {
@@ -660,7 +660,7 @@ namespace LormeVan.BusinesLogic
 
             // Only goods with type IDs 1, 2, 4 or 5 get an automatic label. Every other type is
             // skipped without any message.
-            if (good.TypeID != 1 && good.TypeID != 2 && good.TypeID != 4 && good.TypeID != 5)
+            if (good.TypeID != (int)EGoodType.GoodBase && good.TypeID != (int)EGoodType.GoodWithAttributes && good.TypeID != (int)EGoodType.Recipe && good.TypeID != (int)EGoodType.Set)
             {
                 return false;
             }

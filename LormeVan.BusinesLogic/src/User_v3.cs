@@ -838,7 +838,7 @@ namespace LormeVan.BusinesLogic
             Configuration_v2.AddUpdate("ReceiptExpense", false.ToString(), ID, true);
 
             // Общие права Управляющий и Руководитель
-            if (RoleID == 4)
+            if (RoleID == (int)ERoleName.Оператор)
             {
                 Configuration_v2.AddUpdate("tsmiChangeDatabase", false.ToString(), ID, true);
                 Configuration_v2.AddUpdate("ChangePrice", false.ToString(), ID, true);
@@ -863,7 +863,7 @@ namespace LormeVan.BusinesLogic
             }
             else
             {
-                if (RoleID == 1 || RoleID == 2)
+                if (RoleID == (int)ERoleName.Поддержка || RoleID == (int)ERoleName.Собственник)
                 {
                     Configuration_v2.AddUpdate("ChangeGroupPositionInShop", true.ToString(), ID, true);
                     Configuration_v2.AddUpdate("MassChangeDictionaries", true.ToString(), ID, true);

@@ -321,7 +321,7 @@ namespace LormeVan.DeviceManager
             int taxSystem = opData.Organization?.TaxSystemID ?? 0;
             opData.PrintItems.Clear();
             opData.PrintItems.Add(ReceiptPrintItem.PaymentLine("Предоплата", sum, taxSystem));
-            if (opData.TypeOperation == 0) { opData.TypeOperation = (int)ECodeOperationType.Sale; }
+            if (opData.TypeOperation == (int)ECodeOperationType.None) { opData.TypeOperation = (int)ECodeOperationType.Sale; }
             if (data.TotalSum == 0) { data.TotalSum = sum; }
             return FiscalPrint(data, host);
         }

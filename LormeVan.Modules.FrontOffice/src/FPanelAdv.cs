@@ -542,7 +542,7 @@ namespace LormeVan.Modules.FrontOffice
         void AddSettlementButton()
         {
             // Если страна не Россия тогда, фичи для России не нужны.
-            if (CurrentSettings_v2.Country != 0)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                 return;
 
             var isPayCredit = Configuration_v2.GetBool("PayCredit", false);
@@ -623,7 +623,7 @@ namespace LormeVan.Modules.FrontOffice
             // current object. Its ValidityDate must be today or later, or equal to 1900-01-01,
             // which means it never expires. The query is lazy and runs again for Count and for the
             // foreach.
-            var rules = TeltaRexData.LoyaltyRules.Where(l => l.Status == 1 && (l.ObjectID == 0 || l.ObjectID == opData.Object?.ID)
+            var rules = TeltaRexData.LoyaltyRules.Where(l => l.Status == (int)ELoyaltyRuleStatus.Active && (l.ObjectID == 0 || l.ObjectID == opData.Object?.ID)
             && (l.ValidityDate >= DateTime.Now || l.ValidityDate == Convert.ToDateTime("1900-01-01T00:00:00")));
 
             // When no rule matches, the header stays visible and turns red with a "no rules" text,

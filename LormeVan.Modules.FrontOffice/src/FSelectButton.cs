@@ -440,7 +440,7 @@
                 // group ID must match one of the comma separated entries exactly, without trimming
                 // spaces.
                 var groups = !string.IsNullOrWhiteSpace(CurrentSettings_v2.EmployeesGroups) ? CurrentSettings_v2.EmployeesGroups.Split(',') : new string[] { null };
-                var data = string.IsNullOrWhiteSpace(CurrentSettings_v2.EmployeesGroups) ? TeltaRexData.Users.Where(u => u.Status == 1).ToList<IDictionary_v2>() : TeltaRexData.Users.Where(u => u.Status == 1 && groups.Any(g => g == u.GroupID.ToString())).ToList<IDictionary_v2>();
+                var data = string.IsNullOrWhiteSpace(CurrentSettings_v2.EmployeesGroups) ? TeltaRexData.Users.Where(u => u.Status == (int)EDictionaryStatus.Available).ToList<IDictionary_v2>() : TeltaRexData.Users.Where(u => u.Status == (int)EDictionaryStatus.Available && groups.Any(g => g == u.GroupID.ToString())).ToList<IDictionary_v2>();
 
                 CreateButtons(data);
             }

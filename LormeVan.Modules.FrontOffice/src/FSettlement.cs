@@ -457,8 +457,8 @@ namespace LormeVan.Modules.FrontOffice
             // stock.
             foreach (var item in document.Items)
             {
-                if (item.TypeID == 3 || item.TypeID == 6
-                    || item.TypeID == 7) continue;
+                if (item.TypeID == (int)EGoodType.Service || item.TypeID == (int)EGoodType.Subscription
+                    || item.TypeID == (int)EGoodType.Rate) continue;
                 var stock = GoodStore.GetGoodStore(source.store, item.GoodID, item.AttributeID);
                 // This only adjusts the in-memory stock of source.store. Goods without a stock
                 // entry are left as they are.
@@ -534,7 +534,7 @@ namespace LormeVan.Modules.FrontOffice
                                ?? TeltaRexData.Organizations?.FirstOrDefault(o => o.ID == source.Object.OrganizationID);
             var receipt = new OperationData
                               {
-                                  TypeOperation = 2,
+                                  TypeOperation = (int)ECodeOperationType.Sale,
                                   Partner = source.Partner,
                                   Object = source.Object,
                                   Organization = organization,
@@ -552,7 +552,7 @@ namespace LormeVan.Modules.FrontOffice
                 if (alreadyPaid > 0.009m)
                     receipt.Payments.Add(new Payment_v2
                                              {
-                                                 PayType = 4,
+                                                 PayType = (int)ECodeTypePay.Prepay,
                                                  PaySum = alreadyPaid,
                                                  SumDefault = alreadyPaid,
                                                  SumGroupPay = alreadyPaid,

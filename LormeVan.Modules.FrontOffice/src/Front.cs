@@ -39,7 +39,7 @@ namespace LormeVan.Modules.FrontOffice {
 
       // The approving user must also be active (Status == 1); without a match the request fails
       // silently, with no warning logged and no message shown.
-      User_v3 user = TeltaRexData.Users.FirstOrDefault(u => u.Status == 1 && u.ID == accessUserID);
+      User_v3 user = TeltaRexData.Users.FirstOrDefault(u => u.Status == (int)EDictionaryStatus.Available && u.ID == accessUserID);
       if (user == null)
         return false;
 
@@ -75,7 +75,7 @@ namespace LormeVan.Modules.FrontOffice {
         return false;
       }
 
-      User_v3 user = TeltaRexData.Users.FirstOrDefault(u => u.Status == 1 && u.ID == accessUserID);
+      User_v3 user = TeltaRexData.Users.FirstOrDefault(u => u.Status == (int)EDictionaryStatus.Available && u.ID == accessUserID);
 
       // Unlike the boolean overload, this one logs and shows the refusal message when the
       // approving user is missing or inactive.

@@ -210,7 +210,7 @@ namespace LormeVan.Modules.ObleVia
         {
             var f = new UI.FDictionary("", "", false)
             {
-                TypeData = 3,
+                TypeData = (int)ECodeDataType.Partners,
                 TypeChange = 5
             };
 
@@ -225,7 +225,7 @@ namespace LormeVan.Modules.ObleVia
         {
             var f = new UI.FDictionary("", "", false)
             {
-                TypeData = 2, // Goods
+                TypeData = (int)ECodeDataType.Goods, // Goods
                 TypeChange = 5
             };
             if (f.ShowDialog(this) != DialogResult.OK)
@@ -463,8 +463,8 @@ namespace LormeVan.Modules.ObleVia
         {
             using (var f = new UI.FDictionary("", "", false))
             {
-                f.TypeData = 5;
-                f.TypeChange = 5;
+                f.TypeData = (int)ECodeDataType.Organizations;
+                f.TypeChange = (int)TypesChanges.multiply;
 
                 if (f.ShowDialog(this) != DialogResult.OK) return false;
                 if (f.selectedItems == null || f.selectedItems.Count == 0) return false;
@@ -942,7 +942,7 @@ namespace LormeVan.Modules.ObleVia
             int codeOperType = (int)ECodeOperationType.Sale;
             UI.FOperations f = new UI.FOperations(codeOperType, l, mainForm)
             {
-                DocStatus = 0,
+                DocStatus = (int)EDocStatusType.New,
                 Text = Resources.Translate_v2.Get(((ECodeOperationType)codeOperType).ToString()),
                 IsDocСopy = true
             };

@@ -237,7 +237,7 @@ namespace LormeVan.Modules.TelraTix
         {
             // Only goods with Status 1 get a button.
             IOrderedEnumerable<Good_v3> goods = TeltaRexData.Goods
-                .Where(g => (g.Status == 1) && (g.GroupID == groupId))
+                .Where(g => (g.Status == (int)EDictionaryStatus.Available) && (g.GroupID == groupId))
                 .OrderBy(x => x.DisplayName);
 
             // The group is recorded even when it has no goods, so it is never queried again.
@@ -474,8 +474,8 @@ namespace LormeVan.Modules.TelraTix
             using (FDictionary form = new FDictionary(filterPartners, filterPartners, false))
             {
                 form.TypeData = (byte)ECodeDataType.Partners;
-                form.TypeChange = 5;
-                form.TypeOperation = 1;
+                form.TypeChange = (int)TypesChanges.multiply;
+                form.TypeOperation = (int)ECodeOperationType.Purchase;
 
                 if (form.ShowDialog(this) != DialogResult.OK)
                 {

@@ -42,7 +42,7 @@ namespace LormeVan.UI
             }
             // Пароли пользователей не повторяются, поэтому пользователь определяется по паролю
             // (или по отсканированной карте); хранятся они зашифрованными
-            User_v3 user = TeltaRexData.Users.FirstOrDefault(u => u.Status == 1
+            User_v3 user = TeltaRexData.Users.FirstOrDefault(u => u.Status == (int)EDictionaryStatus.Available
                 && (u.PasswordDecrypt == tbPassword.Text || u.CardNumberDecrypt == tbPassword.Text));
             if (user == null)
             {

@@ -71,7 +71,7 @@ namespace LormeVan.UI
 					if (Object_v3.GetObjects())
 					{
 						List<Object_v3> list = (from o in TeltaRexData.Objects
-												where o.Status == 1
+												where o.Status == (int)EDictionaryStatus.Available
 												select o).ToList();
 						this.curObject = list.FirstOrDefault();
 					}
@@ -363,13 +363,13 @@ namespace LormeVan.UI
 				if (TeltaRexData.Objects.Any())
 				{
 					List<Object_v3> list = (from o in TeltaRexData.Objects
-											where o.Status == 1
+											where o.Status == (int)EDictionaryStatus.Available
 											select o).ToList();
 					curObject = list.FirstOrDefault();
 					cbObject.DisplayMember = "DisplayName";
 					cbObject.ValueMember = "ID";
 					cbObject.DataSource = (from o in TeltaRexData.Objects
-										   where o.Status == 1
+										   where o.Status == (int)EDictionaryStatus.Available
 										   select o).ToList();
 					cbObject.SelectedValue = curObject.ID;
 				}

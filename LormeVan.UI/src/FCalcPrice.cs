@@ -28,7 +28,7 @@ namespace LormeVan.UI
             this.bsOperations = bsOperations;
             cbPriceGroup.ValueMember = nameof(PriceGroup.ID);
             cbPriceGroup.DisplayMember = nameof(PriceGroup.Name);
-            cbPriceGroup.DataSource = TeltaRexData.PriceGroups.Where(pg => pg.Status != 0).ToList();
+            cbPriceGroup.DataSource = TeltaRexData.PriceGroups.Where(pg => pg.Status != (byte)EStatus.Removed).ToList();
             cbPriceGroup.SelectedValue = priceGroupId;
         }
 

@@ -212,12 +212,12 @@ namespace LormeVan.UI
                 // Each lookup falls back to placeholder data, so a sample prints even with empty
                 // directories.
                 var partner =
-                    TeltaRexData.Partners.FirstOrDefault(p => p.Status != 0 && p.TypeID == 1) ??
+                    TeltaRexData.Partners.FirstOrDefault(p => p.Status != (int)EDictionaryStatus.Hidden && p.TypeID == (int)EPartnerType.Client) ??
                     new Partner_v3 { Code = "111", DisplayName = "Покупатель", PrintName = "Покупатель" };
                 var organization =
-                    TeltaRexData.Organizations.FirstOrDefault(o => o.Status == 1) ??
+                    TeltaRexData.Organizations.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ??
                     new Organization_v3 { Code = "222", DisplayName = "TeltaRex", PrintName = "TeltaRex" };
-                var obj = TeltaRexData.Objects.FirstOrDefault(o => o.Status == 1) ??
+                var obj = TeltaRexData.Objects.FirstOrDefault(o => o.Status == (int)EDictionaryStatus.Available) ??
                           new Object_v3 { Code = "333", DisplayName = "Магазин", PrintName = "Магазин" };
 
                 DataTemplate templateData = new DataTemplate

@@ -81,8 +81,8 @@ namespace LormeVan.UI
             }
             // Every type other than 3 opens the catalog with these fixed settings; typeOperation
             // must be set before the click.
-            formDictionary.TypeData = 2;
-            formDictionary.TypeChange = 5;
+            formDictionary.TypeData = (int)ECodeDataType.Goods;
+            formDictionary.TypeChange = (int)TypesChanges.multiply;
             formDictionary.TypeOperation = this.typeOperation;
             // If the catalog is cancelled, this dialog stays open, so the user can still choose to
             // create.

@@ -33,7 +33,7 @@ namespace LormeVan.UI
             {
                 case ECodeDataType.Users:
                     Text = "Пользователи";
-                    items = TeltaRexData.Users.Where(u => u.Status == 1).Select(u => new KeyValuePair<string, object>(u.DisplayName, u)).ToList();
+                    items = TeltaRexData.Users.Where(u => u.Status == (int)EDictionaryStatus.Available).Select(u => new KeyValuePair<string, object>(u.DisplayName, u)).ToList();
                     break;
                 case ECodeDataType.Objects:
                     Text = "Объекты";

@@ -172,7 +172,7 @@ namespace LormeVan.UI
             // later cancelled.
             if (device.ObjectID == 0)
             {
-                var objectFirst = TeltaRexData.Objects.FirstOrDefault(o => o.Status != 0);
+                var objectFirst = TeltaRexData.Objects.FirstOrDefault(o => o.Status != (int)EDictionaryStatus.Hidden);
                 device.ObjectID = objectFirst == null ? 0 : objectFirst.ID;
             }
 
@@ -337,7 +337,7 @@ namespace LormeVan.UI
         /// </summary>
         private void tbSertifikat_DoubleClick(object sender, EventArgs e)
         {
-            if (CurrentSettings_v2.ActiveUser.RoleID != 1)
+            if (CurrentSettings_v2.ActiveUser.RoleID != (int)ERoleName.Поддержка)
             {
                 return;
             }

@@ -47,7 +47,7 @@ namespace LormeVan.UI
                 MethodsOperations method = new MethodsOperations();
                 method.GetDataTableOperations(ref _DTOperations);
                 OperationData opData = new OperationData();
-                opData.TypeOperation = 5;
+                opData.TypeOperation = (int)ECodeOperationType.Production;
                 opData.Object = TeltaRexData.Objects.FirstOrDefault(o => o.ID == objectID);
                 opData.CurrentDocDate = dtpStoreProduction.Value;
                 opData.DocPrefix = opData.Object.DocPrefix;

@@ -34,7 +34,7 @@ namespace LormeVan.UI
                 return;
             }
             // Only objects with a non-zero Status are offered.
-            List<Object_v3> oList = (from o in TeltaRexData.Objects where o.Status != 0 select o).ToList();
+            List<Object_v3> oList = (from o in TeltaRexData.Objects where o.Status != (int)EDictionaryStatus.Hidden select o).ToList();
             kcbObjects.ValueMember = "ID";
             kcbObjects.DisplayMember = "DisplayName";
             kcbObjects.DataSource = oList;
@@ -62,7 +62,7 @@ namespace LormeVan.UI
                 kpPricesHistory.Visible = false;
                 return;
             }
-            List<Object_v3> list = (from o in TeltaRexData.Objects where o.Status != 0 select o).ToList();
+            List<Object_v3> list = (from o in TeltaRexData.Objects where o.Status != (int)EDictionaryStatus.Hidden select o).ToList();
             kcbObjectsHist.ValueMember = "ID";
             kcbObjectsHist.DisplayMember = "DisplayName";
             kcbObjectsHist.DataSource = list;

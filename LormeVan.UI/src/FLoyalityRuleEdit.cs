@@ -832,7 +832,7 @@ namespace LormeVan.UI
             using (FDictionary fDictionary = new FDictionary())
             {
                 fDictionary.TypeData = (int)eCodeDataType;
-                fDictionary.TypeChange = 5;
+                fDictionary.TypeChange = (int)TypesChanges.multiply;
                 //Если пользователь закрыл форму FSelectDictionary без выбора элемента
                 if (fDictionary.ShowDialog(this) != DialogResult.OK)
                 {
@@ -1375,8 +1375,8 @@ namespace LormeVan.UI
             var typeId = 22;
             using (FDictionary fDictionary = new FDictionary())
             {
-                fDictionary.TypeData = 2;
-                fDictionary.TypeChange = 5;
+                fDictionary.TypeData = (int)ECodeDataType.Goods;
+                fDictionary.TypeChange = (int)TypesChanges.multiply;
                 //Если пользователь закрыл форму FSelectDictionary без выбора элемента
                 if (fDictionary.ShowDialog(this) != DialogResult.OK)
                 {
@@ -1589,7 +1589,7 @@ namespace LormeVan.UI
         {
             FDictionary fSelectDictionary = new FDictionary
             {
-                TypeData = 4,
+                TypeData = (int)ECodeDataType.Objects,
                 TypeChange = 5
             };
 

@@ -26,7 +26,7 @@ namespace LormeVan.UI
         public FMassChangePrices()
         {
             InitializeComponent();
-            var groups = TeltaRexData.PriceGroups.Where(pg => pg.Status != 0).Take(MaxPrices).ToList();
+            var groups = TeltaRexData.PriceGroups.Where(pg => pg.Status != (byte)EStatus.Removed).Take(MaxPrices).ToList();
 
             dgvPrices.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(GoodPriceChange.Code), HeaderText = "Код", ReadOnly = true, Width = 70 });
             dgvPrices.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(GoodPriceChange.DisplayName), HeaderText = "Наименование", ReadOnly = true, Width = 260 });

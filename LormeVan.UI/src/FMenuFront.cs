@@ -427,8 +427,8 @@ namespace LormeVan.UI
 
             using (FDictionary fDictionary = new FDictionary(filter, "", false))
             {
-                fDictionary.TypeData = 2;
-                fDictionary.TypeChange = 5;
+                fDictionary.TypeData = (int)ECodeDataType.Goods;
+                fDictionary.TypeChange = (int)TypesChanges.multiply;
                 fDictionary.selectedRecordId = goodID;//Товар, который должен быть помечен 
                 if (fDictionary.ShowDialog(this) != DialogResult.OK)
                     return false;

@@ -177,7 +177,7 @@ namespace LormeVan.UI
                 // Goods with Status 0 are excluded. The query runs lazily, when the loop below
                 // enumerates it.
                 var goodsList = TeltaRexData.Goods
-                    .Where(g => g.Status != 0 && idGr.Any(s => s == g.GroupID.ToString()));
+                    .Where(g => g.Status != (int)EDictionaryStatus.Hidden && idGr.Any(s => s == g.GroupID.ToString()));
                 
                 decimal def = CurrentSettings_v2.DefaultQuantity;
                 bool manual = false;
@@ -408,7 +408,7 @@ namespace LormeVan.UI
             // Only positive minimums can require filling.
             foreach (MinQuantity qv in minLst.Where(q => q.Quantity > 0m).ToList())
             {
-                var good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == qv.GoodID && g.Status != 0);
+                var good = TeltaRexData.Goods.FirstOrDefault(g => g.ID == qv.GoodID && g.Status != (int)EDictionaryStatus.Hidden);
 
                 if (good != null)
                 {

@@ -288,7 +288,7 @@ namespace LormeVan.UI
 
             ListDisplayName = new AutoCompleteStringCollection();
             // Goods with Status 0 are left out of the suggestions.
-            string[] arrGoodsDisplayNames = TeltaRexData.Goods.Where(g => g.Status != 0).OrderBy(g => g.DisplayName).Select(g => g.DisplayName).ToArray();
+            string[] arrGoodsDisplayNames = TeltaRexData.Goods.Where(g => g.Status != (int)EDictionaryStatus.Hidden).OrderBy(g => g.DisplayName).Select(g => g.DisplayName).ToArray();
             ListDisplayName.AddRange(arrGoodsDisplayNames);
         }
 

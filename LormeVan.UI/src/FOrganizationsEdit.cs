@@ -86,14 +86,14 @@ namespace LormeVan.UI
             // Countries 1 and 2 get no online lookups. For country 2 the BIC field is capped at 8
             // characters, matching the length CheckData demands. Every other country shows the tax
             // system list, with item 0 added.
-            if (CurrentSettings_v2.Country == 2)
+            if (CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
             {
                 btnGetDataOrganization.Enabled = false;
                 btnGetDataBankCode.Enabled = false;
                 btnGetDataBankSWIFT.Enabled = false;
                 tbBankCode.MaxLength = 8;
             }
-            else if (CurrentSettings_v2.Country == 1)
+            else if (CurrentSettings_v2.Country == (int)COUNTRY.Беларусь)
             {
                 btnGetDataOrganization.Enabled = false;
                 btnGetDataBankCode.Enabled = false;
@@ -202,7 +202,7 @@ namespace LormeVan.UI
             // Filtering applies only to country 0. Digits (48 to 57), Backspace (8), and Ctrl+C,
             // Ctrl+V, Ctrl+X (3, 22, 24) pass; every other key is swallowed. Pasted text is not
             // filtered here.
-            if(CurrentSettings_v2.Country != 0)
+            if(CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                 return;
             else if ((e.KeyChar == (char)22) || (e.KeyChar == (char)3))
             {
@@ -314,7 +314,7 @@ namespace LormeVan.UI
             try
             {
                 // Outside country 0 this returns true, so callers show no "not found" warning.
-                if (CurrentSettings_v2.Country != 0)
+                if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                     return true;
                 SuggestResponse<Dadata.Model.Party> resp = api.FindParty(tbIdentityNumber.Text);
                 if (resp.suggestions.Count == 0 || resp == null)
@@ -359,7 +359,7 @@ namespace LormeVan.UI
         {
             try
             {
-                if (CurrentSettings_v2.Country != 0)
+                if (CurrentSettings_v2.Country != (int)COUNTRY.Россия)
                     return;
                 SuggestResponse<Dadata.Model.Bank> resp = api.SuggestBank(BankCode, 5);
                 Suggestion<Dadata.Model.Bank> suggestion = resp.suggestions[0];
@@ -742,7 +742,7 @@ namespace LormeVan.UI
 			{
 				// The BIC length depends on the country: 9 for 0 and 8 for 2. Other countries get
 				// no BIC check.
-				if (CurrentSettings_v2.Country == 0)
+				if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
 				{
 					if (c.Text.Length == 9)
 					{
@@ -755,7 +755,7 @@ namespace LormeVan.UI
 						ttOrganizationsEdit.SetToolTip(c, "Не корректный БИК. Длинна должна быть 9 символов.");
 					}
 				}
-				else if (CurrentSettings_v2.Country == 2)
+				else if (CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
 				{
 					if (c.Text.Length == 8)
 					{
@@ -926,7 +926,7 @@ namespace LormeVan.UI
 					tbBankAccount.Focus();
 					ok = false;
 				}
-				if (CurrentSettings_v2.Country == 0)
+				if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
 				{
 					if (!string.IsNullOrWhiteSpace(tbBankCode.Text) && tbBankCode.Text.Length != 9)
 					{
@@ -937,7 +937,7 @@ namespace LormeVan.UI
 						ok = false;
 					}
 				}
-				else if(CurrentSettings_v2.Country == 2)
+				else if(CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
 				{
 					if (!string.IsNullOrWhiteSpace(tbBankCode.Text) && tbBankCode.Text.Length != 8)
 					{

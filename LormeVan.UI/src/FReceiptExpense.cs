@@ -109,7 +109,7 @@ namespace LormeVan.UI
 
         private void kbSelectPartner_Click(object sender, EventArgs e)
         {
-            var fDictionary = new FDictionary("", "", false) { TypeData = 3, TypeChange = 5, TypeOperation = opData.TypeOperation };
+            var fDictionary = new FDictionary("", "", false) { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.multiply, TypeOperation = opData.TypeOperation };
             using (FDictionary form = fDictionary)
             {
                 if (form.ShowDialog(this) != DialogResult.OK)

@@ -18,7 +18,7 @@ namespace LormeVan.UI
         string databaseName = null;
         public FSelectObject()
         {
-            OperType = 0;
+            OperType = (int)ECodeOperationType.None;
             InitializeComponent();
             cbData.ValueMember = "ID";
             cbData.DisplayMember = "DisplayName";
@@ -86,7 +86,7 @@ namespace LormeVan.UI
                 DialogResult = DialogResult.OK;
                 return;
             }
-            if (OperType == 0)
+            if (OperType == (int)ECodeOperationType.None)
             {
                 // If the default object can't be saved, the dialog stays open and ObjectID keeps
                 // its old value.
@@ -109,7 +109,7 @@ namespace LormeVan.UI
                 kbSave.Enabled = false;
                 return;
             }
-            if (OperType == 0)
+            if (OperType == (int)ECodeOperationType.None)
                 cbData.SelectedValue = ObjectID == 0 ? 1 : ObjectID;
             else
                 cbData.SelectedValue = OperType;

@@ -75,7 +75,7 @@ namespace LormeVan.UI
             // Only users with Status 1 and a RoleID other than 5 are listed, sorted by name.
             // UsersOnForm casts this list back, so DataSource must stay a List<User_v3>.
             bsUsers.DataSource = (IList)TeltaRexData.Users
-                .Where(u => u.Status == 1 && u.RoleID != 5)
+                .Where(u => u.Status == (int)EDictionaryStatus.Available && u.RoleID != (int)ERoleName.Консультант)
                 .OrderBy(u => u.DisplayName)
                 .ToList();
 

@@ -85,8 +85,8 @@ namespace LormeVan.UI
 
         void SecurityLoad()
         {
-            var users = TeltaRexData.Users.Where(u => u.RoleID == 1 && u.Status == 1).ToList();
-            if (users.Count == 1 && user.RoleID == 1)
+            var users = TeltaRexData.Users.Where(u => u.RoleID == (int)ERoleName.Поддержка && u.Status == (int)EDictionaryStatus.Available).ToList();
+            if (users.Count == 1 && user.RoleID == (int)ERoleName.Поддержка)
             {
                 cbStatus.Enabled = typeChange != TypesChanges.Change;
                 cbRoles.Enabled = typeChange != TypesChanges.Change;

@@ -208,7 +208,7 @@ namespace LormeVan.UI
             {
                 // When no object is set, the first one with a nonzero Status is taken. If there is
                 // none, ObjectID stays 0.
-                var obj = TeltaRexData.Objects.FirstOrDefault(o => o.Status != 0);
+                var obj = TeltaRexData.Objects.FirstOrDefault(o => o.Status != (int)EDictionaryStatus.Hidden);
                 device.ObjectID = obj == null ? 0 : obj.ID;
             }
 
@@ -216,7 +216,7 @@ namespace LormeVan.UI
 
             if (device.OrganizationID == 0)
             {
-                var org = TeltaRexData.Organizations.FirstOrDefault(o => o.Status != 0);
+                var org = TeltaRexData.Organizations.FirstOrDefault(o => o.Status != (int)EDictionaryStatus.Hidden);
                 device.OrganizationID = org == null ? 0 : org.ID;
             }
 

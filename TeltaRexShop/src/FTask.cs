@@ -67,7 +67,7 @@ namespace LormeVan
 
         private bool OpenDictionaryPartners()
         {
-            LormeVan.UI.FDictionary ud = new LormeVan.UI.FDictionary("", "", false) { TypeData = 3, TypeChange = 5 };
+            LormeVan.UI.FDictionary ud = new LormeVan.UI.FDictionary("", "", false) { TypeData = (int)ECodeDataType.Partners, TypeChange = (int)TypesChanges.multiply };
 
             if (ud.ShowDialog(this) != DialogResult.OK)
                 return false;
@@ -84,7 +84,7 @@ namespace LormeVan
 
         private bool OpenDictionaryUsers()
         {
-            LormeVan.UI.FDictionary ud = new LormeVan.UI.FDictionary("", "", false) { TypeData = 1, TypeChange = 5 };
+            LormeVan.UI.FDictionary ud = new LormeVan.UI.FDictionary("", "", false) { TypeData = (int)ECodeDataType.Users, TypeChange = (int)TypesChanges.multiply };
 
             if (ud.ShowDialog(this) != DialogResult.OK)
                 return false;

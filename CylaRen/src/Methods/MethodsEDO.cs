@@ -97,9 +97,9 @@ namespace CylaRen.Methods
                 default:
                     // A Country value other than 0 or 1 leaves Methods unassigned, so any later
                     // call that reaches Methods fails on null.
-                    if (CurrentSettings_v2.Country == 0)
+                    if (CurrentSettings_v2.Country == (int)COUNTRY.Россия)
                         Methods = new RuNoProviderMethods();
-                    else if (CurrentSettings_v2.Country == 1)
+                    else if (CurrentSettings_v2.Country == (int)COUNTRY.Беларусь)
                         Methods = new ByNoProviderMethods();
                     idUserEdo = "Получение ИД пользователя не требуется";
                     selectCert = "Сертификат не выбран";

@@ -334,8 +334,8 @@ namespace IxvaTo.ABCAnaliz {
 			LormeVan.BusinesLogic.Object_v3.GetObjects();
 
             using ( FDictionary fDictionary = new FDictionary(string.Empty, string.Empty) ) {
-                fDictionary.TypeData = 4;
-                fDictionary.TypeChange = 5;
+                fDictionary.TypeData = (int)ECodeDataType.Objects;
+                fDictionary.TypeChange = (int)TypesChanges.multiply;
 
                 if ( fDictionary.ShowDialog(this) != DialogResult.OK ) {
                     return;

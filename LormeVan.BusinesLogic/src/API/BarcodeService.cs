@@ -31,7 +31,7 @@ namespace LormeVan.BusinesLogic.API
         {
             BarcodeService result = null;
             // KZ
-            if (CurrentSettings_v2.Country == 2)
+            if (CurrentSettings_v2.Country == (int)COUNTRY.Казахстан)
                 result = await GetKZ(barcode);
             
             // The KZ source is queried first only when Country is 2; otherwise it is tried last.
@@ -56,7 +56,7 @@ namespace LormeVan.BusinesLogic.API
 
 
             // KZ
-            if (CurrentSettings_v2.Country != 2)
+            if (CurrentSettings_v2.Country != (int)COUNTRY.Казахстан)
                 result = await GetKZ(barcode);
 
             // If Country is 2, this reuses the Olegon result, because KZ was already tried first.

@@ -1225,7 +1225,7 @@ namespace LormeVan.UI.DialogForms
                     {
                         // Goods that cannot be loaded, or whose TypeID is not 1, are left out of
                         // the order.
-                        if (!BusinesLogic.Good_v3.Get(item.GoodID, out BusinesLogic.Good_v3 good) || good.TypeID != 1)
+                        if (!BusinesLogic.Good_v3.Get(item.GoodID, out BusinesLogic.Good_v3 good) || good.TypeID != (int)EGoodType.GoodBase)
                         {
                             continue;
                         }

@@ -462,7 +462,7 @@ namespace LormeVan.UI.Reports
             {
                 case (int)EFilterType.ComboBoxTypePriceGroup:
                     PriceGroup.GetAll();
-                    bs.DataSource = TeltaRexData.PriceGroups.Where(p => p.Status != 0).ToList();
+                    bs.DataSource = TeltaRexData.PriceGroups.Where(p => p.Status != (byte)EStatus.Removed).ToList();
                     break;
                 case (int)EFilterType.ComboBoxTypeOperType:
                     int[] notOperTypes = new int[] { (int)ECodeOperationType.PriceChange, (int)ECodeOperationType.Inventory, (int)ECodeOperationType.EgaisTransfer, (int)ECodeOperationType.EgaisTransferIn, (int)ECodeOperationType.PKO, (int)ECodeOperationType.RKO, (int)ECodeOperationType.KUDIR };

@@ -144,7 +144,7 @@ namespace LormeVan.UI.Reports
             }
 
             FOperations fOperations = new FOperations(operType, rds, mainForm) {
-                DocStatus = 0,
+                DocStatus = (int)EDocStatusType.New,
                 Text = Translate_v2.Get(((ECodeOperationType)operType).ToString()),
                 IsDocСopy = true
             };
@@ -216,7 +216,7 @@ namespace LormeVan.UI.Reports
                 Tag = nameTagForm,
                 Text = string.Format(Lang.РедакцияДокумента, rowView["DocNumber"], Translate_v2.Get(((ECodeOperationType)(int)rowView["OperType"]).ToString()))
             };
-            fOperations.DocStatus = 1; //режим редактирования документа
+            fOperations.DocStatus = (int)EDocStatusType.NotDefined; //режим редактирования документа
             fOperations.opData.CurrentDoc = (int)rowView["DocNumber"];
             fOperations.opData.TypeOperation = (int)rowView["OperType"];
             fOperations.opData.Object = new Object_v3
@@ -318,7 +318,7 @@ namespace LormeVan.UI.Reports
 
             FOperations fOperations = new FOperations(operType, rds, mainForm)
             {
-                DocStatus = 0,
+                DocStatus = (int)EDocStatusType.New,
                 Text = Translate_v2.Get(((ECodeOperationType)operType).ToString()),
                 IsDocСopy = true
             };

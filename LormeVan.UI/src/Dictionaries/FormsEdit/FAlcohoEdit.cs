@@ -107,7 +107,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
         {
             var frmDict = new FDictionary("")
             {
-                TypeData = 3,
+                TypeData = (int)ECodeDataType.Partners,
                 TypeChange = 5
             };
 
@@ -129,7 +129,7 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
         {
             var frmDict = new FDictionary("")
             {
-                TypeData = 3,
+                TypeData = (int)ECodeDataType.Partners,
                 TypeChange = 5
             };
 

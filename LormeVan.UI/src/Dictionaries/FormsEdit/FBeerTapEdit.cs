@@ -73,8 +73,8 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
 
             using (FDictionary fd = new FDictionary("", "", false))
             {
-                fd.TypeData = 2;
-                fd.TypeChange = 5;
+                fd.TypeData = (int)ECodeDataType.Goods;
+                fd.TypeChange = (int)TypesChanges.multiply;
                 fd.selectedRecordId = beerTap.GoodID;
                 if (fd.ShowDialog(this) != DialogResult.OK)
                 {
@@ -151,8 +151,8 @@ namespace LormeVan.UI.Dictionaries.FormsEdit
 
             using (FDictionary fd = new FDictionary("", "", false))
             {
-                fd.TypeData = 4;
-                fd.TypeChange = 5;
+                fd.TypeData = (int)ECodeDataType.Objects;
+                fd.TypeChange = (int)TypesChanges.multiply;
                 fd.selectedRecordId = beerTap.ObjectID;
                 if (fd.ShowDialog(this) != DialogResult.OK)
                 {
