@@ -751,14 +751,14 @@ namespace LormeVan.BusinesLogic
             {
                 string query = string.Empty;
                 if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
-                    query = "UPDATE operations SET isshipped = :IsShipped, opertype = :OperType, editeddatetime = CURRENT_TIMESTAMP WHERE id = :ID AND objectid = :ObjectID";
+                    query = "UPDATE operations SET opertype = :OperType, editeddatetime = CURRENT_TIMESTAMP WHERE id = :ID AND objectid = :ObjectID";
                 else
-                    query = "UPDATE [Operations] SET [IsShipped] = @IsShipped, [OperType] = @OperType, [EditedDateTime] = GETDATE() WHERE [ID] = @ID AND [ObjectID] = @ObjectID";
+                    query = "UPDATE [Operations] SET [OperType] = @OperType, [EditedDateTime] = GETDATE() WHERE [ID] = @ID AND [ObjectID] = @ObjectID";
 
                 using (QueryProvider qProvider = new QueryProvider())
                 using (IDbCommand command = qProvider.CreateCommand(query, CommandType.Text))
                 {
-                    command.AddParameter("DocNumber", docNumber);
+                    command.AddParameter("ID", docNumber);
                     command.AddParameter("ObjectID", objectId);
                     command.AddParameter("OperType", operType);
                     command.ExecuteNonQuery();

@@ -60,6 +60,19 @@ namespace StandIns.Tests
         }
 
         [Fact]
+        public void MaxbonusCustomerIsFoundByPhone()
+        {
+            server.Put("/maxbonus/keys/mb-phone", "{\"name\":\"Магазин\",\"accrualPercent\":5}");
+            server.Put("/maxbonus/keys/mb-phone/customers/9161110061", "{\"card_code\":\"770061\",\"first_name\":\"Павел\",\"last_name\":\"Орлов\",\"bonus\":500}");
+            CurrentSettings_v2.HostMaxbonus = server.BaseUrl + "/maxbonus";
+
+            bool found = new LormeVan.BusinesLogic.API.Maxbonus("mb-phone").GetCustomerPhone("+79161110061", out var customer);
+
+            Assert.True(found);
+            Assert.Equal("Орлов", customer.LastName);
+        }
+
+        [Fact]
         public void SamoSaleBonusPaymentIsConfirmed()
         {
             server.Put("/samosale/keys/samo-key", "{\"cashbackPercent\":10,\"maxBonusPercent\":30}");

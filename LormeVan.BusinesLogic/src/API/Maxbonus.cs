@@ -566,10 +566,12 @@ namespace LormeVan.BusinesLogic.API
                     {
                         return false;
                     }
+                    else if (customer.StatusCode == 200)
+                    {
+                        return true;
+                    }
                     else
                     {
-                        // This branch also returns false, whatever the body status, so this method
-                        // never reports success.
                         statusMessage = String.Format("{0}. {1}Ответ: {2} ({3})", EBonusesService.Maxbonus, Lang.ДанныеПоКлиентуНеПолучены, customer.StatusCode, customer.Message);
                         return false;
                     }

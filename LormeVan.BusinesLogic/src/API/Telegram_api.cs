@@ -81,9 +81,9 @@ namespace LormeVan.BusinesLogic.API
             try
             {
                 if (isGroupMessage)
-                    ChatID = string.IsNullOrWhiteSpace(ChatID) ? CurrentSettings_v2.TelegramChatID : ChatID;
-                else
                     ChatID = string.IsNullOrWhiteSpace(ChatID) ? CurrentSettings_v2.TelegramGroupChatID : ChatID;
+                else
+                    ChatID = string.IsNullOrWhiteSpace(ChatID) ? CurrentSettings_v2.TelegramChatID : ChatID;
 
                 // Nothing is sent when the message or the resolved chat id is blank.
                 if (string.IsNullOrWhiteSpace(Message) || string.IsNullOrWhiteSpace(ChatID))

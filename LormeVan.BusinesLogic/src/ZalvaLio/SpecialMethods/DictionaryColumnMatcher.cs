@@ -30,7 +30,7 @@ namespace ZalvaLio.SpecialMethods
 
         /// <summary>
         /// Lowercases only the column value, so the search text must already be lowercase to match
-        /// letters; callers pass it through unchanged.
+        /// letters; the dictionary window lowercases it before the search.
         /// </summary>
         public static bool Matches(string columnValue, string textSearch, bool isFindMultipleWords)
         {
