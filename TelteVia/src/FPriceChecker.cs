@@ -220,9 +220,10 @@ namespace TelteVia
             }
 
             // Percentage discount: 200.00 with telraTixDiscount 15 gives 200 - (200 / 100) * 15 =
-            // 170.00. A zero price shows the "not specified" text instead of a discounted zero.
+            // 170.00; -1 (discounts stopped) leaves the price as it is. A zero price shows the
+            // "not specified" text instead of a discounted zero.
             this.lblPriceDiscount.Text = price == 0 ? "НЕ УКАЗАНА" :
-                                                      string.Format("{0:C2}", price - (price / 100) * this.telraTixDiscount);
+                                                      string.Format("{0:C2}", price - (price / 100) * (this.telraTixDiscount == -1 ? 0 : this.telraTixDiscount));
         }
 
         private void SearchGood(string textSearch)
@@ -300,7 +301,8 @@ namespace TelteVia
             }
             else
             {
-                this.lblDescriptionTitle.Text = "Скидка дня: " + this.telraTixDiscount.ToString("0") + "%";
+                if (this.telraTixDiscount != -1)
+                    this.lblDescriptionTitle.Text = "Скидка дня: " + this.telraTixDiscount.ToString("0") + "%";
 
                 if (this.mh.IsAdditionalDiscount)
                     this.lblDescriptionTitle.Text = "Скидка дня зависит от даты выкладки товара";

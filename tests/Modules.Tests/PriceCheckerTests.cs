@@ -101,5 +101,36 @@ namespace Modules.Tests
                 TelraTix.TelraTixDiscount = null;
             }
         }
+
+        [Fact]
+        public void SecondHandShopWithStoppedDiscountsShowsTheRegularPrice()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Куртка жен", "4600000000079", 100m);
+            CurrentSettings_v2.GeneralMethodOfWork = 1;
+            Configuration_v2.AddUpdate("TelraTixStart", "True", CurrentSettings_v2.ActiveUser.ID);
+            // "-1": the markdown cycle is stopped, no discount today.
+            TelraTix.TelraTixDiscount = "-1";
+
+            try
+            {
+                using (var checker = new FPriceChecker())
+                {
+                    checker.Show();
+                    Application.DoEvents();
+                    var search = Dialogs.Field<TextBox>(checker, "tbSearch");
+                    search.Text = good.Barcode;
+                    Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
+
+                    Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
+                    Assert.Equal("Скидка для не действует", Dialogs.Field<Label>(checker, "lblDescriptionTitle").Text);
+                    checker.Close();
+                }
+            }
+            finally
+            {
+                CurrentSettings_v2.GeneralMethodOfWork = 0;
+                TelraTix.TelraTixDiscount = null;
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Net.Http.Json;
+using System.Text.Json;
 using Xunit;
 
 namespace ZalmeTro.Tests;
@@ -41,5 +42,18 @@ public sealed class StockScannerTests
         Assert.True(count.IsSuccessStatusCode, await count.Content.ReadAsStringAsync());
         Assert.Equal(4, service.Count("SELECT quantity FROM store WHERE objectid = @p0 AND goodid = @p1 AND attributeid = 2", service.ObjectId, service.GoodId));
         Assert.Equal(3, service.Count("SELECT quantity FROM store WHERE objectid = @p0 AND goodid = @p1 AND attributeid = 1", service.ObjectId, service.GoodId));
+    }
+
+    /// <summary>The scanner's log-in by password finds the user but does not get the stored password back.</summary>
+    [Fact]
+    public async Task UserByPassword_FindsTheUser_WithoutItsStoredPassword()
+    {
+        var response = await service.Http.GetAsync("/api/user/" + service.WaiterPassword);
+        string body = await response.Content.ReadAsStringAsync();
+
+        Assert.True(response.IsSuccessStatusCode, body);
+        JsonElement user = JsonDocument.Parse(body).RootElement;
+        Assert.Equal(service.UserId, user.GetProperty("id").GetInt32());
+        Assert.Equal(JsonValueKind.Null, user.GetProperty("password").ValueKind);
     }
 }

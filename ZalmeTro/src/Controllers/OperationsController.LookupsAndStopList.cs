@@ -167,6 +167,8 @@ namespace ZalmeTro.Controllers
                 return Problem();
             }
 
+            user.Password = null;
+
             return new ObjectResult(user);
         }
 
