@@ -70,6 +70,7 @@ namespace LormeVan.UI
         {
             int currentcol = dgvMinQuantity.CurrentCell.ColumnIndex;
             // The key filter is attached only while a decimal column is being edited.
+            e.Control.KeyPress -= CheckKey;
             if (dgvMinQuantity.Columns[currentcol].ValueType == typeof(decimal))
             {
                 e.Control.KeyPress += CheckKey;
@@ -80,7 +81,7 @@ namespace LormeVan.UI
         {
             good.Status = kcbVisible.Checked ? (int)EDictionaryStatus.Hidden : (int)EDictionaryStatus.Available;
             ChangeStatus(good.Status);
-            kcbStatus.SelectedValue = (int) EDictionaryStatus.Available;
+            kcbStatus.SelectedValue = good.Status;
         }
 
         private void kcbStatus_SelectionChangeCommitted(object sender, EventArgs e)

@@ -431,6 +431,7 @@ namespace LormeVan.UI
         {
             DataGridView dgv = sender as DataGridView;
             int CurrentColumn = dgv.CurrentCell.ColumnIndex;
+            e.Control.KeyPress -= new KeyPressEventHandler(CheckKey);
             if (dgv.Columns[CurrentColumn].ValueType == typeof(double) || dgv.Columns[CurrentColumn].ValueType == typeof(decimal))
             {
                 // Only double and decimal columns get the key filter.

@@ -643,6 +643,7 @@ namespace LormeVan.UI
 					= false;
 
 			// The key filter is attached only for decimal columns.
+			e.Control.KeyPress -= new KeyPressEventHandler(CheckKey);
 			if (dgvPrices.Columns[currIdx].ValueType == typeof(decimal))
 			{
 				e.Control.KeyPress += new KeyPressEventHandler(CheckKey);

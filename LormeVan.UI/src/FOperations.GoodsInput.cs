@@ -155,6 +155,8 @@ namespace LormeVan.UI
             int columnIndex = dgv.CurrentCell.ColumnIndex;
 
             //добавляет событие проверки нажатой клавиши на числовом столбце
+            // The grid reuses its text box editor across cells, so the filter of an earlier edit is removed first.
+            e.Control.KeyPress -= new KeyPressEventHandler(CheckKey);
             if (dgv.Columns[columnIndex].ValueType == typeof(decimal) || dgv.Columns[columnIndex].ValueType == typeof(double))
             {
                 e.Control.KeyPress += new KeyPressEventHandler(CheckKey);

@@ -556,11 +556,12 @@ namespace LormeVan.UI
             return SaveOperation();
         }
 
-        private async Task<bool> SaveNotApplyAsync()
+        private Task<bool> SaveNotApplyAsync()
         {
             // Returns false without saving while a manual save has IsAutoSave off.
-            if (!IsAutoSave) return false;
-            return await Task.Run(() => SaveNotApply());
+            if (!IsAutoSave) return Task.FromResult(false);
+            // Saved on the UI thread, as the manual save does: the save reads the form's controls and rows and may show messages.
+            return Task.FromResult(SaveNotApply());
         }
 
 

@@ -214,6 +214,21 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>The autosave of a filled sale is done when its timer tick has been handled: the title is marked saved and the draft is stored.</summary>
+        [Fact]
+        public void SaleAutosaveIsDoneWithinItsTick()
+        {
+            using (var dialogs = Answers())
+            using (var form = new FOperations((int)ECodeOperationType.Sale))
+            {
+                Fill(form, "3", "PriceOut", "55");
+                Dialogs.Invoke(form, "tAutoSave_Tick", null, EventArgs.Empty);
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.StartsWith("*", form.Text);
+            }
+            Assert.Equal(EDocStatusType.Draft, Listed().StatusType);
+        }
+
         /// <summary>The windows a document opens: the goods picker, the batch choice (closed: no batches) and the payment.</summary>
         private Dialogs Answers() => new Dialogs()
             .On("FDictionary", picker => Pick(picker, good.ID))

@@ -141,6 +141,30 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>FGoodsEdit: a click on the eye of a visible good hides it, and the status list shows it hidden too.</summary>
+        [Fact]
+        public void GoodsCardEyeClickHidesTheGood()
+        {
+            var good = new Good_v3 { DisplayName = "Сок яблочный", Status = (int)EDictionaryStatus.Available };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+            FGoodsEdit form = FGoodsEdit.Instance;
+            try
+            {
+                var edited = TeltaRexData.Goods.Single(g => g.ID == good.ID);
+                form.Init(edited, TypesChanges.Change);
+                form.Show();
+                Open(form, "knMain", "kpMain");
+                Dialogs.Click(Field<Control>(form, "kcbVisible"));
+                Assert.Equal((int)EDictionaryStatus.Hidden, Field<ComboBox>(form, "kcbStatus").SelectedValue);
+                Assert.Equal((int)EDictionaryStatus.Hidden, edited.Status);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         /// <summary>
         /// FGoodsEdit opened from the goods dictionary: its «Модификаторы» page shows the good picked through the row's «...» as one
         /// row with its name and unit, and «Сохранить и закрыть» closes the card with the modifier stored.
