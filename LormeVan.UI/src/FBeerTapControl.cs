@@ -244,7 +244,7 @@ namespace LormeVan.UI
 		{
 			beerTap = (BeerTap)((Control)sender).Tag;
 			BeerTap[] array = (from b in TeltaRexData.BeerTaps
-							   where b.EStatus == EDictionaryStatus.Available && b.ObjectID == curObject.ID
+							   where b.EStatus == EDictionaryStatus.Available && (curObject == null || b.ObjectID == curObject.ID)
 							   select b).ToArray();
 			BeerTap[] array2 = array;
 			foreach (BeerTap obj in array2)
@@ -279,14 +279,14 @@ namespace LormeVan.UI
 			// Taps are matched by product and outlet regardless of status. One match is handled at
 			// once. Zero or several filter the list by product and leave the choice to staff.
 			IEnumerable<BeerTap> source = from b in TeltaRexData.BeerTaps
-										  where b.GoodID == tempBeerTap.GoodID && b.ObjectID == curObject.ID
+										  where b.GoodID == tempBeerTap.GoodID && (curObject == null || b.ObjectID == curObject.ID)
 										  select b;
 			if (source.Count() == 1)
 			{
 				ktbSearch.Clear();
 				beerTap = source.FirstOrDefault();
 				BeerTap[] array = (from b in TeltaRexData.BeerTaps
-								   where b.EStatus == EDictionaryStatus.Available && b.ObjectID == curObject.ID
+								   where b.EStatus == EDictionaryStatus.Available && (curObject == null || b.ObjectID == curObject.ID)
 								   select b).ToArray();
 				BeerTap[] array2 = array;
 				foreach (BeerTap obj in array2)

@@ -261,7 +261,7 @@ namespace LormeVan.UI
                             break;
                         }
 
-                        rLResponse = bonusService.GetPartner(tbCodePayPhone.Text, out clientCommon);
+                        rLResponse = bonusService.GetPartner(phone, out clientCommon);
                         if (!rLResponse.IsResult)
                         {
                             lblClientInfo.Text = @"Не удалось получить данные по клиенту";
@@ -269,6 +269,7 @@ namespace LormeVan.UI
                             break;
                         }
 
+                        tbCodePayPhone.Text = phone;
                         eStageCheck = EStageCheck.WaitCheck;
                         RequestMaxbonus();
                     }

@@ -412,6 +412,12 @@ namespace LormeVan.UI
             this.webClient.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(webClient_DownloadProgressChanged);
             this.webClient.DownloadFileCompleted -= new AsyncCompletedEventHandler(webClient_DownloadFileCompleted);
 
+            if (e.Error != null || e.Cancelled)
+            {
+                AppLogs.MessageLog(e.Error, "Не удалось скачать файл " + this.file, ELogStatus.Critical, true, false);
+                return;
+            }
+
             this.StartSetup();
         }
 

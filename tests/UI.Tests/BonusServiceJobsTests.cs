@@ -52,6 +52,42 @@ namespace UI.Tests
             Assert.Equal(240m, client.MaxBonuses);
         }
 
+        /// <summary>Maxbonus: a phone not known to the service is registered with the code from the SMS, and the new customer is then
+        /// found by that phone and handed back.</summary>
+        [Fact]
+        public void MaxbonusCustomerIsFoundByPhoneAfterRegistration()
+        {
+            using (new ProgramDatabase())
+            using (var dialogs = new Dialogs().On("FCreatePartner", card =>
+            {
+                Dialogs.Find<Control>(card, "tbLastName").Text = "Соколова";
+                Dialogs.Click(Dialogs.Find<Control>(card, "btnOK"));
+                if (card.DialogResult != DialogResult.OK) card.Close();
+            }))
+            {
+                server.Put("/maxbonus/keys/mb-register", "{\"name\":\"Магазин\",\"accrualPercent\":5,\"maxPayPercent\":30}");
+                CurrentSettings_v2.HostMaxbonus = server.BaseUrl + "/maxbonus";
+                CurrentSettings_v2.BonusesService = (int)EBonusesService.Maxbonus;
+                CurrentSettings_v2.BonusesServiceAPIKey = "mb-register";
+                using (var form = new FBonusesService(Sale()))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var box = Dialogs.Field<TextBox>(form, "tbCodePayPhone");
+                    box.Text = "+79161110073";
+                    Dialogs.Invoke(form, "mdNumPad_ClickOK", null, System.EventArgs.Empty);
+                    // The code the SMS brings.
+                    box.Text = System.Text.RegularExpressions.Regex.Match(server.Get("/maxbonus/keys/mb-register/requests/9161110073"), "\"pin\":\"(\\d+)\"").Groups[1].Value;
+                    Dialogs.Invoke(form, "mdNumPad_ClickOK", null, System.EventArgs.Empty);
+                    Dialogs.Invoke(form, "mdNumPad_ClickOK", null, System.EventArgs.Empty);
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.Equal("Соколова", form.clientCommon.LastName);
+                }
+            }
+        }
+
         /// <summary>A sale of two goods, 3 x 200 and 1 x 200, paid in cash.</summary>
         private static OperationData Sale()
         {

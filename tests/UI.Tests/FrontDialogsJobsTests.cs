@@ -217,6 +217,49 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>In FColumnProperties two columns are hidden, the second of the hidden list is shown again and moved up: it goes before the first column in the report.</summary>
+        [Fact]
+        public void ShownColumnMovedUpInColumnPropertiesMovesInReport()
+        {
+            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
+            string file = Paths.ResolveReportFile(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
+            try
+            {
+                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
+                {
+                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                    var hidden = Dialogs.Find<ListBox>(properties, "lbUnVisibleColumn");
+                    foreach (string name in new[] { "displayname", "price" })
+                    {
+                        Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact(name)), MouseButtons.Left);
+                        Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnRight").PerformClick();
+                    }
+                    // «displayname» is second in the hidden list, after «price».
+                    Dialogs.MouseClick(hidden, hidden.GetItemRectangle(hidden.FindStringExact("displayname")), MouseButtons.Left);
+                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnLeft").PerformClick();
+                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaOrderColumnUp").PerformClick();
+                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
+                }))
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    Assert.Equal(new[] { "displayname", "id" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>«Показать характеристику» in the report preview's menu on the row of a characteristic opens fGoodAttributeAdd for it.</summary>
         [Fact]
         public void OpenAttributeShowsRowCharacteristic()
@@ -250,6 +293,69 @@ namespace UI.Tests
 
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                     Assert.Equal("44", opened);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>A text filter of the report preview takes a name with an apostrophe as it is typed: the report shows that good.</summary>
+        [Fact]
+        public void TextFilterWithApostropheFindsGood()
+        {
+            Assert.True(new Good_v3 { DisplayName = "Кофе O'Brien", PrintName = "Кофе O'Brien", PriceOut = 300 }.Add());
+            Assert.True(new Good_v3 { DisplayName = "Чай", PrintName = "Чай", PriceOut = 100 }.Add());
+            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
+            string file = Paths.ResolveReportFile(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "{ \"Name\": \"Товары\", \"Template\": [ { \"QueryName\": \"Товары\", \"Filters\": [ { \"Name\": \"Good\", \"Caption\": \"Товар содержит\", \"Type\": 0, \"Value\": \"AND g.displayname ILIKE '%@Good%'\" } ], \"Postgres\": \"SELECT g.displayname FROM goods g WHERE TRUE @Good\" } ] }");
+            try
+            {
+                using (var dialogs = new Dialogs())
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Find<Control>(preview, "Good").Text = "O'Brien";
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+
+                    Assert.Empty(dialogs.Messages);
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    Assert.Equal(new[] { "Кофе O'Brien" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["displayname"].Value));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>After «Применить» is pressed twice, a right-click on a row of the report opens its menu once.</summary>
+        [Fact]
+        public void RowMenuOpensOnceAfterSecondApply()
+        {
+            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
+            string file = Paths.ResolveReportFile(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
+            try
+            {
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    var menu = Dialogs.Field<ContextMenuStrip>(preview, "cmsMain");
+                    int opened = 0;
+                    menu.Opening += (s, e) => opened++;
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    Dialogs.MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["displayname"].Index, 0, false), MouseButtons.Right);
+                    menu.Close();
+
+                    Assert.Equal(1, opened);
                 }
             }
             finally

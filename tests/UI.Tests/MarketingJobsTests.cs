@@ -92,6 +92,38 @@ namespace UI.Tests
             Assert.Equal("50 / 50", shown);
         }
 
+        /// <summary>FBeerTapControl laid over the cash desk with no outlet given lists the taps of every outlet, and a scanned
+        /// keg mark connects to the tap of its beer.</summary>
+        [Fact]
+        public void BeerTapControlWithoutOutletConnectsScannedKeg()
+        {
+            var beer = new Good_v3 { DisplayName = "Пиво тёмное разливное", Barcode = "4600000000017", MeasureMain = "л" };
+            Assert.True(beer.Add());
+            GoodProperty_v3.AddUpdate(beer.ID, ((int)EGoodSubType.DraftBeer).ToString(), (int)EPropertyType.GoodType);
+            TeltaRexData.LoadGoods();
+            var tap = new BeerTap { DisplayName = "Кран 2", GoodID = beer.ID, ObjectID = TeltaRexData.Objects.Single().ID, Status = (int)EDictionaryStatus.Available };
+            Assert.True(tap.Add());
+            BeerTap.GetAll();
+            string mark = "0104600000000017215Abc1De\u001d93XyZ1";
+
+            using (var dialogs = new Dialogs().On("FBeerTapOpenClose", keg => Dialogs.Invoke(keg, "btnApply_Click", null, EventArgs.Empty)))
+            using (var shop = new FShopStatic())
+            {
+                shop.Show();
+                using (var form = new FBeerTapControl(true))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Dialogs.Field<Control>(form, "ktbSearch").Text = mark;
+                    Dialogs.Invoke(form, "btnSearch_Click", null, EventArgs.Empty);
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                }
+            }
+
+            BeerTap.GetAll();
+            Assert.Equal(mark, TeltaRexData.BeerTaps.Single(b => b.ID == tap.ID).Mark);
+        }
+
         /// <summary>FLoyalityRuleEdit saves a wizard rule "discount 15%"; with the rules on, FOperations' preview of a
         /// two-line sale shows the discount on both rows and the posted sale keeps it.</summary>
         [Fact]

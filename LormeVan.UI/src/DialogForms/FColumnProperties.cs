@@ -74,9 +74,12 @@ namespace LormeVan.UI.DialogForms
 
             DictMenu dict = (DictMenu)lbUnVisibleColumn.SelectedItem;
             dict.Checked = true;
-            // Renumbers the old lists before rebinding, so the shown column keeps an index above
-            // every visible one and lands at the end of the visible list.
+            // Rebinds first, so the shown column keeps its index above every visible one and lands
+            // at the end of the visible list. Then it renumbers both lists.
             int i = 0;
+            lbVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbUnVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
+            lbVisibleColumn.SelectedItem = dict;
             foreach (DictMenu item in (TeltaRexBindingList<DictMenu>)lbVisibleColumn.DataSource)
             {
                 item.DisplayIndex = i++;
@@ -85,9 +88,6 @@ namespace LormeVan.UI.DialogForms
             {
                 item.DisplayIndex = i++;
             }
-            lbVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => x.Checked).OrderBy(x => x.DisplayIndex).ToList());
-            lbUnVisibleColumn.DataSource = new TeltaRexBindingList<DictMenu>(listDict.Where(x => !x.Checked).OrderBy(x => x.DisplayIndex).ToList());
-            lbVisibleColumn.SelectedItem = dict;
         }
 
         private void btnSumCol_Click(object sender, EventArgs e)

@@ -286,11 +286,11 @@ namespace LormeVan.UI.Reports
             {
                 if (isPostgresPivot)
                 {
-                    MethodsReports.ExecuteReportPivot(ref dsReport, FinalQuery);
+                    MethodsReports.ExecuteReportPivot(ref dsReport, FinalQuery, queryParameters);
                 }
                 else
                 {
-                    MethodsReports.ExecuteReport(ref dsReport, FinalQuery);
+                    MethodsReports.ExecuteReport(ref dsReport, FinalQuery, queryParameters);
                 }
             }
             finally
@@ -510,11 +510,16 @@ namespace LormeVan.UI.Reports
                 dgvReport.RowHeadersVisible = false;
 
                 #endregion
+                // The grid is reused from run to run, so each handler is taken off before it is added.
+                dgvReport.CellMouseClick -= dgvReport_CellMouseClick;
                 dgvReport.CellMouseClick += dgvReport_CellMouseClick;
+                dgvReport.MouseDown -= dgvReport_MouseDown;
                 dgvReport.MouseDown += dgvReport_MouseDown;
                 // Mono's grid raises only ColumnHeaderMouseClick for a click on a column header, where .NET raises
                 // CellMouseClick too.
+                dgvReport.ColumnHeaderMouseClick -= dgvReport_CellMouseClick;
                 if (Type.GetType("Mono.Runtime") != null) dgvReport.ColumnHeaderMouseClick += dgvReport_CellMouseClick;
+                dgvReport.DataBindingComplete -= dgvReport_DataBindingComplete;
                 dgvReport.DataBindingComplete += dgvReport_DataBindingComplete;
 
                 // A new BindingSource is created on every run, and each position change reloads

@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace LormeVan.UI.Reports
@@ -95,6 +96,7 @@ namespace LormeVan.UI.Reports
             }
 
             dtFilters = new DataTable("ReportFilter");
+            queryParameters = new Dictionary<string, object>();
 
             bsVariables.Sort = nameof(TemplateFilters.Index);
             foreach (DataRowView row in bsVariables)
@@ -335,6 +337,18 @@ namespace LormeVan.UI.Reports
                     {
                         fieldValue = MethodsReports.ReplaceWholeWord_Words(fieldValue, sqlParam, valueFilter);
                         BaseSQLQuery = MethodsReports.ReplaceWholeWord(BaseSQLQuery, sqlParam, fieldValue);
+                    }
+                    else if (filter.Type == (int)EFilterType.TextBoxType)
+                    {
+                        // Typed text goes to the server as a parameter. A placeholder inside a
+                        // quoted literal, as in '%@Name%', turns the literal into CONCAT('%', @Name, '%').
+                        queryParameters[sqlParam] = valueFilter;
+                        BaseSQLQuery = MethodsReports.ReplaceWholeWord(BaseSQLQuery, sqlParam, fieldValue);
+                        BaseSQLQuery = Regex.Replace(BaseSQLQuery, "'(?:[^']|'')*'", m =>
+                        {
+                            string literal = MethodsReports.ReplaceWholeWord(m.Value, sqlParam, "', " + sqlParam + ", '");
+                            return literal == m.Value ? literal : "CONCAT(" + literal + ")";
+                        });
                     }
                     else
                     {

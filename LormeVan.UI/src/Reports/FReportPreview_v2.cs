@@ -44,6 +44,7 @@ namespace LormeVan.UI.Reports
         private string objName = string.Empty;
         private string reportType = string.Empty;
         private DataTable dtFilters;
+        private Dictionary<string, object> queryParameters = new Dictionary<string, object>();
         private bool isLandScape = true;
         Label lblFilterName;
         NumericUpDown nudFilterValue;

@@ -25,7 +25,7 @@ namespace LormeVan.UI.Reports
 
     public static class MethodsReports
     {
-        public static void ExecuteReport(ref DataSet dsReport, string query)
+        public static void ExecuteReport(ref DataSet dsReport, string query, Dictionary<string, object> parameters = null)
         {
             try
             {
@@ -38,6 +38,8 @@ namespace LormeVan.UI.Reports
                     {
                         using (var command = connection.CreateCommand(query, CommandType.Text, 600))
                         {
+                            foreach (var parameter in parameters ?? new Dictionary<string, object>())
+                                command.AddParameter(parameter.Key, parameter.Value);
                             var reader = command.ExecuteReader();
                             var i = 1;
                             // DataTable.Load moves the reader to the next result set and closes it
@@ -62,7 +64,7 @@ namespace LormeVan.UI.Reports
             }
         }
 
-        public static void ExecuteReportPivot(ref DataSet dsReport, string query)
+        public static void ExecuteReportPivot(ref DataSet dsReport, string query, Dictionary<string, object> parameters = null)
         {
             try
             {
@@ -73,6 +75,8 @@ namespace LormeVan.UI.Reports
                     {
                         using (var command = connection.CreateCommand(query, CommandType.Text, 600))
                         {
+                            foreach (var parameter in parameters ?? new Dictionary<string, object>())
+                                command.AddParameter(parameter.Key, parameter.Value);
                             // The first query must return the text of the final SQL in the first
                             // column of its first row; null means it returned no rows.
                             var result = command.ExecuteScalar();
