@@ -202,12 +202,13 @@ namespace CylaRen
                                 Good_v3 tmpGood = (Good_v3)f.selectedItems[0];
                                 if (tmpGood == null)
                                     return;
+                                string lineName = this.DisplayName;
                                 Good = tmpGood;
                                 ApplicationLog.AddRecord($"Пользователь Выбрал товар. Строка № {NumStr} ID товара {Id}", ELogStatus.Information, "TeltaRex. ЭДО");
-                                ApplicationLog.AddRecord($"После сохранения документа имя для товара с кодом [{tmpGood.Code}], [{tmpGood.DisplayName}] будет заменено на [{this.DisplayName}]", ELogStatus.Information, "TeltaRex Commerce");
-                                // The chosen item takes the display name of the current line
-                                // before Good is switched, so the document name wins after saving.
-                                tmpGood.DisplayName = this.DisplayName;
+                                ApplicationLog.AddRecord($"После сохранения документа имя для товара с кодом [{tmpGood.Code}], [{tmpGood.DisplayName}] будет заменено на [{lineName}]", ELogStatus.Information, "TeltaRex Commerce");
+                                // The chosen item takes the display name the current line had
+                                // before Good was switched, so the document name wins after saving.
+                                tmpGood.DisplayName = lineName;
                                 Good = tmpGood;
                                 Good.Barcodes = TeltaRexData.Barcodes.Where(x => x.GoodID == tmpGood.ID).ToList().GetDeepClone();
                             }

@@ -57,8 +57,8 @@ namespace CylaRen
                 Good_v3 good = default(Good_v3);
                 // Only rows whose first ИнфПолФХЖ2 entry is tagged "ИД" and resolves to a known
                 // good are recorded in the stock operation; other rows stay in the document but
-                // are silently skipped here. The array itself is indexed without a null check.
-                if (item.ИнфПолФХЖ2[0] != null && item.ИнфПолФХЖ2[0].Идентиф == "ИД" && Good_v3.Get(item.ИнфПолФХЖ2[0].Значен.ToInt(), out good))
+                // are silently skipped here.
+                if (item.ИнфПолФХЖ2 != null && item.ИнфПолФХЖ2[0] != null && item.ИнфПолФХЖ2[0].Идентиф == "ИД" && Good_v3.Get(item.ИнфПолФХЖ2[0].Значен.ToInt(), out good))
                 {
                     Item goodSend = new Item(good);
                     // The stock price is rounded to two decimals, so 12.345 is stored as 12.34 or

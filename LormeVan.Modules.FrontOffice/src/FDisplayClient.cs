@@ -1077,10 +1077,10 @@ namespace LormeVan.Modules.FrontOffice
                             continue;
                         }
 
-                        // The centred modern layout has no advertising picture box, because
-                        // CreateImageAdvertising is not called for it. The picture is therefore
-                        // skipped there.
-                        if (CurrentSettings_v2.MonitorType != (int)EDisplayClient.WithoutMarketing)
+                        // Only the standard and two-column layouts have an advertising picture
+                        // box, because only they call CreateImageAdvertising. The picture is
+                        // therefore skipped in the others.
+                        if (pbAdvertising != null)
                         {                                                       
                             lblText.Parent = pbAdvertising;
                             lblText.BringToFront();

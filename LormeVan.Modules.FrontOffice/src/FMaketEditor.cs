@@ -157,12 +157,9 @@ namespace LormeVan.Modules.FrontOffice
                     if (new FileInfo(maket.PathBackgroundImage).Exists)
                     {
                         //КОПИРУЕМ ИЗОБРАЖЕНИЕ ЧТОБЫ КЛИЕНТ МОГ ЗАМЕНИТЬ ЕГО ВО ВРЕМЯ РАБОТЫ ПРИЛОЖЕНИЯ
-                        File.ReadAllBytes(maket.PathBackgroundImage);
-                        using (FileStream fs = File.Open(maket.PathBackgroundImage, FileMode.Open, FileAccess.ReadWrite))
-                        {
-                            Image img = Bitmap.FromStream(fs);
-                            pCenter.BackgroundImage = img;
-                        }
+                        // The bitmap reads its stream as long as it lives, so the copy in memory stays open.
+                        Image img = Bitmap.FromStream(new MemoryStream(File.ReadAllBytes(maket.PathBackgroundImage)));
+                        pCenter.BackgroundImage = img;
                     }
                     else
                     {
@@ -361,12 +358,9 @@ namespace LormeVan.Modules.FrontOffice
                 if (pathImg != fileInfo.FullName) { fileInfo.CopyTo(pathImg, true); }
 
                 //КОПИРУЕМ ИЗОБРАЖЕНИЕ ЧТОБЫ КЛИЕНТ МОГ ЗАМЕНИТЬ ЕГО ВО ВРЕМЯ РАБОТЫ ПРИЛОЖЕНИЯ
-                File.ReadAllBytes(pathImg);
-                using (FileStream fs = File.Open(pathImg, FileMode.Open, FileAccess.ReadWrite))
-                {
-                    Image img = Bitmap.FromStream(fs);
-                    pCenter.BackgroundImage = img;
-                }
+                // The bitmap reads its stream as long as it lives, so the copy in memory stays open.
+                Image img = Bitmap.FromStream(new MemoryStream(File.ReadAllBytes(pathImg)));
+                pCenter.BackgroundImage = img;
 
                 //УСТАНОВКА ФОНА ДЛЯ МАКЕТА В ТЕКУЩЕМ РАСПОЛОЖЕНИИ
                 AddMaket(true).PathBackgroundImage = pathImg;

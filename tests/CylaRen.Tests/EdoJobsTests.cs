@@ -265,5 +265,90 @@ namespace CylaRen.Tests
             Assert.True(methods.GetDocuments("UTD, NEW_UTD, COR_UTD, NEW_COR_UTD, TRADE"), methods.documentsJson);
             Assert.Equal("REJECTED", JsonConvert.DeserializeObject<List<ItemDocumentsPlatforma>>(methods.documentsJson).Single(d => d.invoice_num == "93").status);
         }
+
+        /// <summary>
+        /// A barcode typed into a line of an opened incoming UPD that two goods share opens the goods picker; the good
+        /// picked there takes the line's name from the document.
+        /// </summary>
+        [Fact]
+        public void BarcodeOfTwoGoods_PickedGoodTakesTheDocumentName()
+        {
+            var goods = new[] { "Морс ягодный", "Морс клюквенный" }
+                .Select(n => new Good_v3 { DisplayName = n, PrintName = n, Barcode = "4600000000116", MeasureMain = "шт", GroupID = 1, Status = 1 }).ToList();
+            Assert.All(goods, g => Assert.True(g.Add()));
+            TeltaRexData.LoadGoods();
+            var xmlDoc = new XmlDocument();
+            xmlDoc.LoadXml(Upd("79", ("Морс из документа", "4600000000123", 1, 60)));
+            using (var dialogs = new Dialogs().On("FDictionary", f =>
+            {
+                var grid = Dialogs.Field<DataGridView>(f, "dgwDictionary");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Good_v3)r.DataBoundItem).ID == goods[1].ID);
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                grid.ClearSelection();
+                row.Selected = true;
+                Dialogs.Invoke(f, "dgwDictionary_CellMouseDoubleClick", grid,
+                    new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            }))
+            using (var main = new Form())
+            using (var open = new fOpenDoc(xmlDoc, 0, "UTD", 0, "79", "79", main, string.Empty, new EdoSetings { Group = 1, GroupNoMark = 1 }))
+            {
+                Assert.True(open.SerializeDoc());
+                open.Show();
+                var lines = Dialogs.Field<DataGridView>(open, "dgvGoods");
+                Dialogs.Type(lines.Rows[0].Cells["colBarCode"], "4600000000116");
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                var line = (ViewDocModel)lines.Rows[0].DataBoundItem;
+                Assert.Equal(goods[1].ID, line.Id);
+                Assert.Equal("Морс из документа", line.DisplayName);
+            }
+        }
+
+        /// <summary>Signs a user in at the Bidmart stand-in and gives it an incoming waybill; returns the waybill's id.</summary>
+        private int BidmartWaybill(string login)
+        {
+            string unp = (190000000 + new Random().Next(1, 999999)).ToString();
+            fixture.Post("/bidmart/users", JsonConvert.SerializeObject(new { unp, orgName = "ООО Покупатель", username = login, password = "secret", firstName = "Иван", lastName = "Иванов" }));
+            fixture.Post("/bidmart/users", JsonConvert.SerializeObject(new { unp = "190000000", orgName = "ООО Поставщик", username = "supplier", password = "secret" }));
+            string id = fixture.Post("/bidmart/documents", JsonConvert.SerializeObject(new
+            {
+                senderUnp = "190000000", receiverUnp = unp, type = "EWAYBILL", document = new { documentNumber = "ТН-" + unp, shipTo = new { contact = "Петров" } }
+            }));
+            return (int)Newtonsoft.Json.Linq.JObject.Parse(id)["id"];
+        }
+
+        /// <summary>
+        /// The response draft of a Bidmart waybill, asked for while the operator does not know the program's session,
+        /// is loaded once the program has signed in again, with no error shown.
+        /// </summary>
+        [Fact]
+        public void BidmartDraft_AfterTheSessionIsRefused_IsLoadedOnceSignedInAgain()
+        {
+            CurrentSettings_v2.HostEdoBidmart = fixture.BaseUrl + "/bidmart";
+            CurrentSettings_v2.EDOLogin = "buyer-" + Guid.NewGuid().ToString("N");
+            CurrentSettings_v2.EDOPassword = "secret";
+            // The operator does not know the user yet, so the program holds no valid session.
+            var methods = new BidmartByMethods();
+            int id = BidmartWaybill(CurrentSettings_v2.EDOLogin);
+            using (var dialogs = new Dialogs())
+            {
+                Assert.True(methods.GetJsonDocDraftINWaybill("EWAYBILL", id), string.Join("\n", dialogs.Messages));
+                Assert.Empty(dialogs.Messages);
+            }
+        }
+
+        /// <summary>With a login the operator refuses, loading a Bidmart draft ends with the operator's error.</summary>
+        [Fact]
+        public void BidmartDraft_WithARefusedLogin_EndsWithAnError()
+        {
+            CurrentSettings_v2.HostEdoBidmart = fixture.BaseUrl + "/bidmart";
+            CurrentSettings_v2.EDOLogin = "unknown-" + Guid.NewGuid().ToString("N");
+            CurrentSettings_v2.EDOPassword = "secret";
+            var methods = new BidmartByMethods();
+            using (var dialogs = new Dialogs())
+            {
+                Assert.False(methods.GetJsonDocDraftINWaybill("EWAYBILL", 1));
+                Assert.Single(dialogs.Messages);
+            }
+        }
     }
 }

@@ -250,5 +250,52 @@ namespace CylaRen.Tests
                 Assert.Equal(new[] { 110m, 100m, 10m }, new[] { line.СтТовУчНал, line.СтТовБезНДС, (decimal)line.СумНал.Item });
             }
         }
+
+        /// <summary>
+        /// A stored UPD with a line that carries no extra info about its good, saved with its «Продажа», is stored
+        /// with the sale of the good that its other line refers to.
+        /// </summary>
+        [Fact]
+        public void StoredUpdWithALineWithoutGoodInfo_IsSavedWithItsSale()
+        {
+            Organization_v3 org = TeltaRexData.Organizations.First(o => o.ID == 1);
+            org.DisplayName = "ООО Продавец";
+            org.IdentityNumber = EdoFixture.OurInn;
+            org.TaxNumber = "770701001";
+            org.Address = "Москва, ул. Тверская, 1";
+            Assert.True(org.Update());
+            var good = new Good_v3 { DisplayName = "Кисель", PrintName = "Кисель", Barcode = "4600000000130", MeasureMain = "шт", GroupID = 1, Status = 1 };
+            Assert.True(good.Add());
+            TeltaRexData.LoadGoods();
+            var buyer = new Partner_v3 { DisplayName = "ООО Клиент Три", IdentityNumber = "7701000031", TaxNumber = "770101001", Address = "Москва, ул. Арбат, 4", Status = 1, GroupID = 1 };
+            Assert.True(buyer.Add());
+            Partner_v3.GetAll();
+            string xml = EdoJobsTests.Upd("504", ("Кисель", "4600000000130", 2, 40), ("Доставка", "4600000000147", 1, 100))
+                .Replace("Идентиф=\"Штрихкод\" Значен=\"4600000000130\"", $"Идентиф=\"ИД\" Значен=\"{good.ID}\"")
+                .Replace("<ИнфПолФХЖ2 Идентиф=\"Штрихкод\" Значен=\"4600000000147\" />", string.Empty);
+            var upd = new BaseOutDoc
+            {
+                UPDDocByte = Encoding.GetEncoding(1251).GetBytes(xml), DocNumberXML = "504", SenderOrgID = 1, BuyerOrgID = buyer.ID, ConsigneOrgID = buyer.ID,
+                EdoID_Buyer = "2BM-7701000031", EdoID_Sender = "2BM-" + EdoFixture.OurInn
+            };
+            Assert.True(upd.InserBase());
+
+            // «Сохранить операцию [Продажа]?» is answered «Да».
+            using (var dialogs = new Dialogs().On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("Да")) ?? Dialogs.All(f).OfType<Button>().First())))
+            using (var form = new fCreateOutDoc(upd))
+            {
+                form.Show();
+                Dialogs.Field<DateTimePicker>(form, "dtpDateOperation").Checked = true;
+                Dialogs.Field<ComboBox>(form, "cbOperationContains").SelectedIndex = 0;
+                Dialogs.Field<Control>(form, "tbSignerFooting").Text = "Устав";
+                Dialogs.Field<Control>(form, "tbSignerPost").Text = "Директор";
+                for (int page = 0; page < 6 && form.DialogResult != DialogResult.OK; page++)
+                    Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
+
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.True(form.DialogResult == DialogResult.OK, string.Join("\n", dialogs.Messages) + " / " + Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
+            }
+            Assert.Equal("1", fixture.Scalar("SELECT COUNT(*) FROM operations WHERE goodid = @g", ("g", good.ID)));
+        }
     }
 }

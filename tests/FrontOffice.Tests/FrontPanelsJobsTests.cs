@@ -89,6 +89,34 @@ namespace FrontOffice.Tests
             Assert.Equal("700.00", Dialogs.Field<Label>(display, "lblTotal").Text);
         }
 
+        /// <summary>With a picture advert in its hours, the customer display in orders mode opens with the cash desk.</summary>
+        [Fact]
+        public void OrdersDisplayWithAPictureAdvertOpens()
+        {
+            var advert = new Advertising { Name = "Реклама на табло", Status = true };
+            Assert.True(advert.Add());
+            using (var picture = new Bitmap(8, 8))
+            using (var png = new MemoryStream())
+            {
+                picture.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                Assert.True(new AdvertisingItem(advert.ID) { TypeData = (byte)EAdData.Image, Data = png.ToArray() }.Add());
+            }
+            int monitorType = CurrentSettings_v2.MonitorType;
+            CurrentSettings_v2.SecondMonitor = true;
+            CurrentSettings_v2.MonitorType = (int)EDisplayClient.OrdersMonitoring;
+            try
+            {
+                OpenShop();
+            }
+            finally
+            {
+                CurrentSettings_v2.SecondMonitor = false;
+                CurrentSettings_v2.MonitorType = monitorType;
+                advert.Remove();
+            }
+            Assert.True(Dialogs.Field<FDisplayClient>(shop, "fDisplayClient").Visible);
+        }
+
         /// <summary>A table placed in the hall layout editor opened from FMain_v2's menu and saved is there when the editor opens again.</summary>
         [Fact]
         public void HallLayoutKeepsAPlacedTable()

@@ -217,6 +217,7 @@ namespace CylaRen.Methods
                     {
                         count++;
                         GetDocuments(typeDoc, count);
+                        return;
                     }
                     else
                         return;
@@ -255,10 +256,10 @@ namespace CylaRen.Methods
                 request.AddParameter("application/json", json, ParameterType.RequestBody);
                 IRestResponse response = client.Post(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
                 {
-                    GetTocken();
-                    GetDocumentList("");
+                    GetDocumentList(typeDoc);
+                    return;
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
@@ -286,10 +287,10 @@ namespace CylaRen.Methods
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
                 {
-                    GetTocken();
                     GetOneDocument(typeDoc, idDoc);
+                    return;
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
@@ -329,10 +330,10 @@ namespace CylaRen.Methods
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
                 {
-                    GetTocken();
                     GetJsonDocDraft(typeDoc, idDoc, isDraft);
+                    return;
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
@@ -362,10 +363,9 @@ namespace CylaRen.Methods
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
                 {
-                    GetTocken();
-                    GetJsonDocDraftINWaybill(typeDoc, idDoc);
+                    return GetJsonDocDraftINWaybill(typeDoc, idDoc);
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     return FailApi("GetJsonDocDraftINWaybill", response, showToUser: true);
@@ -443,10 +443,10 @@ namespace CylaRen.Methods
             request.AddParameter("application/json", json, ParameterType.RequestBody);
             IRestResponse response = client.Post(request);
             string content = response.Content;
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
             {
-                GetTocken();
                 GetXMLByteOutDoc(typeDoc, idDoc);
+                return;
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK
                 && response.StatusCode != System.Net.HttpStatusCode.Created)
@@ -700,9 +700,8 @@ namespace CylaRen.Methods
             request.AddHeader("Authorization", uuid);
             request.AddHeader("Accept", "*/*");
             IRestResponse response = client.Execute(request);
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
             {
-                GetTocken();
                 return TryFetchFindXml(typeDoc, idDoc, base64, useV1, out responseContent);
             }
             LogHttp(logAddress, null, response);
@@ -916,10 +915,10 @@ namespace CylaRen.Methods
             request.AddParameter("application/json", json, ParameterType.RequestBody);
             IRestResponse response = client.Post(request);
             string content = response.Content;
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
             {
-                GetTocken();
                 GetXMLByteInDoc(typeDoc, idDoc);
+                return;
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
@@ -1252,9 +1251,8 @@ namespace CylaRen.Methods
                 request.AddHeader("Authorization", $"{uuid}");
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
                 {
-                    GetTocken();
                     return FetchDraftWaybillJson(typeDoc, idDoc);
                 }
                 LogHttp("GET " + url, null, response);
@@ -1528,9 +1526,8 @@ namespace CylaRen.Methods
             LogHttp("POST " + logAddress, logJson, response);
             // The token refresh happens only after the signing call, and the retry repeats the
             // whole SignDoc, credential and XML preparation included.
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
             {
-                GetTocken();
                 return SignDoc(idDoc, typeDocForFindXmlRefresh);
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
