@@ -73,7 +73,7 @@ namespace CylaRen
             // Rows are matched by the good ID stored in the first ИнфПолФХЖ2 entry. Every new row
             // gets that entry below, so it must stay at index 0 for repeat additions to merge into
             // one row.
-            var findGood = listGoods.FirstOrDefault(x => x.ИнфПолФХЖ2[0]?.Значен == item.Good.ID.ToString());
+            var findGood = listGoods.FirstOrDefault(x => x.ИнфПолФХЖ2?[0]?.Значен == item.Good.ID.ToString());
             if (findGood != null)
             {
                 findGood.КолТов += quantity;

@@ -252,8 +252,8 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
-        /// A stored UPD with a line that carries no extra info about its good, saved with its «Продажа», is stored
-        /// with the sale of the good that its other line refers to.
+        /// A stored UPD with a line that carries no extra info about its good takes one more of the good that its
+        /// other line refers to on its goods page, and is saved with its «Продажа» of that good.
         /// </summary>
         [Fact]
         public void StoredUpdWithALineWithoutGoodInfo_IsSavedWithItsSale()
@@ -270,7 +270,7 @@ namespace CylaRen.Tests
             var buyer = new Partner_v3 { DisplayName = "ООО Клиент Три", IdentityNumber = "7701000031", TaxNumber = "770101001", Address = "Москва, ул. Арбат, 4", Status = 1, GroupID = 1 };
             Assert.True(buyer.Add());
             Partner_v3.GetAll();
-            string xml = EdoJobsTests.Upd("504", ("Кисель", "4600000000130", 2, 40), ("Доставка", "4600000000147", 1, 100))
+            string xml = EdoJobsTests.Upd("504", ("Доставка", "4600000000147", 1, 100), ("Кисель", "4600000000130", 2, 40))
                 .Replace("Идентиф=\"Штрихкод\" Значен=\"4600000000130\"", $"Идентиф=\"ИД\" Значен=\"{good.ID}\"")
                 .Replace("<ИнфПолФХЖ2 Идентиф=\"Штрихкод\" Значен=\"4600000000147\" />", string.Empty);
             var upd = new BaseOutDoc
@@ -280,8 +280,14 @@ namespace CylaRen.Tests
             };
             Assert.True(upd.InserBase());
 
-            // «Сохранить операцию [Продажа]?» is answered «Да».
-            using (var dialogs = new Dialogs().On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("Да")) ?? Dialogs.All(f).OfType<Button>().First())))
+            // The quantity is typed in; «Сохранить операцию [Продажа]?» is answered «Да».
+            using (var dialogs = new Dialogs()
+                .On("FCheckPrice", f =>
+                {
+                    Dialogs.Field<Control>(f, "tbValue").Text = "1";
+                    Dialogs.Invoke(f, "btnOK_Click", null, EventArgs.Empty);
+                })
+                .On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().FirstOrDefault(b => b.Text.StartsWith("Да")) ?? Dialogs.All(f).OfType<Button>().First())))
             using (var form = new fCreateOutDoc(upd))
             {
                 form.Show();
@@ -289,13 +295,19 @@ namespace CylaRen.Tests
                 Dialogs.Field<ComboBox>(form, "cbOperationContains").SelectedIndex = 0;
                 Dialogs.Field<Control>(form, "tbSignerFooting").Text = "Устав";
                 Dialogs.Field<Control>(form, "tbSignerPost").Text = "Директор";
-                for (int page = 0; page < 6 && form.DialogResult != DialogResult.OK; page++)
+                for (int page = 0; page < 4; page++)
+                    Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
+                Assert.Equal("kpInfoGoods", Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
+                var search = Dialogs.Field<Control>(form, "mdtbhSearchGood");
+                search.Text = good.Barcode;
+                Dialogs.Invoke(form, "mdtbhSearchGood_KeyDown", search, new KeyEventArgs(Keys.Return));
+                for (int page = 0; page < 2 && form.DialogResult != DialogResult.OK; page++)
                     Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
 
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                 Assert.True(form.DialogResult == DialogResult.OK, string.Join("\n", dialogs.Messages) + " / " + Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
             }
-            Assert.Equal("1", fixture.Scalar("SELECT COUNT(*) FROM operations WHERE goodid = @g", ("g", good.ID)));
+            Assert.Equal("3", fixture.Scalar("SELECT SUM(quantity)::int FROM operations WHERE goodid = @g", ("g", good.ID)));
         }
     }
 }
