@@ -78,6 +78,18 @@ namespace CylaRen.Tests
 
         public string Post(string path, string json) => server.Post(path, json);
 
+        /// <summary>Gives organisation 1 our INN, KPP and address, as the seller of the outgoing documents; returns it.</summary>
+        public static Organization_v3 OurOrganization()
+        {
+            Organization_v3 org = TeltaRexData.Organizations.First(o => o.ID == 1);
+            org.DisplayName = "ООО Продавец";
+            org.IdentityNumber = OurInn;
+            org.TaxNumber = "770701001";
+            org.Address = "Москва, ул. Тверская, 1";
+            Assert.True(org.Update());
+            return org;
+        }
+
         public string Scalar(string sql, params (string, object)[] parameters)
         {
             using (var con = new NpgsqlConnection(CurrentSettings_v2.ConnectionString))

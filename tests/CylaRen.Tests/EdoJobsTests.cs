@@ -121,12 +121,7 @@ namespace CylaRen.Tests
         [Fact]
         public void OutgoingUpd_FromSale_IsSavedAsXml()
         {
-            Organization_v3 org = TeltaRexData.Organizations.First(o => o.ID == 1);
-            org.DisplayName = "ООО Продавец";
-            org.IdentityNumber = EdoFixture.OurInn;
-            org.TaxNumber = "770701001";
-            org.Address = "Москва, ул. Тверская, 1";
-            Assert.True(org.Update());
+            Organization_v3 org = EdoFixture.OurOrganization();
             CurrentSettings_v2.EDOGuid = "2BM-" + EdoFixture.OurInn;
             var buyer = new Partner_v3 { DisplayName = "ООО Клиент", IdentityNumber = EdoFixture.SupplierInn, TaxNumber = "773601001", Address = "Москва, ул. Арбат, 2", Status = 1, GroupID = 1 };
             Assert.True(buyer.Add());

@@ -81,12 +81,7 @@ namespace CylaRen.Tests
         [Fact]
         public void HandMadeUpd_IsStoredWithTheGoodTypedInOnItsGoodsPage()
         {
-            Organization_v3 org = TeltaRexData.Organizations.First(o => o.ID == 1);
-            org.DisplayName = "ООО Продавец";
-            org.IdentityNumber = EdoFixture.OurInn;
-            org.TaxNumber = "770701001";
-            org.Address = "Москва, ул. Тверская, 1";
-            Assert.True(org.Update());
+            EdoFixture.OurOrganization();
             CurrentSettings_v2.EDOGuid = "2BM-" + EdoFixture.OurInn;
             var buyer = new Partner_v3 { DisplayName = "ООО Клиент Два", IdentityNumber = "7701000024", TaxNumber = "770101001", Address = "Москва, ул. Арбат, 3", Status = 1, GroupID = 1, PriceGroupID = 2 };
             Assert.True(buyer.Add());
@@ -258,12 +253,7 @@ namespace CylaRen.Tests
         [Fact]
         public void StoredUpdWithALineWithoutGoodInfo_IsSavedWithItsSale()
         {
-            Organization_v3 org = TeltaRexData.Organizations.First(o => o.ID == 1);
-            org.DisplayName = "ООО Продавец";
-            org.IdentityNumber = EdoFixture.OurInn;
-            org.TaxNumber = "770701001";
-            org.Address = "Москва, ул. Тверская, 1";
-            Assert.True(org.Update());
+            EdoFixture.OurOrganization();
             var good = new Good_v3 { DisplayName = "Кисель", PrintName = "Кисель", Barcode = "4600000000130", MeasureMain = "шт", GroupID = 1, Status = 1 };
             Assert.True(good.Add());
             TeltaRexData.LoadGoods();

@@ -133,11 +133,7 @@ namespace UI.Tests
         [Fact]
         public void ColumnMovedUpInColumnPropertiesMovesInReport()
         {
-            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
-            string file = Paths.ResolveReportFile(fileName);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
-            try
+            WithReport(PricesReport, fileName =>
             {
                 using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
                 {
@@ -161,22 +157,14 @@ namespace UI.Tests
                     var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
                     Assert.Equal(new[] { "id", "price", "displayname" }, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
                 }
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
         }
 
         /// <summary>In FColumnProperties opened by «Настройки» a click where the «вниз» button shows in the «Порядок» strip moves the first column down in the report.</summary>
         [Fact]
         public void ColumnMovedDownInColumnPropertiesStripMovesInReport()
         {
-            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
-            string file = Paths.ResolveReportFile(fileName);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
-            try
+            WithReport(PricesReport, fileName =>
             {
                 using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
                 {
@@ -210,22 +198,14 @@ namespace UI.Tests
                     var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
                     Assert.Equal(new[] { "displayname", "id", "price" }, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
                 }
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
         }
 
         /// <summary>In FColumnProperties two columns are hidden, the second of the hidden list is shown again and moved up: it goes before the first column in the report.</summary>
         [Fact]
         public void ShownColumnMovedUpInColumnPropertiesMovesInReport()
         {
-            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
-            string file = Paths.ResolveReportFile(fileName);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
-            try
+            WithReport(PricesReport, fileName =>
             {
                 using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
                 {
@@ -253,11 +233,7 @@ namespace UI.Tests
                     var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
                     Assert.Equal(new[] { "displayname", "id" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name));
                 }
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
         }
 
         /// <summary>«Показать характеристику» in the report preview's menu on the row of a characteristic opens fGoodAttributeAdd for it.</summary>
@@ -269,11 +245,7 @@ namespace UI.Tests
             var small = new GoodAttribute_v3 { GoodID = shoes.ID, Value = "42" };
             var large = new GoodAttribute_v3 { GoodID = shoes.ID, Value = "44" };
             Assert.True(small.Add() && large.Add());
-            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
-            string file = Paths.ResolveReportFile(fileName);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "{ \"Name\": \"Размеры\", \"Template\": [ { \"QueryName\": \"Размеры\", \"Postgres\": \"SELECT goodid AS \\\"GoodID\\\", id AS \\\"AttributeID\\\", value FROM goodsattributes ORDER BY value\" } ] }");
-            try
+            WithReport("{ \"Name\": \"Размеры\", \"Template\": [ { \"QueryName\": \"Размеры\", \"Postgres\": \"SELECT goodid AS \\\"GoodID\\\", id AS \\\"AttributeID\\\", value FROM goodsattributes ORDER BY value\" } ] }", fileName =>
             {
                 string opened = null;
                 using (var dialogs = new Dialogs().On("fGoodAttributeAdd", attribute =>
@@ -294,11 +266,7 @@ namespace UI.Tests
                     Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
                     Assert.Equal("44", opened);
                 }
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
         }
 
         /// <summary>A text filter of the report preview takes a name with an apostrophe as it is typed: the report shows that good.</summary>
@@ -307,11 +275,7 @@ namespace UI.Tests
         {
             Assert.True(new Good_v3 { DisplayName = "Кофе O'Brien", PrintName = "Кофе O'Brien", PriceOut = 300 }.Add());
             Assert.True(new Good_v3 { DisplayName = "Чай", PrintName = "Чай", PriceOut = 100 }.Add());
-            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
-            string file = Paths.ResolveReportFile(fileName);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "{ \"Name\": \"Товары\", \"Template\": [ { \"QueryName\": \"Товары\", \"Filters\": [ { \"Name\": \"Good\", \"Caption\": \"Товар содержит\", \"Type\": 0, \"Value\": \"AND g.displayname ILIKE '%@Good%'\" } ], \"Postgres\": \"SELECT g.displayname FROM goods g WHERE TRUE @Good\" } ] }");
-            try
+            WithReport("{ \"Name\": \"Товары\", \"Template\": [ { \"QueryName\": \"Товары\", \"Filters\": [ { \"Name\": \"Good\", \"Caption\": \"Товар содержит\", \"Type\": 0, \"Value\": \"AND g.displayname ILIKE '%@Good%'\" } ], \"Postgres\": \"SELECT g.displayname FROM goods g WHERE TRUE @Good\" } ] }", fileName =>
             {
                 using (var dialogs = new Dialogs())
                 using (var preview = new FReportPreview_v2(fileName, null))
@@ -325,22 +289,14 @@ namespace UI.Tests
                     var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
                     Assert.Equal(new[] { "Кофе O'Brien" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["displayname"].Value));
                 }
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            });
         }
 
         /// <summary>After «Применить» is pressed twice, a right-click on a row of the report opens its menu once.</summary>
         [Fact]
         public void RowMenuOpensOnceAfterSecondApply()
         {
-            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
-            string file = Paths.ResolveReportFile(fileName);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }");
-            try
+            WithReport(PricesReport, fileName =>
             {
                 using (var preview = new FReportPreview_v2(fileName, null))
                 {
@@ -357,6 +313,22 @@ namespace UI.Tests
 
                     Assert.Equal(1, opened);
                 }
+            });
+        }
+
+        /// <summary>A report of one row with the columns id, displayname and price.</summary>
+        private const string PricesReport = "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }";
+
+        /// <summary>Writes a report template into the reports folder under a new name, runs the test with that name, then deletes it.</summary>
+        private static void WithReport(string template, Action<string> run)
+        {
+            string fileName = "uitest_" + Guid.NewGuid().ToString("N") + ".json";
+            string file = Paths.ResolveReportFile(fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, template);
+            try
+            {
+                run(fileName);
             }
             finally
             {
