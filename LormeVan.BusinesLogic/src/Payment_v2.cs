@@ -355,11 +355,11 @@ namespace LormeVan.BusinesLogic
                 string query = string.Empty;
                 if(CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 {
-                    query = "SELECT SUM(sum) AS sum FROM prepayments WHERE partnerid = :PartnerID";
+                    query = "SELECT SUM(sum) AS sum FROM prepayments WHERE partnerid = :PartnerID AND (:ObjectID = 0 OR objectid = :ObjectID)";
                 }
                 else
                 {
-                    query = "SELECT SUM([Sum]) AS [Sum] FROM [Prepayments] WHERE [PartnerID] = @PartnerID";
+                    query = "SELECT SUM([Sum]) AS [Sum] FROM [Prepayments] WHERE [PartnerID] = @PartnerID AND (@ObjectID = 0 OR [ObjectID] = @ObjectID)";
                 }
                 using (QueryProvider q = new QueryProvider())
                 {
@@ -368,8 +368,7 @@ namespace LormeVan.BusinesLogic
                         QueryProviderExtensions.AddParameter(c, "PartnerID", (object)partnerId, true);
                         QueryProviderExtensions.AddParameter(c, "ObjectID", (object)objectId, true);
                         // SUM over no rows gives a database NULL whose text does not parse, so the
-                        // sum stays 0; the ObjectID parameter is bound but the query never filters
-                        // by object, so the total covers all objects of the partner.
+                        // sum stays 0; an ObjectID of 0 sums all objects of the partner.
                         decimal.TryParse(c.ExecuteScalar().ToString(), out sum);
                         return true;
                     }

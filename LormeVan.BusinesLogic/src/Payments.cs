@@ -9,7 +9,8 @@ namespace LormeVan.BusinesLogic
     /// Static data access for payment rows of trade documents. Every method builds its SQL for
     /// either PostgreSQL or SQL Server, based on CurrentSettings_v2.DatabaseType. Failures are
     /// logged with the Information status and no message shown to the user. The caller then gets a
-    /// neutral result instead of an exception.
+    /// neutral result instead of an exception, except from UpdatePayment and DeletePayment, which
+    /// rethrow it.
     /// </summary>
     public class Payments
     {
@@ -423,13 +424,14 @@ namespace LormeVan.BusinesLogic
                     cmd.AddParameter("Note", Note);
                     cmd.AddParameter("MachineName", MachineName);
                     // An id that matches no row changes nothing and raises no error. Errors are
-                    // only logged, so the caller cannot tell whether the update happened.
+                    // logged and rethrown to the caller.
                     cmd.ExecuteNonQuery();
                 }
             }
             catch (Exception err)
             {
                 AppLogs.MessageLog(err, "Method [Payments.UpdatePayment]", ELogStatus.Information, activeMessage: false);
+                throw;
             }
         }
 
@@ -500,6 +502,7 @@ namespace LormeVan.BusinesLogic
             catch (Exception err)
             {
                 AppLogs.MessageLog(err, "Method [Payments.DeletePayment]", ELogStatus.Information, activeMessage: false);
+                throw;
             }
         }
     }

@@ -126,29 +126,31 @@ namespace LormeVan.BusinesLogic
 
         /// <summary>
         /// Saves one by one every row whose state is Added, Modified or Deleted; Unchanged and
-        /// Detached rows are skipped.
+        /// Detached rows are skipped. Returns false when any of them was not saved.
         /// </summary>
-        public void ChangeTypes(DataTable dtTypes)
+        public bool ChangeTypes(DataTable dtTypes)
         {
+            bool saved = true;
             foreach (DataRow item in dtTypes.Rows)
                 switch (item.RowState)
                 {
                     case DataRowState.Added:
                         // The new id from the insert is not written back into the row, so the
                         // table must be reloaded before that row is edited or deleted again.
-                        InsertTypeBase(item["Name"].ToString());
+                        saved &= InsertTypeBase(item["Name"].ToString());
                         break;
 
                     case DataRowState.Modified:
-                        UpdateTypeBase(Convert.ToInt32(item["ID"]), item["Name"].ToString());
+                        saved &= UpdateTypeBase(Convert.ToInt32(item["ID"]), item["Name"].ToString());
                         break;
 
                     case DataRowState.Deleted:
                         // A deleted row throws on its current values, so the key has to be read
                         // from the Original version.
-                        DeleteTypeBase(Convert.ToInt32(item["ID", DataRowVersion.Original]));
+                        saved &= DeleteTypeBase(Convert.ToInt32(item["ID", DataRowVersion.Original]));
                         break;
                 }
+            return saved;
         }
 
         private bool InsertTypeBase(string name)
