@@ -106,16 +106,16 @@ namespace LormeVan.BusinesLogic
          if (item.Good.Property.GoodSubType == EGoodSubType.DraftBeer || item.Good.Property.GoodSubType == EGoodSubType.DraftNonAlcohol)
          {
             // For draft goods the match found above is replaced by the line that already carries
-            // this exact mark; item.Mark must not be null here.
+            // this exact mark; a scan without a mark matches no line.
             findedItem_1 = ((IEnumerable<Operation>)bsOperation.List).OfType<Operation>().
-                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark.Value)));
+                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark?.Value)));
             if (findedItem_1 == null)
                return null;
          }
          else if (item.Good.Property.GoodSubType == EGoodSubType.Alсohol && item.Good.TypeID == (int)EGoodType.GoodBase)
          {
             findedItem_1 = ((IEnumerable<Operation>)bsOperation.List).OfType<Operation>().
-                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark.Value)));
+                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark?.Value)));
             if (findedItem_1 == null)
                return null;
          }
@@ -189,14 +189,14 @@ namespace LormeVan.BusinesLogic
          if (item.Good.Property.GoodSubType == EGoodSubType.DraftBeer || item.Good.Property.GoodSubType == EGoodSubType.DraftNonAlcohol)
          {
             findedItem_1 = ((IEnumerable<Operation>)bsOperation.List).OfType<Operation>().
-                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark.Value)));
+                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark?.Value)));
             if (findedItem_1 == null)
                return;
          }
          else if (item.Good.Property.GoodSubType == EGoodSubType.Alсohol && item.Good.TypeID == (int)EGoodType.GoodBase)
          {
             findedItem_1 = ((IEnumerable<Operation>)bsOperation.List).OfType<Operation>().
-                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark.Value)));
+                FirstOrDefault(f => f.Good.ID == item.Good.ID && f.Marks != null && f.Marks.Any(m => m.Value.Equals(item.Mark?.Value)));
             if (findedItem_1 == null)
                return;
          }

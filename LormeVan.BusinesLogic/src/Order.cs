@@ -549,6 +549,7 @@ namespace LormeVan.BusinesLogic
                 // Keeps the in-memory position in step with the row just written. The note is
                 // appended to the display and print names.
                 op.Quantity = orderDetail.Quantity;
+                op.PriceOut = orderDetail.Price;
                 op.DisplayName = string.IsNullOrWhiteSpace(orderDetail.Note)
                     ? op.Good.DisplayName
                     : op.Good.DisplayName + " (" + orderDetail.Note + ")";
@@ -645,7 +646,12 @@ namespace LormeVan.BusinesLogic
                 // slice after it is added as a new row. The ID is reset to 0 once it has been
                 // used.
                 var oldOrderDetailsID = currentOp.ID;
-                foreach (var rate in rates)
+                // The time billed up to. Each matched tariff moves it to the tariff's end, so the
+                // next tariff is matched against the time the game has reached.
+                var localTime = FromDateTime;
+                // The list runs twice, so a game that passes midnight reaches the tariffs that
+                // start earlier in the day.
+                foreach (var rate in rates.Concat(rates))
                 {
                     // Stops once all played minutes have been given to slices.
                     if (quantity <= 0)
@@ -657,10 +663,16 @@ namespace LormeVan.BusinesLogic
                     // after this line.
                     if (timeEnd < timeStart)
                         timeEnd = timeEnd.Add(new TimeSpan(24, 0, 0));
-                    var localTime = FromDateTime;
-                    // After the shift above, timeStart <= timeEnd always holds, so only this
-                    // branch runs. The tariff matches when the game start falls inside [start,
-                    // end) on the date of the start.
+                    // Before such a tariff's end after midnight, the tariff began the day before:
+                    // at 01:00, 22:00-26:00 becomes -02:00-02:00.
+                    if (localTime.TimeOfDay < timeEnd.Subtract(new TimeSpan(24, 0, 0)))
+                    {
+                        timeStart = timeStart.Subtract(new TimeSpan(24, 0, 0));
+                        timeEnd = timeEnd.Subtract(new TimeSpan(24, 0, 0));
+                    }
+                    // After the shifts above, timeStart <= timeEnd always holds, so only this
+                    // branch runs. The tariff matches when the time billed up to falls inside
+                    // [start, end) on its date.
                     if (timeStart <= timeEnd)
                     {
                         var start = localTime.Date + timeStart;
@@ -675,14 +687,15 @@ namespace LormeVan.BusinesLogic
                         if (!(localTime >= start || localTime < end))
                             continue;
                     }
-                    // Minutes from the game start to the end of this tariff. For example, a start
-                    // at 21:30 against a tariff ending at 23:00 gives 90.
-                    var tempQuantity = Convert.ToInt64(timeEnd.Subtract(FromDateTime.TimeOfDay).TotalMinutes);
+                    // Minutes from the time billed up to the end of this tariff. For example, a
+                    // start at 21:30 against a tariff ending at 23:00 gives 90.
+                    var tempQuantity = Convert.ToInt64(timeEnd.Subtract(localTime.TimeOfDay).TotalMinutes);
                     // The slice is the smaller of the minutes left and the minutes to the tariff
                     // end. Quantity then drops by the full tariff span, so it can go negative, and
                     // that ends the loop.
                     var beta = quantity - tempQuantity <= 0 ? quantity : tempQuantity;
                     quantity = quantity - tempQuantity;
+                    localTime = localTime.Date + timeEnd;
                     if (oldOrderDetailsID > 0)
                     {
                         if (!UpdateOrderDetail(oldOrderDetailsID, beta, oldStatus, currentOp, rate))

@@ -1,4 +1,10 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using Xunit;
 
@@ -70,6 +76,73 @@ namespace StandIns.Tests
 
             Assert.True(found);
             Assert.Equal("Орлов", customer.LastName);
+        }
+
+        [Fact]
+        public void MaxbonusCashSaleWithChangeAccruesOnTheSum()
+        {
+            server.Put("/maxbonus/keys/mb-change", "{\"name\":\"Магазин\",\"accrualPercent\":10}");
+            server.Put("/maxbonus/keys/mb-change/customers/9161110062", "{\"card_code\":\"770062\",\"first_name\":\"Олег\",\"last_name\":\"Смирнов\",\"bonus\":500}");
+            CurrentSettings_v2.HostMaxbonus = server.BaseUrl + "/maxbonus";
+            CurrentSettings_v2.BonusesService = (int)EBonusesService.Maxbonus;
+            CurrentSettings_v2.BonusesServiceAPIKey = "mb-change";
+            var opData = new OperationData
+            {
+                Partner = new Partner_v3 { ID = 7, UniqueCode = "770062" },
+                Object = new Object_v3 { ID = 1 },
+                operations = new BindingSource { DataSource = new List<Operation> { new Operation { Good = new Good_v3 { Code = "1001" }, Quantity = 1, PriceOut = 750m } } }
+            };
+            opData.Total(750m);
+
+            Assert.True(Bonuses.Get(opData).GetPartner("770062", out ClientCommon client).IsResult);
+            // 1000 handed over in cash for 750, 250 given back.
+            opData.Payments.Add(new Payment_v2 { PayType = (int)ECodeTypePay.Cash, SumDefault = 1000m });
+            opData.Rest(250m);
+            Assert.True(new LormeVan.BusinesLogic.API.Maxbonus(opData).ChangeBonuses());
+
+            // 500 + 10% of the 750 paid.
+            Assert.Equal(575m, Number(server.Get("/maxbonus/keys/mb-change/customers/9161110062"), "total_bonus"));
+        }
+
+        [Fact]
+        public void MaxbonusQrRefusedInTheAnswerBodyIsReportedAsError()
+        {
+            // The service answers 200 with its own error status and no customer.
+            var listener = new HttpListener();
+            int port = FreePort();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            CurrentSettings_v2.HostMaxbonus = $"http://127.0.0.1:{port}";
+            CurrentSettings_v2.BonusesService = (int)EBonusesService.Maxbonus;
+            Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                byte[] body = Encoding.UTF8.GetBytes("{\"statusCode\":423,\"message\":\"Карта не действительна\"}");
+                context.Response.ContentType = "application/json";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+
+            try
+            {
+                var found = Bonuses.Get(new OperationData()).GetPartner("770099", out ClientCommon client);
+
+                Assert.False(found.IsResult);
+                Assert.Equal(EStatusCode.Error, found.StatusCode);
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
+
+        private static int FreePort()
+        {
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
+            tcp.Stop();
+            return port;
         }
 
         [Fact]

@@ -399,9 +399,8 @@ namespace LormeVan.BusinesLogic.API
                     switch ((ECodeTypePay)item.PayType)
                     {
                         case ECodeTypePay.Cash:
-                            // Unlike SendCheck, change is not subtracted here, so the cash amount
-                            // is the amount handed over.
-                            c.PaymentDetails.Add(new LormeVan.BusinesLogic.API.MB.PaymentDetail { Code = "CASH", Value = item.SumDefault });
+                            // As in SendCheck, change is taken off the cash amount.
+                            c.PaymentDetails.Add(new LormeVan.BusinesLogic.API.MB.PaymentDetail { Code = "CASH", Value = item.SumDefault - opData.RestSum });
                             break;
                         case ECodeTypePay.CreditCard:
                             c.PaymentDetails.Add(new LormeVan.BusinesLogic.API.MB.PaymentDetail { Code = "CARD", Value = item.SumDefault });
@@ -496,7 +495,8 @@ namespace LormeVan.BusinesLogic.API
                     return false;
                 case 200:
                     BaseWithCustomer baseWithHistory = JsonConvert.DeserializeObject<BaseWithCustomer>(response.Content);
-                    customer = baseWithHistory.Data;
+                    // An answer with an error status carries no data.
+                    customer = baseWithHistory.Data ?? new Customer();
                     // The status and message are copied from the wrapper so that callers such as
                     // GetPartner can read them from the customer.
                     customer.StatusCode = baseWithHistory.StatusCode;

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Database.Tests;
+using LormeVan.BusinesLogic;
+using LormeVan.Database;
+using Xunit;
+
+namespace BusinesLogic.Tests
+{
+    public class OrderTests
+    {
+        /// <summary>
+        /// Ends the game at table 3 that started at from, billed by the given tariffs of the table. Returns the prices
+        /// of the order's stored lines and the order's lines in memory.
+        /// </summary>
+        private static (List<decimal> Stored, List<Operation> Lines) EndGame(DateTime from, params Rate[] rates)
+        {
+            int frontMode = CurrentSettings_v2.FrontMode;
+            bool rateMode = CurrentSettings_v2.AtGameRateMode;
+            CurrentSettings_v2.FrontMode = (int)EFrontMode.AtGame;
+            CurrentSettings_v2.AtGameRateMode = true;
+            try
+            {
+                using (var db = new TestDatabase())
+                {
+                    Assert.True(db.Created);
+                    DatabaseManager.Init(db.Model);
+                    foreach (var rate in rates)
+                        Assert.True(rate.Add());
+                    Assert.True(Rate.GetAll());
+                    var order = new Order
+                    {
+                        Object = new Object_v3 { ID = 1 },
+                        Table = new Table { ID = 3 },
+                        Partner = new Partner_v3 { ID = 1 },
+                        User = new User_v3 { ID = 1 },
+                        FromDateTime = from,
+                        Status = (int)EOrderStatus.UsedPlay
+                    };
+                    Assert.True(order.AddOrder());
+                    var game = new Good_v3 { ID = 1, TypeID = (int)EGoodType.Rate, Property = new GoodProperty_v3() };
+                    Assert.True(Order.AddUpdatePosition(order, new Operation { Good = game, Quantity = 1, PriceOut = 50m }));
+
+                    Assert.True(order.UpdateStatusOrder((int)EOrderStatus.Used));
+
+                    var stored = new List<decimal>();
+                    using (var q = new QueryProvider())
+                    using (var command = q.CreateCommand("SELECT price FROM ordersdetails WHERE orderid = :OrderID ORDER BY id", CommandType.Text))
+                    {
+                        QueryProviderExtensions.AddParameter(command, "OrderID", (object)order.ID, true);
+                        using (var reader = command.ExecuteReader())
+                            while (reader.Read())
+                                stored.Add(reader.GetDecimal(0));
+                    }
+                    return (stored, order.Positions);
+                }
+            }
+            finally
+            {
+                CurrentSettings_v2.FrontMode = frontMode;
+                CurrentSettings_v2.AtGameRateMode = rateMode;
+            }
+        }
+
+        private static TimeSpan Minutes(DateTime time) => new TimeSpan(time.Hour, time.Minute, 0);
+
+        [Fact]
+        public void GameStartedAfterMidnightIsBilledByTheNightTariff()
+        {
+            // The game started at 01:00, inside the night tariff 22:00-02:00.
+            DateTime from = DateTime.Today.AddHours(1);
+            if (from > DateTime.Now.AddMinutes(-5))
+                from = from.AddDays(-1);
+
+            var game = EndGame(from, new Rate { Name = "Ночь", TableID = 3, TimeStart = new TimeSpan(22, 0, 0), TimeEnd = new TimeSpan(2, 0, 0), Price = 80m });
+
+            Assert.Equal(80m, game.Stored[0]);
+        }
+
+        [Fact]
+        public void GameRunningIntoTheNextTariffIsBilledByBoth()
+        {
+            // An hour and a half of play: the day tariff ends an hour after the start and the evening tariff follows.
+            DateTime from = DateTime.Now.AddMinutes(-90);
+            DateTime change = from.AddHours(1);
+
+            var game = EndGame(from,
+                new Rate { Name = "День", TableID = 3, TimeStart = Minutes(change.AddHours(-3)), TimeEnd = Minutes(change), Price = 80m },
+                new Rate { Name = "Вечер", TableID = 3, TimeStart = Minutes(change), TimeEnd = Minutes(change.AddHours(3)), Price = 120m });
+
+            Assert.Equal(new[] { 80m, 120m }, game.Stored);
+            // The lines in memory carry the prices that were stored.
+            Assert.Equal(game.Stored, game.Lines.Select(l => l.PriceOut));
+        }
+
+        [Fact]
+        public void AlcoholScannedWithoutMarkIsNotMergedIntoMarkedLine()
+        {
+            int grouping = CurrentSettings_v2.RowGroupByDisplay;
+            CurrentSettings_v2.RowGroupByDisplay = 1;
+            try
+            {
+                var wine = new Good_v3 { ID = 5, Barcode = "4600000000017", Property = new GoodProperty_v3 { GoodType = ((int)EGoodSubType.Alсohol).ToString() } };
+                var marked = new Operation { Good = wine, Quantity = 1, PriceOut = 700m, Marks = new List<ItemMark> { new ItemMark { GoodID = 5, Value = "22N00001ABCD0000000000000000000000000000000000000000000000000000000" } } };
+                var receipt = new BindingSource { DataSource = new List<Operation> { marked } };
+
+                Assert.Null(MethodsOperations.FindGroupedOperation(receipt, new Item(wine)));
+            }
+            finally
+            {
+                CurrentSettings_v2.RowGroupByDisplay = grouping;
+            }
+        }
+    }
+}
