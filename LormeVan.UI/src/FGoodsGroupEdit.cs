@@ -478,10 +478,9 @@ namespace LormeVan.UI
             {
                 if (IsPhoto)
                 {
-                    this.kbOpenImage.Enabled = false;
-
                     if (videoDevice != null && vspGroup.VideoSource == null)
                     {
+                        this.kbOpenImage.Enabled = false;
                         this.lblCamera.Visible = true;
                         this.cbVideoDevice.Visible = true;
                         this.vspGroup.Visible = true;

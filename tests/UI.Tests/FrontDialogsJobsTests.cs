@@ -236,6 +236,34 @@ namespace UI.Tests
             });
         }
 
+        /// <summary>A column hidden in FColumnProperties, then «Закрыть»: the report built again still shows it.</summary>
+        [Fact]
+        public void ColumnHiddenThenClosedInColumnPropertiesStaysShown()
+        {
+            WithReport(PricesReport, fileName =>
+            {
+                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
+                {
+                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                    Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact("displayname")), MouseButtons.Left);
+                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnRight").PerformClick();
+                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbClose"));
+                }))
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
+                    Assert.Equal(new[] { "id", "displayname", "price" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+                }
+            });
+        }
+
         /// <summary>«Показать характеристику» in the report preview's menu on the row of a characteristic opens fGoodAttributeAdd for it.</summary>
         [Fact]
         public void OpenAttributeShowsRowCharacteristic()

@@ -15,9 +15,9 @@ namespace LormeVan.UI.DialogForms
         public FColumnProperties(FormReportPreview FormReportPreview)
         {
             this.FormReportPreview = FormReportPreview;
-            // listDict is the preview's own list, so Checked, DisplayIndex and IsSumColumn changes
-            // land on the preview's items as soon as they are made, before OK or Close.
-            listDict = FormReportPreview.GridHeaderMenu;
+            // listDict holds copies of the preview's items, so Checked, DisplayIndex and IsSumColumn
+            // changes reach the preview only through OK, and Close drops them.
+            listDict = FormReportPreview.GridHeaderMenu.Select(x => new DictMenu { Name = x.Name, Checked = x.Checked, DisplayIndex = x.DisplayIndex, Width = x.Width, BackColor = x.BackColor, FontColor = x.FontColor, IsSumColumn = x.IsSumColumn }).ToList();
 
             InitializeComponent();
 
