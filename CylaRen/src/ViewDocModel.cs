@@ -689,6 +689,7 @@ namespace CylaRen
             priceObj.Price = this.PriceOut;
             priceObj.PriceGroupID = 2;
             priceObj.GoodID = this.Good.ID;
+            Price_v3.ChangePrice(priceObj.GoodID, priceObj.Price, priceObj.PriceGroupID);
         }
 
         public void GetPriceRatio()

@@ -695,13 +695,15 @@ namespace CylaRen
 
             string curStatus = rep.CurrentStatus.ToString();
 
-            // Polls every 10 seconds with no upper limit until the status is COMPLETED. The wait
-            // ends early only when the response cannot be parsed.
+            // Polls every 10 seconds with no upper limit while the status is PREPARATION. The wait
+            // ends early when the response cannot be parsed or the query has failed, been
+            // cancelled or archived.
             while (true)
             {
                 var resultJson = Newtonsoft.Json.JsonConvert.DeserializeObject<dynamic>(methods.GetStatusQueryViolation(rep.Id, violation.productGroupCode));
 
                 if (resultJson == null) return false;
+                if (resultJson.currentStatus != Status.PREPARATION && resultJson.currentStatus != Status.COMPLETED) return false;
 
                 // Проверяем статус 
                 if (resultJson.currentStatus == Status.COMPLETED)

@@ -211,9 +211,9 @@ namespace TelteVia
             if (mh.IsAdditionalDiscount)
             {
                 // Here the discount depends on the item's expiration date and replaces the day
-                // discount for later scans too. This path reads item.Attribute.ExpirationDate, so
-                // it expects an attribute on the item.
-                this.telraTixDiscount = mh.GetGoodDiscount(item.Attribute.ExpirationDate);
+                // discount for later scans too. An item without an attribute has no date and gets
+                // no discount.
+                this.telraTixDiscount = mh.GetGoodDiscount(item.Attribute?.ExpirationDate ?? default);
                     this.lblDescriptionTitle.Text =
                     string.Format("Скидка дня зависит от даты выкладки товара. Скидка на выбранный товар: {0:0}%",
                         telraTixDiscount);

@@ -58,5 +58,37 @@ namespace CylaRen.Tests
                 main.Close();
             }
         }
+
+        /// <summary>A rejected-receipts report whose query fails at the marking service ends the wait at the first answer.</summary>
+        [Fact]
+        public void RejectedReceiptsReport_WhoseQueryFails_EndsTheWait()
+        {
+            // The service takes the query and then reports it failed (past that it stops answering,
+            // so that an endless wait ends).
+            int polls = 0;
+            string tasks = urlEdo.urlTasks;
+            using (EdoJobsTests.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t1\",\"currentStatus\":\"PREPARATION\"}")
+                : ++polls > 1 ? (500, "{}") : (200, "{\"id\":\"t1\",\"currentStatus\":\"FAILED\"}"), out string service))
+            using (var dialogs = new Dialogs())
+            using (var main = new LormeVan.FMain_v2())
+            {
+                // The certificate the user picks to sign in, then the report's period as offered.
+                dialogs.On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "Выбрать" || b.Text == "Запросить")));
+                main.Show();
+                var workplace = Assert.IsType<fChestnyZnak>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiChestnyZnak"));
+                urlEdo.urlTasks = service + "/tasks";
+                try
+                {
+                    Dialogs.Invoke(workplace, "kcmiRejectReceipts_Click", workplace, EventArgs.Empty);
+                }
+                finally
+                {
+                    urlEdo.urlTasks = tasks;
+                }
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Equal(1, polls);
+                main.Close();
+            }
+        }
     }
 }

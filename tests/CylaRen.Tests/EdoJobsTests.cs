@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using CylaRen.Methods;
@@ -49,6 +51,34 @@ namespace CylaRen.Tests
                 "</ТаблСчФакт>" +
                 "<Подписант Должн=\"Директор\" ТипПодпис=\"1\" СпосПодтПолном=\"1\"><ФИО Фамилия=\"Петров\" Имя=\"Пётр\" /></Подписант>" +
                 "</Документ></Файл>";
+        }
+
+        /// <summary>A server on a free 127.0.0.1 port that answers every request with the status and JSON the function gives.</summary>
+        internal static HttpListener Listen(Func<HttpListenerRequest, (int status, string json)> answer, out string url)
+        {
+            var socket = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            socket.Start();
+            url = "http://127.0.0.1:" + ((IPEndPoint)socket.LocalEndpoint).Port;
+            socket.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); }
+                    catch (Exception) { return; }
+                    var (status, json) = answer(context.Request);
+                    byte[] body = Encoding.UTF8.GetBytes(json);
+                    context.Response.StatusCode = status;
+                    context.Response.ContentType = "application/json";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+            return listener;
         }
 
         /// <summary>
@@ -96,6 +126,32 @@ namespace CylaRen.Tests
             Assert.False(string.IsNullOrEmpty(newGood));
             Assert.NotEqual(known.ID.ToString(), newGood);
             Assert.Equal("2", fixture.Scalar("SELECT COUNT(*) FROM operations WHERE opertype = 1 AND goodid IN (@k, @n)", ("k", known.ID), ("n", int.Parse(newGood))));
+        }
+
+        /// <summary>The sale price typed for a new good of an incoming UPD becomes the good's retail price.</summary>
+        [Fact]
+        public void IncomingUpd_NewGoodKeepsTheTypedSalePrice()
+        {
+            var xmlDoc = new XmlDocument();
+            xmlDoc.LoadXml(Upd("80", ("Сидр вишнёвый", "4600000000154", 2, 70)));
+            Form purchase = null;
+            CommonUI.pageHandler = f => purchase = f;
+            using (var dialogs = new Dialogs())
+            using (var main = new Form())
+            using (var open = new fOpenDoc(xmlDoc, 0, "UTD", 0, "80", "80", main, string.Empty, new EdoSetings { Group = 1, GroupNoMark = 1 }))
+            {
+                Assert.True(open.SerializeDoc());
+                open.Show();
+                Dialogs.Invoke(open, "kcmiEANtoEAN_Click", open, EventArgs.Empty);
+                Dialogs.Type(Dialogs.Field<DataGridView>(open, "dgvGoods").Rows[0].Cells["colPriceOut"], "120");
+                Dialogs.Invoke(open, "btnApprove_Click", open, EventArgs.Empty);
+                Assert.True(open.DialogResult == DialogResult.OK, string.Join("\n", dialogs.Messages));
+            }
+            CommonUI.pageHandler = null;
+            purchase?.Dispose();
+
+            string good = fixture.Scalar("SELECT id FROM goods WHERE barcode = @b", ("b", "4600000000154"));
+            Assert.Equal("120", fixture.Scalar("SELECT price FROM goodsprices WHERE goodid = @g AND pricegroupid = 2", ("g", int.Parse(good))));
         }
 
         /// <summary>An opened incoming UPD shows its date and VAT in the header after their captions.</summary>
@@ -312,6 +368,17 @@ namespace CylaRen.Tests
         }
 
         /// <summary>
+        /// Points the Bidmart document requests (not the sign-in) at another address; returns the one before. Kept out of
+        /// the tests, so that the operator's addresses are first read after the tests set them.
+        /// </summary>
+        private static string BidmartDocumentsAt(string url)
+        {
+            string before = CylaRen.Models.ModelsBidmartBy.urlEdo.url;
+            CylaRen.Models.ModelsBidmartBy.urlEdo.url = url;
+            return before;
+        }
+
+        /// <summary>
         /// The response draft of a Bidmart waybill, asked for while the operator does not know the program's session,
         /// is loaded once the program has signed in again, with no error shown.
         /// </summary>
@@ -328,6 +395,35 @@ namespace CylaRen.Tests
             {
                 Assert.True(methods.GetJsonDocDraftINWaybill("EWAYBILL", id), string.Join("\n", dialogs.Messages));
                 Assert.Empty(dialogs.Messages);
+            }
+        }
+
+        /// <summary>A Bidmart draft the operator still refuses after a new sign-in ends with the operator's error.</summary>
+        [Fact]
+        public void BidmartDraft_RefusedAfterSigningInAgain_EndsWithAnError()
+        {
+            CurrentSettings_v2.HostEdoBidmart = fixture.BaseUrl + "/bidmart";
+            CurrentSettings_v2.EDOLogin = "buyer-" + Guid.NewGuid().ToString("N");
+            CurrentSettings_v2.EDOPassword = "secret";
+            int id = BidmartWaybill(CurrentSettings_v2.EDOLogin);
+            var methods = new BidmartByMethods();
+            // Signing in stays at the operator; the drafts are asked for where every session is refused
+            // (past ten requests the refusals stop, so that endless retries end).
+            int asked = 0;
+            using (Listen(r => ++asked > 10 ? (404, "{}") : (401, "{\"message\":\"Unauthorized\"}"), out string refusing))
+            using (var dialogs = new Dialogs())
+            {
+                string operatorUrl = BidmartDocumentsAt(refusing);
+                try
+                {
+                    Assert.False(methods.GetJsonDocDraftINWaybill("EWAYBILL", id));
+                }
+                finally
+                {
+                    BidmartDocumentsAt(operatorUrl);
+                }
+                Assert.Equal(2, asked);
+                Assert.Single(dialogs.Messages);
             }
         }
 

@@ -102,6 +102,40 @@ namespace Modules.Tests
             }
         }
 
+        /// <summary>With the discount by display date, a good without a modification is shown with its price.</summary>
+        [Fact]
+        public void SecondHandShopWithDiscountByDateShowsAGoodWithoutModification()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Шарф", "4600000000086", 100m);
+            CurrentSettings_v2.GeneralMethodOfWork = 1;
+            Configuration_v2.AddUpdate("TelraTixStart", "True", CurrentSettings_v2.ActiveUser.ID);
+            TelraTix.TelraTixDiscount = DateTime.Now.ToShortDateString();
+            TelraTix.TelraTixMethodDiscount = "{\"IsAdditionalDiscount\": true}";
+
+            try
+            {
+                using (var checker = new FPriceChecker())
+                {
+                    checker.Show();
+                    Application.DoEvents();
+                    var search = Dialogs.Field<TextBox>(checker, "tbSearch");
+                    search.Text = good.Barcode;
+                    Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
+
+                    Assert.Equal("Шарф", Dialogs.Field<Label>(checker, "lblPrintName").Text);
+                    // No display date, so no discount by date.
+                    Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
+                    checker.Close();
+                }
+            }
+            finally
+            {
+                CurrentSettings_v2.GeneralMethodOfWork = 0;
+                TelraTix.TelraTixDiscount = null;
+                TelraTix.TelraTixMethodDiscount = null;
+            }
+        }
+
         [Fact]
         public void SecondHandShopWithStoppedDiscountsShowsTheRegularPrice()
         {

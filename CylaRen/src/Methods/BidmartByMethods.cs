@@ -237,7 +237,7 @@ namespace CylaRen.Methods
         }
 
         //Получение Документов
-        public void GetDocumentList(string typeDoc = "")
+        public void GetDocumentList(string typeDoc = "", int count = 0)
         {
             try
             {
@@ -256,9 +256,9 @@ namespace CylaRen.Methods
                 request.AddParameter("application/json", json, ParameterType.RequestBody);
                 IRestResponse response = client.Post(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
                 {
-                    GetDocumentList(typeDoc);
+                    GetDocumentList(typeDoc, 1);
                     return;
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -275,7 +275,7 @@ namespace CylaRen.Methods
         }
 
         //Получение 1 Документа
-        public void GetOneDocument(string typeDoc, int idDoc)
+        public void GetOneDocument(string typeDoc, int idDoc, int count = 0)
         {
             try
             {
@@ -287,9 +287,9 @@ namespace CylaRen.Methods
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
                 {
-                    GetOneDocument(typeDoc, idDoc);
+                    GetOneDocument(typeDoc, idDoc, 1);
                     return;
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -310,7 +310,7 @@ namespace CylaRen.Methods
         #region  ДОКУМЕНТЫ: черновики и XML
 
         //Получение одного документа в выбранном формате
-        public void GetJsonDocDraft(string typeDoc, int idDoc, bool isDraft)
+        public void GetJsonDocDraft(string typeDoc, int idDoc, bool isDraft, int count = 0)
         {
             try
             {
@@ -330,9 +330,9 @@ namespace CylaRen.Methods
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
                 {
-                    GetJsonDocDraft(typeDoc, idDoc, isDraft);
+                    GetJsonDocDraft(typeDoc, idDoc, isDraft, 1);
                     return;
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -350,7 +350,7 @@ namespace CylaRen.Methods
         }
 
         //Получение одного документа в выбранном формате
-        public bool GetJsonDocDraftINWaybill(string typeDoc, int idDoc)
+        public bool GetJsonDocDraftINWaybill(string typeDoc, int idDoc, int count = 0)
         {
             try
             {
@@ -363,9 +363,9 @@ namespace CylaRen.Methods
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
                 string content = response.Content;
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
                 {
-                    return GetJsonDocDraftINWaybill(typeDoc, idDoc);
+                    return GetJsonDocDraftINWaybill(typeDoc, idDoc, 1);
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     return FailApi("GetJsonDocDraftINWaybill", response, showToUser: true);
@@ -432,7 +432,7 @@ namespace CylaRen.Methods
             }
         }
 
-        private void GetXMLByteOutDoc(string typeDoc, int idDoc)
+        private void GetXMLByteOutDoc(string typeDoc, int idDoc, int count = 0)
         {
             var client = new RestClient(urlEdo.urlGetXMLDraft(typeDoc));
             var request = new RestRequest();
@@ -443,9 +443,9 @@ namespace CylaRen.Methods
             request.AddParameter("application/json", json, ParameterType.RequestBody);
             IRestResponse response = client.Post(request);
             string content = response.Content;
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
             {
-                GetXMLByteOutDoc(typeDoc, idDoc);
+                GetXMLByteOutDoc(typeDoc, idDoc, 1);
                 return;
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK
@@ -690,7 +690,7 @@ namespace CylaRen.Methods
             }
         }
 
-        private bool TryFetchFindXml(string typeDoc, int idDoc, bool base64, bool useV1, out string responseContent)
+        private bool TryFetchFindXml(string typeDoc, int idDoc, bool base64, bool useV1, out string responseContent, int count = 0)
         {
             responseContent = null;
             var url = urlEdo.urlDraftWaybillFindXML(typeDoc, idDoc, base64, useV1);
@@ -700,9 +700,9 @@ namespace CylaRen.Methods
             request.AddHeader("Authorization", uuid);
             request.AddHeader("Accept", "*/*");
             IRestResponse response = client.Execute(request);
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
             {
-                return TryFetchFindXml(typeDoc, idDoc, base64, useV1, out responseContent);
+                return TryFetchFindXml(typeDoc, idDoc, base64, useV1, out responseContent, 1);
             }
             LogHttp(logAddress, null, response);
             if (response.StatusCode != System.Net.HttpStatusCode.OK
@@ -901,7 +901,7 @@ namespace CylaRen.Methods
         }
 
         //Получение одного документа в выбранном формате
-        private void GetXMLByteInDoc(string typeDoc, int idDoc)
+        private void GetXMLByteInDoc(string typeDoc, int idDoc, int count = 0)
         {
             // The response draft is loaded first, because the XML request body is documentsJson as
             // that call left it.
@@ -915,9 +915,9 @@ namespace CylaRen.Methods
             request.AddParameter("application/json", json, ParameterType.RequestBody);
             IRestResponse response = client.Post(request);
             string content = response.Content;
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
             {
-                GetXMLByteInDoc(typeDoc, idDoc);
+                GetXMLByteInDoc(typeDoc, idDoc, 1);
                 return;
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1240,7 +1240,7 @@ namespace CylaRen.Methods
             return true;
         }
 
-        private bool FetchDraftWaybillJson(string typeDoc, int idDoc)
+        private bool FetchDraftWaybillJson(string typeDoc, int idDoc, int count = 0)
         {
             try
             {
@@ -1251,9 +1251,9 @@ namespace CylaRen.Methods
                 request.AddHeader("Authorization", $"{uuid}");
                 request.AddHeader("Accept", "*/*");
                 IRestResponse response = client.Get(request);
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
                 {
-                    return FetchDraftWaybillJson(typeDoc, idDoc);
+                    return FetchDraftWaybillJson(typeDoc, idDoc, 1);
                 }
                 LogHttp("GET " + url, null, response);
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1452,7 +1452,7 @@ namespace CylaRen.Methods
         /// Тип ЭДО входящего документа (EWAYBILL/EINVOICE). Перезапросить findXml непосредственно перед signd —
         /// пока не сгенерирован расшифровочный файл 6.12. Если не задан, шаг пропускается (например извещение 2650 при входящей накладной).
         /// </param>
-        private bool SignDoc(int idDoc, string typeDocForFindXmlRefresh = null)
+        private bool SignDoc(int idDoc, string typeDocForFindXmlRefresh = null, int count = 0)
         {
             string logAddress = urlEdo.urlSignDoc;
             if (!CryptoOptions(logAddress))
@@ -1526,9 +1526,9 @@ namespace CylaRen.Methods
             LogHttp("POST " + logAddress, logJson, response);
             // The token refresh happens only after the signing call, and the retry repeats the
             // whole SignDoc, credential and XML preparation included.
-            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && GetTocken())
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
             {
-                return SignDoc(idDoc, typeDocForFindXmlRefresh);
+                return SignDoc(idDoc, typeDocForFindXmlRefresh, 1);
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {

@@ -481,7 +481,7 @@ namespace LormeVan.Modules.FrontOffice.Models
             {
                 // Проверяем: настройка "скидки по тег-группам"
                 if (mh.IsAdditionalDiscount && item != null)
-                    currentDiscount = mh.GetGoodDiscount(item.Attribute.ExpirationDate);
+                    currentDiscount = mh.GetGoodDiscount(item.Attribute?.ExpirationDate ?? default);
                 else
                     currentDiscount = mh.CurrentDiscount;
             }
