@@ -348,9 +348,9 @@ namespace Console
             dt.Rows.Add(1, Translate.GoodAvailable);
             dt.Rows.Add(2, Translate.GoodUsed);
             dt.Rows.Add(3, Translate.GoodNotAvailable);
-            // Two rows share ID 3, so the two "not available" choices pass the same value to
-            // UpdateGoodStatus.
-            dt.Rows.Add(3, Translate.GoodNotAvailableIfQuantity0);
+            // ID 4 makes UpdateGoodStatus limit the "not available" status to goods with no
+            // quantity.
+            dt.Rows.Add(4, Translate.GoodNotAvailableIfQuantity0);
             return dt;
         }
         private DataTable dtVatGroup()

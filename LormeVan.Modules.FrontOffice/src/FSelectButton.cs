@@ -49,6 +49,9 @@
             public FSelectButton(BindingSource bsData, int startType = 0, EBlockingTable eBlockingTable = EBlockingTable.Block, string caption = "")
             {
                 this.bsData = bsData;
+                // The table mode reads the tables and the cashier's object from opData, as the cash desk sets them.
+                opData = new OperationData { BsTables = bsData, Object = CurrentSettings_v2.ActiveUser?.Object
+                                             ?? TeltaRexData.Objects.FirstOrDefault(o => o.Status != (int)EDictionaryStatus.Hidden) };
                 this.startType = startType;
                 this.eBlockingTable = eBlockingTable;
                 InitializeComponent();

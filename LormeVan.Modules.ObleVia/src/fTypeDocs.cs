@@ -83,10 +83,11 @@ namespace LormeVan.Modules.ObleVia
             }
 
             // Clear any filter left from an earlier delete attempt, so that Count reflects every
-            // used type. If Count is zero here, no type is in use and the check can stop.
+            // used type. If Count is zero here, no type is in use and the check can stop; a new
+            // row without an ID is used by no document either.
             bsUsedTemp.Filter = null;
 
-            if (bsUsedTemp.Count == 0)
+            if (bsUsedTemp.Count == 0 || string.IsNullOrWhiteSpace(currentRowView["ID"].ToString()))
                 return;
 
             // Only the rows that use the ID being deleted remain visible, so any match means the

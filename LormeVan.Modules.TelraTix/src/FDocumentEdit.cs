@@ -234,13 +234,15 @@ namespace LormeVan.Modules.TelraTix
 
                 using (QueryProvider qp = new QueryProvider())
                 {
-                    // Each cycle number gets its own command and its own log line. There is no
-                    // shared transaction, so if one update fails, the earlier replacements stay in
-                    // place.
+                    // Each cycle number gets its own command and its own log line. The commands
+                    // share one transaction, so if one update fails, the earlier replacements are
+                    // undone and the error reaches the caller.
+                    IDbTransaction transaction = qp.Connection.BeginTransaction();
                     foreach (string grouping in listGrouping)
                     {
                         using (IDbCommand cmd = qp.CreateCommand(sql, CommandType.Text, 0))
                         {
+                            cmd.Transaction = transaction;
                             // The parameters are added by name. The provider dialects use ":" or
                             // "@" placeholders, so the name casing and prefixing depend on
                             // AddParameter.
@@ -253,6 +255,7 @@ namespace LormeVan.Modules.TelraTix
                         }
                         
                     }
+                    transaction.Commit();
                 }
         
             } 
@@ -260,6 +263,7 @@ namespace LormeVan.Modules.TelraTix
             catch (Exception ex)
             {
                 AppLogs.MessageLog(ex, "Method [FDocumentEdit.UpdateDok]", ELogStatus.Information);
+                throw;
             }
         }
 
@@ -305,6 +309,7 @@ namespace LormeVan.Modules.TelraTix
             catch (Exception ex)
             {
                 AppLogs.MessageLog(ex, "Method [FDocumentEdit.UpdateExpDate]", ELogStatus.Information);
+                throw;
             }
         }
 

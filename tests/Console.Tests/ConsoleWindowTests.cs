@@ -227,6 +227,19 @@ namespace Console.Tests
         }
 
         [Fact]
+        public void GoodStatusRepairPassesTheZeroQuantityStatusAsItsOwn()
+        {
+            // «Состояние товара» from the repair menu, with its last status «Не доступен, если количество <= 0» picked.
+            Call("cmsRepairFixDB_Click", Field<KryptonContextMenuItem>("cmsGoodStatus"), EventArgs.Empty);
+            var repair = (fRepairDatabase)Field<KryptonWorkspace>("kwMain").ActiveCell.SelectedPage.Controls[0];
+            var status = (ComboBox)repair.Controls.Find("cbRepairType", true).Single();
+            status.SelectedIndex = 3;
+
+            // The status the repair hands to UpdateGoodStatus, which limits status 4 to goods with no quantity.
+            Assert.Equal(4, status.SelectedValue);
+        }
+
+        [Fact]
         public void FailedQueryShowsServerErrorOnMessagePage()
         {
             Connect();

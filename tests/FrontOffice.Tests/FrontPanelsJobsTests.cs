@@ -148,6 +148,21 @@ namespace FrontOffice.Tests
             Assert.Equal(new Point(120, 80), placed);
         }
 
+        /// <summary>The picker built from a list of tables, in its default table mode, shows the tables and picks the one clicked.</summary>
+        [Fact]
+        public void TablePickerFromATablesListPicksTheClickedTable()
+        {
+            var table = new Table { DisplayName = "Стол на веранде", Location = Table.GetTableLocations()?.FirstOrDefault() ?? "Зал" };
+            Assert.True(table.Add());
+
+            using (var picker = new FSelectButton(new BindingSource { DataSource = Table.GetTables(TeltaRexData.Objects.First().ID) }))
+            {
+                picker.Show();
+                Dialogs.Click(Dialogs.Find<FlowLayoutPanel>(picker, "flpMain").Controls.Cast<Control>().Single(b => ((Table)b.Tag).ID == table.ID));
+                Assert.Equal(table.ID, picker.selectedTable.ID);
+            }
+        }
+
         /// <summary>A note typed in FNote, opened from the panel's «Примечание», is saved with the paid sale.</summary>
         [Fact]
         public void NoteFromThePanelIsSavedWithTheSale()

@@ -137,6 +137,35 @@ namespace Modules.Tests
         }
 
         /// <summary>
+        /// «Типы документов» while a contract uses a type: a type typed into the grid's new row is taken back with Delete
+        /// before it is saved, and «Сохранить и закрыть» saves no such type.
+        /// </summary>
+        [Fact]
+        public void UnsavedTypeIsDeletedWhileAnotherTypeIsInUse()
+        {
+            Assert.True(MethodsContracts.AddDocTypes("Договор займа"));
+            int used = MethodsContracts.GetDocTypesList().Single(t => t.Name == "Договор займа").ID;
+            Assert.True(MethodsContracts.AddDoc(new Documents { DocType = used, DocNumber = "З-1", DocCreatedDate = DateTime.Now, DocStartDate = DateTime.Now, DocEndDate = DateTime.Now }));
+
+            using (var types = new fTypeDocs())
+            {
+                types.Show();
+                var grid = Dialogs.Field<DataGridView>(types, "dgvData");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["colName"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Договор мены";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                DataGridViewRow added = grid.Rows.Cast<DataGridViewRow>().Single(r => "Договор мены".Equals(r.Cells["colName"].Value));
+                grid.CurrentCell = added.Cells["colName"];
+                added.Selected = true;
+                // Delete as the keyboard gives it to the grid.
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero) });
+                Dialogs.Field<KryptonButton>(types, "kbSaveAndClose").PerformClick();
+            }
+            Assert.DoesNotContain("Договор мены", MethodsContracts.GetDocTypesList().Select(t => t.Name));
+        }
+
+        /// <summary>
         /// The user double-clicks the organization "1" in the dictionary.
         /// </summary>
         private static void PickOrganization(Form dictionary)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LormeVan.BusinesLogic;
 using LormeVan.Modules.FrontOffice.Models;
 using LormeVan.Modules.TelraTix;
+using Npgsql;
 using Xunit;
 using ZalvaLio.Models;
 using TeltaRexShop.Tests;
@@ -323,6 +324,47 @@ namespace Modules.Tests
                 Assert.Equal("Изменение номера цикла завершено", dialogs.Messages.Last());
             }
             Assert.Equal("21,21", Dbs.Scalar("SELECT string_agg(grouping, ',') FROM goodsattributes WHERE goodid = @g", ("g", good.ID)));
+        }
+
+        [Fact]
+        public void CycleNumbersOfADocumentStayWhenTheChangeFailsPartway()
+        {
+            // Cycle 2 and cycle 13 in one incoming document; the item of the second number listed is held by another
+            // till, so its update waits past the lock timeout and fails.
+            Good_v3 good = ModulesDatabase.NewGood("Жилет жен", "4600000000987", 0m);
+            int doc = int.Parse(Dbs.Scalar("SELECT COALESCE(MAX(docnumber), 0) + 1 FROM operations"));
+            foreach (string cycle in new[] { "2", "13" })
+                Dbs.Scalar("WITH a AS (INSERT INTO goodsattributes (goodid, grouping, value) VALUES (@g, @c, '0,300') RETURNING id) INSERT INTO operations (opertype, docnumber, goodid, attributeid) SELECT 1, @d, @g, id FROM a", ("g", good.ID), ("c", cycle), ("d", doc));
+            string connection = CurrentSettings_v2.ConnectionString;
+
+            using (var dialogs = new Dialogs())
+            using (var edit = new FDocumentEdit())
+            using (var till = new NpgsqlConnection(connection))
+            {
+                edit.Show();
+                Dialogs.Field<TextBox>(edit, "tbDokList").Text = doc.ToString();
+                Dialogs.Click(Dialogs.Field<Button>(edit, "btnLoadDok"));
+                Dialogs.Field<TextBox>(edit, "tbNewGrouping").Text = "22";
+                till.Open();
+                using (till.BeginTransaction())
+                using (var hold = new NpgsqlCommand("SELECT id FROM goodsattributes WHERE goodid = @g AND grouping = @c FOR UPDATE", till))
+                {
+                    hold.Parameters.AddWithValue("g", good.ID);
+                    hold.Parameters.AddWithValue("c", Dialogs.Field<TextBox>(edit, "tbGroupingList").Lines[1]);
+                    hold.ExecuteScalar();
+                    CurrentSettings_v2.ConnectionString = connection + ";Options=-c lock_timeout=1000";
+                    try
+                    {
+                        Dialogs.Click(Dialogs.Field<Button>(edit, "btnGo"));
+                    }
+                    finally
+                    {
+                        CurrentSettings_v2.ConnectionString = connection;
+                    }
+                }
+                Assert.DoesNotContain("Изменение номера цикла завершено", dialogs.Messages);
+            }
+            Assert.Equal("13,2", Dbs.Scalar("SELECT string_agg(grouping, ',' ORDER BY grouping) FROM goodsattributes WHERE goodid = @g", ("g", good.ID)));
         }
 
         private sealed class KioskScreen : IUiService
