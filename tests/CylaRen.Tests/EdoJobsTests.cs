@@ -367,6 +367,14 @@ namespace CylaRen.Tests
             return (int)Newtonsoft.Json.Linq.JObject.Parse(id)["id"];
         }
 
+        /// <summary>Points the program at the Bidmart stand-in with a new login that starts with the given word.</summary>
+        private void UseBidmartLogin(string kind)
+        {
+            CurrentSettings_v2.HostEdoBidmart = fixture.BaseUrl + "/bidmart";
+            CurrentSettings_v2.EDOLogin = kind + "-" + Guid.NewGuid().ToString("N");
+            CurrentSettings_v2.EDOPassword = "secret";
+        }
+
         /// <summary>
         /// Points the Bidmart document requests (not the sign-in) at another address; returns the one before. Kept out of
         /// the tests, so that the operator's addresses are first read after the tests set them.
@@ -385,9 +393,7 @@ namespace CylaRen.Tests
         [Fact]
         public void BidmartDraft_AfterTheSessionIsRefused_IsLoadedOnceSignedInAgain()
         {
-            CurrentSettings_v2.HostEdoBidmart = fixture.BaseUrl + "/bidmart";
-            CurrentSettings_v2.EDOLogin = "buyer-" + Guid.NewGuid().ToString("N");
-            CurrentSettings_v2.EDOPassword = "secret";
+            UseBidmartLogin("buyer");
             // The operator does not know the user yet, so the program holds no valid session.
             var methods = new BidmartByMethods();
             int id = BidmartWaybill(CurrentSettings_v2.EDOLogin);
@@ -402,9 +408,7 @@ namespace CylaRen.Tests
         [Fact]
         public void BidmartDraft_RefusedAfterSigningInAgain_EndsWithAnError()
         {
-            CurrentSettings_v2.HostEdoBidmart = fixture.BaseUrl + "/bidmart";
-            CurrentSettings_v2.EDOLogin = "buyer-" + Guid.NewGuid().ToString("N");
-            CurrentSettings_v2.EDOPassword = "secret";
+            UseBidmartLogin("buyer");
             int id = BidmartWaybill(CurrentSettings_v2.EDOLogin);
             var methods = new BidmartByMethods();
             // Signing in stays at the operator; the drafts are asked for where every session is refused
@@ -431,9 +435,7 @@ namespace CylaRen.Tests
         [Fact]
         public void BidmartDraft_WithARefusedLogin_EndsWithAnError()
         {
-            CurrentSettings_v2.HostEdoBidmart = fixture.BaseUrl + "/bidmart";
-            CurrentSettings_v2.EDOLogin = "unknown-" + Guid.NewGuid().ToString("N");
-            CurrentSettings_v2.EDOPassword = "secret";
+            UseBidmartLogin("unknown");
             var methods = new BidmartByMethods();
             using (var dialogs = new Dialogs())
             {

@@ -28,6 +28,15 @@ namespace CylaRen.Tests
             this.fixture = fixture;
         }
 
+        /// <summary>On the goods page the form has reached, types a barcode into the search box and presses Enter.</summary>
+        private static void ScanOnGoodsPage(fCreateOutDoc form, string barcode)
+        {
+            Assert.Equal("kpInfoGoods", Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
+            var search = Dialogs.Field<Control>(form, "mdtbhSearchGood");
+            search.Text = barcode;
+            Dialogs.Invoke(form, "mdtbhSearchGood_KeyDown", search, new KeyEventArgs(Keys.Return));
+        }
+
         /// <summary>The EDO window from FMain_v2's menu on its outgoing page, with the documents loaded and one selected.</summary>
         private static fEDOConnectorMain OpenOutgoing(Form main, int id)
         {
@@ -121,10 +130,7 @@ namespace CylaRen.Tests
                 // Sender, shipment, signer, recipient: then the goods page.
                 for (int page = 0; page < 4; page++)
                     Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
-                Assert.Equal("kpInfoGoods", Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
-                var search = Dialogs.Field<Control>(form, "mdtbhSearchGood");
-                search.Text = good.Barcode;
-                Dialogs.Invoke(form, "mdtbhSearchGood_KeyDown", search, new KeyEventArgs(Keys.Return));
+                ScanOnGoodsPage(form, good.Barcode);
                 Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
 
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
@@ -287,10 +293,7 @@ namespace CylaRen.Tests
                 Dialogs.Field<Control>(form, "tbSignerPost").Text = "Директор";
                 for (int page = 0; page < 4; page++)
                     Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
-                Assert.Equal("kpInfoGoods", Dialogs.Field<Krypton.Navigator.KryptonNavigator>(form, "knMain").SelectedPage.Name);
-                var search = Dialogs.Field<Control>(form, "mdtbhSearchGood");
-                search.Text = good.Barcode;
-                Dialogs.Invoke(form, "mdtbhSearchGood_KeyDown", search, new KeyEventArgs(Keys.Return));
+                ScanOnGoodsPage(form, good.Barcode);
                 for (int page = 0; page < 2 && form.DialogResult != DialogResult.OK; page++)
                     Dialogs.Invoke(form, "btnNext_Click", form, EventArgs.Empty);
 

@@ -26,9 +26,7 @@ namespace Modules.Tests
             {
                 checker.Show();
                 Application.DoEvents();
-                var search = Dialogs.Field<TextBox>(checker, "tbSearch");
-                search.Text = good.Barcode;
-                Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
+                Scan(checker, good.Barcode);
 
                 Assert.Equal("Сок яблочный 1 л", Dialogs.Field<Label>(checker, "lblPrintName").Text);
                 var price = Dialogs.Field<Label>(checker, "lblPrice");
@@ -37,7 +35,7 @@ namespace Modules.Tests
                 int line = TextRenderer.MeasureText(price.Text, price.Font).Height;
                 Assert.True(price.Height >= line, price.Height + " < " + line);
                 Assert.Contains(Dialogs.OnScreen(price), pixel => pixel != price.BackColor.ToArgb());
-                Assert.Equal(string.Empty, search.Text);
+                Assert.Equal(string.Empty, Dialogs.Field<TextBox>(checker, "tbSearch").Text);
                 checker.Close();
             }
         }
@@ -75,31 +73,12 @@ namespace Modules.Tests
         public void SecondHandShopShowsThePriceWithTheDayDiscount()
         {
             Good_v3 good = ModulesDatabase.NewGood("Куртка муж", "4600000000062", 100m);
-            CurrentSettings_v2.GeneralMethodOfWork = 1;
-            Configuration_v2.AddUpdate("TelraTixStart", "True", CurrentSettings_v2.ActiveUser.ID);
             // The markdown cycle started today: the first days give 20%.
-            TelraTix.TelraTixDiscount = DateTime.Now.ToShortDateString();
-
-            try
+            ScanInSecondHandShop(good, DateTime.Now.ToShortDateString(), null, checker =>
             {
-                using (var checker = new FPriceChecker())
-                {
-                    checker.Show();
-                    Application.DoEvents();
-                    var search = Dialogs.Field<TextBox>(checker, "tbSearch");
-                    search.Text = good.Barcode;
-                    Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
-
-                    Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPrice").Text);
-                    Assert.Equal(string.Format("{0:C2}", 80m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
-                    checker.Close();
-                }
-            }
-            finally
-            {
-                CurrentSettings_v2.GeneralMethodOfWork = 0;
-                TelraTix.TelraTixDiscount = null;
-            }
+                Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPrice").Text);
+                Assert.Equal(string.Format("{0:C2}", 80m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
+            });
         }
 
         /// <summary>With the discount by display date, a good without a modification is shown with its price.</summary>
@@ -107,10 +86,44 @@ namespace Modules.Tests
         public void SecondHandShopWithDiscountByDateShowsAGoodWithoutModification()
         {
             Good_v3 good = ModulesDatabase.NewGood("Шарф", "4600000000086", 100m);
+            ScanInSecondHandShop(good, DateTime.Now.ToShortDateString(), "{\"IsAdditionalDiscount\": true}", checker =>
+            {
+                Assert.Equal("Шарф", Dialogs.Field<Label>(checker, "lblPrintName").Text);
+                // No display date, so no discount by date.
+                Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
+            });
+        }
+
+        [Fact]
+        public void SecondHandShopWithStoppedDiscountsShowsTheRegularPrice()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Куртка жен", "4600000000079", 100m);
+            // "-1": the markdown cycle is stopped, no discount today.
+            ScanInSecondHandShop(good, "-1", null, checker =>
+            {
+                Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
+                Assert.Equal("Скидка для не действует", Dialogs.Field<Label>(checker, "lblDescriptionTitle").Text);
+            });
+        }
+
+        /// <summary>Scans a barcode into the price checker as its scanner types it.</summary>
+        private static void Scan(FPriceChecker checker, string barcode)
+        {
+            var search = Dialogs.Field<TextBox>(checker, "tbSearch");
+            search.Text = barcode;
+            Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>
+        /// Opens the price checker of a second-hand shop whose markdown cycle has the given discount and method settings,
+        /// scans the good and checks the window.
+        /// </summary>
+        private static void ScanInSecondHandShop(Good_v3 good, string discount, string method, Action<FPriceChecker> check)
+        {
             CurrentSettings_v2.GeneralMethodOfWork = 1;
             Configuration_v2.AddUpdate("TelraTixStart", "True", CurrentSettings_v2.ActiveUser.ID);
-            TelraTix.TelraTixDiscount = DateTime.Now.ToShortDateString();
-            TelraTix.TelraTixMethodDiscount = "{\"IsAdditionalDiscount\": true}";
+            TelraTix.TelraTixDiscount = discount;
+            TelraTix.TelraTixMethodDiscount = method;
 
             try
             {
@@ -118,13 +131,8 @@ namespace Modules.Tests
                 {
                     checker.Show();
                     Application.DoEvents();
-                    var search = Dialogs.Field<TextBox>(checker, "tbSearch");
-                    search.Text = good.Barcode;
-                    Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
-
-                    Assert.Equal("Шарф", Dialogs.Field<Label>(checker, "lblPrintName").Text);
-                    // No display date, so no discount by date.
-                    Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
+                    Scan(checker, good.Barcode);
+                    check(checker);
                     checker.Close();
                 }
             }
@@ -133,37 +141,6 @@ namespace Modules.Tests
                 CurrentSettings_v2.GeneralMethodOfWork = 0;
                 TelraTix.TelraTixDiscount = null;
                 TelraTix.TelraTixMethodDiscount = null;
-            }
-        }
-
-        [Fact]
-        public void SecondHandShopWithStoppedDiscountsShowsTheRegularPrice()
-        {
-            Good_v3 good = ModulesDatabase.NewGood("Куртка жен", "4600000000079", 100m);
-            CurrentSettings_v2.GeneralMethodOfWork = 1;
-            Configuration_v2.AddUpdate("TelraTixStart", "True", CurrentSettings_v2.ActiveUser.ID);
-            // "-1": the markdown cycle is stopped, no discount today.
-            TelraTix.TelraTixDiscount = "-1";
-
-            try
-            {
-                using (var checker = new FPriceChecker())
-                {
-                    checker.Show();
-                    Application.DoEvents();
-                    var search = Dialogs.Field<TextBox>(checker, "tbSearch");
-                    search.Text = good.Barcode;
-                    Dialogs.Invoke(checker, "tbSearch_KeyDown", search, new KeyEventArgs(Keys.Return));
-
-                    Assert.Equal(string.Format("{0:C2}", 100m), Dialogs.Field<Label>(checker, "lblPriceDiscount").Text);
-                    Assert.Equal("Скидка для не действует", Dialogs.Field<Label>(checker, "lblDescriptionTitle").Text);
-                    checker.Close();
-                }
-            }
-            finally
-            {
-                CurrentSettings_v2.GeneralMethodOfWork = 0;
-                TelraTix.TelraTixDiscount = null;
             }
         }
     }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -109,7 +108,7 @@ namespace StandIns.Tests
         {
             // The service answers 200 with its own error status and no customer.
             var listener = new HttpListener();
-            int port = FreePort();
+            int port = StandInServer.FreePort();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             listener.Start();
             CurrentSettings_v2.HostMaxbonus = $"http://127.0.0.1:{port}";
@@ -134,15 +133,6 @@ namespace StandIns.Tests
             {
                 listener.Close();
             }
-        }
-
-        private static int FreePort()
-        {
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
-            tcp.Stop();
-            return port;
         }
 
         [Fact]

@@ -95,7 +95,7 @@ namespace StandIns.Tests
                 throw new InvalidOperationException("The stand-in server did not start:\n" + string.Join("\n", output));
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

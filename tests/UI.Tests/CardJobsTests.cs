@@ -425,28 +425,6 @@ namespace UI.Tests
             Assert.Equal((1200m, (decimal?)1200m), (saved.PriceOut, TeltaRexData.Prices.FirstOrDefault(p => p.AttributeID == saved.ID && p.PriceGroupID == 2)?.Price));
         }
 
-        /// <summary>«Камера» of FGoodsGroupEdit opened from the goods dictionary, on a machine with no camera, leaves «Файл» to load the picture.</summary>
-        [Fact]
-        public void GoodsGroupCameraWithoutCameraKeepsFileButton()
-        {
-            bool fileEnabled = false;
-            using (var dialogs = new Dialogs().On("FGoodsGroupEdit", card =>
-            {
-                Dialogs.Find<Button>(card, "kbPhoto").PerformClick();
-                fileEnabled = Dialogs.Find<Button>(card, "kbOpenImage").Enabled;
-                Dialogs.Invoke(card, "btnCancel_Click", null, EventArgs.Empty);
-            }))
-            using (var form = Open(ECodeDataType.Goods))
-            {
-                var tree = Dialogs.Field<TreeView>(form, "tvDictionary");
-                Dialogs.Invoke(form, "tsmiCreateGroup_Click", null, EventArgs.Empty);
-                Dialogs.Invoke(form, "tvDictionary_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.SelectedNode, "Напитки"));
-                Dialogs.Invoke(form, "tsmiProperiesGroup_Click", null, EventArgs.Empty);
-                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-            }
-            Assert.True(fileEnabled);
-        }
-
         /// <summary>Clicks the tab of a page of one of the card's navigators, as a user clicks it.</summary>
         private static void ClickTab(Form card, string tabs, string page)
         {

@@ -217,6 +217,30 @@ namespace UI.Tests
                 Dialogs.Click(Dialogs.Find<CheckBox>(card, "chbGoodsGroupsChangePrice"));
                 Dialogs.Invoke(card, "btnSave_Click", null, EventArgs.Empty);
             }))
+                OpenNewGoodsGroupProperties(dialogs);
+            DictionaryGroups.GetAll(out List<DictionaryGroups> groups, 0, false);
+            DictionaryGroups group = groups.Single(g => g.Name == "Напитки");
+            Assert.Equal((false, true), (group.IsVisibleFront, group.IsNotAllowedChangePrice));
+        }
+
+        /// <summary>«Камера» of FGoodsGroupEdit, on a machine with no camera, leaves «Файл» to load the picture.</summary>
+        [Fact]
+        public void GoodsGroupCameraWithoutCameraKeepsFileButton()
+        {
+            bool fileEnabled = false;
+            using (var dialogs = new Dialogs().On("FGoodsGroupEdit", card =>
+            {
+                Dialogs.Find<Button>(card, "kbPhoto").PerformClick();
+                fileEnabled = Dialogs.Find<Button>(card, "kbOpenImage").Enabled;
+                Dialogs.Invoke(card, "btnCancel_Click", null, EventArgs.Empty);
+            }))
+                OpenNewGoodsGroupProperties(dialogs);
+            Assert.True(fileEnabled);
+        }
+
+        /// <summary>Creates the group «Напитки» in the goods dictionary's tree and opens its «Свойства группы» (FGoodsGroupEdit).</summary>
+        private static void OpenNewGoodsGroupProperties(Dialogs dialogs)
+        {
             using (var form = Open(ECodeDataType.Goods))
             {
                 var tree = Dialogs.Field<TreeView>(form, "tvDictionary");
@@ -225,9 +249,6 @@ namespace UI.Tests
                 Dialogs.Invoke(form, "tsmiProperiesGroup_Click", null, EventArgs.Empty);
                 Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
             }
-            DictionaryGroups.GetAll(out List<DictionaryGroups> groups, 0, false);
-            DictionaryGroups group = groups.Single(g => g.Name == "Напитки");
-            Assert.Equal((false, true), (group.IsVisibleFront, group.IsNotAllowedChangePrice));
         }
 
         /// <summary>

@@ -133,135 +133,69 @@ namespace UI.Tests
         [Fact]
         public void ColumnMovedUpInColumnPropertiesMovesInReport()
         {
-            WithReport(PricesReport, fileName =>
+            Assert.Equal(new[] { "id", "price", "displayname" }, ColumnsAfterSettings(properties =>
             {
-                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
-                {
-                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
-                    // A click on «price», the last of the shown columns.
-                    var at = visible.GetItemRectangle(visible.FindStringExact("price")).Location + new System.Drawing.Size(5, 5);
-                    var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    foreach (int message in new[] { 0x201, 0x202 })
-                        wndProc.Invoke(visible, new object[] { Message.Create(visible.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((at.Y << 16) | at.X)) });
-                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaOrderColumnUp").PerformClick();
-                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
-                }))
-                using (var preview = new FReportPreview_v2(fileName, null))
-                {
-                    preview.Show();
-                    Application.DoEvents();
-                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
-                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
-
-                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
-                    Assert.Equal(new[] { "id", "price", "displayname" }, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
-                }
-            });
+                var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                // A click on «price», the last of the shown columns.
+                Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact("price")), MouseButtons.Left);
+                Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaOrderColumnUp").PerformClick();
+                Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
+            }));
         }
 
         /// <summary>In FColumnProperties opened by «Настройки» a click where the «вниз» button shows in the «Порядок» strip moves the first column down in the report.</summary>
         [Fact]
         public void ColumnMovedDownInColumnPropertiesStripMovesInReport()
         {
-            WithReport(PricesReport, fileName =>
+            Assert.Equal(new[] { "displayname", "id", "price" }, ColumnsAfterSettings(properties =>
             {
-                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
-                {
-                    var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    Action<Control, System.Drawing.Point> press = (control, at) =>
-                    {
-                        foreach (int message in new[] { 0x201, 0x202 })
-                            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((at.Y << 16) | at.X)) });
-                    };
-                    // A click on «id», the first of the shown columns.
-                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
-                    press(visible, visible.GetItemRectangle(visible.FindStringExact("id")).Location + new System.Drawing.Size(5, 5));
-                    // A click at the middle of the «вниз» button, on whatever the strip shows there.
-                    var strip = Dialogs.Find<Control>(properties, "khVisibleColumn");
-                    var down = Dialogs.All(strip).OfType<Button>().Single(b => b.Tag == Dialogs.Field<object>(properties, "bsaOrderColumnDown"));
-                    var screen = down.PointToScreen(new System.Drawing.Point(down.Width / 2, down.Height / 2));
-                    Control hit = strip;
-                    for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(screen))) != null;)
-                        hit = child;
-                    press(hit, hit.PointToClient(screen));
-                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
-                }))
-                using (var preview = new FReportPreview_v2(fileName, null))
-                {
-                    preview.Show();
-                    Application.DoEvents();
-                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
-                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
-
-                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
-                    Assert.Equal(new[] { "displayname", "id", "price" }, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
-                }
-            });
+                // A click on «id», the first of the shown columns.
+                var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact("id")), MouseButtons.Left);
+                // A click at the middle of the «вниз» button, on whatever the strip shows there.
+                var strip = Dialogs.Find<Control>(properties, "khVisibleColumn");
+                var down = Dialogs.All(strip).OfType<Button>().Single(b => b.Tag == Dialogs.Field<object>(properties, "bsaOrderColumnDown"));
+                var screen = down.PointToScreen(new System.Drawing.Point(down.Width / 2, down.Height / 2));
+                Control hit = strip;
+                for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(screen))) != null;)
+                    hit = child;
+                Dialogs.MouseClick(hit, new System.Drawing.Rectangle(hit.PointToClient(screen), System.Drawing.Size.Empty), MouseButtons.Left);
+                Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
+            }));
         }
 
         /// <summary>In FColumnProperties two columns are hidden, the second of the hidden list is shown again and moved up: it goes before the first column in the report.</summary>
         [Fact]
         public void ShownColumnMovedUpInColumnPropertiesMovesInReport()
         {
-            WithReport(PricesReport, fileName =>
+            Assert.Equal(new[] { "displayname", "id" }, ColumnsAfterSettings(properties =>
             {
-                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
+                var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                var hidden = Dialogs.Find<ListBox>(properties, "lbUnVisibleColumn");
+                foreach (string name in new[] { "displayname", "price" })
                 {
-                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
-                    var hidden = Dialogs.Find<ListBox>(properties, "lbUnVisibleColumn");
-                    foreach (string name in new[] { "displayname", "price" })
-                    {
-                        Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact(name)), MouseButtons.Left);
-                        Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnRight").PerformClick();
-                    }
-                    // «displayname» is second in the hidden list, after «price».
-                    Dialogs.MouseClick(hidden, hidden.GetItemRectangle(hidden.FindStringExact("displayname")), MouseButtons.Left);
-                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnLeft").PerformClick();
-                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaOrderColumnUp").PerformClick();
-                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
-                }))
-                using (var preview = new FReportPreview_v2(fileName, null))
-                {
-                    preview.Show();
-                    Application.DoEvents();
-                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
-                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
-
-                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
-                    Assert.Equal(new[] { "displayname", "id" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+                    Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact(name)), MouseButtons.Left);
+                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnRight").PerformClick();
                 }
-            });
+                // «displayname» is second in the hidden list, after «price».
+                Dialogs.MouseClick(hidden, hidden.GetItemRectangle(hidden.FindStringExact("displayname")), MouseButtons.Left);
+                Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnLeft").PerformClick();
+                Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaOrderColumnUp").PerformClick();
+                Dialogs.Click(Dialogs.Find<Control>(properties, "kbSave"));
+            }));
         }
 
         /// <summary>A column hidden in FColumnProperties, then «Закрыть»: the report built again still shows it.</summary>
         [Fact]
         public void ColumnHiddenThenClosedInColumnPropertiesStaysShown()
         {
-            WithReport(PricesReport, fileName =>
+            Assert.Equal(new[] { "id", "displayname", "price" }, ColumnsAfterSettings(properties =>
             {
-                using (var dialogs = new Dialogs().On("FColumnProperties", properties =>
-                {
-                    var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
-                    Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact("displayname")), MouseButtons.Left);
-                    Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnRight").PerformClick();
-                    Dialogs.Click(Dialogs.Find<Control>(properties, "kbClose"));
-                }))
-                using (var preview = new FReportPreview_v2(fileName, null))
-                {
-                    preview.Show();
-                    Application.DoEvents();
-                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
-                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
-                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
-
-                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
-                    var grid = Dialogs.Field<DataGridView>(preview, "dgvReport");
-                    Assert.Equal(new[] { "id", "displayname", "price" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name));
-                }
-            });
+                var visible = Dialogs.Find<ListBox>(properties, "lbVisibleColumn");
+                Dialogs.MouseClick(visible, visible.GetItemRectangle(visible.FindStringExact("displayname")), MouseButtons.Left);
+                Dialogs.Field<Krypton.Toolkit.ButtonSpecAny>(properties, "bsaVisibleColumnRight").PerformClick();
+                Dialogs.Click(Dialogs.Find<Control>(properties, "kbClose"));
+            }, buildAgain: true));
         }
 
         /// <summary>«Показать характеристику» in the report preview's menu on the row of a characteristic opens fGoodAttributeAdd for it.</summary>
@@ -345,6 +279,32 @@ namespace UI.Tests
         }
 
         /// <summary>A report of one row with the columns id, displayname and price.</summary>
+        /// <summary>
+        /// Builds the prices report in the preview, opens its «Настройки» (FColumnProperties), where settings acts as the
+        /// user, and returns the columns the report then shows, in order; buildAgain presses «Применить» once more after.
+        /// </summary>
+        private static string[] ColumnsAfterSettings(Action<Form> settings, bool buildAgain = false)
+        {
+            string[] shown = null;
+            WithReport(PricesReport, fileName =>
+            {
+                using (var dialogs = new Dialogs().On("FColumnProperties", settings))
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOptionsGrid").PerformClick();
+                    if (buildAgain)
+                        Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    shown = Dialogs.Field<DataGridView>(preview, "dgvReport").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToArray();
+                }
+            });
+            return shown;
+        }
+
         private const string PricesReport = "{ \"Name\": \"Цены\", \"Template\": [ { \"QueryName\": \"Цены\", \"Postgres\": \"SELECT 1 AS id, 'Чай' AS displayname, 100 AS price\" } ] }";
 
         /// <summary>Writes a report template into the reports folder under a new name, runs the test with that name, then deletes it.</summary>
