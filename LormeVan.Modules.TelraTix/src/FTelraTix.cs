@@ -336,16 +336,17 @@ namespace LormeVan.Modules.TelraTix
 
             // создаем товар
             Good_v3 _Good = (Good_v3)((Button)sender).Tag;
-            // Each registration carries exactly one attribute. op is reused and keeps the last
+            // Each registration carries exactly one attribute. The dialog fills a new operation,
+            // and op takes it only once the item is registered, so op keeps the last registered
             // good, which is what the reprint button prints.
-            _Good.Attributes = new List<GoodAttribute_v3>();
-            op.Good = _Good;
-            op.Quantity = 1;
-            op.DisplayName = _Good.DisplayName;
+            Operation newOp = new Operation();
+            newOp.Good = _Good;
+            newOp.Quantity = 1;
+            newOp.DisplayName = _Good.DisplayName;
 
             // создаем характеристики
             FAttributeAdd opr = new FAttributeAdd(opData,
-                                                  op, tbAttributeGroup.Text,
+                                                  newOp, tbAttributeGroup.Text,
                                                   CurrentDocNumber,
                                                   Note,
                                                   ref WasteDocNumber);
@@ -353,7 +354,9 @@ namespace LormeVan.Modules.TelraTix
             if (opr.ShowDialog(this) != DialogResult.OK)
                 return;
 
+            _Good.Attributes = new List<GoodAttribute_v3>();
             _Good.Attributes.Add(opr.goodAttribute);
+            op = newOp;
             // The dialog may assign the draft document number, so the form takes it back from
             // there.
             CurrentDocNumber = opr.CurrentDocNumber;            
@@ -499,7 +502,9 @@ namespace LormeVan.Modules.TelraTix
         /// </summary>
         private void LblObject_Click(object sender, EventArgs e)
         {
-            SelectObject();
+            // The buttons' goods take the prices of the new object's price group.
+            if (SelectObject())
+                TeltaRexData.LoadGoods(priceGroupId, null);
         }
 
         /// <summary>

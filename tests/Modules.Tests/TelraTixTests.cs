@@ -95,6 +95,52 @@ namespace Modules.Tests
         }
 
         [Fact]
+        public void ReprintAfterACancelledIntakePrintsTheLastRegisteredItem()
+        {
+            Good_v3 taken = ModulesDatabase.NewGood("Кофта жен", "4600000000994", 0m);
+            Good_v3 cancelled = ModulesDatabase.NewGood("Шарф жен", "4600000001007", 0m);
+            TeltaRexData.LoadGoods();
+            CurrentSettings_v2.ActiveUser.ObjectID = 1;
+            string label = Paths.GetPathTemplateLabel + "TelraTixLabelDefault.frx";
+            bool hadLabel = File.Exists(label);
+            string spool = Path.Combine(Path.GetTempPath(), "FastReport", "Default.txt");
+            File.Delete(spool);
+            bool cancel = false;
+
+            try
+            {
+                using (var dialogs = new Dialogs().On("FAttributeAdd", f =>
+                {
+                    Dialogs.Field<TextBox>(f, "tbValue").Text = "0,250";
+                    Dialogs.Field<TextBox>(f, "tbPrice").Text = "200";
+                    Dialogs.Field<Button>(f, cancel ? "btnCancel" : "btnOK").PerformClick();
+                }))
+                using (var intake = new FTelraTix())
+                {
+                    intake.Show();
+                    Application.DoEvents();
+                    Dialogs.Field<TextBox>(intake, "tbAttributeGroup").Text = "Цикл 15";
+                    Dialogs.Click(Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + taken.ID));
+                    string printed = File.ReadAllText(spool);
+                    cancel = true;
+                    Dialogs.Click(Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + cancelled.ID));
+                    Dialogs.Click(Dialogs.Field<Button>(intake, "btnPrintLastLabel"));
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    intake.Close();
+
+                    // The label of the registered item once more, none of the cancelled one.
+                    Assert.DoesNotContain("Шарф жен", File.ReadAllText(spool));
+                    Assert.Contains("Кофта жен", File.ReadAllText(spool).Substring(printed.Length));
+                }
+            }
+            finally
+            {
+                if (!hadLabel)
+                    File.Delete(label);
+            }
+        }
+
+        [Fact]
         public void DiscountCycleStartsFromTheIntakeWindowOfAShopThatNeverStartedOne()
         {
             Dbs.Scalar("DELETE FROM configuration WHERE keyname = 'TelraTixDiscount'");
@@ -149,6 +195,46 @@ namespace Modules.Tests
                 intake.Close();
             }
             Assert.Equal(shop + " " + organization, Dbs.Scalar("SELECT objectid || ' ' || organizationid FROM operations WHERE opertype = 1 AND goodid = @g", ("g", good.ID)));
+        }
+
+        [Fact]
+        public void GoodsTakeThePriceGroupOfAShopPickedInTheWindow()
+        {
+            Good_v3 good = ModulesDatabase.NewGood("Берет жен", "4600000001014", 100m);
+            int group = int.Parse(Dbs.Scalar("INSERT INTO pricesgroups (name) VALUES ('Цена магазина 3') RETURNING id"));
+            int shop = int.Parse(Dbs.Scalar("INSERT INTO objects (displayname, printname, organizationid, pricegroupid) VALUES ('Магазин 3', 'Магазин 3', 1, @p) RETURNING id", ("p", group)));
+            Object_v3.GetObjects();
+            Price_v3.ChangePrice(good.ID, 80m, group, -1, "Цена магазина 3");
+            TeltaRexData.LoadGoods();
+            CurrentSettings_v2.ActiveUser.ObjectID = 0;
+            int pick = 1;
+
+            try
+            {
+                using (var dialogs = new Dialogs().On("FSelectObject", f =>
+                {
+                    Dialogs.Field<ComboBox>(f, "cbData").SelectedValue = pick;
+                    Dialogs.Click(Dialogs.Field<Control>(f, "kbSave"));
+                }))
+                using (var intake = new FTelraTix())
+                {
+                    intake.Show();
+                    Application.DoEvents();
+                    Button goodButton = Dialogs.All(intake).OfType<Button>().Single(b => b.Name == "GoodID" + good.ID);
+                    // Whatever shop the window restored, the first pick is shop 1 with the retail prices.
+                    Dialogs.Click(Dialogs.Field<Label>(intake, "lblObject"));
+                    Assert.Equal(100m, ((Good_v3)goodButton.Tag).PriceOut);
+                    pick = shop;
+                    Dialogs.Click(Dialogs.Field<Label>(intake, "lblObject"));
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    Assert.Equal(80m, ((Good_v3)goodButton.Tag).PriceOut);
+                    intake.Close();
+                }
+            }
+            finally
+            {
+                TeltaRexData.LoadGoods();
+            }
         }
 
         [Fact]

@@ -136,6 +136,37 @@ namespace StandIns.Tests
         }
 
         [Fact]
+        public void TelraTixBalanceRefusedWithAnErrorStatusIsNotReportedAsSent()
+        {
+            // The service answers 500 with a body that has no "error" field.
+            var listener = new HttpListener();
+            int port = StandInServer.FreePort();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            CurrentSettings_v2.TelraTixApiUrl = $"http://127.0.0.1:{port}";
+            CurrentSettings_v2.GeneralMethodOfWork = 1;
+            Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                byte[] body = Encoding.UTF8.GetBytes("{\"message\":\"Internal server error\"}");
+                context.Response.StatusCode = 500;
+                context.Response.ContentType = "application/json";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+
+            try
+            {
+                Assert.False(LormeVan.BusinesLogic.TelraTix.TelraTix_api.AddBalance("7700000000123", "", 150m, "Магазин"));
+            }
+            finally
+            {
+                CurrentSettings_v2.GeneralMethodOfWork = 0;
+                listener.Close();
+            }
+        }
+
+        [Fact]
         public void SamoSaleBonusPaymentIsConfirmed()
         {
             server.Put("/samosale/keys/samo-key", "{\"cashbackPercent\":10,\"maxBonusPercent\":30}");

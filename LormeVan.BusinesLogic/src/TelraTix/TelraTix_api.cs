@@ -271,11 +271,11 @@ namespace LormeVan.BusinesLogic.TelraTix
                     return false;
                 }
 
-                // A non-OK status is only logged. The body is still parsed, and success depends on
-                // ErrorMessage alone.
+                // A non-OK status is a failure whatever the body holds.
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     AppLogs.MessageLog(string.Format("Не удалось получить информацию от {0}(StatusCode:{1}) и изменить баланс на сумму {2} по карте {3}", CurrentSettings_v2.TelraTixApiUrl, response.StatusCode, Sum, cardNumber), ELogStatus.Warning, IsMessage);
+                    return false;
                 }
 
                 // Ответ сервиса
@@ -283,8 +283,8 @@ namespace LormeVan.BusinesLogic.TelraTix
 
                 var result = JsonConvert.DeserializeObject<Customer>(Response_body);
 
-                // Success means the reply parsed and ErrorMessage is blank; no Success flag is
-                // checked here.
+                // With an OK status, success means the reply parsed and ErrorMessage is blank; no
+                // Success flag is checked here.
                 if (result == null || !string.IsNullOrWhiteSpace(result.ErrorMessage))
                 {
                     AppLogs.MessageLog(string.Format("Не удалось изменить баланс на сумму {0} по карте {1}", Sum, cardNumber), ELogStatus.Warning, IsMessage);
