@@ -54,9 +54,10 @@ namespace TelteVia
 
             int refreshData = CurrentSettings_v2.ToSetting("PriceCheckerRefreshData", null);
 
-            // The setting is in minutes, e.g. 5 gives 5 * 1000 * 60 = 300000 ms. A setting of 0
-            // leaves an interval the Timer does not accept.
-            this.RefreshData.Interval = refreshData * 1000 * 60;
+            // The setting is in minutes, e.g. 5 gives 5 * 1000 * 60 = 300000 ms. An unset or zero
+            // setting falls back to its default of 360, and a wait longer than the Timer holds
+            // (about 24 days) is cut to the longest it takes.
+            this.RefreshData.Interval = (int)Math.Min((refreshData == 0 ? 360L : refreshData) * 1000 * 60, int.MaxValue);
             this.RefreshData.Enabled = true;
             this.RefreshData.Tick += this.RefreshData_Tick;
 
@@ -101,10 +102,14 @@ namespace TelteVia
             this.pSpecial.Visible = true;
             this.Refresh();
 
-            // Discount texts are reloaded only when the date differs from updateDate, which is set
-            // once in the constructor.
+            // Once the date differs from updateDate, the discount model of the new day is fetched
+            // and the discount texts are reloaded, once per day.
             if (isSecondHand && this.updateDate != DateTime.Today)
+            {
+                this.updateDate = DateTime.Today;
+                this.GetTelraTix();
                 LoadInfoTelraTix();
+            }
 
             TeltaRexData.LoadGoods(priceGroupID == 0 ? 2 : priceGroupID, null);
             this.pSpecial.Visible = false;

@@ -69,6 +69,33 @@ namespace Modules.Tests
             }
         }
 
+        /// <summary>
+        /// The goods refresh setting in minutes: unset or 0 takes the default, and a month's wait is longer than the
+        /// timer holds in milliseconds. The checker starts in both cases.
+        /// </summary>
+        [Theory]
+        [InlineData("0")]
+        [InlineData("43200")]
+        public void CheckerStartsWithUnsetOrLongRefreshSetting(string minutes)
+        {
+            string saved = CurrentSettings_v2.ToSetting("PriceCheckerRefreshData", null).ToString();
+            "PriceCheckerRefreshData".SetSetting(minutes);
+            try
+            {
+                using (var checker = new FPriceChecker())
+                {
+                    checker.Show();
+                    Application.DoEvents();
+                    Assert.True(checker.Visible);
+                    checker.Close();
+                }
+            }
+            finally
+            {
+                "PriceCheckerRefreshData".SetSetting(saved);
+            }
+        }
+
         [Fact]
         public void SecondHandShopShowsThePriceWithTheDayDiscount()
         {
