@@ -380,11 +380,10 @@ namespace CylaRen
             Article = dopSved.КодТов ?? string.Empty;
 
             var ident = dopSved.НомСредИдентТов?.FirstOrDefault();
-            if (ident == null) return;
 
             // Either individual codes or a transport package code marks the line as marked goods;
             // the package code alone yields no GTIN.
-            if (ident.Items != null || !string.IsNullOrWhiteSpace(ident.ИдентТрансУпак))
+            if (ident?.Items != null || !string.IsNullOrWhiteSpace(ident?.ИдентТрансУпак))
             {
                 if (ident.Items != null)
                 {
@@ -400,7 +399,7 @@ namespace CylaRen
                 }
                 HandleTabacco();
             }
-            else if (ident.Items == null && !string.IsNullOrWhiteSpace(dopSved.ГТИН))
+            else if (ident?.Items == null && !string.IsNullOrWhiteSpace(dopSved.ГТИН))
             {
                 GTIN = dopSved.ГТИН;
             }
@@ -575,7 +574,7 @@ namespace CylaRen
                 case "без НДС":
                     code = 4;
                     break;
-                case "22/122%":
+                case "22/122":
                     code = 5;
                     break;
                 case "10/110":
@@ -726,7 +725,7 @@ namespace CylaRen
 
             // The GTIN is added as an extra barcode only when neither the main barcode nor any
             // existing extra barcode already equals it after trimming zeros.
-            if (!string.IsNullOrWhiteSpace(GTIN) && Good.Barcode.TrimStart('0') != GTIN.TrimStart('0') &&
+            if (!string.IsNullOrWhiteSpace(GTIN) && Good.Barcode?.TrimStart('0') != GTIN.TrimStart('0') &&
                 !Good.Barcodes.Any(x => x.Barcode?.TrimStart('0') == GTIN.TrimStart('0')))
             {
                 Good.Barcodes.Add(new GoodBarcode
@@ -739,8 +738,8 @@ namespace CylaRen
             // A supplier barcode equal to the GTIN is skipped so the same code is not added twice.
             if (!string.IsNullOrWhiteSpace(BarcodeSupplier) &&
                  BarcodeSupplier.TrimStart('0') != GTIN.TrimStart('0') &&
-                 Good.Barcode.TrimStart('0') != BarcodeSupplier.TrimStart('0') &&
-                !Good.Barcodes.Any(x => x.Barcode.TrimStart('0') == BarcodeSupplier.TrimStart('0')))
+                 Good.Barcode?.TrimStart('0') != BarcodeSupplier.TrimStart('0') &&
+                !Good.Barcodes.Any(x => x.Barcode?.TrimStart('0') == BarcodeSupplier.TrimStart('0')))
             {
                 Good.Barcodes.Add(new GoodBarcode
                 {

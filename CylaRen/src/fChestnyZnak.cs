@@ -603,9 +603,18 @@ namespace CylaRen
 
             violation.parametrs = Newtonsoft.Json.JsonConvert.SerializeObject(parametrs);
 
-            SendViolation(violation);
-
-            WaitPlease.Close();
+            try
+            {
+                SendViolation(violation);
+            }
+            catch (Exception ex)
+            {
+                AppLogs.MessageLog(ex, "Ошибка при получении отклонений по чекам: " + ex.Message, ELogStatus.Critical, true);
+            }
+            finally
+            {
+                WaitPlease.Close();
+            }
         }
 
         private void SendViolation(Violation violation)

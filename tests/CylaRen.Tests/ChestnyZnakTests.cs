@@ -90,5 +90,49 @@ namespace CylaRen.Tests
                 main.Close();
             }
         }
+
+        /// <summary>
+        /// A rejected-receipts report whose result file can't be downloaded ends with the error shown and the wait window
+        /// closed.
+        /// </summary>
+        [Fact]
+        public void RejectedReceiptsReport_WhoseFileFails_ShowsTheErrorAndEndsTheWait()
+        {
+            // The service completes the query and lists its file, whose download then fails.
+            string tasks = urlEdo.urlTasks, results = urlEdo.urlResults;
+            using (EdoJobsTests.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t2\",\"currentStatus\":\"PREPARATION\"}")
+                : r.Url.AbsolutePath.EndsWith("/file") ? (500, "{}")
+                : r.Url.AbsolutePath.StartsWith("/results") ? (200, "{\"list\":[{\"id\":\"f2\"}]}")
+                : (200, "{\"id\":\"t2\",\"currentStatus\":\"COMPLETED\"}"), out string service))
+            using (var dialogs = new Dialogs())
+            using (var main = new LormeVan.FMain_v2())
+            {
+                dialogs.On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "Выбрать" || b.Text == "Запросить")));
+                main.Show();
+                var workplace = Assert.IsType<fChestnyZnak>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiChestnyZnak"));
+                urlEdo.urlTasks = service + "/tasks";
+                urlEdo.urlResults = service + "/results";
+                try
+                {
+                    Dialogs.Invoke(workplace, "kcmiRejectReceipts_Click", workplace, EventArgs.Empty);
+                }
+                finally
+                {
+                    urlEdo.urlTasks = tasks;
+                    urlEdo.urlResults = results;
+                }
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                Assert.Contains(dialogs.Messages, m => m.StartsWith("Ошибка при получении отклонений по чекам"));
+                // The wait window is open from its start until it has closed.
+                var opening = typeof(LormeVan.WaitPlease).GetField("_isOpening", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                for (int i = 0; i < 100 && (bool)opening.GetValue(null); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.False((bool)opening.GetValue(null));
+                main.Close();
+            }
+        }
     }
 }

@@ -443,5 +443,95 @@ namespace CylaRen.Tests
                 Assert.Single(dialogs.Messages);
             }
         }
+
+        /// <summary>Points the Bidmart connection's signing service at the stand-in; kept out of the tests for the reason above.</summary>
+        private void BidmartSigningAtStandIn()
+        {
+            CylaRen.Models.ModelsBidmartBy.urlEdo.urlSignDoc = fixture.BaseUrl + "/SCCrypto/ra/signd";
+            CylaRen.Models.ModelsBidmartBy.urlEdo.urlGetSertificate = fixture.BaseUrl + "/SCCrypto/ra/certs";
+        }
+
+        /// <summary>
+        /// Two outgoing Bidmart invoices that one connection signs one after the other are each signed over their own XML
+        /// and sent.
+        /// </summary>
+        [Fact]
+        public void BidmartOutgoingInvoices_SignedOneAfterTheOther_AreBothSent()
+        {
+            UseBidmartLogin("seller");
+            string unp = (190000000 + new Random().Next(1, 999999)).ToString();
+            fixture.Post("/bidmart/users", JsonConvert.SerializeObject(new { unp, orgName = "ООО Продавец", username = CurrentSettings_v2.EDOLogin, password = "secret" }));
+            fixture.Post("/bidmart/users", JsonConvert.SerializeObject(new { unp = "190000000", orgName = "ООО Поставщик", username = "supplier", password = "secret" }));
+            // The seller's signing key, and the two invoices it drafted at the operator.
+            string key = (string)Newtonsoft.Json.Linq.JObject.Parse(fixture.Post("/SCCrypto/keys", JsonConvert.SerializeObject(new { name = "Иванов Иван", unp, password = "1234" })))["PubKeyID"];
+            string session = (string)Newtonsoft.Json.Linq.JObject.Parse(fixture.Post("/bidmart/api/authentication/authenticate",
+                JsonConvert.SerializeObject(new { username = CurrentSettings_v2.EDOLogin, password = "secret" })))["uuid"];
+            int Draft(string number)
+            {
+                var request = new HttpRequestMessage(HttpMethod.Post, "/bidmart/api/EINVOICE/draft/createWithValidation")
+                {
+                    Content = new StringContent(JsonConvert.SerializeObject(new { documentNumber = number, receiverUnp = "190000000" }), Encoding.UTF8, "application/json")
+                };
+                request.Headers.TryAddWithoutValidation("Authorization", session);
+                return (int)Newtonsoft.Json.Linq.JObject.Parse(fixture.Http.SendAsync(request).Result.Content.ReadAsStringAsync().Result)["id"];
+            }
+            int first = Draft("СФ-" + unp + "-1"), second = Draft("СФ-" + unp + "-2");
+            BidmartSigningAtStandIn();
+
+            var methods = new BidmartByMethods();
+            // The user picks the key and types its password when the first invoice is signed.
+            using (var dialogs = new Dialogs().On(string.Empty, f =>
+            {
+                var keys = Dialogs.All(f).OfType<DataGridView>().Single();
+                keys.CurrentCell = keys.Rows.Cast<DataGridViewRow>().First(r => key.Equals(r.Cells[0].Value)).Cells[0];
+                Dialogs.All(f).OfType<TextBox>().Single().Text = "1234";
+                Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "OK"));
+            }))
+            {
+                Assert.True(methods.SignOutDoc("EINVOICE", first), string.Join("\n", dialogs.Messages));
+                Assert.True(methods.SignOutDoc("EINVOICE", second), string.Join("\n", dialogs.Messages));
+                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+            }
+            Assert.Equal("CREATED", (string)Newtonsoft.Json.Linq.JObject.Parse(fixture.Http.GetStringAsync("/bidmart/documents/" + second).Result)["processingStatus"]["id"]);
+        }
+
+        /// <summary>Points the Potok document content requests at another address; returns the one before (kept out of the tests, as above).</summary>
+        private static string PotokContentAt(string url)
+        {
+            string before = CylaRen.Models.ModelsPotok.urlEdo.urlGetDoc;
+            CylaRen.Models.ModelsPotok.urlEdo.urlGetDoc = url;
+            return before;
+        }
+
+        /// <summary>
+        /// When the operator can't be reached for a Potok document's content, the connection holds no content, not that
+        /// of the document opened before.
+        /// </summary>
+        [Fact]
+        public void PotokContent_ThatCannotBeFetched_IsNotTheDocumentBefore()
+        {
+            CurrentSettings_v2.HostEdoPotok = fixture.BaseUrl + "/potok";
+            fixture.Post("/potok/organizations", JsonConvert.SerializeObject(new { inn = EdoFixture.OurInn }));
+            int[] ids = new[] { "96", "97" }.Select(n => (int)Newtonsoft.Json.Linq.JObject.Parse(fixture.Post("/potok/documents", JsonConvert.SerializeObject(new
+            {
+                recipientInn = EdoFixture.OurInn, senderInn = EdoFixture.SupplierInn, invoice_num = n, xml = Upd(n, ("Квас", "4600000000178", 1, 40))
+            })))["id"]).ToArray();
+            var methods = new PotokMethods();
+            methods.GetContentDoc(ids[0], false, false);
+            Assert.Contains("ON_NSCHFDOPPR_96", methods.documentContent);
+
+            Listen(r => (200, "{}"), out string closed).Close();
+            string operatorUrl = PotokContentAt(closed + "/api/doc/content");
+            try
+            {
+                methods.GetContentDoc(ids[1], false, false);
+            }
+            finally
+            {
+                PotokContentAt(operatorUrl);
+            }
+            Assert.Equal(string.Empty, methods.documentContent);
+            Assert.Null(methods.documentContentByte);
+        }
     }
 }

@@ -106,6 +106,44 @@ namespace CylaRen.Tests
             Assert.IsType<ФайлДокументСвСчФактГрузОтОнЖе>(doc.Документ.СвСчФакт.ГрузОт[0].Item);
         }
 
+        /// <summary>A line whose GTIN comes without identification means keeps the GTIN the good is looked up by.</summary>
+        [Fact]
+        public void IncomingUpdLine_WithOnlyAGtin_KeepsIt()
+        {
+            var pos = Line(IncomingUpd.Replace("<НомСредИдентТов><КИЗ>0104600000000017215abc</КИЗ><КИЗ>0104600000000017215abd</КИЗ></НомСредИдентТов>", string.Empty),
+                new VAT { ID = 7, Code = 1020, VatValue = 20 });
+
+            Assert.Equal("04600000000017", pos.GTIN);
+            Assert.False(pos.isMarkingGoods);
+        }
+
+        /// <summary>A line at the split rate 22/122 takes the VAT group of that rate.</summary>
+        [Fact]
+        public void IncomingUpdLine_AtTheSplitRate_TakesItsVatGroup()
+        {
+            var pos = Line(IncomingUpd.Replace("НалСт=\"20%\"", "НалСт=\"22/122\""), new VAT { ID = 8, Code = 5, VatValue = 22 });
+
+            Assert.Equal("22/122", pos.VATInValue);
+            Assert.Equal(8, pos.VATInGroupID);
+        }
+
+        /// <summary>The goods line the UPD's only line gives while the VAT group is known.</summary>
+        private static ViewDocModel Line(string upd, VAT vat)
+        {
+            var doc = Serializing_v2.DeserializeFromXmlString<Файл>(upd);
+            TeltaRexData.VATs.Add(vat);
+            try
+            {
+                var pos = new ViewDocModel { ON_NSCHFDOPPR_SvedTov = doc.Документ.ТаблСчФакт.СведТов.Single(), edoset = new EdoSetings() };
+                pos.GeRow(false);
+                return pos;
+            }
+            finally
+            {
+                TeltaRexData.VATs.Remove(vat);
+            }
+        }
+
         [Fact]
         public void BelarusEwaybillJson_IsRead()
         {

@@ -944,6 +944,8 @@ namespace CylaRen.Methods
                 // The outgoing XML request posts the draft JSON loaded just before as its body and
                 // replaces documentsJson with the answer, so the order of these calls matters.
                 GetXMLByteOutDoc(typeDoc, idDoc);
+                // The XML of a document signed earlier is dropped, so SignDoc reads this one's.
+                xmlInfo = null;
                 AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
                 if (!SignDoc(idDoc))
                     return false;
@@ -965,6 +967,7 @@ namespace CylaRen.Methods
         {
             AppLogs.MessageLog("Получение XML\n\n\n\n", ELogStatus.Information);
             GetJsonDocDraft(typeDoc, idDoc, false);
+            xmlInfo = null;
             AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
             if (!SignDoc(idDoc))
                 return false;

@@ -846,6 +846,11 @@ namespace CylaRen.Methods
         #region Получить документ по id
         public void GetContentDoc(int idDoc, bool isPDF, bool isUnFormal)
         {
+            // The previous document's content is cleared first, so a request that fails leaves
+            // none for callers to take.
+            documentContent = string.Empty;
+            documentContentByte = null;
+            documentContentType = string.Empty;
             if (!GetTocken())
                 return;
             // Id 0 is skipped. The string check never fires, because an int always formats to
@@ -893,7 +898,7 @@ namespace CylaRen.Methods
                 var responseRecipID = clientRecipID.Get(requestRecipID);
 
                 // A null ContentType makes this throw before the status check, and the catch then
-                // leaves the previous document fields unchanged.
+                // leaves the fields empty.
                 var contentType = responseRecipID.ContentType.GetType();
 
                 var win1251 = Encoding.GetEncoding("windows-1251");
