@@ -3,6 +3,7 @@ using LormeVan.Resources;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -487,7 +488,7 @@ using System.Linq;
                         decimal valueMin = ConvertString.ToDecimal(node.ValueString.Split(';')[0]);
                         decimal valueMax = ConvertString.ToDecimal(node.ValueString.Split(';')[1]);
 
-                        sbCondition.Append($"(partnerTurnover >= {valueMin}m && partnerTurnover <= {valueMax}m) == false");
+                        sbCondition.Append($"(partnerTurnover >= {valueMin.ToString(CultureInfo.InvariantCulture)}m && partnerTurnover <= {valueMax.ToString(CultureInfo.InvariantCulture)}m) == false");
                     }
                     break;
                 case ERuleTypes.PartnerBirthday:
@@ -523,7 +524,7 @@ using System.Linq;
                     break;
                 case ERuleTypes.ItemQuanity:
                     {
-                        sbCondition.Append($"(position.Quantity {node.Comparison} {node.ValueDecimal}m) == false");
+                        sbCondition.Append($"(position.Quantity {node.Comparison} {node.ValueDecimal.ToString(CultureInfo.InvariantCulture)}m) == false");
                     }
                     break;
                 case ERuleTypes.Modifiers:
@@ -545,7 +546,7 @@ using System.Linq;
                     break;
                 case ERuleTypes.ChangeBonuses:
                     {
-                        sbCondition.AppendLine($"opData.Partner.BonusesToChange = {node.ValueDecimal}m;");
+                        sbCondition.AppendLine($"opData.Partner.BonusesToChange = {node.ValueDecimal.ToString(CultureInfo.InvariantCulture)}m;");
                     }
                     break;
                 case ERuleTypes.SendEmail:
@@ -558,22 +559,22 @@ using System.Linq;
                     }
                     break;
                 case ERuleTypes.AddProduct:
-                    sbCondition.AppendLine($"GlobalCommon.AddProduct({node.ValueInt}, 1m, {node.ValueDecimal}m);");
+                    sbCondition.AppendLine($"GlobalCommon.AddProduct({node.ValueInt}, 1m, {node.ValueDecimal.ToString(CultureInfo.InvariantCulture)}m);");
                     break;
                 case ERuleTypes.PlaySound:
                     sbCondition.AppendLine("PlaySound.GetGoodSound();");
                     break;
                 case ERuleTypes.ChangePrice:
-                    sbCondition.AppendLine($"position.PriceOut = {node.ValueDecimal}m;");
+                    sbCondition.AppendLine($"position.PriceOut = {node.ValueDecimal.ToString(CultureInfo.InvariantCulture)}m;");
                     break;
                 case ERuleTypes.ChangePriceModifier:
                     sbCondition.AppendLine($"foreach (var modifier in position.Modifiers)");
                     sbCondition.AppendLine($"    {{");
-                    sbCondition.AppendLine($"        " + $"modifier.PriceOut = {node.ValueDecimal}m;");
+                    sbCondition.AppendLine($"        " + $"modifier.PriceOut = {node.ValueDecimal.ToString(CultureInfo.InvariantCulture)}m;");
                     sbCondition.AppendLine($"    }}");
                     break;
                 case ERuleTypes.ChangeDiscount:
-                    sbCondition.AppendLine($"position.Discount = {node.ValueDecimal}m;");
+                    sbCondition.AppendLine($"position.Discount = {node.ValueDecimal.ToString(CultureInfo.InvariantCulture)}m;");
                     break;
                 case ERuleTypes.ChangeVatGroup:
                     {

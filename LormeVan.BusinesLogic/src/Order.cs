@@ -916,10 +916,13 @@ namespace LormeVan.BusinesLogic
                     oldId = oldId > 0 ? oldId : m.OrderDetailId;
                     if (!order.InsertUpdatePositionBase(op, m))
                         return false;
-                    // Adds op when a mark row was just created for a position that was never
-                    // stored. With several new marks this adds the same op more than once.
+                    // Adds op once, when the first mark row was just created for a position that
+                    // was never stored; from then on oldId holds that row's ID.
                     if (oldId == 0 && m.OrderDetailId > 0)
+                    {
                         order.Positions.Add(op);
+                        oldId = m.OrderDetailId;
+                    }
                 }
                 return true;
             }
@@ -1096,7 +1099,7 @@ namespace LormeVan.BusinesLogic
                             // Desktop and Cook show the orders whose From-To day range contains
                             // the chosen date. A null From or To falls back to the creation time.
                             filterDate =
-                                "AND DATE_PART('day', :DeliveryDateTime - COALESCE(ord.fromdatetime, createddatetime)) >= 0 AND DATE_PART('day', COALESCE(ord.todatetime, ord.createddatetime) - :DeliveryDateTime) >= 0";
+                                "AND DATE_PART('day', :DeliveryDateTime - COALESCE(ord.fromdatetime, createddatetime)) >= 0 AND DATE_PART('day', CAST(COALESCE(ord.todatetime, ord.createddatetime) AS date) - :DeliveryDateTime) >= 0";
                             break;
                         case EFrontMode.Restaurant:
                             // When delivery is on, Restaurant shows every open table order. It
@@ -1105,7 +1108,7 @@ namespace LormeVan.BusinesLogic
                             // the date. With DeliveryWork off, no date filter is applied at all.
                             if (Configuration_v2.GetBool("DeliveryWork", true))
                                 filterDate =
-                                    "AND ((ord.tableid != 0 AND ord.status NOT IN (0,5)) OR (ord.tableid != 0 AND DATE_PART('day', :DeliveryDateTime - createddatetime) = 0 AND ord.status IN (0,5)) OR (ord.tableid = 0 AND DATE_PART('day', :DeliveryDateTime - COALESCE(ord.fromdatetime, createddatetime)) >= 0 AND DATE_PART('day', COALESCE(ord.todatetime, ord.createddatetime) - :DeliveryDateTime) >= 0))";
+                                    "AND ((ord.tableid != 0 AND ord.status NOT IN (0,5)) OR (ord.tableid != 0 AND DATE_PART('day', :DeliveryDateTime - CAST(createddatetime AS date)) = 0 AND ord.status IN (0,5)) OR (ord.tableid = 0 AND DATE_PART('day', :DeliveryDateTime - COALESCE(ord.fromdatetime, createddatetime)) >= 0 AND DATE_PART('day', CAST(COALESCE(ord.todatetime, ord.createddatetime) AS date) - :DeliveryDateTime) >= 0))";
                             break;
                     }
 
@@ -1506,7 +1509,7 @@ namespace LormeVan.BusinesLogic
             if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 query = $"SELECT od.goodid, g.displayname, SUM(od.quantity) AS quantity FROM ordersdetails od " +
                         $"LEFT JOIN (SELECT id FROM orders WHERE objectid = :ObjectID AND " +
-                        $"(:DeliveryDateTime - COALESCE(fromdatetime, createddatetime)) >= INTERVAL '0 day' AND (:DeliveryDateTime - COALESCE(todatetime, createddatetime)) <= INTERVAL '0 day' " +
+                        $"(:DeliveryDateTime - CAST(COALESCE(fromdatetime, createddatetime) AS date)) >= INTERVAL '0 day' AND (:DeliveryDateTime - COALESCE(todatetime, createddatetime)) <= INTERVAL '0 day' " +
                         $"AND status = {(int)EOrderStatus.New}) AS ord ON ord.id = od.orderid " +
                         $"LEFT JOIN goods g ON g.id = od.goodid WHERE ord.id IS NOT NULL GROUP BY g.displayname, od.goodid ORDER BY g.displayname";
             else
@@ -1534,7 +1537,7 @@ namespace LormeVan.BusinesLogic
             if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
                 query = $"SELECT ord.todatetime, SUM(od.quantity) AS quantity FROM ordersdetails od " +
                         $"LEFT JOIN (SELECT id, COALESCE(todatetime, createddatetime) AS todatetime FROM orders WHERE objectid = :ObjectID AND " +
-                        $"(:DeliveryDateTime - COALESCE(fromdatetime, createddatetime)) >= INTERVAL '0 day' AND " +
+                        $"(:DeliveryDateTime - CAST(COALESCE(fromdatetime, createddatetime) AS date)) >= INTERVAL '0 day' AND " +
                         $"(:DeliveryDateTime - COALESCE(todatetime, createddatetime)) <= INTERVAL '0 day' AND status = {(int)EOrderStatus.New}) AS ord ON ord.id = od.orderid " +
                         $"WHERE ord.id IS NOT NULL AND od.goodid = :GoodID GROUP BY ord.todatetime";
             else
@@ -1802,11 +1805,10 @@ namespace LormeVan.BusinesLogic
             try
             {
                 var query = string.Empty;
-                // The two branches differ. PostgreSQL changes only the partner, and only if it
-                // differs, so an unchanged partner gives 0 rows and returns false. SQL Server
-                // rewrites the whole header.
+                // Both branches rewrite the whole header.
                 if (CurrentSettings_v2.DatabaseType == (int)EDatabaseType.PostgreSQL)
-                    query = "UPDATE orders SET partnerid = :PartnerID WHERE id = :OrderID AND partnerid != :PartnerID";
+                    query =
+                        "UPDATE orders SET partnerid = :PartnerID, fromdatetime = :FromDateTime, todatetime = :ToDateTime, closeddatetime = :ClosedDateTime, address = :Address, guests = :Guests, note = :Note, status = :Status, ispaid = :IsPaid WHERE id = :OrderID";
                 else
                     query =
                         "UPDATE [Orders] SET [PartnerID] = @PartnerID, [FromDateTime] = @FromDateTime, [ToDateTime] = @ToDateTime, [ClosedDateTime] = @ClosedDateTime, [Address] = @Address, [Guests] = @Guests, [Note] = @Note, [Status] = @Status, [IsPaid] = @IsPaid WHERE [ID] = @OrderID";

@@ -67,6 +67,107 @@ namespace BusinesLogic.Tests
 
         private static TimeSpan Minutes(DateTime time) => new TimeSpan(time.Hour, time.Minute, 0);
 
+        /// <summary>Runs step on a fresh database with a new order of the first store delivered from from.</summary>
+        private static void WithOrder(DateTime from, Action<Order> step)
+        {
+            using (var db = new TestDatabase())
+            {
+                Assert.True(db.Created);
+                DatabaseManager.Init(db.Model);
+                var order = new Order
+                {
+                    Object = new Object_v3 { ID = 1 },
+                    Table = new Table(),
+                    Partner = new Partner_v3 { ID = 1 },
+                    User = new User_v3 { ID = 1 },
+                    FromDateTime = from,
+                    ToDateTime = from,
+                    Status = (int)EOrderStatus.New
+                };
+                Assert.True(order.AddOrder());
+                step(order);
+            }
+        }
+
+        private static object Scalar(string query, int orderId)
+        {
+            using (var q = new QueryProvider())
+            using (var command = q.CreateCommand(query, CommandType.Text))
+            {
+                QueryProviderExtensions.AddParameter(command, "OrderID", (object)orderId, true);
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>An order taken at 10:00 for delivery today counts in both delivery reports of today.</summary>
+        [Fact]
+        public void DeliveryReportsCountOrderStartedDuringTheDay()
+        {
+            WithOrder(DateTime.Today.AddHours(10), order =>
+            {
+                Assert.True(Order.AddUpdatePosition(order, new Operation { Good = new Good_v3 { ID = 1 }, Quantity = 2, PriceOut = 50m }));
+
+                Assert.Equal(new[] { 2m }, Order.GetOrderGoods(1, DateTime.Today).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["quantity"])));
+                Assert.Equal(new[] { 2m }, Order.GetOrderQuantityGroupByDate(1, DateTime.Today, 1).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["quantity"])));
+            });
+        }
+
+        /// <summary>The orders of today leave out an order that was due yesterday at 10:00, on the desktop and in the
+        /// restaurant, and there also a table's order closed yesterday at 10:00.</summary>
+        [Fact]
+        public void OrdersOfTheDayLeaveOutOrdersOfTheDayBefore()
+        {
+            int frontMode = CurrentSettings_v2.FrontMode;
+            CurrentSettings_v2.FrontMode = (int)EFrontMode.Shop;
+            try
+            {
+                WithOrder(DateTime.Today.AddHours(-14), yesterday =>
+                {
+                    var today = new Order { Object = yesterday.Object, Table = new Table(), Partner = yesterday.Partner, User = yesterday.User, Status = (int)EOrderStatus.New };
+                    Assert.True(today.AddOrder());
+
+                    var opData = new OperationData { Object = yesterday.Object, CurrentDateOrders = DateTime.Today, BsTables = new BindingSource() };
+
+                    Assert.Equal(new[] { today.ID }, Order.GetOrders(opData).Select(o => o.ID));
+                    var closed = new Order { Object = yesterday.Object, Table = new Table { ID = 3 }, Partner = yesterday.Partner, User = yesterday.User, CreatedDateTime = yesterday.FromDateTime, Status = (int)EOrderStatus.Close };
+                    Assert.True(closed.AddOrder());
+                    CurrentSettings_v2.FrontMode = (int)EFrontMode.Restaurant;
+                    Assert.Equal(new[] { today.ID }, Order.GetOrders(opData).Select(o => o.ID));
+                });
+            }
+            finally
+            {
+                CurrentSettings_v2.FrontMode = frontMode;
+            }
+        }
+
+        /// <summary>Update writes the changed note of the order, the partner staying the same.</summary>
+        [Fact]
+        public void UpdateSavesTheNote()
+        {
+            WithOrder(DateTime.Now, order =>
+            {
+                order.Note = "Позвонить за час";
+
+                Assert.True(order.Update());
+                Assert.Equal("Позвонить за час", Scalar("SELECT note FROM orders WHERE id = :OrderID", order.ID));
+            });
+        }
+
+        /// <summary>A new position with two marks is one line of the order, stored as a row per mark.</summary>
+        [Fact]
+        public void NewPositionWithTwoMarksIsOneLine()
+        {
+            WithOrder(DateTime.Now, order =>
+            {
+                var op = new Operation { Good = new Good_v3 { ID = 1 }, Quantity = 2, PriceOut = 90m, Marks = new List<ItemMark> { new ItemMark(1, "0104600000000017215MARK0001"), new ItemMark(1, "0104600000000017215MARK0002") } };
+
+                Assert.True(Order.AddUpdatePosition(order, op));
+                Assert.Single(order.Positions);
+                Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ordersdetails WHERE orderid = :OrderID", order.ID)));
+            });
+        }
+
         [Fact]
         public void GameStartedAfterMidnightIsBilledByTheNightTariff()
         {

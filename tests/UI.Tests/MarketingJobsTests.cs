@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using LormeVan;
 using LormeVan.BusinesLogic;
@@ -216,7 +218,24 @@ namespace UI.Tests
             Assert.Equal(15m, DiscountOfSale());
         }
 
-        private static void SaveDiscountRuleOnDates(bool datesAsAlternative, ECodeOperationType? operation = null)
+        /// <summary>Where the comma separates decimals, a rule "discount 12,5" gives the sale 12.5%.</summary>
+        [Fact]
+        public void LoyaltyRuleTakesFractionalDiscountWithCommaSeparator()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                SaveDiscountRuleOnDates(false, types: new[] { ERuleTypes.ChangeDiscount }, discount: "12,5");
+                Assert.Equal(12.5m, DiscountOfSale());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        private static void SaveDiscountRuleOnDates(bool datesAsAlternative, ECodeOperationType? operation = null, ERuleTypes[] types = null, string discount = "15")
         {
             using (var dialogs = new Dialogs()
                 .On("FConditionOptions", options =>
@@ -242,7 +261,7 @@ namespace UI.Tests
                 .On("", question => question.Close())
                 .On("FCheckPrice", value =>
                 {
-                    Dialogs.Field<Control>(value, "tbValue").Text = "15";
+                    Dialogs.Field<Control>(value, "tbValue").Text = discount;
                     Dialogs.Invoke(value, "btnOK_Click", null, EventArgs.Empty);
                 }))
             using (var form = new FLoyalityRuleEdit())
@@ -252,7 +271,7 @@ namespace UI.Tests
                 Dialogs.Field<Control>(form, "ktbName").Text = "Скидка по датам";
                 var tree = Dialogs.Field<TreeView>(form, "tvMain");
                 var menu = Dialogs.Field<ContextMenuStrip>(form, "cmsAddNode");
-                foreach (var type in new[] { ERuleTypes.ChangeDiscount, ERuleTypes.DaysOfWeek, ERuleTypes.DateRange, ERuleTypes.OperType, ERuleTypes.PartnerTurnover }.Take(operation == null ? 3 : 5))
+                foreach (var type in types ?? new[] { ERuleTypes.ChangeDiscount, ERuleTypes.DaysOfWeek, ERuleTypes.DateRange, ERuleTypes.OperType, ERuleTypes.PartnerTurnover }.Take(operation == null ? 3 : 5))
                 {
                     tree.SelectedNode = type == ERuleTypes.ChangeDiscount ? tree.Nodes["tnItemAction"] : type == ERuleTypes.DateRange && datesAsAlternative ? tree.Nodes["tnOperation"].Nodes[0] : type == ERuleTypes.PartnerTurnover ? tree.Nodes["tnOperation"].Nodes[1] : tree.Nodes["tnOperation"];
                     ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => ((ItemSimple)i.Tag).ID == (int)type);

@@ -25,7 +25,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
         /// <summary>
         /// ИНН организации при работе через CDN (обязательный параметр)
         /// </summary>
-        private string INN = string.Empty;
+        private string INN = CurrentSettings_v2.ChZ_INN;
         /// <summary>
         /// Токен авторизации
         /// </summary>
@@ -719,8 +719,7 @@ namespace LormeVan.BusinesLogic.API.ChestnyZnak
                 ServicePointManager.Expect100Continue = true;
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-                // INN is never assigned in this class, so participantInn is always sent as an
-                // empty string.
+                // participantInn is the INN from the settings, taken when the instance is made.
                 var body = Newtonsoft.Json.JsonConvert.SerializeObject(new { participantInn = INN, cisList = excises });
                 request.AddHeader("Content-Type", "application/json");
                 request.AddParameter("application/json", body, ParameterType.RequestBody);
