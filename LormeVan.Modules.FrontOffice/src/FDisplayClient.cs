@@ -1337,6 +1337,8 @@ namespace LormeVan.Modules.FrontOffice
             // If loading fails, both boards are emptied rather than left showing stale orders.
             if (!Order.GetOrdersForMonitoring(out BindingList<Order> orders, opData.Object.ID))
             {
+                foreach (Control tile in flpOrderWait.Controls.Cast<Control>().Concat(flpOrderFinish.Controls.Cast<Control>()).ToList())
+                    tile.Dispose();
                 flpOrderWait.Controls.Clear();
                 flpOrderFinish.Controls.Clear();
                 return;
@@ -1348,6 +1350,10 @@ namespace LormeVan.Modules.FrontOffice
             flpOrderWait.SuspendLayout();
             flpOrderFinish.SuspendLayout();
 
+            // The old tiles are disposed, which also takes them off their boards, so their window
+            // handles do not pile up with each refresh.
+            foreach (Control tile in flpOrderWait.Controls.Cast<Control>().Concat(flpOrderFinish.Controls.Cast<Control>()).ToList())
+                tile.Dispose();
             flpOrderWait.Controls.Clear();
             flpOrderFinish.Controls.Clear();
             

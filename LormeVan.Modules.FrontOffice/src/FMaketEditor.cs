@@ -138,15 +138,14 @@ namespace LormeVan.Modules.FrontOffice
                 //ИЗМЕНЯЕМ РАЗМЕР ОКНА ДЛЯ РЕДАКТИРОВАНИЯ СОЗДАННОГО МАКЕТА
                 if (maket.Height > 440) //ЕСЛИ размер высоты схемы больше 440
                 {
-                    // The window grows by the gap between the panel and the saved layout. For
-                    // example, a 401 px panel and a 600 px layout add 199 to the form height.
-                    // Because Math.Abs is used, a layout of 420 against a 401 panel would not pass
-                    // the 440 check, but one of 450 adds 49.
-                    Height += Math.Abs(pCenter.Height - maket.Height);
+                    // The window grows or shrinks by the gap between the panel and the saved
+                    // layout. For example, a 401 px panel and a 600 px layout add 199 to the form
+                    // height, and a 700 px panel and a 600 px layout take 100 off it.
+                    Height += maket.Height - pCenter.Height;
                 }
                 if (maket.Width > 440) //ЕСЛИ размер ширины схемы больше 440
                 {
-                    Width += Math.Abs(pCenter.Width - maket.Width);
+                    Width += maket.Width - pCenter.Width;
                 }
 
                 //ИЗМЕНЯЕМ ФОН ДЛЯ РАСПОЛОЖЕНИЯ И ВЫВОДИМ ГОТОВЫЙ МАКЕТ

@@ -498,7 +498,7 @@ namespace LormeVan.UI
             }
         }
 
-        private bool SelectAttributeFIFO(int goodId)
+        private bool SelectAttributeFIFO(BindingSource bsOperation, int goodId)
         {
             // FIFO does not apply to receipts or when goods are not tracked by batch; the caller
             // then falls back to choosing a batch by hand.
@@ -584,7 +584,7 @@ namespace LormeVan.UI
                 }
             };
 
-            SelectGood_v2(bsCurrentOperation, item, string.Empty, false, false);
+            SelectGood_v2(bsOperation, item, string.Empty, false, false);
             dgvOperation.Columns["AttributeValue"].Visible = true;
             
             CalculateDifferentPrice();
@@ -612,7 +612,7 @@ namespace LormeVan.UI
             }
             // The FIFO batch takes priority, and the batch dialog opens only when FIFO returns
             // false.
-            if (SelectAttributeFIFO(item.Good.ID) == true)
+            if (SelectAttributeFIFO(bsOperation, item.Good.ID) == true)
                 return true;
 
             List<GoodAttribute_v3> goodAttributesList = null;

@@ -12,6 +12,7 @@ using LormeVan;
 using LormeVan.BusinesLogic;
 using LormeVan.Modules.FrontOffice;
 using LormeVan.Modules.FrontOffice.Models;
+using Newtonsoft.Json;
 using TeltaRexShop.Tests;
 using Xunit;
 
@@ -117,6 +118,33 @@ namespace FrontOffice.Tests
             Assert.True(Dialogs.Field<FDisplayClient>(shop, "fDisplayClient").Visible);
         }
 
+        /// <summary>Each refresh of the orders board disposes the order tiles it takes down.</summary>
+        [Fact]
+        public void OrdersBoardRefreshDisposesTheTilesItTakesDown()
+        {
+            int monitorType = CurrentSettings_v2.MonitorType;
+            CurrentSettings_v2.SecondMonitor = true;
+            CurrentSettings_v2.MonitorType = (int)EDisplayClient.OrdersMonitoring;
+            try
+            {
+                OpenShop();
+                var display = Dialogs.Field<FDisplayClient>(shop, "fDisplayClient");
+                var order = new Order { Object = Dialogs.Field<OperationData>(shop, "opData").Object, Table = new Table(), Partner = TeltaRexData.Partners.First(), User = CurrentSettings_v2.ActiveUser, Status = (int)EOrderStatus.Preparing };
+                Assert.True(order.AddOrder());
+                Dialogs.Invoke(display, "tMain_Tick", null, EventArgs.Empty);
+                List<Control> tiles = Dialogs.Field<FlowLayoutPanel>(display, "flpOrderWait").Controls.Cast<Control>().ToList();
+                Assert.NotEmpty(tiles);
+
+                Dialogs.Invoke(display, "tMain_Tick", null, EventArgs.Empty);
+                Assert.All(tiles, tile => Assert.True(tile.IsDisposed));
+            }
+            finally
+            {
+                CurrentSettings_v2.SecondMonitor = false;
+                CurrentSettings_v2.MonitorType = monitorType;
+            }
+        }
+
         /// <summary>A table placed in the hall layout editor opened from FMain_v2's menu and saved is there when the editor opens again.</summary>
         [Fact]
         public void HallLayoutKeepsAPlacedTable()
@@ -146,6 +174,36 @@ namespace FrontOffice.Tests
             }
 
             Assert.Equal(new Point(120, 80), placed);
+        }
+
+        /// <summary>The layout editor enlarged by hand and then taken back to its location without saving shows the saved layout's size again.</summary>
+        [Fact]
+        public void HallLayoutReloadedWithoutSavingTakesItsSavedSize()
+        {
+            var table = new Table { DisplayName = "Стол у двери", Location = Table.GetTableLocations()?.FirstOrDefault() ?? "Зал" };
+            Assert.True(table.Add());
+            string saved = File.Exists(Paths.GetMaket()) ? File.ReadAllText(Paths.GetMaket()) : null;
+            File.WriteAllText(Paths.GetMaket(), JsonConvert.SerializeObject(new[] { new Maket(Table.GetTableLocations().First()) { Width = 700, Height = 500 } }));
+            try
+            {
+                using (var editor = new FMaketEditor())
+                using (var no = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    editor.Show();
+                    editor.Size += new Size(100, 100);
+                    // «Сохранить план текущего расположения?» is answered «Нет».
+                    no.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(Dialogs.All).OfType<Button>().FirstOrDefault(b => b.Text == "No")?.PerformClick();
+                    no.Start();
+                    Dialogs.Invoke(editor, "cbLocation_SelectionChangeCommitted", editor, EventArgs.Empty);
+
+                    Panel panel = Dialogs.Field<Panel>(editor, "pCenter");
+                    Assert.Equal(new Size(700, 500), panel.Size);
+                }
+            }
+            finally
+            {
+                if (saved == null) File.Delete(Paths.GetMaket()); else File.WriteAllText(Paths.GetMaket(), saved);
+            }
         }
 
         /// <summary>The picker built from a list of tables, in its default table mode, shows the tables and picks the one clicked.</summary>

@@ -95,6 +95,42 @@ namespace UI.Tests
             Assert.Equal(6m, GoodStore.Get(good.ID, 0, store.ID));
         }
 
+        /// <summary>With batch accounting, a good picked into a cutting's result table takes its oldest batch in that table's line.</summary>
+        [Fact]
+        public void CuttingResultTakesItsOldestBatch()
+        {
+            var batch = new GoodAttribute_v3 { GoodID = good.ID, Value = "Партия 1", Grouping = "01.03.2024" };
+            Assert.True(batch.Add());
+            var helper = new OperationHelper().Init(ECodeOperationType.Purchase, new OperationData { TypeOperation = (int)ECodeOperationType.Purchase, Object = store, CurrentDocDate = DateTime.Now.AddMinutes(-1) });
+            helper.AddRow(new Operation { Good = good, AttributeID = batch.ID, Quantity = 5, PriceIn = 30 });
+            Assert.True(helper.Save());
+            TeltaRexData.LoadGoods();
+            int workMethod = CurrentSettings_v2.WorkMethod;
+            CurrentSettings_v2.WorkMethod = (int)WorkMethod.Партионный;
+            try
+            {
+                using (var dialogs = Answers())
+                using (var form = new FOperations((int)ECodeOperationType.Cutting))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var objectBox = Dialogs.Field<Control>(form, "ktbObject");
+                    objectBox.Text = store.DisplayName;
+                    Dialogs.Invoke(form, "SelectedObject_KeyDown", objectBox, new KeyEventArgs(Keys.Enter));
+                    var rows = Dialogs.Field<DataGridView>(form, "dgvSubOperation");
+                    Dialogs.Invoke(form, "dgv_CellContentClick", rows, new DataGridViewCellEventArgs(rows.Columns["colSubOpen"].Index, 0));
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    var line = (Operation)Dialogs.Field<BindingSource>(form, "bsSubOperation")[0];
+                    Assert.Equal((good.ID, batch.ID), (line.Good.ID, line.AttributeID));
+                }
+            }
+            finally
+            {
+                CurrentSettings_v2.WorkMethod = workMethod;
+            }
+        }
+
         /// <summary>FChangeDataOperation changes a saved sale's partner (picked in the dictionary); the document keeps it.</summary>
         [Fact]
         public void HeaderChangeOfSavedDocumentIsStored()

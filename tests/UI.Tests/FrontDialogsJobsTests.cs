@@ -231,6 +231,28 @@ namespace UI.Tests
             });
         }
 
+        /// <summary>«Ценник» in the report preview's menu on the row of a good whose characteristic column is empty goes on to the good's price tag.</summary>
+        [Fact]
+        public void PriceTagOfRowWithoutCharacteristicGoesToPrint()
+        {
+            Assert.True(new Good_v3 { DisplayName = "Чай", PrintName = "Чай", PriceOut = 100 }.Add());
+            WithReport("{ \"Name\": \"Товары\", \"Template\": [ { \"QueryName\": \"Товары\", \"Postgres\": \"SELECT id AS \\\"GoodID\\\", NULL::integer AS \\\"AttributeID\\\", displayname FROM goods\" } ] }", fileName =>
+            {
+                using (var dialogs = new Dialogs())
+                using (var preview = new FReportPreview_v2(fileName, null))
+                {
+                    preview.Show();
+                    Application.DoEvents();
+                    Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                    Dialogs.Field<ToolStripMenuItem>(preview, "tsmiLabelPricePrint").PerformClick();
+
+                    Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    // No price tag template is set up here, so the print stops at the missing template.
+                    Assert.StartsWith("Не найден шаблон для печати", Assert.Single(dialogs.Messages));
+                }
+            });
+        }
+
         /// <summary>A text filter of the report preview takes a name with an apostrophe as it is typed: the report shows that good.</summary>
         [Fact]
         public void TextFilterWithApostropheFindsGood()

@@ -466,11 +466,11 @@ namespace LormeVan.UI.Reports
                 return;
             }
 
-            // A missing AttributeID or GoodID column reads as 0. Without a good there is nothing
-            // to print.
-            int attributeId = curRow.Row.Table.Columns.Contains("AttributeID") ? (int)curRow["AttributeID"] : 0;
+            // A missing AttributeID or GoodID column, or an empty value in it, reads as 0. Without
+            // a good there is nothing to print.
+            int attributeId = curRow.Row.Table.Columns.Contains("AttributeID") && curRow["AttributeID"] != DBNull.Value ? (int)curRow["AttributeID"] : 0;
 
-            int goodId = curRow.Row.Table.Columns.Contains("GoodID") ? (int)curRow["GoodID"] : 0;
+            int goodId = curRow.Row.Table.Columns.Contains("GoodID") && curRow["GoodID"] != DBNull.Value ? (int)curRow["GoodID"] : 0;
 
             if(goodId == 0)
             {
@@ -510,9 +510,9 @@ namespace LormeVan.UI.Reports
                 return;
             }
 
-            int attributeId = curRow.Row.Table.Columns.Contains("AttributeID") ? (int)curRow["AttributeID"] : 0;
+            int attributeId = curRow.Row.Table.Columns.Contains("AttributeID") && curRow["AttributeID"] != DBNull.Value ? (int)curRow["AttributeID"] : 0;
 
-            int goodId = curRow.Row.Table.Columns.Contains("GoodID") ? (int)curRow["GoodID"] : 0;
+            int goodId = curRow.Row.Table.Columns.Contains("GoodID") && curRow["GoodID"] != DBNull.Value ? (int)curRow["GoodID"] : 0;
 
             if (goodId == 0)
             {
