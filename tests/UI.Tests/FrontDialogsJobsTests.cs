@@ -6,6 +6,7 @@ using DeviceStandIns;
 using LormeVan.BusinesLogic;
 using LormeVan.DeviceManager.Models.Devices_v3;
 using LormeVan.UI;
+using LormeVan.UI.Controllers;
 using LormeVan.UI.Reports;
 using Newtonsoft.Json;
 using TeltaRexShop.Tests;
@@ -251,6 +252,55 @@ namespace UI.Tests
                     Assert.StartsWith("Не найден шаблон для печати", Assert.Single(dialogs.Messages));
                 }
             });
+        }
+
+        /// <summary>
+        /// On a report row of a good whose characteristic column is empty, «Показать характеристику» opens nothing, and
+        /// «Создать операцию» and «Создать на основании» each open the new document with that good.
+        /// </summary>
+        [Fact]
+        public void DocumentFromRowWithoutCharacteristicHasTheGood()
+        {
+            var good = new Good_v3 { DisplayName = "Чай", PrintName = "Чай", PriceOut = 100 };
+            Assert.True(good.Add());
+            Form document = null;
+            var main = new Form();
+            main.Show();
+            ShowPageHandler pages = CommonUI.pageHandler;
+            CommonUI.pageHandler = page => main.Controls.Add(document = page);
+            try
+            {
+                WithReport("{ \"Name\": \"Товары\", \"Template\": [ { \"QueryName\": \"Товары\", \"Postgres\": \"SELECT 1 AS \\\"OperType\\\", 1 AS \\\"DocNumber\\\", '' AS \\\"MachineName\\\", '' AS \\\"DocPrefix\\\", (SELECT min(id) FROM objects) AS \\\"ObjectID\\\", id AS \\\"GoodID\\\", NULL::integer AS \\\"AttributeID\\\" FROM goods WHERE displayname = 'Чай'\" } ] }", fileName =>
+                {
+                    // The type is the row's; no partner is picked in the dictionary.
+                    using (var dialogs = new Dialogs()
+                        .On("FSelectObject", type => Dialogs.Click(Dialogs.Field<Control>(type, "kbSave")))
+                        .On("FDictionary", picker => picker.Close())
+                        .On("FAttributes", batches => Dialogs.Find<Button>(batches, "btnClose").PerformClick()))
+                    using (var preview = new FReportPreview_v2(fileName, main))
+                    {
+                        preview.Show();
+                        Application.DoEvents();
+                        Dialogs.Click(Dialogs.Field<Control>(preview, "kbApply"));
+                        Func<string, int[]> create = item =>
+                        {
+                            Dialogs.Field<ToolStripMenuItem>(preview, item).PerformClick();
+                            Application.DoEvents();
+                            return Dialogs.Field<BindingSource>(document, "bsCurrentOperation").List.Cast<Operation>().Where(o => o.Good?.ID > 0).Select(o => o.Good.ID).ToArray();
+                        };
+
+                        Dialogs.Field<ToolStripMenuItem>(preview, "tsmiOpenAttribute").PerformClick();
+                        Assert.Equal(new[] { good.ID }, create("tsmiCreateOperations"));
+                        Assert.Equal(new[] { good.ID }, create("tsmiCreateDocCopy"));
+                        Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                    }
+                });
+            }
+            finally
+            {
+                CommonUI.pageHandler = pages;
+                main.Dispose();
+            }
         }
 
         /// <summary>A text filter of the report preview takes a name with an apostrophe as it is typed: the report shows that good.</summary>

@@ -129,7 +129,7 @@ namespace LormeVan.UI.Reports
                 {
                     ReceiptDetail rd = new ReceiptDetail() {
                         GoodID = Convert.ToInt32(selectedRow.Cells["GoodID"].Value),
-                        AttributeID = dgvReport.Columns.Contains("AttributeID") ? Convert.ToInt32(selectedRow.Cells["AttributeID"].Value) : 0
+                        AttributeID = dgvReport.Columns.Contains("AttributeID") && selectedRow.Cells["AttributeID"].Value != DBNull.Value ? Convert.ToInt32(selectedRow.Cells["AttributeID"].Value) : 0
                     };
                     // The first quantity column found wins, in the order Quantity, Кол-во,
                     // Количество. If none exists, Quantity keeps the ReceiptDetail default.
@@ -309,7 +309,7 @@ namespace LormeVan.UI.Reports
                     ReceiptDetail rd = new ReceiptDetail
                     {
                         GoodID = Convert.ToInt32(selectedRow.Cells["GoodID"].Value),
-                        AttributeID = dgvReport.Columns.Contains("AttributeID") ? Convert.ToInt32(selectedRow.Cells["AttributeID"].Value) : 0,
+                        AttributeID = dgvReport.Columns.Contains("AttributeID") && selectedRow.Cells["AttributeID"].Value != DBNull.Value ? Convert.ToInt32(selectedRow.Cells["AttributeID"].Value) : 0,
                         Quantity = needSetQuanity ? Convert.ToDecimal(selectedRow.Cells[quantityColumnName].Value) : 1
                     };
                     rds.Add(rd);
@@ -389,7 +389,7 @@ namespace LormeVan.UI.Reports
 
             // EndEdit is reached only after OK and goodAttr.Update.
             good.BeginEdit();
-            int attrid = Convert.ToInt32((bsReport.Current as DataRowView)["AttributeiD"]);
+            int attrid = (bsReport.Current as DataRowView)["AttributeiD"] != DBNull.Value ? Convert.ToInt32((bsReport.Current as DataRowView)["AttributeiD"]) : 0;
             GoodAttribute_v3 goodAttr = TeltaRexData.Attributes.FirstOrDefault(x => x.ID == attrid);
             if (goodAttr == null) return;
 
