@@ -66,26 +66,12 @@ namespace CylaRen.Tests
             // The service takes the query and then reports it failed (past that it stops answering,
             // so that an endless wait ends).
             int polls = 0;
-            string tasks = urlEdo.urlTasks;
             using (EdoJobsTests.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t1\",\"currentStatus\":\"PREPARATION\"}")
                 : ++polls > 1 ? (500, "{}") : (200, "{\"id\":\"t1\",\"currentStatus\":\"FAILED\"}"), out string service))
             using (var dialogs = new Dialogs())
             using (var main = new LormeVan.FMain_v2())
             {
-                // The certificate the user picks to sign in, then the report's period as offered.
-                dialogs.On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "Выбрать" || b.Text == "Запросить")));
-                main.Show();
-                var workplace = Assert.IsType<fChestnyZnak>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiChestnyZnak"));
-                urlEdo.urlTasks = service + "/tasks";
-                try
-                {
-                    Dialogs.Invoke(workplace, "kcmiRejectReceipts_Click", workplace, EventArgs.Empty);
-                }
-                finally
-                {
-                    urlEdo.urlTasks = tasks;
-                }
-                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                RejectReceiptsAt(service, dialogs, main);
                 Assert.Equal(1, polls);
                 main.Close();
             }
@@ -99,7 +85,6 @@ namespace CylaRen.Tests
         public void RejectedReceiptsReport_WhoseFileFails_ShowsTheErrorAndEndsTheWait()
         {
             // The service completes the query and lists its file, whose download then fails.
-            string tasks = urlEdo.urlTasks, results = urlEdo.urlResults;
             using (EdoJobsTests.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t2\",\"currentStatus\":\"PREPARATION\"}")
                 : r.Url.AbsolutePath.EndsWith("/file") ? (500, "{}")
                 : r.Url.AbsolutePath.StartsWith("/results") ? (200, "{\"list\":[{\"id\":\"f2\"}]}")
@@ -107,21 +92,7 @@ namespace CylaRen.Tests
             using (var dialogs = new Dialogs())
             using (var main = new LormeVan.FMain_v2())
             {
-                dialogs.On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "Выбрать" || b.Text == "Запросить")));
-                main.Show();
-                var workplace = Assert.IsType<fChestnyZnak>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiChestnyZnak"));
-                urlEdo.urlTasks = service + "/tasks";
-                urlEdo.urlResults = service + "/results";
-                try
-                {
-                    Dialogs.Invoke(workplace, "kcmiRejectReceipts_Click", workplace, EventArgs.Empty);
-                }
-                finally
-                {
-                    urlEdo.urlTasks = tasks;
-                    urlEdo.urlResults = results;
-                }
-                Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
+                RejectReceiptsAt(service, dialogs, main);
                 Assert.Contains(dialogs.Messages, m => m.StartsWith("Ошибка при получении отклонений по чекам"));
                 // The wait window is open from its start until it has closed.
                 var opening = typeof(LormeVan.WaitPlease).GetField("_isOpening", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
@@ -133,6 +104,28 @@ namespace CylaRen.Tests
                 Assert.False((bool)opening.GetValue(null));
                 main.Close();
             }
+        }
+
+        /// <summary>Opens the marking workplace from the main menu and asks it for the rejected-receipts report of the service at the given address.</summary>
+        private static void RejectReceiptsAt(string service, Dialogs dialogs, LormeVan.FMain_v2 main)
+        {
+            // The certificate the user picks to sign in, then the report's period as offered.
+            dialogs.On(string.Empty, f => Dialogs.Click(Dialogs.All(f).OfType<Button>().First(b => b.Text == "Выбрать" || b.Text == "Запросить")));
+            main.Show();
+            var workplace = Assert.IsType<fChestnyZnak>(Dialogs.OpenFromMenu(main, "tsmiDocuments", "tsmiChestnyZnak"));
+            string tasks = urlEdo.urlTasks, results = urlEdo.urlResults;
+            urlEdo.urlTasks = service + "/tasks";
+            urlEdo.urlResults = service + "/results";
+            try
+            {
+                Dialogs.Invoke(workplace, "kcmiRejectReceipts_Click", workplace, EventArgs.Empty);
+            }
+            finally
+            {
+                urlEdo.urlTasks = tasks;
+                urlEdo.urlResults = results;
+            }
+            Assert.True(dialogs.Error == null, dialogs.Error?.ToString());
         }
     }
 }

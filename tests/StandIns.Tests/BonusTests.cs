@@ -107,20 +107,9 @@ namespace StandIns.Tests
         public void MaxbonusQrRefusedInTheAnswerBodyIsReportedAsError()
         {
             // The service answers 200 with its own error status and no customer.
-            var listener = new HttpListener();
-            int port = StandInServer.FreePort();
-            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            listener.Start();
-            CurrentSettings_v2.HostMaxbonus = $"http://127.0.0.1:{port}";
+            HttpListener listener = AnswerOnce(200, "{\"statusCode\":423,\"message\":\"Карта не действительна\"}", out string url);
+            CurrentSettings_v2.HostMaxbonus = url;
             CurrentSettings_v2.BonusesService = (int)EBonusesService.Maxbonus;
-            Task.Run(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                byte[] body = Encoding.UTF8.GetBytes("{\"statusCode\":423,\"message\":\"Карта не действительна\"}");
-                context.Response.ContentType = "application/json";
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            });
 
             try
             {
@@ -139,21 +128,9 @@ namespace StandIns.Tests
         public void TelraTixBalanceRefusedWithAnErrorStatusIsNotReportedAsSent()
         {
             // The service answers 500 with a body that has no "error" field.
-            var listener = new HttpListener();
-            int port = StandInServer.FreePort();
-            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            listener.Start();
-            CurrentSettings_v2.TelraTixApiUrl = $"http://127.0.0.1:{port}";
+            HttpListener listener = AnswerOnce(500, "{\"message\":\"Internal server error\"}", out string url);
+            CurrentSettings_v2.TelraTixApiUrl = url;
             CurrentSettings_v2.GeneralMethodOfWork = 1;
-            Task.Run(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                byte[] body = Encoding.UTF8.GetBytes("{\"message\":\"Internal server error\"}");
-                context.Response.StatusCode = 500;
-                context.Response.ContentType = "application/json";
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            });
 
             try
             {
@@ -164,6 +141,25 @@ namespace StandIns.Tests
                 CurrentSettings_v2.GeneralMethodOfWork = 0;
                 listener.Close();
             }
+        }
+
+        /// <summary>A local service at <paramref name="url"/> that gives its first request the status and JSON body.</summary>
+        private static HttpListener AnswerOnce(int status, string json, out string url)
+        {
+            var listener = new HttpListener();
+            url = $"http://127.0.0.1:{StandInServer.FreePort()}";
+            listener.Prefixes.Add(url + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                byte[] body = Encoding.UTF8.GetBytes(json);
+                context.Response.StatusCode = status;
+                context.Response.ContentType = "application/json";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+            return listener;
         }
 
         [Fact]
