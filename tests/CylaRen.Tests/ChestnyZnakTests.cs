@@ -6,6 +6,7 @@ using LormeVan.BusinesLogic;
 using LormeVan.BusinesLogic.API.ChestnyZnak;
 using Xunit;
 using TeltaRexShop.Tests;
+using StandIns.Tests;
 
 namespace CylaRen.Tests
 {
@@ -66,7 +67,7 @@ namespace CylaRen.Tests
             // The service takes the query and then reports it failed (past that it stops answering,
             // so that an endless wait ends).
             int polls = 0;
-            using (EdoJobsTests.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t1\",\"currentStatus\":\"PREPARATION\"}")
+            using (StandInServer.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t1\",\"currentStatus\":\"PREPARATION\"}")
                 : ++polls > 1 ? (500, "{}") : (200, "{\"id\":\"t1\",\"currentStatus\":\"FAILED\"}"), out string service))
             using (var dialogs = new Dialogs())
             using (var main = new LormeVan.FMain_v2())
@@ -85,7 +86,7 @@ namespace CylaRen.Tests
         public void RejectedReceiptsReport_WhoseFileFails_ShowsTheErrorAndEndsTheWait()
         {
             // The service completes the query and lists its file, whose download then fails.
-            using (EdoJobsTests.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t2\",\"currentStatus\":\"PREPARATION\"}")
+            using (StandInServer.Listen(r => r.HttpMethod == "POST" ? (200, "{\"id\":\"t2\",\"currentStatus\":\"PREPARATION\"}")
                 : r.Url.AbsolutePath.EndsWith("/file") ? (500, "{}")
                 : r.Url.AbsolutePath.StartsWith("/results") ? (200, "{\"list\":[{\"id\":\"f2\"}]}")
                 : (200, "{\"id\":\"t2\",\"currentStatus\":\"COMPLETED\"}"), out string service))

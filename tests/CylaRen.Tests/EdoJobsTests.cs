@@ -17,6 +17,7 @@ using LormeVan.UI.Controllers;
 using Newtonsoft.Json;
 using Xunit;
 using TeltaRexShop.Tests;
+using StandIns.Tests;
 
 namespace CylaRen.Tests
 {
@@ -51,34 +52,6 @@ namespace CylaRen.Tests
                 "</ТаблСчФакт>" +
                 "<Подписант Должн=\"Директор\" ТипПодпис=\"1\" СпосПодтПолном=\"1\"><ФИО Фамилия=\"Петров\" Имя=\"Пётр\" /></Подписант>" +
                 "</Документ></Файл>";
-        }
-
-        /// <summary>A server on a free 127.0.0.1 port that answers every request with the status and JSON the function gives.</summary>
-        internal static HttpListener Listen(Func<HttpListenerRequest, (int status, string json)> answer, out string url)
-        {
-            var socket = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-            socket.Start();
-            url = "http://127.0.0.1:" + ((IPEndPoint)socket.LocalEndpoint).Port;
-            socket.Stop();
-            var listener = new HttpListener();
-            listener.Prefixes.Add(url + "/");
-            listener.Start();
-            Task.Run(() =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); }
-                    catch (Exception) { return; }
-                    var (status, json) = answer(context.Request);
-                    byte[] body = Encoding.UTF8.GetBytes(json);
-                    context.Response.StatusCode = status;
-                    context.Response.ContentType = "application/json";
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-            });
-            return listener;
         }
 
         /// <summary>
@@ -414,7 +387,7 @@ namespace CylaRen.Tests
             // Signing in stays at the operator; the drafts are asked for where every session is refused
             // (past ten requests the refusals stop, so that endless retries end).
             int asked = 0;
-            using (Listen(r => ++asked > 10 ? (404, "{}") : (401, "{\"message\":\"Unauthorized\"}"), out string refusing))
+            using (StandInServer.Listen(r => ++asked > 10 ? (404, "{}") : (401, "{\"message\":\"Unauthorized\"}"), out string refusing))
             using (var dialogs = new Dialogs())
             {
                 string operatorUrl = BidmartDocumentsAt(refusing);
@@ -520,7 +493,7 @@ namespace CylaRen.Tests
             methods.GetContentDoc(ids[0], false, false);
             Assert.Contains("ON_NSCHFDOPPR_96", methods.documentContent);
 
-            Listen(r => (200, "{}"), out string closed).Close();
+            StandInServer.Listen(r => (200, "{}"), out string closed).Close();
             string operatorUrl = PotokContentAt(closed + "/api/doc/content");
             try
             {

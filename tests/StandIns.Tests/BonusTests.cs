@@ -107,7 +107,7 @@ namespace StandIns.Tests
         public void MaxbonusQrRefusedInTheAnswerBodyIsReportedAsError()
         {
             // The service answers 200 with its own error status and no customer.
-            HttpListener listener = AnswerOnce(200, "{\"statusCode\":423,\"message\":\"Карта не действительна\"}", out string url);
+            HttpListener listener = StandInServer.Listen(r => (200, "{\"statusCode\":423,\"message\":\"Карта не действительна\"}"), out string url);
             CurrentSettings_v2.HostMaxbonus = url;
             CurrentSettings_v2.BonusesService = (int)EBonusesService.Maxbonus;
 
@@ -128,7 +128,7 @@ namespace StandIns.Tests
         public void TelraTixBalanceRefusedWithAnErrorStatusIsNotReportedAsSent()
         {
             // The service answers 500 with a body that has no "error" field.
-            HttpListener listener = AnswerOnce(500, "{\"message\":\"Internal server error\"}", out string url);
+            HttpListener listener = StandInServer.Listen(r => (500, "{\"message\":\"Internal server error\"}"), out string url);
             CurrentSettings_v2.TelraTixApiUrl = url;
             CurrentSettings_v2.GeneralMethodOfWork = 1;
 
@@ -141,25 +141,6 @@ namespace StandIns.Tests
                 CurrentSettings_v2.GeneralMethodOfWork = 0;
                 listener.Close();
             }
-        }
-
-        /// <summary>A local service at <paramref name="url"/> that gives its first request the status and JSON body.</summary>
-        private static HttpListener AnswerOnce(int status, string json, out string url)
-        {
-            var listener = new HttpListener();
-            url = $"http://127.0.0.1:{StandInServer.FreePort()}";
-            listener.Prefixes.Add(url + "/");
-            listener.Start();
-            Task.Run(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                byte[] body = Encoding.UTF8.GetBytes(json);
-                context.Response.StatusCode = status;
-                context.Response.ContentType = "application/json";
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            });
-            return listener;
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace StandIns.Tests
@@ -93,6 +94,31 @@ namespace StandIns.Tests
             }
             lock (output)
                 throw new InvalidOperationException("The stand-in server did not start:\n" + string.Join("\n", output));
+        }
+
+        /// <summary>A server on a free 127.0.0.1 port that answers every request with the status and JSON the function gives.</summary>
+        internal static HttpListener Listen(Func<HttpListenerRequest, (int status, string json)> answer, out string url)
+        {
+            url = "http://127.0.0.1:" + FreePort();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); }
+                    catch (Exception) { return; }
+                    var (status, json) = answer(context.Request);
+                    byte[] body = Encoding.UTF8.GetBytes(json);
+                    context.Response.StatusCode = status;
+                    context.Response.ContentType = "application/json";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+            return listener;
         }
 
         internal static int FreePort()
