@@ -66,7 +66,7 @@ namespace LormeVan.Modules.FrontOffice
         /// <summary>
         /// СОХРАНЯЕТ ВО ВРЕМЕННЫЙ ФАЙЛ
         /// </summary>
-        private void Serializing()
+        private bool Serializing()
         {
             try
             {
@@ -99,10 +99,12 @@ namespace LormeVan.Modules.FrontOffice
                 // rewrites all the others.
                 string jsonMakets = JsonConvert.SerializeObject(makets, Formatting.Indented);
                 File.WriteAllText(Paths.GetMaket(), jsonMakets);
+                return true;
             }
             catch (Exception ex)
             {
-                AppLogs.MessageLog(ex, $"Ошибка сериализация {this.Text} приложения", ELogStatus.Critical);
+                AppLogs.MessageLog(ex, $"Ошибка сериализация {this.Text} приложения", ELogStatus.Critical, true);
+                return false;
             }
         }
         /// <summary>
@@ -472,7 +474,7 @@ namespace LormeVan.Modules.FrontOffice
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            Serializing();
+            if (!Serializing()) { return; }
             this.DialogResult = DialogResult.OK;
         }
 

@@ -206,6 +206,37 @@ namespace FrontOffice.Tests
             }
         }
 
+        /// <summary>When the layout file cannot be written, «Сохранить» tells the user and leaves the editor open with its edits.</summary>
+        [Fact]
+        public void HallLayoutSaveThatFailsKeepsTheEditorOpen()
+        {
+            string saved = File.Exists(Paths.GetMaket()) ? File.ReadAllText(Paths.GetMaket()) : null;
+            File.Delete(Paths.GetMaket());
+            Directory.CreateDirectory(Paths.GetMaket());
+            try
+            {
+                bool open = false;
+                using (var editor = new FMaketEditor())
+                using (var dialogs = new Dialogs().On("FMaketEditor", f =>
+                {
+                    Dialogs.Click(Dialogs.Find<Button>(f, "btnSave"));
+                    open = f.Visible && f.DialogResult != DialogResult.OK;
+                    f.Close();
+                }))
+                {
+                    editor.ShowDialog();
+                    Assert.Null(dialogs.Error);
+                    Assert.True(open);
+                    Assert.NotEmpty(dialogs.Messages);
+                }
+            }
+            finally
+            {
+                Directory.Delete(Paths.GetMaket());
+                if (saved != null) File.WriteAllText(Paths.GetMaket(), saved);
+            }
+        }
+
         /// <summary>The picker built from a list of tables, in its default table mode, shows the tables and picks the one clicked.</summary>
         [Fact]
         public void TablePickerFromATablesListPicksTheClickedTable()
