@@ -1730,7 +1730,7 @@ namespace LormeVan.BusinesLogic
 
             if (findOperation.Marks == null)
                 findOperation.Marks = new List<ItemMark>();
-            findOperation.Quantity++;
+            findOperation.Quantity += isDraftBeer ? op.Quantity : 1;
             findOperation.Marks.Add(itemMark);
             return true;
         }

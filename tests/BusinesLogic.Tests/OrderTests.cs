@@ -168,6 +168,30 @@ namespace BusinesLogic.Tests
             });
         }
 
+        /// <summary>Two rows of one draft beer poured at 0.5 each from two kegs load back as one line of 1.0.</summary>
+        [Fact]
+        public void DraftRowsOfOneGoodLoadAsTheirSum()
+        {
+            var beer = new Good_v3 { ID = 900, Property = new GoodProperty_v3 { GoodType = ((int)EGoodSubType.DraftBeer).ToString() } };
+            TeltaRexData.GoodsCache[beer.ID] = beer;
+            try
+            {
+                WithOrder(DateTime.Now, order =>
+                {
+                    var op = new Operation { Good = beer, Quantity = 0.5m, PriceOut = 150m, Marks = new List<ItemMark> { new ItemMark(900, "KEG0001") { Quantity = 0.5m }, new ItemMark(900, "KEG0002") { Quantity = 0.5m } } };
+                    Assert.True(Order.AddUpdatePosition(order, op));
+
+                    var loaded = new Order { ID = order.ID };
+                    Assert.True(loaded.GetOrder());
+                    Assert.Equal(1.0m, Assert.Single(loaded.Positions).Quantity);
+                });
+            }
+            finally
+            {
+                TeltaRexData.GoodsCache.Remove(beer.ID);
+            }
+        }
+
         [Fact]
         public void GameStartedAfterMidnightIsBilledByTheNightTariff()
         {
