@@ -468,6 +468,45 @@ namespace CylaRen.Tests
             Assert.Equal("CREATED", (string)Newtonsoft.Json.Linq.JObject.Parse(fixture.Http.GetStringAsync("/bidmart/documents/" + second).Result)["processingStatus"]["id"]);
         }
 
+        /// <summary>Signs with the Bidmart documents at a stand-in that answers as given; returns the requests it was sent.</summary>
+        private static List<string> BidmartSigning(Func<HttpListenerRequest, (int, string)> answer, Func<BidmartByMethods, bool> sign)
+        {
+            var asked = new List<string>();
+            using (StandInServer.Listen(r => { asked.Add(r.HttpMethod + " " + r.Url.AbsolutePath); return answer(r); }, out string url))
+            using (new Dialogs())
+            {
+                var methods = new BidmartByMethods();
+                string operatorUrl = BidmartDocumentsAt(url);
+                try
+                {
+                    Assert.False(sign(methods));
+                }
+                finally
+                {
+                    BidmartDocumentsAt(operatorUrl);
+                }
+            }
+            return asked;
+        }
+
+        /// <summary>An outgoing Bidmart draft the operator fails to give out is neither turned into XML nor signed.</summary>
+        [Fact]
+        public void BidmartOutgoingDraft_ThatCannotBeLoaded_IsNotSigned()
+        {
+            UseBidmartLogin("seller");
+            var asked = BidmartSigning(r => (500, "{}"), m => m.SignOutDoc("EINVOICE", 7));
+            Assert.Equal(new[] { "GET /api/EINVOICE/draft/7" }, asked);
+        }
+
+        /// <summary>Signing an incoming Bidmart invoice asks for the XML of its response; without that XML nothing is signed.</summary>
+        [Fact]
+        public void BidmartIncomingInvoice_AsksForTheResponseXml()
+        {
+            UseBidmartLogin("buyer");
+            var asked = BidmartSigning(r => r.HttpMethod == "GET" ? (200, "{\"id\":8}") : (500, "{}"), m => m.SignInDoc("EINVOICE", 7));
+            Assert.Equal(new[] { "GET /api/EINVOICE/7/response", "POST /api/EINVOICE/draft/createWithValidation" }, asked);
+        }
+
         /// <summary>Points the Potok document content requests at another address; returns the one before (kept out of the tests, as above).</summary>
         private static string PotokContentAt(string url)
         {

@@ -310,7 +310,7 @@ namespace CylaRen.Methods
         #region  ДОКУМЕНТЫ: черновики и XML
 
         //Получение одного документа в выбранном формате
-        public void GetJsonDocDraft(string typeDoc, int idDoc, bool isDraft, int count = 0)
+        public bool GetJsonDocDraft(string typeDoc, int idDoc, bool isDraft, int count = 0)
         {
             try
             {
@@ -332,20 +332,20 @@ namespace CylaRen.Methods
                 string content = response.Content;
                 if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
                 {
-                    GetJsonDocDraft(typeDoc, idDoc, isDraft, 1);
-                    return;
+                    return GetJsonDocDraft(typeDoc, idDoc, isDraft, 1);
                 }
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
-                    FailApi("GetJsonDocDraft", response, showToUser: true);
-                    return;
+                    return FailApi("GetJsonDocDraft", response, showToUser: true);
                 }
                 documentsJson = content;
                 if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetJsonDocDraft]" + "\n" + " " + content, ELogStatus.Information); }
+                return true;
             }
             catch (Exception ex)
             {
                 LogAndShow(ex, "BidmartByMethods.GetJsonDocDraft\n" + ex.Message, "Не удалось загрузить черновик документа.");
+                return false;
             }
         }
 
@@ -432,7 +432,7 @@ namespace CylaRen.Methods
             }
         }
 
-        private void GetXMLByteOutDoc(string typeDoc, int idDoc, int count = 0)
+        private bool GetXMLByteOutDoc(string typeDoc, int idDoc, int count = 0)
         {
             var client = new RestClient(urlEdo.urlGetXMLDraft(typeDoc));
             var request = new RestRequest();
@@ -445,17 +445,16 @@ namespace CylaRen.Methods
             string content = response.Content;
             if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
             {
-                GetXMLByteOutDoc(typeDoc, idDoc, 1);
-                return;
+                return GetXMLByteOutDoc(typeDoc, idDoc, 1);
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK
                 && response.StatusCode != System.Net.HttpStatusCode.Created)
             {
-                FailApi("GetXMLByteOutDoc", response, showToUser: true);
-                return;
+                return FailApi("GetXMLByteOutDoc", response, showToUser: true);
             }
             documentsJson = content;
             if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetXMLByteOutDoc]" + "\n" + " " + content, ELogStatus.Information); }
+            return true;
         }
         /// <summary>ЗАГРУЗИТЬ РАСШИФРОВКУ</summary>
         private bool DraftWaybillPrepareSigningXml(string typeDoc, int idDoc)
@@ -901,11 +900,12 @@ namespace CylaRen.Methods
         }
 
         //Получение одного документа в выбранном формате
-        private void GetXMLByteInDoc(string typeDoc, int idDoc, int count = 0)
+        private bool GetXMLByteInDoc(string typeDoc, int idDoc, int count = 0)
         {
             // The response draft is loaded first, because the XML request body is documentsJson as
             // that call left it.
-            GetJsonDocDraft(typeDoc, idDoc, false);
+            if (!GetJsonDocDraft(typeDoc, idDoc, false))
+                return false;
             var client = new RestClient(urlEdo.urlGetXMLResponse(typeDoc));
             var request = new RestRequest();
             request.AddHeader("Content-Type", "application/json");
@@ -917,16 +917,15 @@ namespace CylaRen.Methods
             string content = response.Content;
             if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && count == 0 && GetTocken())
             {
-                GetXMLByteInDoc(typeDoc, idDoc, 1);
-                return;
+                return GetXMLByteInDoc(typeDoc, idDoc, 1);
             }
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
-                FailApi("GetXMLByteInDoc", response, showToUser: true);
-                return;
+                return FailApi("GetXMLByteInDoc", response, showToUser: true);
             }
             if (isTestLogs) { AppLogs.MessageLog("Ответ:" + "\n" + "\n" + $"\n" + "[GetXMLByteInDoc]" + "\n" + " " + content, ELogStatus.Information); }
             documentsJson = content;
+            return true;
         }
         #endregion
 
@@ -939,11 +938,13 @@ namespace CylaRen.Methods
             try
             {
                 AppLogs.MessageLog("Получение JSON\n\n\n\n", ELogStatus.Information);
-                GetJsonDocDraft(typeDoc, idDoc, true);
+                if (!GetJsonDocDraft(typeDoc, idDoc, true))
+                    return false;
                 AppLogs.MessageLog("Получение XML\n\n\n\n", ELogStatus.Information);
                 // The outgoing XML request posts the draft JSON loaded just before as its body and
                 // replaces documentsJson with the answer, so the order of these calls matters.
-                GetXMLByteOutDoc(typeDoc, idDoc);
+                if (!GetXMLByteOutDoc(typeDoc, idDoc))
+                    return false;
                 // The XML of a document signed earlier is dropped, so SignDoc reads this one's.
                 xmlInfo = null;
                 AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
@@ -966,7 +967,8 @@ namespace CylaRen.Methods
         private bool SignInvoice(string typeDoc, int idDoc)
         {
             AppLogs.MessageLog("Получение XML\n\n\n\n", ELogStatus.Information);
-            GetJsonDocDraft(typeDoc, idDoc, false);
+            if (!GetXMLByteInDoc(typeDoc, idDoc))
+                return false;
             xmlInfo = null;
             AppLogs.MessageLog("Попытка подписания\n\n\n\n", ELogStatus.Information);
             if (!SignDoc(idDoc))
